@@ -1,0 +1,28 @@
+using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
+using Brimeto.Ssi.Driver.MockBase;
+using Brimeto.Ssi.Driver.MockTotalStation;
+
+namespace Adapters
+{
+    /// <summary>
+    /// Mock idle angles: each read raises any simulated sensor errors, waits 500 ms, then returns
+    /// the simulator's current idle angles.
+    /// </summary>
+    internal class IdleAnglesProvider : SynchronizedSsiIdleAnglesBase
+    {
+        private readonly MockSensor _sensor;
+
+        public IdleAnglesProvider(MockSensor sensor)
+        {
+            _sensor = sensor;
+        }
+
+        protected override Brimeto.Ssi.SphericalAngles GetIdleAnglesSynchronized()
+        {
+            _sensor.ThrowSensorErrors();
+            MockSimulatorBase.WaitTimeOut(500);
+
+            return _sensor.Simulator.IdleAngles;
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+namespace DeviceMessages
+{
+    /// <summary>
+    /// Binary message value holding a TArray of luminance points, identified on the wire by type
+    /// 0xE09.
+    /// </summary>
+    [DataAttribute]
+    internal class LuminancePointArray : DeviceValueType
+    {
+        private TArray<LuminancePoint> _data;
+        /// <summary>
+        /// Must stay equal to the value returned by Type_Id.
+        /// </summary>
+        public const UInt16 LuminancePointArrayTypeId = 0xE09;
+        public LuminancePointArray()
+        {
+            _data = new TArray<LuminancePoint>();
+        }
+        public LuminancePointArray(TArray<LuminancePoint> data)
+        {
+            _data = data;
+        }
+        /// <summary>
+        /// Converts to and from a plain array through TArray's cast operators.
+        /// </summary>
+        public LuminancePoint[] Points
+        {
+            get { return (LuminancePoint[])_data; }
+            set { _data = (TArray<LuminancePoint>)value; }
+        }
+        public override ushort Type_Id
+        {
+            get { return 0xE09; }
+        }
+        /// <summary>
+        /// A constant hash keeps arrays that compare equal in the same bucket, since Equals defers
+        /// to the TArray comparison.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return 0;
+        }
+        public override bool Equals(object obj)
+        {
+            if (obj == null)
+            {
+                return false;
+            }
+            if (obj.GetType() != typeof(LuminancePointArray))
+            {
+                return base.Equals(obj);
+            }
+            LuminancePointArray other = (LuminancePointArray)obj;
+            // Equality is decided wholly by the wrapped TArray.
+            if (!_data.Equals(other._data))
+            {
+                return false;
+            }
+            return true;
+        }
+        public static bool operator ==(LuminancePointArray a, LuminancePointArray b)
+        {
+            if ((object)a == null)
+            {
+                return (object)b == null;
+            }
+            return a.Equals(b);
+        }
+        public static bool operator !=(LuminancePointArray a, LuminancePointArray b)
+        {
+            return !(a == b);
+        }
+        /// <summary>
+        /// The whole array is written through TArray, which determines the layout, including any
+        /// count.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                _data.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TArray<LuminancePoint>>(reader, out _data);
+                // Marked fully parsed only once the entire array was unpacked.
+                base.Parsed = ParsedStatus.PARSED_FULL;
+            }
+            catch (Exception)
+            {
+                // A failed unpack marks the array unparsed and rethrows, so callers still see the
+                // error.
+                base.Parsed = ParsedStatus.UNPARSED;
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+
+namespace DeviceMessages {
+    /// <summary>
+    /// Response from the server to the controller.
+    /// This response is sent after the server has received and processed the StartCapturingRequest.
+    /// </summary>
+    [ResponseAttribute()]
+    class StartCapturingResponse : DeviceResponse<StartCapturingResponse> {
+        /// <summary>
+        /// Same id as StartCapturingRequest, which is how the two are paired.
+        /// </summary>
+        public const byte FunctionId = 0x08;
+
+
+        /// <summary>
+        /// No fields; the response only confirms the request.
+        /// </summary>
+        public StartCapturingResponse()
+            : base() {
+        }
+
+        [DefaultValue(false)]
+        public override bool IsInternal {
+            get {
+                return false;
+            }
+        }
+
+         /// <summary>
+        /// Id of function. All functions must have an Id unique within an interface.
+        /// Messages created by hand-code should use Ids from 0x80-0xFF.
+        /// Id should not be changed, after a function has been released.
+        /// </summary>
+        public override byte Func_Id {
+            // Must stay equal to FunctionId and to the request's id.
+            get { return 0x08; }
+        }
+        
+        /// <summary>
+        /// Name of the function. Name should be unique within a interface
+        /// </summary>
+        public override string Func_Name {
+            get { return "StartCapturing"; }
+        }
+        
+         /// <summary>
+        /// Interface that this function is defined in.
+        /// All interfaces must have an Id unique within a server.
+        /// Messages created by hand-code should use Ids from 0x80-0xFF.
+        /// </summary>
+        public override byte Func_InterfaceId {
+            // Same interface as the request.
+            get { return 0x27; }
+        }
+       
+       /// <summary>
+        /// This specifies the default to be used by the server.
+        /// If the controller wants to specify its own timeout used in the Call() command to the server,
+        /// then the controller will override this value.
+        /// </summary>
+        public override TU16 DefaultTimeOut {
+            // Kept equal to the request's timeout of zero.
+            get { return new TU16(0); }
+        }
+
+        /// <summary>
+        /// Parses the content of the message (the datastream) from the message object.
+        /// This method needs to be implemented by the specific message
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer) {
+        }
+
+
+        /// <summary>
+        /// Parses the content of the datastream and populates the message.
+        /// </summary>
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
+            // Empty body; nothing is read and count is ignored.
+            try {
+                base.Parsed = ParsedStatus.PASSED;
+            }
+            catch (System.Exception) {
+                // Status is reset to NOP before the exception goes on to the caller.
+                base.Parsed = ParsedStatus.NOP;
+                throw;
+            }
+        }
+    }
+}

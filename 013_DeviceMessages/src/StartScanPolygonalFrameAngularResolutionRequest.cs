@@ -1,0 +1,154 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace DeviceMessages
+{
+	/// <summary>
+	/// Request that starts a scan framed by a polygon of vertices at a chosen angular resolution.
+	/// It pairs with the response of the same Func_Id and interface id.
+	/// </summary>
+	[RequestAttribute]
+	internal class StartScanPolygonalFrameAngularResolutionRequest : DeviceRequest<StartScanPolygonalFrameAngularResolutionRequest>
+	{
+		public StartScanPolygonalFrameAngularResolutionRequest()
+		{
+			this.resolution = default(ScanResolution);
+			this.pointFormat = default(PointFormat);
+			this.vertices = new TArray<PositionPairValue>();
+		}
+
+		public StartScanPolygonalFrameAngularResolutionRequest(ScanResolution resolution, PointFormat pointFormat, TArray<PositionPairValue> vertices)
+		{
+			this.resolution = resolution;
+			this.pointFormat = pointFormat;
+			this.vertices = vertices;
+		}
+
+		public ScanResolution Resolution
+		{
+			get
+			{
+				return this.resolution;
+			}
+			set
+			{
+				this.resolution = value;
+			}
+		}
+
+		public PointFormat PointFormat
+		{
+			get
+			{
+				return this.pointFormat;
+			}
+			set
+			{
+				this.pointFormat = value;
+			}
+		}
+
+		public PositionPairValue[] Vertices
+		{
+			get
+			{
+				// The cast turns the wire array into a plain array for callers. The setter casts
+				// back the other way.
+				return (PositionPairValue[])this.vertices;
+			}
+			set
+			{
+				this.vertices = (TArray<PositionPairValue>)value;
+			}
+		}
+
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public override byte Func_Id
+		{
+			get
+			{
+				// Must equal StartScanRequestCode and the response's Func_Id so the reply can be
+				// matched to this request.
+				return 17;
+			}
+		}
+
+		public override string Func_Name
+		{
+			get
+			{
+				return "StartScanPolygonalFrameAngularResolution";
+			}
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get
+			{
+				return 14;
+			}
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get
+			{
+				// A default timeout of 5, where the query messages in this set use 0.
+				return 5;
+			}
+		}
+
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+				// Wire order is resolution, point format, then the vertex array. ParseBinaryStream
+				// reads in the same order, so any reorder must change both.
+				CalrivoSerializeRoot.WriteEnum<ScanResolution>(this.resolution, writer);
+				CalrivoSerializeRoot.WriteEnum<PointFormat>(this.pointFormat, writer);
+				this.vertices.ToBinaryStream(writer);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				this.resolution = (ScanResolution)((object)CalrivoSerializeRoot.ReadEnum<ScanResolution>(reader));
+				this.pointFormat = (PointFormat)((object)CalrivoSerializeRoot.ReadEnum<PointFormat>(reader));
+				Globals.UnPack<TArray<PositionPairValue>>(reader, out this.vertices);
+				// Marked fully parsed only after all three fields are read. Any read failure
+				// leaves it unparsed and rethrows.
+				base.Parsed = ParsedStatus.FullyParsed;
+			}
+			catch (Exception)
+			{
+				base.Parsed = ParsedStatus.UnParsed;
+				throw;
+			}
+		}
+
+		public const byte StartScanRequestCode = 17;
+
+		private ScanResolution resolution;
+
+		private PointFormat pointFormat;
+
+		private TArray<PositionPairValue> vertices;
+	}
+}

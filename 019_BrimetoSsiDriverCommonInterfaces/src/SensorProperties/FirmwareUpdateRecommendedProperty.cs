@@ -1,0 +1,51 @@
+namespace Brimeto.Ssi.DriverCommon.Interfaces.SensorProperties
+{
+    using System;
+    using Brimeto.Ssi.Interfaces.SensorProperties;
+
+    /// <summary>
+    ///     Defines FirmwareUpdateRecommendedProperty.
+    /// </summary>
+    public class FirmwareUpdateRecommendedProperty : IFirmwareUpdateRecommendedProperty
+    {
+            /// <summary>
+            ///     This member stores the value object.
+            /// </summary>
+            private Boolean _value;
+
+            /// <summary>
+            ///     Gets the value of the property.
+            /// </summary>
+            /// <value>
+            ///     The value.
+            /// </value>
+            public Boolean Value
+            {
+                get
+                {
+                    return _value;
+                }
+
+                // Stored as given; defaults to false when never set.
+                set
+                {
+                    _value = value;
+                }
+            }
+
+            /// <summary>
+            ///     Gets the sensor property type.
+            /// </summary>
+            /// <value>
+            ///     The type of the sensor property.
+            /// </value>
+            public SensorPropertyType SensorPropertyType
+            {
+                get
+                {
+                    // Fixed tag used by the sensor property lookups to find this holder by type.
+                    return SensorPropertyType.FirmwareUpdateRecommended;
+                }
+            }
+        }
+}

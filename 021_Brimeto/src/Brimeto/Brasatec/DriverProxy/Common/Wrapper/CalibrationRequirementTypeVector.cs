@@ -1,0 +1,160 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Read-only, index-based view over a native vector of requirement types; Count and the indexer
+/// call native code each time.
+/// </summary>
+public class CalibrationRequirementTypeVector : global::System.Collections.Generic.IEnumerable<CalibrationRequirementTypeProxy> 
+ , global::System.Collections.IEnumerable {
+  private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  /// <summary>
+  /// cMemoryOwn decides whether Dispose frees the native vector; pass false when the native side
+  /// keeps ownership.
+  /// </summary>
+  public CalibrationRequirementTypeVector(global::System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// A null wrapper maps to a zero handle, so callers can pass null through to native calls.
+  /// </summary>
+  public static global::System.Runtime.InteropServices.HandleRef getCPtr(CalibrationRequirementTypeVector obj) {
+    return (obj == null) ? new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~CalibrationRequirementTypeVector() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Safe to call repeatedly: ownership is cleared before delete and the handle zeroed after, so a
+  /// second call or the finalizer does nothing.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        BrimetoBrasatecCommonPINVOKE.delete_CalibrationRequirementTypeVector(swigCPtr);
+      }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+
+  public CalibrationRequirementTypeProxy this[int index]  {
+    get {
+      return getitem(index);
+    }
+  }
+
+  public int Count {
+    get {
+      return (int)size();
+    }
+  }
+
+  global::System.Collections.Generic.IEnumerator<CalibrationRequirementTypeProxy> global::System.Collections.Generic.IEnumerable<CalibrationRequirementTypeProxy>.GetEnumerator() {
+    return new CalibrationRequirementTypeVectorEnumerator(this);
+  }
+
+  global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator() {
+    return new CalibrationRequirementTypeVectorEnumerator(this);
+  }
+
+  public CalibrationRequirementTypeVectorEnumerator GetEnumerator() {
+    return new CalibrationRequirementTypeVectorEnumerator(this);
+  }
+
+  // Type-safe enumerator
+  public sealed class CalibrationRequirementTypeVectorEnumerator : global::System.Collections.Generic.IEnumerator<CalibrationRequirementTypeProxy>
+    , global::System.Collections.IEnumerator
+  {
+    private CalibrationRequirementTypeVector collectionRef;
+    private int currentIndex;
+    private object currentObject;
+    public CalibrationRequirementTypeVectorEnumerator(CalibrationRequirementTypeVector collection) {
+      collectionRef = collection;
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    // Type-safe iterator Current
+    public CalibrationRequirementTypeProxy Current {
+      get {
+        if (currentIndex == -1)
+          throw new global::System.InvalidOperationException("Enumeration not started.");
+        // Also guards against the vector having shrunk since the last MoveNext.
+        if (currentIndex > collectionRef.Count - 1)
+          throw new global::System.InvalidOperationException("Enumeration finished.");
+        return (CalibrationRequirementTypeProxy)currentObject;
+      }
+    }
+
+    // Type-unsafe IEnumerator.Current
+    object global::System.Collections.IEnumerator.Current {
+      get {
+        return Current;
+      }
+    }
+
+    /// <summary>
+    /// Count is re-read on every step, so the loop follows the native size if it changes during
+    /// enumeration.
+    /// </summary>
+    public bool MoveNext() {
+      int size = collectionRef.Count;
+      bool moveOkay = (currentIndex+1 < size);
+      if (moveOkay) {
+        currentIndex++;
+        currentObject = collectionRef[currentIndex];
+      }
+      return moveOkay;
+    }
+
+    public void Reset() {
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    public void Dispose() {
+        currentIndex = -1;
+        currentObject = null;
+    }
+  }
+
+  public uint size() {
+    uint ret = BrimetoBrasatecCommonPINVOKE.CalibrationRequirementTypeVector_size(swigCPtr);
+    // Native errors are recorded during the call and rethrown here after it returns.
+    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public CalibrationRequirementTypeProxy getitem(int index) {
+    // Elements come back as an integer from native code and are cast to the enum, so unknown
+    // native values pass through unchecked.
+    CalibrationRequirementTypeProxy ret = (CalibrationRequirementTypeProxy)BrimetoBrasatecCommonPINVOKE.CalibrationRequirementTypeVector_getitem(swigCPtr, index);
+    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /// <summary>
+  /// Creates an empty native vector that this wrapper owns.
+  /// </summary>
+  public CalibrationRequirementTypeVector() : this(BrimetoBrasatecCommonPINVOKE.new_CalibrationRequirementTypeVector(), true) {
+    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+}
+
+}

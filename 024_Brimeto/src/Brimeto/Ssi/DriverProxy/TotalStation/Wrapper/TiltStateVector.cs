@@ -1,0 +1,151 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Collections.Generic;
+using AutolockCalibration;
+
+/// <summary>
+/// Read-only list of tilt states held in native memory; only size and indexed get are exposed.
+/// </summary>
+public class TiltStateVector : IEnumerable<TiltStateProxy>  {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal TiltStateVector(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef GetCPtr(TiltStateVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~TiltStateVector() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_TiltStateVector(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public TiltStateProxy this[int index]  {
+    get {
+      return getitem(index);
+    }
+  }
+
+  /// <summary>
+  /// size() is unsigned; a count above int.MaxValue would become negative after this cast.
+  /// </summary>
+  public int Count {
+    get {
+      return (int)size();
+    }
+  } 
+
+  System.Collections.Generic.IEnumerator<TiltStateProxy> System.Collections.Generic.IEnumerable<TiltStateProxy>.GetEnumerator() {
+    return new TiltStateVectorEnumerator(this);
+  }
+
+  IEnumerator IEnumerable.GetEnumerator() {
+    return new TiltStateVectorEnumerator(this);
+  }
+
+  /// <summary>
+  /// The public typed enumerator lets foreach run without boxing through the interface.
+  /// </summary>
+  public TiltStateVectorEnumerator GetEnumerator() {
+    return new TiltStateVectorEnumerator(this);
+  }
+
+  // Type-safe enumerator
+  public sealed class TiltStateVectorEnumerator : System.Collections.Generic.IEnumerator<TiltStateProxy> , IEnumerator {
+    private TiltStateVector collectionRef;
+    private int currentIndex;
+    private object currentObject;
+    public TiltStateVectorEnumerator(TiltStateVector collection) {
+      collectionRef = collection;
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    // Type-safe iterator Current
+    public TiltStateProxy Current {
+      get {
+        if (currentIndex == -1)
+          throw new InvalidOperationException("Enumeration not started.");
+        // Count is read again on every access, so a vector that shrinks makes Current throw.
+        if (currentIndex > collectionRef.Count - 1)
+          throw new InvalidOperationException("Enumeration finished.");
+        return (TiltStateProxy)currentObject;
+      }
+    }
+
+    // Type-unsafe IEnumerator.Current
+    object IEnumerator.Current {
+      get {
+        return Current;
+      }
+    }
+
+    public bool MoveNext() {
+      int size = collectionRef.Count;
+      // The size > 0 test is redundant once currentIndex starts at -1, but it keeps an empty
+      // vector from advancing.
+      bool moveOkay = (currentIndex+1 < size) && (size > 0);
+      if (moveOkay) {
+        currentIndex++;
+        // Each step makes one native call, so Current returns the cached value and does not read
+        // again.
+        currentObject = collectionRef[currentIndex];
+      }
+      return moveOkay;
+    }
+
+    public void Reset() {
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    /// <summary>
+    /// Dispose only resets the position; the enumerator owns no native memory.
+    /// </summary>
+    public void Dispose() {
+      currentIndex = -1;
+      currentObject = null;
+    }
+  }
+
+  public uint size() {
+    uint ret = SwigBootstrap.TiltStateVector_size(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public TiltStateProxy getitem(int index) {
+    TiltStateProxy ret = (TiltStateProxy)SwigBootstrap.TiltStateVector_getitem(swigCPtr, index);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public TiltStateVector() : this(SwigBootstrap.new_TiltStateVector(), true) {
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+}
+
+}

@@ -1,0 +1,11 @@
+using Brimeto.Ssi.Core.Portable;
+using Brimeto.Ssi.DriverCommon.Core.Windows;
+
+namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
+/// <summary>
+/// Has no members and no instances are used here.
+/// </summary>
+public class BrimetoSsiVision {
+}
+
+}
