@@ -1,5 +1,5 @@
 using System;
-using Brimeto.Ssi.Interfaces.Core;
+using Brimeto.Ssi;
 
 
 namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries

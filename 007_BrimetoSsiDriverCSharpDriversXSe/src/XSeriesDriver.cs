@@ -1,5 +1,5 @@
 using Brimeto.Ssi.DriverCommon.Core.Windows;
-using Brimeto.Ssi.Interfaces.Core;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 {

@@ -112,7 +112,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                     // by this loop.
                     if (Instrument.UpdateStatusInfo())
                     {
-                        if (ConnectionState == ConnectionState.Lost)
+                        if (ConnectionState == ConnectionState.LinkDown)
                         {
                             // instrument now reachable again
                             ConnectionState = ConnectionState.Connected;
@@ -123,7 +123,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                         if (ConnectionState == ConnectionState.Connected)
                         {
                             // instrument is no longer reachable
-                            ConnectionState = ConnectionState.Lost;
+                            ConnectionState = ConnectionState.LinkDown;
                         }
 
                         // Retries an unreachable instrument once per second and skips the rest of
@@ -372,7 +372,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
         {
             if (connectionType == ConnectionType.TcpIp)
             {
-                yield return ConnectionParameterType.IpSettings;
+                yield return ConnectionParameterType.IPSettings;
             }
             else if (connectionType == ConnectionType.TcpIpWifi)
             {
@@ -390,7 +390,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
         {
             switch (connectionParameterType)
             {
-                case ConnectionParameterType.IpSettings:
+                case ConnectionParameterType.IPSettings:
                     // The default USB network host and the Wi‑Fi host share the same port and
                     // differ only in address.
                     return new ConnectionParameterIPSettings
@@ -429,7 +429,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                 throw new AlreadyConnectedException("Instrument is already connected.");
             }
 
-            ConnectionState = ConnectionState.InProgress;
+            ConnectionState = ConnectionState.Connecting;
 
             string host;
             int port;

@@ -2,11 +2,11 @@ namespace App.Scanner
 {
     using System;
     using System.Collections.Generic;
-    using Brimeto.Brasatec.DriverCommon.Interfaces.SensorProperties;
-    using Brimeto.Brasatec.Interfaces.SensorProperties;
+    using Brimeto.Ssi.DriverCommon.Interfaces.SensorProperties;
+    using Brimeto.Ssi.Interfaces.SensorProperties;
 
     [Obsolete]
-    internal class MockSensorProperties : BrasatecSensorPropertiesBase
+    internal class MockSensorProperties : SsiSensorPropertiesBase
     {
         readonly MockSensor sensor;
 

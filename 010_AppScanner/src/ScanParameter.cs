@@ -131,7 +131,7 @@ namespace App.Scanner
                     return new AngularResolution();
                 case ResolutionType.Spatial:
                     return new SpatialResolution();
-                case ResolutionType.Time:
+                case ResolutionType.TimeBased:
                     // Time limit ranges from one second with no upper bound, defaulting to thirty
                     // seconds.
                     return new TimeBasedResolution(TimeSpan.FromSeconds(1), TimeSpan.MaxValue, TimeSpan.FromSeconds(30));

@@ -48,9 +48,9 @@ namespace DeviceMessages
 			ConnectionState connectionState = connectionStateChangedEventArgs.ConnectionState;
 			// Only a physical disconnect while streaming forces the state to Off. Other states,
 			// such as Stopping or Initializing, are left as they are.
-			if (connectionState == ConnectionState.PhysicalDisconnected && base.VideoStreamingState == StreamingState.On)
+			if (connectionState == ConnectionState.LinkDown && base.VideoStreamingState == StreamingState.Started)
 			{
-				base.VideoStreamingState = StreamingState.Off;
+				base.VideoStreamingState = StreamingState.Stopped;
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace DeviceMessages
 			ImageFormatType format = ImageFormatType.Jpeg;
 			Stream stream = null;
 			// Frames that arrive while the state is not On are dropped without being decoded.
-			if (base.VideoStreamingState == StreamingState.On)
+			if (base.VideoStreamingState == StreamingState.Started)
 			{
 				format = ImageFormatType.Jpeg;
 				stream = this.decoder.PushData(image);
@@ -100,7 +100,7 @@ namespace DeviceMessages
 			try
 			{
 				instrumentSensor.CommandBegin("StartVideo");
-				base.VideoStreamingState = StreamingState.Initializing;
+				base.VideoStreamingState = StreamingState.Starting;
 				IVideoCaptureParameter[] array = captureParameters.ToArray();
 				// SingleOrDefault throws if the caller passes more than one parameter of the same
 				// kind, and the catch below turns that into the logged exception.
@@ -130,12 +130,12 @@ namespace DeviceMessages
 				// ActiveCamera is set only once the start has gone through, and StopVideo relies
 				// on it to know which camera owns the stream.
 				instrumentSensor.ActiveCamera = instrumentCamera.CameraInfo;
-				base.VideoStreamingState = StreamingState.On;
+				base.VideoStreamingState = StreamingState.Started;
 			}
 			catch (Exception exception)
 			{
 				// Any failure leaves the state at Off, so a later StartVideo can try again.
-				base.VideoStreamingState = StreamingState.Off;
+				base.VideoStreamingState = StreamingState.Stopped;
 				((SensorBase)instrumentSensor).LogAndThrowException(Brimeto.Ssi.DriverCommon.Logger.GetMethodName("StartVideo"), exception, "");
 			}
 			finally
@@ -152,13 +152,13 @@ namespace DeviceMessages
 				base.VideoStreamingState = StreamingState.Stopping;
 				instrumentSensor.Instrument.dk(cameraId);
 				decoder.CloseDecoder();
-				base.VideoStreamingState = StreamingState.Off;
+				base.VideoStreamingState = StreamingState.Stopped;
 			}
 			catch (Exception exception)
 			{
 				// A failed stop puts the state back to On, because the instrument may still be
 				// sending frames.
-				base.VideoStreamingState = StreamingState.On;
+				base.VideoStreamingState = StreamingState.Started;
 				((SensorBase)instrumentSensor).LogAndThrowException(Brimeto.Ssi.DriverCommon.Logger.GetMethodName("StopVideo"), exception, "");
 			}
 			finally
@@ -188,7 +188,7 @@ namespace DeviceMessages
 			instrumentSensor.CommandBegin("ChangeVideo");
 			try
 			{
-				if (base.VideoStreamingState != StreamingState.On)
+				if (base.VideoStreamingState != StreamingState.Started)
 				{
 					// A change needs a running stream. Use StartVideo first.
 					throw new NotSupportedModeException("Video not running!");
@@ -267,7 +267,7 @@ namespace DeviceMessages
 				instrumentSensor.Instrument.dc(instrumentCamera.CameraInfo, out int minZoom, out int maxZoom);
 				// When not streaming, 1 is reported as the current zoom instead of asking the
 				// instrument.
-				int num = ((base.VideoStreamingState == StreamingState.On) ? instrumentSensor.Instrument.dd(instrumentCamera.CameraInfo) : 1);
+				int num = ((base.VideoStreamingState == StreamingState.Started) ? instrumentSensor.Instrument.dd(instrumentCamera.CameraInfo) : 1);
 				if (instrumentCamera.CameraInfo == CameraInformation.OverviewCamera)
 				{
 					return new CaptureParameterVideoDigitalZoom(new double[1]

@@ -188,7 +188,7 @@ namespace DeviceMessages
 			}
 			if (ScanningState == ScanState.IsScanning)
 			{
-				throw new SensorBusyException("Scanning already started!", null);
+				throw new SensorBusyException("Scanning already started!");
 			}
 			try
 			{
@@ -225,14 +225,14 @@ namespace DeviceMessages
 					// horizontal circle.
 					this.sensor.Instrument.SendScanRange(0.0, frameRing.StartVerticalAngle, 6.2831853071795862, frameRing.StopVerticalAngle, scanParameter.PointFormatType, scanParameter.Resolution);
 				}
-				else if (scanParameter.Frame.FrameType == FrameType.Rectangle && (frameRectangular = (frame as IFrameRectangular)) != null)
+				else if (scanParameter.Frame.FrameType == FrameType.Rectangular && (frameRectangular = (frame as IFrameRectangular)) != null)
 				{
 					// If the upper-left horizontal angle is less than the lower-right one, 2π is
 					// added, so a frame that crosses zero still gives an increasing range. For
 					// example, 0.5 and 6.0 become 6.0 to 6.783.
 					this.sensor.Instrument.SendScanRange(frameRectangular.LowerRightCorner.HorizontalAngle, frameRectangular.UpperLeftCorner.VerticalAngle, (!(frameRectangular.UpperLeftCorner.HorizontalAngle < frameRectangular.LowerRightCorner.HorizontalAngle)) ? frameRectangular.UpperLeftCorner.HorizontalAngle : (frameRectangular.UpperLeftCorner.HorizontalAngle + 6.2831853071795862), frameRectangular.LowerRightCorner.VerticalAngle, scanParameter.PointFormatType, scanParameter.Resolution);
 				}
-				else if (scanParameter.Frame.FrameType == FrameType.Polygon && (framePolygonal = (frame as IFramePolygonal)) != null)
+				else if (scanParameter.Frame.FrameType == FrameType.Polygonal && (framePolygonal = (frame as IFramePolygonal)) != null)
 				{
 					this.sensor.Instrument.StartVertexStream(framePolygonal.VertexList, scanParameter.PointFormatType, scanParameter.Resolution);
 				}
@@ -278,7 +278,7 @@ namespace DeviceMessages
 			this.sensor.CheckConnected();
 			if (ScanningState == ScanState.IsScanning)
 			{
-				throw new SensorBusyException("Scan task already in progress.", null);
+				throw new SensorBusyException("Scan task already in progress.");
 			}
 			if (ScanningState != ScanState.ScanPaused)
 			{
@@ -315,7 +315,7 @@ namespace DeviceMessages
 			{
 				return LatestScanEstimate;
 			}
-			bool isRectangle = frame.FrameType == FrameType.Rectangle;
+			bool isRectangle = frame.FrameType == FrameType.Rectangular;
 			return sensor.Instrument.EstimateScan(frame, resolution, isRectangle);
 		}
 	}

@@ -37,7 +37,7 @@ internal class LevelTiltDriver : SsiTiltBase
 		{
 			// When streaming is off the device is reset before the read and stopped after it. When
 			// streaming is on, the running stream is left untouched.
-			bool streaming = base.StreamingState == StreamingState.Enabled;
+			bool streaming = base.StreamingState == StreamingState.Started;
 			if (!streaming)
 			{
 				this.sensor.Instrument.ResetDevice();
@@ -60,18 +60,18 @@ internal class LevelTiltDriver : SsiTiltBase
 		this.sensor.CommandBegin("StartStreamingTiltValues");
 		try
 		{
-			if (base.StreamingState == StreamingState.Disabled)
+			if (base.StreamingState == StreamingState.Stopped)
 			{
 				base.StreamingState = StreamingState.Starting;
 				this.sensor.Instrument.ResetDevice();
-				base.StreamingState = StreamingState.Enabled;
+				base.StreamingState = StreamingState.Started;
 			}
 		}
 		catch (Exception ex)
 		{
 			// Any failure during startup rolls the state back to Disabled, so a later start call
 			// can try again.
-			base.StreamingState = StreamingState.Disabled;
+			base.StreamingState = StreamingState.Stopped;
 			this.sensor.LogAndThrowException(Logger.GetMethodName("StartStreamingTiltValues"), new SsiException("Start streaming tilt values failed.", 0, ex), "", "");
 		}
 		finally
@@ -85,15 +85,15 @@ internal class LevelTiltDriver : SsiTiltBase
 		this.sensor.CommandBegin("StopStreamingTiltValues");
 		try
 		{
-			base.StreamingState = StreamingState.Disabling;
+			base.StreamingState = StreamingState.Stopping;
 			this.sensor.Instrument.Stop();
-			base.StreamingState = StreamingState.Disabled;
+			base.StreamingState = StreamingState.Stopped;
 		}
 		catch (Exception ex)
 		{
 			// If stopping fails, the state goes back to Enabled because the stream is taken to
 			// still be running.
-			base.StreamingState = StreamingState.Enabled;
+			base.StreamingState = StreamingState.Started;
 			this.sensor.LogAndThrowException(Logger.GetMethodName("StopStreamingTiltValues"), new SsiException("Stop streaming tilt values failed.", 0, ex), "", "");
 		}
 		finally
@@ -110,14 +110,14 @@ internal class LevelTiltDriver : SsiTiltBase
 	{
 		if (states.FlagThree)
 		{
-			if (base.StreamingState == StreamingState.Disabled)
+			if (base.StreamingState == StreamingState.Stopped)
 			{
-				base.StreamingState = StreamingState.Enabled;
+				base.StreamingState = StreamingState.Started;
 			}
 		}
-		else if (base.StreamingState == StreamingState.Enabled)
+		else if (base.StreamingState == StreamingState.Started)
 		{
-			base.StreamingState = StreamingState.Disabled;
+			base.StreamingState = StreamingState.Stopped;
 		}
 	}
 
@@ -130,7 +130,7 @@ internal class LevelTiltDriver : SsiTiltBase
 		currentTilt = new LevelTilt(state, trunnion, sighting);
 		// TiltChanged fires only while streaming is enabled. TiltStateChanged is raised after it,
 		// whether or not streaming is on.
-		if (base.StreamingState == StreamingState.Enabled)
+		if (base.StreamingState == StreamingState.Started)
 		{
 			OnTiltChanged(new TiltChangedEventArgs(currentTilt));
 		}

@@ -191,8 +191,8 @@ namespace DeviceMessages
             // True when any listed camera has the panorama feature and it is enabled.
             bool flag = cameraSource.ListAvailableCameras()
                 .Select((CameraInformation cameraInformation) => cameraSource.GetCamera(cameraInformation))
-                .Where((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>() != null)
-                .Select((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>())
+                .Where((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic) != null)
+                .Select((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic))
                 .Any((ICameraFeaturePanorama cfp) => cfp.Enabled);
             // The device reports a panorama running that no local camera shows, so one is started
             // under CameraInformation.None to mirror it.
@@ -222,7 +222,7 @@ namespace DeviceMessages
 
         private static bool IsPanoramaEnabled(ICamera camera)
         {
-            ICameraFeaturePanorama panorama = camera.GetFeature<ICameraFeaturePanorama>();
+            ICameraFeaturePanorama panorama = camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic);
             return panorama != null && panorama.Enabled;
         }
 

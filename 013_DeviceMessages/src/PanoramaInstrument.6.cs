@@ -185,7 +185,7 @@ namespace DeviceMessages
                 while (!Connection.IsConnected)
                 {
                     waitHandle.WaitOne(1000);
-                    if (sensor.ConnectionState == ConnectionState.DriverStartFailed)
+                    if (sensor.ConnectionState == ConnectionState.Disconnected)
                     {
                         return;
                     }

@@ -142,7 +142,7 @@ namespace DeviceMessages
                     return new CaptureParameterPanoramaResolution(_supportedPanoramaResolutions.First(), _supportedPanoramaResolutions);
                 case CaptureParameterType.Frame:
                     CaptureParameterFrame frameParameter =
-                        new CaptureParameterFrame(new List<FrameType> { FrameType.Full, FrameType.Rectangle, FrameType.VerticalLimit, FrameType.Dome, FrameType.Ring, FrameType.Polygon }, 0, _sensor.Instrument.HorizontalSpeed);
+                        new CaptureParameterFrame(new List<FrameType> { FrameType.Full, FrameType.Rectangular, FrameType.RectangularComplementary, FrameType.Dome, FrameType.Ring, FrameType.Polygonal }, 0, _sensor.Instrument.HorizontalSpeed);
                     // A full frame is preset so that a frame parameter created and passed
                     // unchanged captures the whole panorama.
                     frameParameter.Frame = new FrameFull(0, _sensor.Instrument.HorizontalSpeed);
@@ -218,7 +218,7 @@ namespace DeviceMessages
                 _panoramaStartTime = DateTime.Now;
 
                 // Start panorama.
-                if (frame.FrameType == FrameType.Polygon && frame is IFramePolygonal)
+                if (frame.FrameType == FrameType.Polygonal && frame is IFramePolygonal)
                 {
                     IEnumerable<PositionPairValue> vertices = ((IFramePolygonal)frame).VertexList.Select(i => new PositionPairValue((TD64)i.HorizontalAngle, (TD64)i.VerticalAngle));
                     _sensor.Instrument.StartPolygonPanorama(vertices, resolution, overlap, exposureMode);
@@ -246,7 +246,7 @@ namespace DeviceMessages
         {
             // Each case checks both the FrameType tag and the interface, so a frame whose tag and
             // interface disagree ends in NotSupportedException and not an invalid cast.
-            if (frame.FrameType == FrameType.Rectangle && frame is IFrameRectangular)
+            if (frame.FrameType == FrameType.Rectangular && frame is IFrameRectangular)
             {
                 IFrameRectangular rectangularFrame = (IFrameRectangular)frame;
                 topLeft = Convert(rectangularFrame.UpperLeftCorner);
@@ -261,7 +261,7 @@ namespace DeviceMessages
                 topLeft = new PositionPairValue((TD64)0.0, (TD64)ring.StartVerticalAngle);
                 bottomRight = new PositionPairValue((TD64)(2 * Math.PI), (TD64)ring.StopVerticalAngle);
             }
-            else if (frame.FrameType == FrameType.VerticalLimit && frame is IFrameRectangular)
+            else if (frame.FrameType == FrameType.RectangularComplementary && frame is IFrameRectangular)
             {
                 IFrameRectangular limitFrame = (IFrameRectangular)frame;
                 // For a vertical limit frame the horizontal angles of the two corners are swapped,
@@ -338,7 +338,7 @@ namespace DeviceMessages
             GetInstrumentParametersFromCaptureParameters(xnpPanoramicCaptureParameters, out overlap, out resolution, out frame, out exposureMode);
 
             IPanoramaEstimate estimate;
-            if (frame.FrameType == FrameType.Polygon && frame is IFramePolygonal)
+            if (frame.FrameType == FrameType.Polygonal && frame is IFramePolygonal)
             {
                 IEnumerable<PositionPairValue> vertices = ((IFramePolygonal)frame).VertexList.Select(i => new PositionPairValue((TD64)i.HorizontalAngle, (TD64)i.VerticalAngle));
                 estimate = _sensor.Instrument.EstimatePolygonPanorama(vertices, resolution, overlap);

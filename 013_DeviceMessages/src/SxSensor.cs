@@ -323,9 +323,9 @@ namespace DeviceMessages
                 // leaves the state unchanged.
                 if (CurrentStreamingState == StreamingState.Stopped)
                 {
-                    // The state passes through Configuring before Started, so anything watching
+                    // The state passes through Starting before Started, so anything watching
                     // the state sees the full sequence.
-                    CurrentStreamingState = StreamingState.Configuring;
+                    CurrentStreamingState = StreamingState.Starting;
                     CurrentStreamingState = StreamingState.Started;
                 }
             }

@@ -30,8 +30,8 @@ namespace DeviceMessages
         /// </summary>
         public override IEnumerable<ConnectionType> ListAllConnectionTypes()
         {
-            yield return ConnectionType.Bluetooth;
-            yield return ConnectionType.Ethernet;
+            yield return ConnectionType.BluetoothSocket;
+            yield return ConnectionType.TcpIp;
             yield return ConnectionType.Usb;
         }
 
@@ -61,12 +61,12 @@ namespace DeviceMessages
         {
             switch (connectionType)
             {
-                case ConnectionType.Bluetooth:
+                case ConnectionType.BluetoothSocket:
                     yield return ConnectionParameterType.Address;
                     yield return ConnectionParameterType.Port;
                     yield return ConnectionParameterType.Password;
                     break;
-                case ConnectionType.Ethernet:
+                case ConnectionType.TcpIp:
                     yield return ConnectionParameterType.Address;
                     yield return ConnectionParameterType.Port;
                     yield return ConnectionParameterType.Password;

@@ -42,7 +42,7 @@ namespace DeviceMessages
 
 		public static readonly Resolution LowResolution = Resolution.VGA640x480;
 
-		public const Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType DefaultWhiteBalance = Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType.AWB;
+		public const Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType DefaultWhiteBalance = Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType.Auto;
 
 		public const int DefaultIterationCount = 10;
 

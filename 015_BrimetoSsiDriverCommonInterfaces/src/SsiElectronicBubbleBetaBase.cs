@@ -39,9 +39,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         public event EventHandler<StreamingStateChangedEventArgs> StreamingStateChanged;
 
         /// <summary>
-        /// Until a derived class sets StreamingState, it reads Unavailable.
+        /// Until a derived class sets StreamingState, it reads Stopped.
         /// </summary>
-        private StreamingState _streamingState = StreamingState.Unavailable;
+        private StreamingState _streamingState = StreamingState.Stopped;
         /// <summary>
         /// Gets the StreamingState.
         /// </summary>

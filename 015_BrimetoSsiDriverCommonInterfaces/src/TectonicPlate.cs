@@ -12,7 +12,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
     /// <summary>
     /// private class for a single tectonic plate
     /// </summary>
-    internal partial class TectonicPlate
+    internal partial class TectonicsPlateBoundary
     {
         /// <summary>
         /// the parent plate
@@ -68,7 +68,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// The list is stored as given, not copied, and the bounding box is worked out only here,
         /// so points changed in the list later are not reflected in the box.
         /// </summary>
-        public TectonicPlate(RtkTectonicPlate rxPlateId, byte rank, RtkTectonicPlate parent, List<Location> location)
+        public TectonicsPlateBoundary(RtkTectonicPlate rxPlateId, byte rank, RtkTectonicPlate parent, List<Location> location)
         {
             this.TectonicId = rxPlateId;
             this.Parent = parent;

@@ -91,6 +91,6 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// Gets what type of driver interface this object is. This value can be used to determine if
         /// an interface object can be casted to a particular type without throwing InvalidCastException.
         /// </summary>
-        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.Interfaces.InterfaceType.CommunicationQuality; } }
+        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.InterfaceType.CommunicationQuality; } }
     }
 }

@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// can be casted to a particular type without throwing
         /// InvalidCastException.
         /// </summary>
-        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.Interfaces.InterfaceType.FirmwareUpdate; } }
+        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.InterfaceType.FirmwareUpdate; } }
 
         /// <summary>
         /// Initialize the process with the specified firmware file.

@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// <summary>
         /// Gets the interface type
         /// </summary>
-        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.Interfaces.InterfaceType.PpmCorrectionParameter; } }
+        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.InterfaceType.PpmCorrectionParameter; } }
         /// <summary>
         /// Gets the Carrier wave length.
         /// </summary>

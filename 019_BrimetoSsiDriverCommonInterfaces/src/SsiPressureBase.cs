@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// can be casted to a particular type without throwing
         /// InvalidCastException.
         /// </summary>
-        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.Interfaces.InterfaceType.Pressure; } }
+        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.InterfaceType.Pressure; } }
 
         /// <inheritdoc cref="Brimeto.Ssi.Interfaces.ISsiPressure.GetPressure()"/>
         public abstract double GetPressure();

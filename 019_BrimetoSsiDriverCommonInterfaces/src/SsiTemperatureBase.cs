@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// can be casted to a particular type without throwing
         /// InvalidCastException.
         /// </summary>
-        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.Interfaces.InterfaceType.Temperature; } }
+        public Brimeto.Ssi.InterfaceType InterfaceType { get { return Brimeto.Ssi.InterfaceType.Temperature; } }
 
         /// <inheritdoc cref="Brimeto.Ssi.Interfaces.ISsiTemperature.GetTemperature()"/>
         public abstract double GetTemperature();

@@ -18,7 +18,7 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// <summary>
         /// Preset level resolution for angular based resolution.
         /// </summary>
-        PresetAngles,
+        PresetAngular,
 
         /// <summary>
         /// Preset level resolution for spatial based resolution.

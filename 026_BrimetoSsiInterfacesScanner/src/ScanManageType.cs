@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// <summary>
         /// Internal storage in the instrument
         /// </summary>
-        InternalStorage,
+        InternalStorageAccess,
 
         /// <summary>
         /// External storage in connected device

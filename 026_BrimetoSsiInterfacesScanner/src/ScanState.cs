@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// <summary>
         /// Scanner in idle mode
         /// </summary>
-        Idle,
+        None,
 
         /// <summary>
         /// Scanner in starting mode
@@ -18,7 +18,7 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// <summary>
         /// Scanner in running mode
         /// </summary>
-        Running,
+        Scanning,
 
         /// <summary>
         /// Scanner in suspending mode
@@ -39,5 +39,10 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// Scanner in stopping mode
         /// </summary>
         Stopping,
+
+        /// <summary>
+        /// Scanner in stopped mode
+        /// </summary>
+        Stopped,
     }
 }

@@ -161,7 +161,7 @@ namespace TelreVia
             try
             {
                 //Build measurement settings
-                var ss = new MeasurementSettings(MeasurementType.Angle);
+                var ss = new MeasurementSettings(MeasurementType.AngleMeasurement);
 
                 //Ask sensor to measure
                 IObservationContainer container = sensor.GetInterface<ISsiMeasurement>().Measure(ss);
@@ -199,7 +199,7 @@ namespace TelreVia
 
             try
             {
-                MeasurementSettings ms = new MeasurementSettings(MeasurementType.Distance);
+                MeasurementSettings ms = new MeasurementSettings(MeasurementType.AngleAndDistanceMeasurement);
 
                 //Ask sensor to measure
                 IObservationContainer container = sensor.GetInterface<ISsiMeasurement>().Measure(ms);
@@ -241,7 +241,7 @@ namespace TelreVia
         public void BeginMeasure(AsyncCallback endMeasureCallback, Boolean distance)
         {
             ISsiMeasurement measurement = sensor.GetInterface<ISsiMeasurement>();
-            MeasurementSettings ms = new MeasurementSettings(distance? MeasurementType.Distance : MeasurementType.Angle);
+            MeasurementSettings ms = new MeasurementSettings(distance? MeasurementType.AngleAndDistanceMeasurement : MeasurementType.AngleMeasurement);
             measurement.BeginMeasure(ms, endMeasureCallback, measurement);
         }
 

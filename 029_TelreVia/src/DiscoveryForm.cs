@@ -9,7 +9,6 @@ using Brimeto.Zenlelix.IO;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Components.Controls.Connection;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.Interfaces.Connection;
 using Brimeto.Ssi.Interfaces.SensorProperties;
 using Brimeto.Ssi.Interfaces.SsiTypes;
 using TelreVia.Controls;
@@ -57,7 +56,7 @@ namespace TelreVia
 
                 // ConnectionStateChanged fires only on later changes, so a sensor that is already
                 // open has to be reflected here up front.
-                if (_sensor.ConnectionState == ConnectionState.Opened)
+                if (_sensor.ConnectionState == ConnectionState.Connected)
                 {
                     btnConnect.Enabled = true;
                     btnConnect.Text = "Disconnect";
@@ -112,13 +111,13 @@ namespace TelreVia
                 // Clears the lower label first, so Closed, Error, Connecting and Closing no longer
                 // show the earlier "connected" text.
                 StatusUpdate2("", Color.Black);
-                if (_sensor.ConnectionState == ConnectionState.Opened)
+                if (_sensor.ConnectionState == ConnectionState.Connected)
                 {
                     btnConnect.Enabled = true;
                     btnConnect.Text = "Disconnect";
                     StatusUpdate2("Device is connected", Color.Green);
                 }
-                else if (_sensor.ConnectionState == ConnectionState.Closed || _sensor.ConnectionState == ConnectionState.Error)
+                else if (_sensor.ConnectionState == ConnectionState.Disconnected || _sensor.ConnectionState == ConnectionState.LinkDown)
                 {
                     btnConnect.Enabled = true;
                     btnConnect.Text = "Connect";
@@ -129,7 +128,7 @@ namespace TelreVia
                     // start until Opened, Closed or Error arrives.
                     btnConnect.Enabled = false;
                 }
-                else if(_sensor.ConnectionState == ConnectionState.Closing)
+                else if(_sensor.ConnectionState == ConnectionState.Disconnecting)
                 {
                     btnConnect.Enabled = false;
                 }
@@ -193,7 +192,7 @@ namespace TelreVia
                     return;
                 }
 
-                if (_sensor.ConnectionState == ConnectionState.Opened)
+                if (_sensor.ConnectionState == ConnectionState.Connected)
                 {
                     _sensor.Disconnect();
                     return;
@@ -221,7 +220,7 @@ namespace TelreVia
                     }
                     else if (device.LinkType == LinkType.Wifi)
                     {
-                        connectionSettings = CreateConnectionSettings(ConnectionType.WifiSocket, device);
+                        connectionSettings = CreateConnectionSettings(ConnectionType.TcpIpWifi, device);
                     }
 
                 }
@@ -273,16 +272,16 @@ namespace TelreVia
                         if (_sensor.IsSupported(ConnectionType.BluetoothSocket))
                         {
                             IBluetoothDevice bluetoothDevice = (IBluetoothDevice)device;
-                            IConnectionParameterBluetoothSocketSettings btParameter = (IConnectionParameterBluetoothSocketSettings)_sensor.CreateConnectionParameter(ConnectionParameterType.BluetoothSocketSettings);
+                            IConnectionParameterBluetoothSocketSettings btParameter = (IConnectionParameterBluetoothSocketSettings)_sensor.CreateConnectionParameter(ConnectionParameterType.ClassicBluetoothSettings);
                             btParameter.BluetoothParameter = btParameter.CreateBluetoothParameter(bluetoothDevice.Address);
                             parameterList.Add(btParameter);
                             connectionSettings = new ConnectionSettings(connectionType, parameterList.AsEnumerable());
                         }
                         break;
-                    case ConnectionType.WifiSocket:
-                         if (_sensor.IsSupported(ConnectionType.WifiSocket))
+                    case ConnectionType.TcpIpWifi:
+                         if (_sensor.IsSupported(ConnectionType.TcpIpWifi))
                          {
-                             IConnectionParameterWifiSettings ipParameter = (IConnectionParameterWifiSettings)_sensor.CreateConnectionParameter(ConnectionParameterType.IpSettings);
+                             IConnectionParameterWifiSettings ipParameter = (IConnectionParameterWifiSettings)_sensor.CreateConnectionParameter(ConnectionParameterType.WifiSettings);
                              IWifiDevice wifiDevice = (IWifiDevice)device;
                              ipParameter.Host = wifiDevice.ConnectionStatus.IPAddress.ToString();
                              // Every Wi-Fi connection uses this fixed port; only the host comes

@@ -86,40 +86,40 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
 
             switch(ntripConnectionStatusChangedEventArgs.Status)
             {
-                case GPRSNtripStartStatus.Preparing:
+                case GPRSNtripStartStatus.NtripPrepare:
                     textBoxConnStatus.Text = "Preparing.";
                     break;
-                case GPRSNtripStartStatus.Pin:
+                case GPRSNtripStartStatus.PPPCheckPPP:
                     textBoxConnStatus.Text = "Checking PPP.";
                     break;
-                case GPRSNtripStartStatus.InitializingPpp:
+                case GPRSNtripStartStatus.PPPInitPPP:
                     textBoxConnStatus.Text = "Initializing PPP.";
                     break;
-                case GPRSNtripStartStatus.StartingPpp:
+                case GPRSNtripStartStatus.PPPCheckPin:
                     textBoxConnStatus.Text = "Checking PIN.";
                     break;
-                case GPRSNtripStartStatus.WarmingUp:
+                case GPRSNtripStartStatus.PPPStartPPP:
                     textBoxConnStatus.Text = "Starting PPP.";
                     break;
-                case GPRSNtripStartStatus.PppRunning:
+                case GPRSNtripStartStatus.PPPRunning:
                     textBoxConnStatus.Text = "PPP Running";
                     break;
-                case GPRSNtripStartStatus.InitializingNtrip:
+                case GPRSNtripStartStatus.NtripInit:
                     textBoxConnStatus.Text = "Initializing NTRIP";
                     break;
-                case GPRSNtripStartStatus.StartingNtrip:
+                case GPRSNtripStartStatus.NtripStartNTRIP:
                     textBoxConnStatus.Text = "Starting NTRIP";
                     break;
-                case GPRSNtripStartStatus.WaitingForCorrections:
+                case GPRSNtripStartStatus.CorrectiondataNtrip:
                     textBoxConnStatus.Text = "Waiting for correction data";
                     break;
-                case GPRSNtripStartStatus.NtripRunning:
+                case GPRSNtripStartStatus.NTRIPRunning:
                     textBoxConnStatus.Text = "NTRIP Running";
                     break;
-                case GPRSNtripStartStatus.GettingSourceTableCount:
+                case GPRSNtripStartStatus.NtripCountOfMountPointList:
                     textBoxConnStatus.Text = "Getting source table count";
                     break;
-                case GPRSNtripStartStatus.GettingSourceTable:
+                case GPRSNtripStartStatus.NtripList:
                     textBoxConnStatus.Text = "Getting source table";
                     break;
                 default:

@@ -47,7 +47,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
         {
             // A fresh satellite source is created so the getter returns settings before OnLoad
             // runs, or if the survey holds another type.
-            CorrectionDataSourceRtxViaSatellite = (ICorrectionDataSourceRtxViaSatelliteSettings)rtk.CreateCorrectionDataSource(CorrectionDataSourceType.RtxViaSatellite);
+            CorrectionDataSourceRtxViaSatellite = (ICorrectionDataSourceRtxViaSatelliteSettings)rtk.CreateCorrectionDataSource(CorrectionDataSourceType.RTXViaSatellite);
 
             InitializeComponent();
         }

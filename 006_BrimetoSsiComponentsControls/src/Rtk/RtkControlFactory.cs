@@ -154,13 +154,13 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                             CorrectionDataSourceType.NTRIPVRS, rtk)
                 };
             }
-            else if (correctionDataSourceType == CorrectionDataSourceType.DirectIPRover)
+            else if (correctionDataSourceType == CorrectionDataSourceType.DirectIP)
             {
                 correctionDataSourceControl = new CorrectionDataSourceDirectIPControl(rtk)
                 {
                     CorrectionDataSource =
                         GetOrCreateCorrectionDataSource<ICorrectionDataSourceDirectIPSettings>(
-                            CorrectionDataSourceType.DirectIPRover, rtk)
+                            CorrectionDataSourceType.DirectIP, rtk)
                 };
             }
             else if (correctionDataSourceType == CorrectionDataSourceType.DirectIPBase)
@@ -172,13 +172,13 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                             CorrectionDataSourceType.DirectIPBase, rtk)
                 };
             }
-            else if (correctionDataSourceType == CorrectionDataSourceType.Radio)
+            else if (correctionDataSourceType == CorrectionDataSourceType.RadioRover)
             {
                 correctionDataSourceControl = new CorrectionDataSourceRadioRoverControl(rtk)
                 {
                     CorrectionDataSource =
                         GetOrCreateCorrectionDataSource<ICorrectionDataSourceRadioRoverSettings>(
-                            CorrectionDataSourceType.Radio, rtk)
+                            CorrectionDataSourceType.RadioRover, rtk)
                 };
             }
             else if (correctionDataSourceType == CorrectionDataSourceType.RadioBase)
@@ -191,13 +191,13 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                         CorrectionDataSourceType.RadioBase, rtk)
                 };
             }
-            else if (correctionDataSourceType == CorrectionDataSourceType.Bluetooth)
+            else if (correctionDataSourceType == CorrectionDataSourceType.BluetoothRover)
             {
                 correctionDataSourceControl = new CorrectionDataSourceBluetoothRoverControl(rtk)
                 {
                     CorrectionDataSource =
                         GetOrCreateCorrectionDataSource<ICorrectionDataSourceBluetoothRoverSettings>(
-                            CorrectionDataSourceType.Bluetooth, rtk)
+                            CorrectionDataSourceType.BluetoothRover, rtk)
                 };
             }
             else if (correctionDataSourceType == CorrectionDataSourceType.BluetoothBase)
@@ -269,9 +269,9 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
             // Reports whether the feature was newly created rather than taken from the survey
             // settings. It is handed to the control unchanged.
             var created = false;
-            if (rtkFeatureType == RtkFeatureType.xFillBase)
+            if (rtkFeatureType == RtkFeatureType.XFill)
             {
-                var xFillBase = GetOrCreateRtkFeature<IRtkFeatureXFill>(RtkFeatureType.xFillBase, rtk, out created);
+                var xFillBase = GetOrCreateRtkFeature<IRtkFeatureXFill>(RtkFeatureType.XFill, rtk, out created);
 
                 // Feature controls take no rtk. Everything they need arrives through RtkFeature
                 // and IsRtkFeatureCreated.
@@ -291,10 +291,10 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                     IsRtkFeatureCreated = created
                 };
             }
-            else if (rtkFeatureType == RtkFeatureType.UserId)
+            else if (rtkFeatureType == RtkFeatureType.UserIdentification)
             {
                 var userIdPPP =
-                    GetOrCreateRtkFeature<IRtkFeatureUserIdentification>(RtkFeatureType.UserId, rtk,
+                    GetOrCreateRtkFeature<IRtkFeatureUserIdentification>(RtkFeatureType.UserIdentification, rtk,
                         out created);
 
                 rtkFeatureControl = new RtkFeatureUserIdControl
@@ -429,7 +429,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                         CorrectionDataSource = correctionDataSource
                     };
                     break;
-                case CorrectionDataSourceType.Radio:
+                case CorrectionDataSourceType.RadioRover:
                     correctionDataSourceControl = new CorrectionDataSourceRadioRoverControl(rtk)
                     {
                         CorrectionDataSource = correctionDataSource
@@ -442,7 +442,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                         CorrectionDataSource = correctionDataSource
                     };
                     break;
-                case CorrectionDataSourceType.Bluetooth:
+                case CorrectionDataSourceType.BluetoothRover:
                     correctionDataSourceControl = new CorrectionDataSourceBluetoothRoverControl(rtk)
                     {
                         CorrectionDataSource = correctionDataSource

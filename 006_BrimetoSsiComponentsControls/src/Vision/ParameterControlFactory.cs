@@ -135,8 +135,8 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 						retVal.Init(captureParameter);
 						return retVal;
 					}
-				// FrameRate maps to CaptureParameterControlFrameRateMaximum.
-				case CaptureParameterType.FrameRate:
+				// FrameRateMaximum maps to CaptureParameterControlFrameRateMaximum.
+				case CaptureParameterType.FrameRateMaximum:
 					{
 						CaptureParameterControlFrameRateMaximum retVal = new CaptureParameterControlFrameRateMaximum();
 						if (captureParameter == null)

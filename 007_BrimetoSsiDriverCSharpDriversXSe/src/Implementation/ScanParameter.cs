@@ -48,7 +48,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
           // Superfine is listed only when the scanner reports support for it.
           if (_scannerInterface.SupportSuperFine())
           {
-            yield return PresetType.Superfine;
+            yield return PresetType.SuperFine;
           }
         }
       }
@@ -162,7 +162,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
     public IEnumerable<ScanManageType> ListSupportedScanManageTypes()
     {
-      yield return ScanManageType.InternalStorage;
+      yield return ScanManageType.InternalStorageAccess;
     }
 
     public IScanResolution CreateScanResolution(ResolutionType resolutionType)
@@ -213,7 +213,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
     public IScanManagement CreateScanManager(ScanManageType manageType)
     {
-      if (manageType == ScanManageType.InternalStorage)
+      if (manageType == ScanManageType.InternalStorageAccess)
       {
         return new ManagementInternalStorage();
       }

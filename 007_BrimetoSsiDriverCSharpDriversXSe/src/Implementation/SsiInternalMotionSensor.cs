@@ -40,16 +40,16 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
                 _sensor.CheckConnection();
                 // Calling start while already Starting or Active does nothing, so the handler is
                 // never subscribed twice.
-                if (StreamingState == StreamingState.Inactive)
+                if (StreamingState == StreamingState.Stopped)
                 {
                     StreamingState = StreamingState.Starting;
                     _sensor.PositionChanged += SensorOnPositionChanged;
-                    StreamingState = StreamingState.Active;
+                    StreamingState = StreamingState.Started;
                 }
             }
             catch
             {
-                StreamingState = StreamingState.Inactive;
+                StreamingState = StreamingState.Stopped;
                 throw;
             }
         }
@@ -60,21 +60,21 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             try
             {
                 _sensor.CheckConnection();
-                if (StreamingState == StreamingState.Active)
+                if (StreamingState == StreamingState.Started)
                 {
                     StreamingState = StreamingState.Stopping;
                     _sensor.PositionChanged -= SensorOnPositionChanged;
                     // Resetting here means a restart will not swallow a first reading that equals
                     // the last one seen before stopping.
                     _lastMotionData = new PositionInfo();
-                    StreamingState = StreamingState.Inactive;
+                    StreamingState = StreamingState.Stopped;
                 }
             }
             catch
             {
                 // Any failure leaves the stream marked Active, even if it was not Active before
                 // the call.
-                StreamingState = StreamingState.Active;
+                StreamingState = StreamingState.Started;
                 throw;
             }
         }

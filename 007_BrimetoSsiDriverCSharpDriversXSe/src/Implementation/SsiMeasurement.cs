@@ -169,7 +169,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             {
                 // Resets the state and releases the busy flag on every path, including after
                 // CancelMeasure.
-                MeasurementState = MeasurementState.Idle;
+                MeasurementState = MeasurementState.Ready;
                 _sensor.ReleaseInstrumentBusy();
             }
 
@@ -185,7 +185,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             {
                 // Only a measurement in progress can be cancelled; at any other time the call does
                 // nothing.
-                MeasurementState = MeasurementState.CancelRequested;
+                MeasurementState = MeasurementState.Canceled;
                 _sensor.Instrument.CancelMeasurement();
             }
         }

@@ -57,9 +57,9 @@ namespace BuildInfo
       _sensor.ThrowSensorErrors();
       // Streaming is marked inactive while calibration runs, so observers see Inactive then
       // Active; if BeginTiltCalibration throws, the state stays Inactive.
-      StreamingState = StreamingState.Inactive;
+      StreamingState = StreamingState.Stopped;
       _sensor.Simulator.BeginTiltCalibration();
-      StreamingState = StreamingState.Active;
+      StreamingState = StreamingState.Started;
     }
 
     /// <summary>
@@ -69,9 +69,9 @@ namespace BuildInfo
     public override void StartStreamingTiltValues(TiltRate tiltRate)
     {
       _sensor.ThrowSensorErrors();
-      StreamingState = StreamingState.Inactive;
+      StreamingState = StreamingState.Stopped;
       _sensor.Simulator.BeginTiltCalibration();
-      StreamingState = StreamingState.Active;
+      StreamingState = StreamingState.Started;
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ namespace BuildInfo
     public override void StopStreamingTiltValues()
     {
       _sensor.ThrowSensorErrors();
-      StreamingState = StreamingState.Inactive;
+      StreamingState = StreamingState.Stopped;
     }
 
     /// <summary>

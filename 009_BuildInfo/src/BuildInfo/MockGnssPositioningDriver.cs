@@ -38,7 +38,7 @@ namespace BuildInfo
         {
             // Observations raised while starting, stopping or stopped are dropped, so consumers
             // only see data after StartPositioning has set Streaming.
-            if (CurrentStreamingState == StreamingState.Streaming)
+            if (CurrentStreamingState == StreamingState.Started)
             {
                 OnNewPositioningObservations(sender, e);
             }
@@ -85,7 +85,7 @@ namespace BuildInfo
 
             _mockSensor.Simulator.StartPositioning();
 
-            CurrentStreamingState = StreamingState.Streaming;
+            CurrentStreamingState = StreamingState.Started;
         }
 
         public override void StopPositioning()

@@ -104,10 +104,10 @@ namespace BuildInfo
                     break;
                 case LinkParameterType.ExternalInternet:
                     yield return CorrectionDataSourceType.NTRIP;
-                    yield return CorrectionDataSourceType.NTRIPWithVRSMaster;
+                    yield return CorrectionDataSourceType.NTRIPVRS;
                     break;
                 case LinkParameterType.InternalModem:
-                    yield return CorrectionDataSourceType.GsmInternal;
+                    yield return CorrectionDataSourceType.GSMInternal;
                     break;
                 case LinkParameterType.ExternalModem:
                 case LinkParameterType.BluetoothModem:
@@ -145,8 +145,8 @@ namespace BuildInfo
             switch (correctionDataSourceType)
             {
                 case CorrectionDataSourceType.NTRIP:
-                case CorrectionDataSourceType.NTRIPWithVRSMaster:
-                case CorrectionDataSourceType.GsmInternal:
+                case CorrectionDataSourceType.NTRIPVRS:
+                case CorrectionDataSourceType.GSMInternal:
                 case CorrectionDataSourceType.GSM:
                 case CorrectionDataSourceType.RadioRover:
                 case CorrectionDataSourceType.NTRIPv2:
@@ -337,12 +337,12 @@ namespace BuildInfo
             {
                 case CorrectionDataSourceType.NTRIP:
                     return new CorrectionDataSourceNTRIPSettings((GetSupportedCorrectionDataFormats()));
-                case CorrectionDataSourceType.NTRIPWithVRSMaster:
+                case CorrectionDataSourceType.NTRIPVRS:
                     // Takes the last simulated coordinate at creation time. Later position updates
                     // do not change this object, and before any observation it is the origin
                     // (0,0,0).
                     return new CorrectionDataSourceNTRIPWithVRSPositionSettings(GetSupportedCorrectionDataFormats(), mPosition);
-                case CorrectionDataSourceType.GsmInternal:
+                case CorrectionDataSourceType.GSMInternal:
                     return new CorrectionDataSourceGSMInternalSettings(GetSupportedCorrectionDataFormats());
                 case CorrectionDataSourceType.GSM:
                     return new CorrectionDataSourceGSMSettings(GetSupportedCorrectionDataFormats());

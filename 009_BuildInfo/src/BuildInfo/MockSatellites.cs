@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Driver.MockGnss;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Satellites;

@@ -28,8 +28,8 @@ namespace Adapters
 
         public override IEnumerable<MeasurementType> ListSupportedMeasurementTypes()
         {
-            yield return MeasurementType.Direction;
-            yield return MeasurementType.Precise;
+            yield return MeasurementType.AngleMeasurement;
+            yield return MeasurementType.AngleAndDistanceMeasurement;
         }
 
         public override IEnumerable<MeasurementParameterType>
@@ -37,8 +37,8 @@ namespace Adapters
         {
             switch (measurementType)
             {
-                case MeasurementType.Precise:
-                case MeasurementType.Direction:
+                case MeasurementType.AngleAndDistanceMeasurement:
+                case MeasurementType.AngleMeasurement:
                     break;
                 default:
                     throw new ArgumentException("Unsupported measurement type.", nameof(measurementType));
@@ -115,7 +115,7 @@ namespace Adapters
                 var target = _sensor.GetInterface<ISsiTargets>(InterfaceTypeTotalStation.Target);
 
                 // Test to see if the result will fail because the a target must be configured.
-                if (measurementSettings.MeasurementType == MeasurementType.Precise)
+                if (measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement)
                 {
                     // Only Precise needs a configured target; Direction measures without one.
                     if (target.GetTarget() is null)
@@ -138,7 +138,7 @@ namespace Adapters
             {
                 // Runs on every exit, including errors and cancels, so the state never stays
                 // Measuring; this overwrites a Canceled state with Done.
-                MeasurementState = MeasurementState.Done;
+                MeasurementState = MeasurementState.Ready;
             }
             // Catches a cancel that came in during the simulator call; the observation is then
             // discarded.

@@ -46,9 +46,9 @@ namespace Adapters
         {
             // The order of these types matches the branches in CreateTarget and the type checks in
             // IsTargetSupported.
-            yield return TargetType.Reflectorless;
-            yield return TargetType.StandardPrism;
-            yield return TargetType.AdvancedPrism;
+            yield return TargetType.DirectReflex;
+            yield return TargetType.Prism;
+            yield return TargetType.PrismAdvanced;
         }
 
         /// <summary>
@@ -106,17 +106,17 @@ namespace Adapters
         {
             if (IsSupported(targetType))
             {
-                if (TargetType.Reflectorless.Equals(targetType))
+                if (TargetType.DirectReflex.Equals(targetType))
                 {
                     return new DefaultDirectReflexTarget();
                 }
 
-                if (TargetType.StandardPrism.Equals(targetType))
+                if (TargetType.Prism.Equals(targetType))
                 {
                     return new DefaultPrismTarget();
                 }
 
-                if (TargetType.AdvancedPrism.Equals(targetType))
+                if (TargetType.PrismAdvanced.Equals(targetType))
                 {
                     // The target starts in Prism mode, so ticks are counted only after its working
                     // mode is switched to Auto.

@@ -148,7 +148,7 @@ namespace Adapters
             {
                 // Any failure, including the target exceptions above, rolls the state back to
                 // NotTracking before rethrowing.
-                this.TrackingState = TrackingState.NotTracking;
+                this.TrackingState = TrackingState.Stopped;
 
                 throw;
             }
@@ -195,7 +195,7 @@ namespace Adapters
 
                 this.sensor.Simulator.StopTracking();
 
-                this.TrackingState = TrackingState.NotTracking;
+                this.TrackingState = TrackingState.Stopped;
             }
             catch
             {

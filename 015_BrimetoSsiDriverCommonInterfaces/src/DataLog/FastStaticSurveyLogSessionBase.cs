@@ -190,7 +190,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.DataLog
         public override SurveyLogSessionType SurveyLogSessionType
         {
             // Fixed type so callers can tell this session from other survey log sessions.
-            get { return SurveyLogSessionType.FastStaticSurveyLogSession; }
+            get { return SurveyLogSessionType.FastStatic; }
         }
         #endregion
     }

@@ -32,8 +32,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Positioning
           : base()
         {
             this._sensor = sensor;
-            // Drivers start with streaming Off until StartPositioning changes the state.
-            this.StreamingState = StreamingState.Off;
+            // Drivers start with streaming Stopped until StartPositioning changes the state.
+            this.StreamingState = StreamingState.Stopped;
         }
 
         public virtual event EventHandler<StreamingStateChangedEventArgs> StreamingStateChanged;

@@ -44,9 +44,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Positioning
             // Looked up once at construction, so a survey interface the sensor exposes only later
             // is never picked up.
             _surveyInterface = sensor.GetInterface<ISsiRtkSurvey>();
-            // Unknown until a derived driver assigns CurrentStreamingState; assigning the field
+            // Stopped until a derived driver assigns CurrentStreamingState; assigning the field
             // directly raises no event.
-            StreamingState = StreamingState.Unknown;
+            StreamingState = StreamingState.Stopped;
         }
 
         private EventHandler<StreamingStateChangedEventArgs> _streamingStateChangedHandler;

@@ -132,7 +132,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
             {
                 // This value is fixed and identifies the settings as a Bluetooth base station no
                 // matter which formats are supplied.
-                return CorrectionDataSourceType.BluetoothBaseStation;
+                return CorrectionDataSourceType.BluetoothBase;
             }
         }
 

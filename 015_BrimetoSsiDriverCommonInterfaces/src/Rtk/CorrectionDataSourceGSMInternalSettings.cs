@@ -19,7 +19,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
         public override CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.GsmInternal; }
+            get { return CorrectionDataSourceType.GSMInternal; }
         }
     }
 }

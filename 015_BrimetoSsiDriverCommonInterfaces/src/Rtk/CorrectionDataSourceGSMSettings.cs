@@ -21,7 +21,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.GsmExternal; }
+            get { return CorrectionDataSourceType.GSM; }
         }
 
         #region ICorrectionDataSourceGSMSettings

@@ -27,7 +27,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.NTRIP_VRS; }
+            get { return CorrectionDataSourceType.NTRIPVRS; }
         }
 
         public virtual Coordinates Coordinates

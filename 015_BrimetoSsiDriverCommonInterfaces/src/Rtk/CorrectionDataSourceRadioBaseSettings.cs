@@ -82,7 +82,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.BaseRadio; }
+            get { return CorrectionDataSourceType.RadioBase; }
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
                 #region ICorrectionDataSource
 
-                public CorrectionDataSourceType Type => CorrectionDataSourceType.RtxViaIp;
+                public CorrectionDataSourceType Type => CorrectionDataSourceType.RTXViaIp;
 
                 public virtual event EventHandler<NtripConnectionStatusChangedEventArgs> ConnectionStatusChanged
                 {

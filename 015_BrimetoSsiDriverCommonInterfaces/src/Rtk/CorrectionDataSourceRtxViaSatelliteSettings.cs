@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
                 /// This type adds no settings of its own; it differs from other sources only by the
                 /// type it reports.
                 /// </summary>
-                public CorrectionDataSourceType Type => CorrectionDataSourceType.RtxViaSatellite;
+                public CorrectionDataSourceType Type => CorrectionDataSourceType.RTXViaSatellite;
 
                 #endregion
         }

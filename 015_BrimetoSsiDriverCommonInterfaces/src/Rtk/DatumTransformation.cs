@@ -1,7 +1,6 @@
-using Brimeto.Ssi.Interfaces.Gnss.Coordinates;
+using Brimeto.Ssi.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces.Gnss.Positioning;
 using Brimeto.Ssi.Interfaces.Gnss.Rtk;
-using Brimeto.Ssi.Interfaces.Gnss.Types;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 {
@@ -71,6 +70,6 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 		/// and whenever the source of the observations changes
 		/// </remarks>
 		/// <param name="coordinates">Coordinates.</param>
-		protected abstract void Initialize(ICoordinates coordinates);
+		protected abstract void Initialize(Coordinates coordinates);
 	}
 }

@@ -26,7 +26,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
         public LinkParameterType Type
         {
-            get { return LinkParameterType.BluetoothModemSettings; }
+            get { return LinkParameterType.BluetoothModem; }
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public LinkParameterType Type
         {
-            get { return LinkParameterType.ControllerInternetSettings; }
+            get { return LinkParameterType.ControllerInternet; }
         }
 
         /// <summary>

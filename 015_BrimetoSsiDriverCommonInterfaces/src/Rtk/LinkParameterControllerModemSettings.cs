@@ -18,7 +18,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
         public LinkParameterType Type
         {
-            get { return LinkParameterType.ControllerModemSettings; }
+            get { return LinkParameterType.ControllerModem; }
         }
 
         /// <summary>

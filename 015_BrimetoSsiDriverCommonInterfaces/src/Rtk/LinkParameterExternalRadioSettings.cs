@@ -39,7 +39,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override LinkParameterType Type
         {
-            get { return LinkParameterType.ExternalRadioSettings; }
+            get { return LinkParameterType.ExternalRadio; }
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
         public LinkParameterType Type
         {
-            get { return LinkParameterType.InternalInternetSettings; }
+            get { return LinkParameterType.InternalInternet; }
         }
     }
 }

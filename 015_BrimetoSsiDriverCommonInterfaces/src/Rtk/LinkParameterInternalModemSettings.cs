@@ -11,7 +11,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
 
         public LinkParameterType Type
         {
-            get { return LinkParameterType.InternalModemSettings; }
+            get { return LinkParameterType.InternalModem; }
         }
 
         public virtual string Pin

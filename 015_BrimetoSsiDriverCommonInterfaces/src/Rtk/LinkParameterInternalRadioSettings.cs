@@ -28,7 +28,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override LinkParameterType Type
         {
-            get { return LinkParameterType.InternalRadioSettings; }
+            get { return LinkParameterType.InternalRadio; }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
     {
         public LinkParameterType Type
         {
-            get { return LinkParameterType.RTXSatelliteSettings; }
+            get { return LinkParameterType.RTXSatellite; }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces.Gnss.Rtk;
+using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows;
 #endregion
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
@@ -440,7 +441,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
             var cdsgsm = SurveySettings.CorrectionDataSource as CorrectionDataSourceGSMBaseSettings;
             {
                 if (cdsgsm != null)
-                    cdsgsm.OnDialInConnectionStatusChanged(new DialInStatusChangedEventArgs(status));
+                    cdsgsm.OnDialInStatusChanged(new DialInStatusChangedEventArgs(status));
             }
 
         }
@@ -599,7 +600,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
                 {
                     SourceFrame = new ReferenceFrameDefinition
                     {
-                        ReferenceFrame = ReferenceFrame.ITRF2014,
+                        ReferenceFrame = ReferenceFrame.Itrf2014,
                         ReferenceFrameEpoch = ReferenceFrameEpoch.CurrentEpoch
                     },
                     TargetFrame = new ReferenceFrameDefinition
@@ -607,7 +608,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
                         ReferenceFrame = ReferenceFrame.WGS84,
                         ReferenceFrameEpoch = ReferenceFrameEpoch.ReferenceEpoch
                     },
-                    TectonicPlate = TectonicPlate.NoTectonicPlate
+                    TectonicPlate = TectonicPlate.None
                 };
         }
 

@@ -36,7 +36,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Satellites
         /// </summary>
         public SatelliteMaskParameterType Type
         {
-            get { return SatelliteMaskParameterType.MinElevation; }
+            get { return SatelliteMaskParameterType.SatelliteMinimumElevation; }
         }
 
         /// <summary>

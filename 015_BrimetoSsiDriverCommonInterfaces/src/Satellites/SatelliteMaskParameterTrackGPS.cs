@@ -19,7 +19,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Satellites
         {
             // The type is fixed, so callers can pick out this option from a mixed collection of
             // mask parameters.
-            get { return SatelliteMaskParameterType.TrackGps; }
+            get { return SatelliteMaskParameterType.TrackGPS; }
         }
 
         /// <summary>

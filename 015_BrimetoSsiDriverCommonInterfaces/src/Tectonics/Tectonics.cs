@@ -261,7 +261,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
         {
             // The index is not range-checked, so an index outside 0 to Count-1 throws from the
             // list indexer.
-            return Plates[index].Plate;
+            return Plates[index].TectonicId;
         }
 
         /// <summary>
@@ -315,9 +315,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                 Info[plate].Plate = plate;
                 // The cheap bounds test runs first. The full outline test runs only when the
                 // position is inside the bounds.
-                if (Tectonics.Plates[plate].IsInsideBounds(whereFor.Lat, whereFor.Long))
+                if (Tectonics.Plates[plate].IsPointInsideTectonicPlateBoundingBox(whereFor.Lat, whereFor.Long))
                 {
-                    if (Tectonics.Plates[plate].IsInside(whereFor.Lat, whereFor.Long))
+                    if (Tectonics.Plates[plate].IsPointInsideTectonicPlate(whereFor.Lat, whereFor.Long))
                     {
                         Info[plate].Distance = 0;
                         Info[plate].Inside = true;
@@ -337,7 +337,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                 {
                     // This bounds-based distance is marked inaccurate, so it only ranks the entry.
                     // If the entry lands near the top, it is recomputed below.
-                    Info[plate].Distance = Tectonics.Plates[(int)Info[plate].Plate].DistanceFrom(whereFor);
+                    Info[plate].Distance = Tectonics.Plates[(int)Info[plate].Plate].DistanceToThisPlate(whereFor);
                     Info[plate].Accurate = false;
                     Info[plate].Inside = false;
                 }
@@ -349,7 +349,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                 if (Info[plate].Inside)
                 {
                     int t;
-                    t = Tectonics.IndexOfPlate(Tectonics.Plates[plate].RelativeTo);
+                    t = Tectonics.IndexOfPlate(Tectonics.Plates[plate].Parent);
                     if (t != 0)
                     {
                         // Info[t] is indexed by plate index here, so this step must run before any
@@ -358,7 +358,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                         Info[t].Distance = 0;
                         Info[t].Accurate = true;
                         // check for chained plates
-                        t = Tectonics.IndexOfPlate(Tectonics.Plates[t].RelativeTo);
+                        t = Tectonics.IndexOfPlate(Tectonics.Plates[t].Parent);
                         if (t != 0)
                         {
                             Info[t].Inside = true;
@@ -373,7 +373,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
             // earlier one wins the test.
             for (int plateA = 0; plateA < listCnt; plateA++)
                 for (int plateB = 0; plateB < plateA; plateB++)
-                    if (Tectonics.Plates[(int)Info[plateB].Plate].Plate == Tectonics.Plates[(int)Info[plateA].Plate].Plate)
+                    if (Tectonics.Plates[(int)Info[plateB].Plate].TectonicId == Tectonics.Plates[(int)Info[plateA].Plate].TectonicId)
                         if (Info[plateB].Inside || Info[plateB].Distance < Info[plateA].Distance)
                             Info[plateA].Distance = Double.MaxValue;
                         else
@@ -395,7 +395,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                         dirty = true;
                         // The Plates lookup goes through the stored Plate index, because after the
                         // sort the array position no longer matches the plate index.
-                        Info[plate].Distance = Tectonics.Plates[(int)Info[plate].Plate].DistanceFromEuler(whereFor);
+                        Info[plate].Distance = Tectonics.Plates[(int)Info[plate].Plate].DistanceToThisPlate2(whereFor);
                         Info[plate].Accurate = true;
                     }
                 }

@@ -7,7 +7,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
     using RtkInterface = Brimeto.Ssi.Interfaces.Gnss.Rtk;
     using PositioningInterface = Brimeto.Ssi.Interfaces.Gnss.Positioning;
 
-    internal class DatumTransformation : DriverCommon.Interfaces.Gnss.Rtk.DatumTransformation, RtkInterface.IDatumTransformationTimeDependent
+    internal class DatumTransformationTimeDependent : DriverCommon.Interfaces.Gnss.Rtk.DatumTransformation, RtkInterface.IDatumTransformationTimeDependent
     {
         /// <summary>
         /// Whether the library has been loaded correctly
@@ -42,7 +42,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
         /// <summary>
         /// Default constructor
         /// </summary>
-        internal DatumTransformation()
+        internal DatumTransformationTimeDependent()
         {
             _hasLoaded = HasLoaded();
             _isInitialized = false;
@@ -110,57 +110,58 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
         /// <returns></returns>
         public IEnumerable<RtkInterface.ReferenceFrame> ListSupportedReferenceFrames()
         {
-            // When the library is missing, only Code_0 is reported. As a result, IsSupported
+            // When the library is missing, only Off is reported. As a result, IsSupported
             // returns false for every other frame.
             if (_hasLoaded)
             {
-                yield return RtkInterface.ReferenceFrame.Code_0;
-                yield return RtkInterface.ReferenceFrame.Code_1;
-                yield return RtkInterface.ReferenceFrame.Code_2;
-                yield return RtkInterface.ReferenceFrame.Code_3;
-                yield return RtkInterface.ReferenceFrame.Code_4;
-                yield return RtkInterface.ReferenceFrame.Code_5;
-                yield return RtkInterface.ReferenceFrame.Code_6;
-                yield return RtkInterface.ReferenceFrame.Code_7;
-                yield return RtkInterface.ReferenceFrame.Code_8;
-                yield return RtkInterface.ReferenceFrame.Code_9;
-                yield return RtkInterface.ReferenceFrame.Code_10;
-                yield return RtkInterface.ReferenceFrame.Code_11;
-                yield return RtkInterface.ReferenceFrame.Code_12;
-                yield return RtkInterface.ReferenceFrame.Code_13;
-                yield return RtkInterface.ReferenceFrame.Code_14;
-                yield return RtkInterface.ReferenceFrame.Code_15;
-                yield return RtkInterface.ReferenceFrame.Code_16;
-                yield return RtkInterface.ReferenceFrame.Code_17;
-                yield return RtkInterface.ReferenceFrame.Code_18;
-                yield return RtkInterface.ReferenceFrame.Code_19;
-                yield return RtkInterface.ReferenceFrame.Code_20;
-                yield return RtkInterface.ReferenceFrame.Code_21;
-                yield return RtkInterface.ReferenceFrame.Code_22;
-                yield return RtkInterface.ReferenceFrame.Code_23;
-                yield return RtkInterface.ReferenceFrame.Code_24;
-                yield return RtkInterface.ReferenceFrame.Code_25;
-                yield return RtkInterface.ReferenceFrame.Code_26;
-                yield return RtkInterface.ReferenceFrame.Code_27;
-                yield return RtkInterface.ReferenceFrame.Code_28;
-                yield return RtkInterface.ReferenceFrame.Code_29;
-                yield return RtkInterface.ReferenceFrame.Code_30;
-                yield return RtkInterface.ReferenceFrame.Code_31;
-                yield return RtkInterface.ReferenceFrame.Code_32;
-                yield return RtkInterface.ReferenceFrame.Code_33;
-                yield return RtkInterface.ReferenceFrame.Code_34;
-                yield return RtkInterface.ReferenceFrame.Code_35;
-                yield return RtkInterface.ReferenceFrame.Code_36;
-                yield return RtkInterface.ReferenceFrame.Code_37;
-                yield return RtkInterface.ReferenceFrame.Code_38;
-                yield return RtkInterface.ReferenceFrame.Code_39;
-                yield return RtkInterface.ReferenceFrame.Code_40;
-                yield return RtkInterface.ReferenceFrame.Code_41;
-                yield return RtkInterface.ReferenceFrame.Code_42;
+                yield return RtkInterface.ReferenceFrame.Off;
+                yield return RtkInterface.ReferenceFrame.Auto;
+                yield return RtkInterface.ReferenceFrame.Itrf88;
+                yield return RtkInterface.ReferenceFrame.Itrf89;
+                yield return RtkInterface.ReferenceFrame.Itrf90;
+                yield return RtkInterface.ReferenceFrame.Itrf91;
+                yield return RtkInterface.ReferenceFrame.Itrf92;
+                yield return RtkInterface.ReferenceFrame.Itrf93;
+                yield return RtkInterface.ReferenceFrame.Itrf94;
+                yield return RtkInterface.ReferenceFrame.Itrf96;
+                yield return RtkInterface.ReferenceFrame.Itrf97;
+                yield return RtkInterface.ReferenceFrame.Itrf2000;
+                yield return RtkInterface.ReferenceFrame.Itrf2005;
+                yield return RtkInterface.ReferenceFrame.Itrf2008;
+                yield return RtkInterface.ReferenceFrame.Nad83;
+                yield return RtkInterface.ReferenceFrame.Nad83Csrs;
+                yield return RtkInterface.ReferenceFrame.Nad83Cors96;
+                yield return RtkInterface.ReferenceFrame.Etrs89;
+                yield return RtkInterface.ReferenceFrame.Etrf2000R05;
+                yield return RtkInterface.ReferenceFrame.Gda94;
+                yield return RtkInterface.ReferenceFrame.Sirgas2000;
+                yield return RtkInterface.ReferenceFrame.Sirgas95;
+                yield return RtkInterface.ReferenceFrame.SirgasCon;
+                yield return RtkInterface.ReferenceFrame.Nad83_2011;
+                yield return RtkInterface.ReferenceFrame.Nad83Ma11;
+                yield return RtkInterface.ReferenceFrame.Nad83Pa11;
+                yield return RtkInterface.ReferenceFrame.Rgf93V2;
+                yield return RtkInterface.ReferenceFrame.Cgcs2000;
+                yield return RtkInterface.ReferenceFrame.Itrf2014;
+                yield return RtkInterface.ReferenceFrame.NzGd2000;
+                yield return RtkInterface.ReferenceFrame.Jgd2000;
+                yield return RtkInterface.ReferenceFrame.PosGar07;
+                yield return RtkInterface.ReferenceFrame.Rgaf09;
+                yield return RtkInterface.ReferenceFrame.Rgfg95;
+                yield return RtkInterface.ReferenceFrame.RgNc91_93;
+                yield return RtkInterface.ReferenceFrame.Rgr92;
+                yield return RtkInterface.ReferenceFrame.RgTaaf07;
+                yield return RtkInterface.ReferenceFrame.MagnaSirgas;
+                yield return RtkInterface.ReferenceFrame.WGS84;
+                yield return RtkInterface.ReferenceFrame.Est97;
+                yield return RtkInterface.ReferenceFrame.Gda2020;
+                yield return RtkInterface.ReferenceFrame.Nad83Csrs97;
+                yield return RtkInterface.ReferenceFrame.Nad83Csrs2002;
+                yield return RtkInterface.ReferenceFrame.Nad83Csrs2010;
             }
             else
             {
-                yield return RtkInterface.ReferenceFrame.Code_0;
+                yield return RtkInterface.ReferenceFrame.Off;
             }
         }
 
@@ -250,13 +251,13 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
             if (!_hasLoaded)
                 return false;
 
-            // Code_0 is the only frame listed when the library failed to load, so a transformation
+            // Off is the only frame listed when the library failed to load, so a transformation
             // is never set up for it.
-            if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_0 || TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_0)
+            if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Off || TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Off)
                 return false;
 
             //if user has defined tectonic plate then it should not be determined from position
-            if (TectonicPlate == RtkInterface.TectonicPlate.Undefined)
+            if (TectonicPlate == RtkInterface.TectonicPlate.None)
             {
                 /* Find the correct tectonic plate than be used in the velocity field definition */
                 var plates = Gnss.Tectonics.Tectonics.GetNeighbours(new Gnss.Tectonics.CoordWGS84(latitude, longitude, height));
@@ -282,7 +283,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
             var wgs84Epoch = 2019d;
             var transformer = new Brimeto.ITRF.ITRFTransformer();
             string datumName;
-            if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1 || TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1)
+            if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto || TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto)
             {
                 /* using openGIS as the name of the source datum, find the correct frame from the position */
                 datumName = transformer.GetDatumNameFromPosition(latitude, longitude, height);
@@ -293,24 +294,24 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
 
                 /* now find the <see cref="RtkInterface.ReferenceFrame"/> corresponding to the 'opengis'-value */
                 referenceFrame = DriverCommon.MappingTable<Gnss.Transform.ReferenceFrameMap, RtkInterface.ReferenceFrame, string>.Map.MapValueToKey(datumName);
-                // When the position-derived frame maps to Code_28, Code_38 is used for the
+                // When the position-derived frame maps to Itrf2014, WGS84 is used for the
                 // transformation instead. The frame is flagged so its reference epoch is later
                 // taken as the fixed wgs84Epoch rather than looked up.
-                if (referenceFrame == RtkInterface.ReferenceFrame.Code_28)
+                if (referenceFrame == RtkInterface.ReferenceFrame.Itrf2014)
                 {
-                    referenceFrame = RtkInterface.ReferenceFrame.Code_38;
-                    if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1)
+                    referenceFrame = RtkInterface.ReferenceFrame.WGS84;
+                    if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto)
                         sourceIsWgs84 = true;
-                    if (TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1)
+                    if (TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto)
                         targetIsWgs84 = true;
                 }
 
-                // SourceFrame and TargetFrame are overwritten in place, so Code_1 resolves only on
+                // SourceFrame and TargetFrame are overwritten in place, so Auto resolves only on
                 // the first Initialize. Later calls see the concrete frame and skip the position
                 // lookup.
-                if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1)
+                if (SourceFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto)
                     SourceFrame.ReferenceFrame = referenceFrame;
-                if (TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Code_1)
+                if (TargetFrame.ReferenceFrame == RtkInterface.ReferenceFrame.Auto)
                     TargetFrame.ReferenceFrame = referenceFrame;
             }
 
@@ -324,7 +325,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
             if (TargetFrame.ReferenceFrameEpoch == RtkInterface.ReferenceFrameEpoch.NotDefined)
                 _targetReferenceFrameEpoch = targetIsWgs84 ? wgs84Epoch : transformer.GetFrameReferenceEpoch(DriverCommon.MappingTable<Gnss.Transform.ReferenceFrameMap, RtkInterface.ReferenceFrame, string>.Map.MapKeyToValue(TargetFrame.ReferenceFrame));
 
-            // This is computed after any Code_1 substitution, so the EPSG id matches the concrete
+            // This is computed after any Auto substitution, so the EPSG id matches the concrete
             // target frame.
             _destinationEpsgId = DriverCommon.MappingTable<Gnss.Transform.GlobalEpsgIdMap, RtkInterface.ReferenceFrame, string>.Map.MapKeyToValue(TargetFrame.ReferenceFrame);
 
@@ -368,12 +369,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
             else
             {
                 // Without an explicit reference system, these solution types are treated as
-                // Code_38 at the observation epoch. A matching target then needs no
+                // WGS84 at the observation epoch. A matching target then needs no
                 // transformation.
                 if (NoReferenceSource(solutionType))
                 {
                     /* use wgs 84 and current epoch not to alter values later on */
-                    sourceReferenceFrame = RtkInterface.ReferenceFrame.Code_38;
+                    sourceReferenceFrame = RtkInterface.ReferenceFrame.WGS84;
                     sourceReferenceEpoch = GpsEpoch(observationContainer);
                 }
             }
@@ -463,7 +464,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
 
             /* If no transformation was needed, write the target reference system */
             if (!transform)
-                newObservationContainer.Add(new Positioning.ReferenceSystemObservation(TargetFrame.ReferenceFrame, RtkInterface.TectonicPlate.Undefined, targetReferenceEpoch, _destinationEpsgId));
+                newObservationContainer.Add(new Positioning.ReferenceSystemObservation(TargetFrame.ReferenceFrame, RtkInterface.TectonicPlate.None, targetReferenceEpoch, _destinationEpsgId));
 
             return newObservationContainer;
         }
@@ -544,15 +545,15 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows
                             RtkInterface.ReferenceFrame destFrame, double destEpoch, ref double destL, ref double destG, ref double destH,
                             ref double velocityX, ref double velocityY, ref double velocityZ)
         {
-            var srcRefCode = Gnss.Transform.ReferenceFrameMap.FromReferenceFrame(srcFrame);
-            var destRefCode = Gnss.Transform.ReferenceFrameMap.FromReferenceFrame(destFrame);
+            var srcRefCode = Gnss.Transform.ReferenceFrameMap.GetReferenceFrameName(srcFrame);
+            var destRefCode = Gnss.Transform.ReferenceFrameMap.GetReferenceFrameName(destFrame);
             if (srcRefCode == null || destRefCode == null)
             {
                 return false;
             }
             var tecPlateCode = tectonicPlate.ToString();
-            // Undefined is passed to the transformer as null rather than its enum name.
-            if (tecPlateCode == RtkInterface.TectonicPlate.Undefined.ToString())
+            // None is passed to the transformer as null rather than its enum name.
+            if (tecPlateCode == RtkInterface.TectonicPlate.None.ToString())
             {
                 tecPlateCode = null;
             }

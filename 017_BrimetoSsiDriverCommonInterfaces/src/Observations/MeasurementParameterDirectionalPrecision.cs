@@ -32,7 +32,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
         /// </summary>
         public Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType Type
         {
-            get { return Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.kDirectionalPrecision; }
+            get { return Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.DirectionalPrecision; }
         }
 
         /// <summary>

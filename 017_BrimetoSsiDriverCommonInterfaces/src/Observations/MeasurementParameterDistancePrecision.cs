@@ -35,7 +35,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
         /// </summary>
         public Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType Type
         {
-            get { return Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.kDistancePrecision; }
+            get { return Brimeto.Ssi.Interfaces.TotalStation.Observations.MeasurementParameterType.DistancePrecision; }
         }
 
         /// <summary>

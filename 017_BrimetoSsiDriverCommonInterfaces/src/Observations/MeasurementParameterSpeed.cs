@@ -21,7 +21,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
         /// <summary>
         /// Gets the type of measurement parameter.
         /// </summary>
-        public MeasurementParameterType Type { get { return MeasurementParameterType.MeasurementMode; } }
+        public MeasurementParameterType Type { get { return MeasurementParameterType.Mode; } }
 
         public IEnumerable<MeasurementMode> ListSupportedMeasurementModes()
         {

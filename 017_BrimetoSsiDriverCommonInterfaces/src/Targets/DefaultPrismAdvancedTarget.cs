@@ -26,8 +26,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 
         internal DefaultPrismAdvancedTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode, TargetType type) : base(type)
         {
-            // Every advanced prism starts in InnerCircle. Only SetState changes it afterwards.
-            State = TargetState.InnerCircle;                        
+            // Every advanced prism starts in Stage1. Only SetState changes it afterwards.
+            State = TargetState.Stage1;                        
 
             // Store supported working modes.
             _supportedWorkingModes = supportedWorkingModes;

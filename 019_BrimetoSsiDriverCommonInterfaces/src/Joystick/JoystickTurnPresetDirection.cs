@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Joystick
 		/// </summary>
 		public JoystickTurnType Type
 		{
-			get { return JoystickTurnType.JoystickTurnPresetDirection; }
+			get { return JoystickTurnType.PresetDirection; }
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Joystick
 		/// </summary>
 		public JoystickTurnType Type
 		{
-			get { return JoystickTurnType.JoystickTurnVariableDirection; }
+			get { return JoystickTurnType.VariableDirection; }
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Brimeto.Ssi.DriverCommon.Extensions.Async;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Servo;
 
@@ -14,10 +14,10 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Servo
     {
 
         /// <summary>
-        /// A new servo starts in the Stopped state; this initial value is set directly, so no
+        /// A new servo starts in the NotTurning state; this initial value is set directly, so no
         /// TurnToStateChanged event is raised for it.
         /// </summary>
-        private TurnToState turnToState = TurnToState.Stopped;
+        private TurnToState turnToState = TurnToState.NotTurning;
 
         /// <summary>
         /// This method enumerates all supported parameter types.

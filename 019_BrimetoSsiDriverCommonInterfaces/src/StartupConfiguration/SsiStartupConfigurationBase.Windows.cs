@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Ssi.DriverCommon.Extensions.Async;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.StartupConfiguration;
 

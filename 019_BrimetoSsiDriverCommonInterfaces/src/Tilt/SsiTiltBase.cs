@@ -27,9 +27,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Tilt
     public abstract void StopStreamingTiltValues();
 
     /// <summary>
-    /// A new instance reports Off until a subclass sets StreamingState.
+    /// A new instance reports Stopped until a subclass sets StreamingState.
     /// </summary>
-    protected SsiTiltBase() => this.state = StreamingState.Off;
+    protected SsiTiltBase() => this.state = StreamingState.Stopped;
 
     /// <summary>
     /// Lock-free subscription: retry the compare-exchange until no other thread has replaced the

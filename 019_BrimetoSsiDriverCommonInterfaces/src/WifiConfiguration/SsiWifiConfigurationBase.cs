@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
                 // This is the same value for every derived class, so callers can rely on it to
                 // identify the Wi-Fi configuration interface whichever driver supplies the
                 // implementation.
-                return global::Brimeto.Ssi.Interfaces.InterfaceType.WifiConfiguration;
+                return global::Brimeto.Ssi.InterfaceType.WifiConfiguration;
             }
         }
 

@@ -137,17 +137,17 @@ namespace AntennaBridge
             // Requesting marks the request as in flight. If the proxy call throws, the state goes
             // back to NotStreaming and the exception is rethrown, so StreamingState stays
             // Streaming only after a start that succeeded.
-            this.StreamingState = StreamingState.Requesting;
+            this.StreamingState = StreamingState.Starting;
             try
             {
                 this.electronicBubbleProxy.startStreamingTiltValues();
             }
             catch (Exception)
             {
-                this.StreamingState = StreamingState.NotStreaming;
+                this.StreamingState = StreamingState.Stopped;
                 throw;
             }
-            this.StreamingState = StreamingState.Streaming;
+            this.StreamingState = StreamingState.Started;
         }
 
         public override void StartStreamingTiltValues(TiltRate tiltRate)
@@ -160,17 +160,17 @@ namespace AntennaBridge
             // Same state handling as the parameterless start. The rate is mapped before the call,
             // so a TiltRate missing from TiltRateMap fails while the state is already Requesting
             // and is reset by the catch.
-            this.StreamingState = StreamingState.Requesting;
+            this.StreamingState = StreamingState.Starting;
             try
             {
                 this.electronicBubbleProxy.startStreamingTiltValues(MappingTable<TiltRateMap, TiltRate, TiltRateProxy>.Map.MapKeyToValue(tiltRate));
             }
             catch (Exception)
             {
-                this.StreamingState = StreamingState.NotStreaming;
+                this.StreamingState = StreamingState.Stopped;
                 throw;
             }
-            this.StreamingState = StreamingState.Streaming;
+            this.StreamingState = StreamingState.Started;
         }
 
         public override void StopStreamingTiltValues()
@@ -189,10 +189,10 @@ namespace AntennaBridge
             }
             catch (Exception)
             {
-                this.StreamingState = StreamingState.Streaming;
+                this.StreamingState = StreamingState.Started;
                 throw;
             }
-            this.StreamingState = StreamingState.NotStreaming;
+            this.StreamingState = StreamingState.Stopped;
         }
 
         #endregion

@@ -62,7 +62,7 @@ namespace AntennaBridge
         /// </summary>
         public override IEnumerable<PositioningParameterType> ListSupportedPositioningParameterTypes()
         {
-            if (this.proxySensor.ConnectionState != ConnectionState.Open)
+            if (this.proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -79,7 +79,7 @@ namespace AntennaBridge
 
         public override IPositioningParameter CreatePositioningParameter(PositioningParameterType positioningParameterType)
         {
-            if (this.proxySensor.ConnectionState != ConnectionState.Open)
+            if (this.proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -93,12 +93,12 @@ namespace AntennaBridge
 
             // Only MotionState and PositionRate have wrapper classes. A type the receiver supports
             // without a wrapper still reaches the final throw.
-            if (positioningParameterType == PositioningParameterType.PPT_MotionState)
+            if (positioningParameterType == PositioningParameterType.MotionState)
             {
                 return new bh(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
             }
 
-            if (positioningParameterType == PositioningParameterType.PPT_PositionRate)
+            if (positioningParameterType == PositioningParameterType.Rate)
             {
                 return new bi(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
             }
@@ -118,7 +118,7 @@ namespace AntennaBridge
             try
             {
                 Monitor.Enter(lockObject, ref lockTaken);
-                if (this.proxySensor.ConnectionState != ConnectionState.Open)
+                if (this.proxySensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -176,7 +176,7 @@ namespace AntennaBridge
             try
             {
                 Monitor.Enter(lockObject, ref lockTaken);
-                if (this.proxySensor.ConnectionState != ConnectionState.Open)
+                if (this.proxySensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -209,8 +209,8 @@ namespace AntennaBridge
         {
             protected override void Fill()
             {
-                base.Add(PositioningParameterType.PPT_MotionState, PositioningParameterTypeProxy.PPT_MotionState);
-                base.Add(PositioningParameterType.PPT_PositionRate, PositioningParameterTypeProxy.PPT_PositionRate);
+                base.Add(PositioningParameterType.MotionState, PositioningParameterTypeProxy.PPT_MotionState);
+                base.Add(PositioningParameterType.Rate, PositioningParameterTypeProxy.PPT_PositionRate);
             }
         }
     }

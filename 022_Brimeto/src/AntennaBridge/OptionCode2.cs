@@ -21,7 +21,7 @@ namespace AntennaBridge
             this.proxySensor = proxySensor;
             // This check comes before the driver interface is fetched, so a closed connection
             // fails fast here instead of in the driver.
-            if (this.proxySensor.ConnectionState != ConnectionState.Open)
+            if (this.proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -31,7 +31,7 @@ namespace AntennaBridge
 
         public override void InstallOptionCode(string code)
         {
-            if (this.proxySensor.ConnectionState != ConnectionState.Open)
+            if (this.proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }

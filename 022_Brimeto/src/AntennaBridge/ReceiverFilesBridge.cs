@@ -148,7 +148,7 @@ namespace AntennaBridge
 
             // The connection is checked before the proxy is fetched, so a disconnected sensor
             // never gets a receiver-files proxy or listener containers.
-            if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+            if (this.sensor.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             receiverFilesProxy = ISsiReceiverFilesProxy.getSsiReceiverFiles(interfaceProxy);
@@ -195,7 +195,7 @@ namespace AntennaBridge
         {
             lock (syncRoot)
             {
-                if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+                if (this.sensor.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
                 // Only file infos that wrap a ReceiverFileInfoProxy can be passed on, such as
                 // those returned by ReadFileList. Any other implementation, or null, is rejected
@@ -210,7 +210,7 @@ namespace AntennaBridge
         public override void CancelImport()
         {
             // No lock is taken, so a cancel can be issued while ImportFile is still running.
-            if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+            if (this.sensor.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
             receiverFilesProxy.cancelImport();
         }
@@ -219,7 +219,7 @@ namespace AntennaBridge
         {
             lock (syncRoot)
             {
-                if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+                if (this.sensor.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
                 // The same wrapper rule as ImportFile applies. Null or foreign IReceiverFileInfo
                 // implementations throw ArgumentException.
@@ -234,7 +234,7 @@ namespace AntennaBridge
         {
             lock (syncRoot)
             {
-                if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+                if (this.sensor.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
                 ReceiverFileListContainerProxy fileListContainerProxy = receiverFilesProxy.readFileList();
                 // The native vector is walked with its own enumerator. The finally block disposes
@@ -266,7 +266,7 @@ namespace AntennaBridge
         {
             lock (syncRoot)
             {
-                if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+                if (this.sensor.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
                 receiverFilesProxy.deleteAllFiles();
             }
@@ -275,7 +275,7 @@ namespace AntennaBridge
         public override void CancelDeleteAllFiles()
         {
             // No lock is taken, so a cancel can be issued while DeleteAllFiles is still running.
-            if (this.sensor.ConnectionState != ConnectionState.CONNECTED)
+            if (this.sensor.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
             receiverFilesProxy.cancelDeleteAllFiles();
         }

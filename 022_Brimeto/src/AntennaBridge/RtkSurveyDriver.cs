@@ -55,9 +55,9 @@ namespace AntennaBridge
     {
       protected override void Fill()
       {
-        Add(RtkFeatureType.Xfill, RTKFeatureTypeProxy.RTKFeatureType_XFill);
+        Add(RtkFeatureType.XFill, RTKFeatureTypeProxy.RTKFeatureType_XFill);
         Add(RtkFeatureType.UserIdentification, RTKFeatureTypeProxy.RTKFeatureType_UserIdentification);
-        Add(RtkFeatureType.PPP_Services, RTKFeatureTypeProxy.RTKFeatureType_PPP_Service);
+        Add(RtkFeatureType.PPP, RTKFeatureTypeProxy.RTKFeatureType_PPP_Service);
       }
     }
     private class SurveyStateMap : DriverCommon.MappingTable<SurveyStateMap, SurveyState, DriverProxy.Gnss.Wrapper.SurveyStateProxy>
@@ -66,7 +66,7 @@ namespace AntennaBridge
       {
         Add(SurveyState.Ending, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_Ending);
         Add(SurveyState.Running, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_Running);
-        Add(SurveyState.NotRunning, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_NotRunning);
+        Add(SurveyState.Idle, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_NotRunning);
         Add(SurveyState.LinkDown, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_LinkDown);
         Add(SurveyState.Starting, DriverProxy.Gnss.Wrapper.SurveyStateProxy.SurveyState_Starting);
       }
@@ -98,13 +98,13 @@ namespace AntennaBridge
         Add(CorrectionDataSourceType.BluetoothRover, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_BluetoothRover);
         Add(CorrectionDataSourceType.BluetoothBase, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_BluetoothBase);
         Add(CorrectionDataSourceType.DirectIP, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_DirectIP);
-        Add(CorrectionDataSourceType.NTRIPWithVRSPosition, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_NTRIPWithVRSPosition);
+        Add(CorrectionDataSourceType.NTRIPVRS, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_NTRIPWithVRSPosition);
         Add(CorrectionDataSourceType.DirectIPBase, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_DirectIPBase);
         Add(CorrectionDataSourceType.GSMInternal, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_GSMInternal);
         Add(CorrectionDataSourceType.RadioBase, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RadioBase);
-        Add(CorrectionDataSourceType.RTXViaIP, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaIP);
+        Add(CorrectionDataSourceType.RTXViaIp, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaIP);
         Add(CorrectionDataSourceType.BrimetoHub, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_BrimetoHub);
-        Add(CorrectionDataSourceType.PPP_Service, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_PPP_Service);
+        Add(CorrectionDataSourceType.PPPService, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_PPP_Service);
       }
     }
     private class RtcmHeightIndicationMap : DriverCommon.MappingTable<RtcmHeightIndicationMap, RtcmHeightIndicationType, RtcmHeightIndicationTypeProxy>
@@ -326,7 +326,7 @@ namespace AntennaBridge
           return new RadioRover(proxyObject);
         case CorrectionDataSourceType.RTXViaSatellite:
           return new RtxViaSatelliteCorrectionSource(proxyObject);
-        case CorrectionDataSourceType.RTXViaIP:
+        case CorrectionDataSourceType.RTXViaIp:
           return new RtxViaIpCorrectionSource(mSensor, proxyObject);
         case CorrectionDataSourceType.BluetoothRover:
           // The rover receives a callback, so it can ask for a reconnect without holding a
@@ -342,11 +342,11 @@ namespace AntennaBridge
           return null;
         case CorrectionDataSourceType.GSMInternal:
           return new GsmCorrectionDataSource(mSensor, proxyObject);
-        case CorrectionDataSourceType.NTRIPWithVRSPosition:
+        case CorrectionDataSourceType.NTRIPVRS:
           return new VRSettings(mSensor, proxyObject);
         case CorrectionDataSourceType.DirectIPBase:
           return new DirectIPBaseStation(proxyObject);
-        case CorrectionDataSourceType.PPP_Service:
+        case CorrectionDataSourceType.PPPService:
           return new PppServiceSettingsAdapter(proxyObject);
         default:
           throw new ArgumentOutOfRangeException("correctionDataSourceType");
@@ -360,13 +360,13 @@ namespace AntennaBridge
       var proxyObject = mProxySurvey.createRTKFeature(RtkFeatureTypeMap.Map.MapKeyToValue(rtkFeatureType));
       switch (rtkFeatureType)
       {
-        case RtkFeatureType.Xfill:
+        case RtkFeatureType.XFill:
           return new RtkFeatureXFillAdapter(proxyObject);
 
         case RtkFeatureType.UserIdentification:
           return new RtkFeatureUserIdentificationAdapter(proxyObject);
 
-        case RtkFeatureType.PPP_Services:
+        case RtkFeatureType.PPP:
           return new RtkFeaturePppAdapter(proxyObject);
 
         default:

@@ -87,7 +87,7 @@ namespace AntennaBridge
 
         public CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.Rtxviaip; }
+            get { return CorrectionDataSourceType.RTXViaIp; }
         }
 
         #region IProxyObjectHolder<ICorrectionDataSourceProxy> Members

@@ -19,7 +19,7 @@ namespace AntennaBridge
 
         public CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.Rtxviasatellite; }
+            get { return CorrectionDataSourceType.RTXViaSatellite; }
         }
 
 

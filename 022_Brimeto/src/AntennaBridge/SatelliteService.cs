@@ -149,11 +149,11 @@ namespace AntennaBridge
         try
         {
           _ssiSatellitesProxy.startSatelliteStreaming();
-          CurrentStreamingState = StreamingState.Active;
+          CurrentStreamingState = StreamingState.Started;
         }
         catch (Exception)
         {
-          CurrentStreamingState = StreamingState.Inactive;
+          CurrentStreamingState = StreamingState.Stopped;
           throw;
         }
       }
@@ -171,11 +171,11 @@ namespace AntennaBridge
         try
         {
           _ssiSatellitesProxy.stopSatelliteStreaming();
-          CurrentStreamingState = StreamingState.Inactive;
+          CurrentStreamingState = StreamingState.Stopped;
         }
         catch (Exception)
         {
-          CurrentStreamingState = StreamingState.Active;
+          CurrentStreamingState = StreamingState.Started;
           throw;
         }
       }

@@ -52,7 +52,7 @@ namespace AntennaBridge
 
         public override TiltSensorCalibrationState GetTiltSensorCalibrationState()
         {
-            if (this.proxySensor.ConnectionState != ConnectionState.Open)
+            if (this.proxySensor.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -69,7 +69,7 @@ namespace AntennaBridge
             try
             {
                 Monitor.Enter(lockObject, ref lockTaken);
-                if (this.proxySensor.ConnectionState != ConnectionState.Open)
+                if (this.proxySensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -94,7 +94,7 @@ namespace AntennaBridge
             try
             {
                 Monitor.Enter(lockObject, ref lockTaken);
-                if (this.proxySensor.ConnectionState != ConnectionState.Open)
+                if (this.proxySensor.ConnectionState != ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }

@@ -87,13 +87,13 @@ namespace AntennaBridge
       _proxySensor = proxySensor;
       // Checked before the native antenna interface is fetched, so no instance exists for a
       // receiver that is not connected.
-      if (proxySensor.ConnectionState != ConnectionState.CONNECTED)
+      if (proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       _proxyObject = ISsiAntennaProxy.getSsiAntenna(interfaceProxy);
     }
     public override IEnumerable<AntennaType> ListSupportedAntennaTypes()
     {
-      if (_proxySensor.ConnectionState != ConnectionState.CONNECTED)
+      if (_proxySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       var supportedAntennaTypes = _proxyObject.listSupportedAntennaTypes();
@@ -108,15 +108,15 @@ namespace AntennaBridge
       // not take this lock.
       lock (_syncHandle)
       {
-        if (_proxySensor.ConnectionState != ConnectionState.CONNECTED)
+        if (_proxySensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
         // The native lookup runs before the type is checked, so an unmapped type fails inside the
         // map rather than at the range check below.
         var antennaProxy = _proxyObject.getAntenna(AntennaTypeMap.Map.MapKeyToValue(type));
 
-        if (type == AntennaType.ANTENNA_TYPE_INTERNAL)
+        if (type == AntennaType.Internal)
           return new ProxyAntenna(antennaProxy);
-        if (type == AntennaType.ANTENNA_TYPE_EXTERNAL)
+        if (type == AntennaType.External)
           return new ProxyAntennaExternal(antennaProxy);
 
         // Reached only if a type maps to a native value but has neither branch above.
@@ -128,7 +128,7 @@ namespace AntennaBridge
     {
       lock (_syncHandle)
       {
-        if (_proxySensor.ConnectionState != ConnectionState.CONNECTED)
+        if (_proxySensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
         // Only antennas that carry a native object can be passed back; any other IAntenna
         // implementation is rejected.
@@ -144,8 +144,8 @@ namespace AntennaBridge
       {
         // Both directions of the map rely on this one-to-one pairing; adding a type needs a
         // matching GetAntenna branch too.
-        Add(AntennaType.ANTENNA_TYPE_EXTERNAL, AntennaTypeProxy.External);
-        Add(AntennaType.ANTENNA_TYPE_INTERNAL, AntennaTypeProxy.Internal);
+        Add(AntennaType.External, AntennaTypeProxy.External);
+        Add(AntennaType.Internal, AntennaTypeProxy.Internal);
       }
     }
   }

@@ -24,14 +24,14 @@ namespace AutolockCalibration
       sensor = proxySensor;
       // Checked before the face proxy is obtained, so an adapter is never built on an offline
       // sensor.
-      if (this.sensor.ConnectionState != ConnectionState.Online)
+      if (this.sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       this.faceProxy = ISsiFaceProxy.getSsiFace(interfaceProxy);
     }
 
     public override IEnumerable<InstrumentFace> ListSupportedInstrumentFaces()
     {
-      if (sensor.ConnectionState != ConnectionState.Online)
+      if (sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       InstrumentFaceVector instrumentFaceVector = faceProxy.listSupportedInstrumentFaces();
       using (InstrumentFaceVector.InstrumentFaceVectorEnumerator faceVectorEnumerator = instrumentFaceVector.GetEnumerator())
@@ -51,7 +51,7 @@ namespace AutolockCalibration
       // this adapter.
       lock (this.syncRoot)
       {
-        if (sensor.ConnectionState != ConnectionState.Online)
+        if (sensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
         InstrumentFaceProxy instrumentFaceProxy = this.faceProxy.getFace();
         return MappingTable<InstrumentFaceMap, InstrumentFace, InstrumentFaceProxy>.Map.MapValueToKey(instrumentFaceProxy);
@@ -62,7 +62,7 @@ namespace AutolockCalibration
     {
       lock (this.syncRoot)
       {
-        if (sensor.ConnectionState != ConnectionState.Online)
+        if (sensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
         this.faceProxy.changeFace();
       }

@@ -28,8 +28,8 @@ namespace AutolockCalibration
         {
             protected override void Fill()
             {
-                Add(MeasurementType.AnglesOnly, MeasurementTypeProxy.MT_Angles);
-                Add(MeasurementType.AnglesAndDistance, MeasurementTypeProxy.MT_AnglesAndDistance);
+                Add(MeasurementType.AngleMeasurement, MeasurementTypeProxy.MT_Angles);
+                Add(MeasurementType.AngleAndDistanceMeasurement, MeasurementTypeProxy.MT_AnglesAndDistance);
             }
         }
 
@@ -47,8 +47,8 @@ namespace AutolockCalibration
             protected override void Fill()
             {
                 Add(MeasurementState.Measuring, MeasurementStateProxy.MS_Measuring);
-                Add(MeasurementState.NotMeasuring, MeasurementStateProxy.MS_NotMeasuring);
-                Add(MeasurementState.Cancelling, MeasurementStateProxy.MS_Cancelling);
+                Add(MeasurementState.Ready, MeasurementStateProxy.MS_NotMeasuring);
+                Add(MeasurementState.Canceled, MeasurementStateProxy.MS_Cancelling);
             }
         }
 

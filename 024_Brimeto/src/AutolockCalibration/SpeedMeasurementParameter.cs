@@ -65,8 +65,8 @@ namespace AutolockCalibration
         {
             protected override void Fill()
             {
-                Add(MeasurementMode.Coarse, MeasurementModeProxy.MM_Coarse);
-                Add(MeasurementMode.Fine, MeasurementModeProxy.MM_Fine);
+                Add(MeasurementMode.Fast, MeasurementModeProxy.MM_Coarse);
+                Add(MeasurementMode.Normal, MeasurementModeProxy.MM_Fine);
             }
         }
     }

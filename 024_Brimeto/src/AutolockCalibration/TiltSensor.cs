@@ -77,7 +77,7 @@ namespace AutolockCalibration {
                 // is in progress.
                 StreamingState = StreamingState.Starting;
                 tilt.startStreamingTiltValues();
-                StreamingState = StreamingState.Streaming;
+                StreamingState = StreamingState.Started;
             } catch (System.Exception) {
                 // A failed start falls back to Stopped, never leaving the state at Starting; the
                 // exception is rethrown unchanged.
@@ -98,7 +98,7 @@ namespace AutolockCalibration {
             } catch (System.Exception) {
                 // A failed stop assumes streaming continues and restores Streaming before
                 // rethrowing.
-                StreamingState = StreamingState.Streaming;
+                StreamingState = StreamingState.Started;
                 throw;
             }
         }

@@ -230,8 +230,8 @@ namespace AutolockCalibration
                 // Keys and values must stay one to one, because lookups run in both directions:
                 // key to value when starting, and value to key when listing modes.
                 this.Add(TrackingMode.Normal, TrackingModeProxy.TM_Normal);
-                this.Add(TrackingMode.TenHz, TrackingModeProxy.TM_TenHz);
-                this.Add(TrackingMode.TwentyHz, TrackingModeProxy.TM_TwentyHz);
+                this.Add(TrackingMode.Fast, TrackingModeProxy.TM_TenHz);
+                this.Add(TrackingMode.VeryFast, TrackingModeProxy.TM_TwentyHz);
             }
         }
 

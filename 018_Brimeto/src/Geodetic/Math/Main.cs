@@ -211,6 +211,29 @@ namespace Brimeto.Geodetic.Math
         } // public static Matrix operator *
 
         /// <summary>
+        /// Matrix product m1·m2 as a new RectangularMatrix. The columns of m1 must match the rows
+        /// of m2, else it throws.
+        /// </summary>
+        public static Matrix operator * (Matrix m1, Matrix m2)
+        { //------------------------------------------------------------------------|
+            if (m1.Columns != m2.Rows)
+            { throw new ArgumentException(); }
+
+            RectangularMatrix r = new RectangularMatrix(m1.Rows, m2.Columns);
+
+            for (int row = 0; row < m1.Rows; ++row)
+                for (int col = 0; col < m2.Columns; ++col)
+                {
+                    double sum = 0.0;
+                    for (int k = 0; k < m1.Columns; ++k)
+                        sum += m1.Get(row, k) * m2.Get(k, col);
+                    r[row, col] = sum;
+                }
+
+            return r;
+        } // public static Matrix operator *
+
+        /// <summary>
         /// Builds a new Columns×Rows matrix on every access. Element (r, c) moves to (c, r).
         /// </summary>
         public Matrix Transposed

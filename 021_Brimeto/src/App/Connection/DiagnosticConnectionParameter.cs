@@ -42,7 +42,7 @@ namespace App.Connection
 
         public ConnectionParameterType Type
         {
-            get { return ConnectionParameterType.Diagnostic; }
+            get { return ConnectionParameterType.DiagnosticSettings; }
         }
 
         public void Set(string parameter, object value)

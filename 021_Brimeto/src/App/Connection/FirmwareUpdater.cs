@@ -30,7 +30,7 @@ namespace App.Connection
     /// </summary>
     public override void Initialize(string firmwareFile)
     {
-      if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+      if (mySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       proxy.initialize(firmwareFile);
@@ -38,7 +38,7 @@ namespace App.Connection
 
     public override void FirmwareUpdate()
     {
-      if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+      if (mySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       proxy.firmwareUpdate();

@@ -66,7 +66,7 @@ namespace App.Connection
     public PowerSourceProvider(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
     {
       mySensor = proxySensor;
-      if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+      if (mySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       myInterface = ISsiPowerProxy.getSsiPower(interfaceProxy);
@@ -81,7 +81,7 @@ namespace App.Connection
     {
       get
       {
-        if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+        if (mySensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
 
         // Each read queries the driver and also stores the result in the base property, so it
@@ -99,7 +99,7 @@ namespace App.Connection
 
     public override IEnumerable<TPowerSource> GetPowerSources<TPowerSource>()
     {
-      if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+      if (mySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       // ToList maps every source eagerly while the connection was just checked; OfType then

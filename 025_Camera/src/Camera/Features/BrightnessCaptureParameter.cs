@@ -28,9 +28,9 @@ namespace Camera.Features
 		{
 			get
 			{
-				// Always BRIGHTNESS, whatever the wrapped proxy holds, so callers can dispatch on
+				// Always Brightness, whatever the wrapped proxy holds, so callers can dispatch on
 				// Type without probing the proxy.
-				return Interfaces.Vision.CaptureParameter.CaptureParameterType.BRIGHTNESS;
+				return Interfaces.Vision.CaptureParameter.CaptureParameterType.Brightness;
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace Camera.Features
 
         public CaptureParameterType Type
         {
-            get { return CaptureParameterType.Image; }
+            get { return CaptureParameterType.WhiteBalance; }
         }
 
         public IEnumerable<WhiteBalanceType> ListSupportedWhiteBalanceTypes()
@@ -66,19 +66,19 @@ namespace Camera.Features
         }
 
         /// <summary>
-        /// Pairs each application white balance value with the driver value of the same name. A
+        /// Pairs each application white balance value with the matching driver value. A
         /// value added to either enum needs a pair here before it can be translated.
         /// </summary>
         private class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
         {
             protected override void Fill()
             {
-                Add(WhiteBalanceType.WBT_Automatic, WhiteBalanceTypeProxy.WBT_Automatic);
-                Add(WhiteBalanceType.WBT_AutomaticSimple, WhiteBalanceTypeProxy.WBT_AutomaticSimple);
-                Add(WhiteBalanceType.WBT_Cloudy, WhiteBalanceTypeProxy.WBT_Cloudy);
-                Add(WhiteBalanceType.WBT_Daylight, WhiteBalanceTypeProxy.WBT_Daylight);
-                Add(WhiteBalanceType.WBT_LightBulb, WhiteBalanceTypeProxy.WBT_LightBulb);
-                Add(WhiteBalanceType.WBT_Neon, WhiteBalanceTypeProxy.WBT_Neon);
+                Add(WhiteBalanceType.Auto, WhiteBalanceTypeProxy.WBT_Automatic);
+                Add(WhiteBalanceType.AutomaticSimple, WhiteBalanceTypeProxy.WBT_AutomaticSimple);
+                Add(WhiteBalanceType.Overcast, WhiteBalanceTypeProxy.WBT_Cloudy);
+                Add(WhiteBalanceType.Sunny, WhiteBalanceTypeProxy.WBT_Daylight);
+                Add(WhiteBalanceType.Artificial, WhiteBalanceTypeProxy.WBT_LightBulb);
+                Add(WhiteBalanceType.Neon, WhiteBalanceTypeProxy.WBT_Neon);
             }
         }
     }
@@ -98,7 +98,7 @@ namespace Camera.Features
 
         public CaptureParameterType Type
         {
-            get { return CaptureParameterType.CamImageResolution; }
+            get { return CaptureParameterType.ImageResolution; }
         }
 
         public IEnumerable<Resolution> ListSupportedResolutions()

@@ -37,8 +37,8 @@ namespace Camera.Features
 		{
 			get
 			{
-				// Reports PANORAMIC as the type for this frame parameter.
-				return Interfaces.Vision.CaptureParameter.CaptureParameterType.PANORAMIC;
+				// Reports Frame as the type for this frame parameter.
+				return Interfaces.Vision.CaptureParameter.CaptureParameterType.Frame;
 			}
 		}
 

@@ -164,8 +164,8 @@ namespace Camera.Features
       {
          protected override void Fill()
          {
-            this.Add(PanoramaState.PANORAMA_NOT_RUNNING, PanoramaStateProxy.Panorama_NotRunning);
-            this.Add(PanoramaState.PANORAMA_RUNNING, PanoramaStateProxy.Panorama_Running);
+            this.Add(PanoramaState.Idle, PanoramaStateProxy.Panorama_NotRunning);
+            this.Add(PanoramaState.Busy, PanoramaStateProxy.Panorama_Running);
          }
       }
 

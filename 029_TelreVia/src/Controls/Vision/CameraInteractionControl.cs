@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Vision;
 using Brimeto.Ssi.Interfaces.Vision.Camera;
@@ -310,7 +311,7 @@ namespace TelreVia.Controls.Vision
             }
             // Only still-image captures are shown. Other capture types still update the
             // calibration, flip state and zoom above.
-            if (((ICapture)e.Image).CaptureType == CaptureType.StillImage)
+            if (((ICapture)e.Image).CaptureType == CaptureType.Image)
             {
                 var image = e.Image as IImageCapture;
                 Stream stream = null;

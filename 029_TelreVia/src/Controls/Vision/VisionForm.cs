@@ -122,11 +122,11 @@ namespace TelreVia.Controls.Vision
 
                 // Tracking is offered only when a 360 prism target can be set. The target is set
                 // before observations are subscribed to.
-                if (_tracking != null && targetInterface.ListSupportedTargetTypes().Contains(TargetType.Prism360))
+                if (_tracking != null && targetInterface.ListSupportedTargetTypes().Contains(TargetType.Prism360Degree))
                 {   // We don't need this for this testapp, however the compact does
                     //  require a target
                     buttonTracking.Enabled = true;
-                    targetInterface.SetTarget(targetInterface.CreateTarget(TargetType.Prism360));
+                    targetInterface.SetTarget(targetInterface.CreateTarget(TargetType.Prism360Degree));
                     _tracking.NewTrackingObservations += TrackingOnNewTrackingObservations;
                 }
                 else

@@ -645,11 +645,11 @@ namespace Brimeto.Ssi.Driver.XNPCommon
         }
 
         /// <summary>
-        /// <see cref="DisconnectMode.CloseCommunication"/>
+        /// <see cref="DisconnectMode.ReleaseLink"/>
         /// </summary>
         public void Disconnect()
         {
-            Disconnect(DisconnectMode.CloseCommunication);
+            Disconnect(DisconnectMode.ReleaseLink);
         }
 
         /// <summary>

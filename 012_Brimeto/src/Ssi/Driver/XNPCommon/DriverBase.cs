@@ -159,10 +159,10 @@ namespace Brimeto.Ssi.Driver.XNPCommon
                 case ProtocolErrorCode.InvalidPukCode:
                     // The two authorization cases differ only in the boolean flags passed. Neither
                     // carries the instrument's error text.
-                    return new AuthorizationException("Access denied", 0, false, false, true, true);
+                    return new AuthorizationException("Access denied", 0, 0, false, false, true, true);
 
                 case ProtocolErrorCode.InstrumentPinPukLocked:
-                    return new AuthorizationException("Access denied", 0, true, false, true, false);
+                    return new AuthorizationException("Access denied", 0, 0, true, false, true, false);
 
                 case ProtocolErrorCode.Failed:
                     // Only this case and the SsiException cases below keep the numeric error code.

@@ -361,7 +361,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 				case ConnectionParameterType.SerialSettings:
 					return new ConnectionParameterSerialSettings { Port = 1 };
 				
-				case ConnectionParameterType.RadioCommonSettings:
+				case ConnectionParameterType.Radio:
 					return new ConnectionParameterRadioCommonSettings
 					{
 						Channel = 1,
@@ -423,7 +423,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 				var serialSettings = connectionSettings.GetParameter<IConnectionParameterSerialSettings>() ?? (IConnectionParameterSerialSettings)CreateConnectionParameter(ConnectionParameterType.SerialSettings);
 				string comPort = string.Format("COM{0}", serialSettings.Port);
 
-				var radioSettings = connectionSettings.GetParameter<IConnectionParameterRadioCommonSettings>() ?? (IConnectionParameterRadioCommonSettings)CreateConnectionParameter(ConnectionParameterType.RadioCommonSettings);
+				var radioSettings = connectionSettings.GetParameter<IConnectionParameterRadioCommonSettings>() ?? (IConnectionParameterRadioCommonSettings)CreateConnectionParameter(ConnectionParameterType.Radio);
 				// Convert.ToSByte and Convert.ToByte throw OverflowException for values outside
 				// their range. The state is still unchanged at that point, because the try block
 				// has not been entered.
@@ -441,7 +441,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
 				linkInfo = new LinkInfo(new XnpCirronetLinkInfo(comPort, channel, networkId, carrierDetect), pinCode, pukCode);
 			}
-			else if (connectionType == ConnectionType.Tcp || connectionType == ConnectionType.WLan)
+			else if (connectionType == ConnectionType.TcpIp || connectionType == ConnectionType.TcpIpWifi)
 			{
 				var ipSettings = connectionSettings.GetParameter<IConnectionParameterIPSettings>() ?? (IConnectionParameterIPSettings)CreateConnectionParameter(ConnectionParameterType.IPSettings);
 
@@ -461,11 +461,11 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 				// connecting, the link that was just opened is dropped before the cancel is
 				// thrown, so nothing is left open.
 				_connectCallback.ThrowIfCanceled();
-				ConnectionState = SsiConnection.ConnectionState.WantConnection;
+				ConnectionState = SsiConnection.ConnectionState.Connecting;
 				DoConnect(linkInfo, _connectCallback);
 				if (_connectCallback.IsCancelationRequested)
 				{
-					DoDisconnect(DisconnectMode.DropInterface);
+					DoDisconnect(DisconnectMode.ReleaseLink);
 					_connectCallback.ThrowIfCanceled();
 				}
 				ConnectionState = SsiConnection.ConnectionState.Connected;
@@ -516,7 +516,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 		/// </summary>
 		public override void CancelConnect()
 		{
-			if (this.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.WantConnection)
+			if (this.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.Connecting)
 			{
 				return;
 			}
@@ -544,7 +544,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 				// Connected, even when it was RemoteStandby before.
 				ConnectionState = Brimeto.Ssi.Connection.ConnectionState.Busy;
 				DoDisconnect(disconnectMode);
-				ConnectionState = disconnectMode == DisconnectMode.StandByMode ? SsiConnection.ConnectionState.RemoteStandby : Brimeto.Ssi.Connection.ConnectionState.Disconnected;
+				ConnectionState = disconnectMode == DisconnectMode.StandbyMode ? SsiConnection.ConnectionState.RemoteStandby : Brimeto.Ssi.Connection.ConnectionState.Disconnected;
 			
 			}
 			catch
@@ -556,7 +556,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
 		public override void Disconnect()
 		{
-			Disconnect(DisconnectMode.DropInterface);
+			Disconnect(DisconnectMode.ReleaseLink);
 		}
 		
 

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DataType;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.DriverCommon {
     /// <summary>

@@ -490,7 +490,7 @@ namespace Brimeto.Ssi.Driver.MockGnss
             // before completing calibration.
             _newElectronicBubbleState(
             this,
-            new ElectronicBubbleStateChangedEventArgs(ElectronicBubbleState.Calibrated)
+            new ElectronicBubbleStateChangedEventArgs(ElectronicBubbleState.Ok)
             );
 
         }

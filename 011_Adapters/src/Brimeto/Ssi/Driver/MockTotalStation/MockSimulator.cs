@@ -30,7 +30,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation
         /// <summary>
         /// Tracking is paused for the measurement and restarted afterwards only if it was on when
         /// the call began. An angle is always returned; a distance is added only for
-        /// MeasurementType.Measure.
+        /// MeasurementType.AngleAndDistanceMeasurement.
         /// </summary>
         public IObservationContainer Measure(MeasurementSettings settings)
         {
@@ -47,7 +47,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation
             var angle = new AngleObservation(GetRandomizedIdleAngles());
 
             var observationList = new List<IObservation> {(IObservation) angle};
-            if (settings.MeasurementType == MeasurementType.Measure)
+            if (settings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement)
             {
                 var dist = new DistanceObservation(GetRandomizedDistance());
                 observationList.Add((IObservation) dist);

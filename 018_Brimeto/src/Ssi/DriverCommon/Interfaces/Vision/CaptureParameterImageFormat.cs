@@ -33,12 +33,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision
          return this.ListSupportedImageFormatTypes().Contains<ImageFormatType>(imageFormatType);
       }
       /// <summary>
-      /// Jpg gets the default quality; Raw and Bmp get a basic format; any other type throws
+      /// Jpeg gets the default quality; Raw and Bmp get a basic format; any other type throws
       /// ArgumentException.
       /// </summary>
       public IImageFormat CreateImageFormat(ImageFormatType type)
       {
-         if (type == ImageFormatType.Jpg)
+         if (type == ImageFormatType.Jpeg)
          {
             return (IImageFormat)new ImageFormatJpeg(this.defaultQuality);
          }

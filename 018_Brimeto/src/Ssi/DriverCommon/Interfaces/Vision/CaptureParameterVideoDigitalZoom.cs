@@ -19,7 +19,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision
       {
          get
          {
-            return CaptureParameterType.DigitalZoom;
+            return CaptureParameterType.VideoDigitalZoom;
          }
       }
 

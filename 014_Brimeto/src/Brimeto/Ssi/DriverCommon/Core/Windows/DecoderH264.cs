@@ -99,13 +99,30 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
             hDecoderMemory = new IntPtr(0);
         }
 
+        /// <summary>
+        /// Decodes the next chunk of H.264 data.
+        /// </summary>
+        /// <param name="data">The H.264 data.</param>
+        /// <returns>The decoded picture as a bitmap, or <c>null</c> while the decoder has no complete picture.</returns>
+        public Stream PushData(byte[] data)
+        {
+            int bytesRead = 0;
+            DecodeFrame(data, data.Length, ref bytesRead, outputPtr);
+            if (bytesRead != width * height * 4)
+            {
+                return null;
+            }
+
+            return StreamIt(width, height, outputPtr);
+        }
+
         private static Stream StreamIt(int width, int height, IntPtr input)
         {
             var bitmapHeader = new BitmapFileHeader();
             // 19778 is 0x4D42, which is the bytes 'B','M' in little-endian order.
             bitmapHeader.type = 19778; // "BM"
-            // This field holds only the 14-byte header size, not the total file size.
-            bitmapHeader.size = Marshal.SizeOf(typeof(BitmapFileHeader));
+            // The whole file: both headers and the 32-bit pixels.
+            bitmapHeader.size = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader)) + width * height * 4;
             bitmapHeader.reserved1 = 0;
             bitmapHeader.reserved2 = 0;
             // 14 + 40 = 54: the pixel data starts right after both headers.

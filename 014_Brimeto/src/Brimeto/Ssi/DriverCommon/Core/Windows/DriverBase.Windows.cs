@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
-using Brimeto.Ssi.Core;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.DriverCommon.Core.Windows
 {

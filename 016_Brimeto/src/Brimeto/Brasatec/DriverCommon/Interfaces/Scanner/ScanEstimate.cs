@@ -1,8 +1,8 @@
 using System;
-using Brimeto.Brasatec.Interfaces.Scanner;
-using Brimeto.Brasatec.Interfaces.Utilities.Time;
+using Brimeto.Ssi.Interfaces.Scanner;
+using Brimeto.Ssi.Interfaces.Utilities.Time;
 
-namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
+namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 {
     /// <summary>
     /// Common code used by all clients of the hardware-vendor-supplied Laser Driver Library (LDL) for
@@ -103,4 +103,4 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
         public int PointsNumberPredicted { get; private set; }
         #endregion
     } // end class ScanEstimate
-} // end namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
+} // end namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner

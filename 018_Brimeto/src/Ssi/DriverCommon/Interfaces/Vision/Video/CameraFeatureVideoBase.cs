@@ -168,8 +168,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
         }
 
         /// <summary>
-        /// A new feature starts Idle, and no event is raised for this initial value.
+        /// A new feature starts Stopped, and no event is raised for this initial value.
         /// </summary>
-        private StreamingState _videoStreamingState = StreamingState.Idle;
+        private StreamingState _videoStreamingState = StreamingState.Stopped;
     }
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Ssi.Interfaces.Calibration;
 
-namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
+namespace Brimeto.Ssi.DriverCommon.Interfaces.Calibration
 {
     public partial class CalibrationRunner
     {

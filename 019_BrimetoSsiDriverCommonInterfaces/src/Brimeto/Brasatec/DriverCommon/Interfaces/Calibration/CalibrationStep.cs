@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Ssi.Interfaces.Calibration;
 
-namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
+namespace Brimeto.Ssi.DriverCommon.Interfaces.Calibration
 {
     /// <summary>
     /// This is the base for a step that prepares, waits for Confirm or Cancel from another thread,

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Ssi.Interfaces.Calibration;
 
-namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
+namespace Brimeto.Ssi.DriverCommon.Interfaces.Calibration
 {
     /// <summary>
     /// This step waits for the user's confirmation and then runs an optional action.

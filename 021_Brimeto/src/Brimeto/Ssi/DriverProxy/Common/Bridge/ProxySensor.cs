@@ -503,13 +503,13 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
 
                 Add(ConnectionType.Hardware_OnBoardSerial, ConnectionTypeProxy.CT_ONBOARD_SERIAL);
                 Add(ConnectionType.Hardware_Serial, ConnectionTypeProxy.CT_SERIAL);
-                Add(ConnectionType.Hardware_TcpIp, ConnectionTypeProxy.CT_TCPIP);
-                Add(ConnectionType.Hardware_Bluetooth, ConnectionTypeProxy.CT_BLUETOOTH);
+                Add(ConnectionType.TcpIp, ConnectionTypeProxy.CT_TCPIP);
+                Add(ConnectionType.BluetoothSocket, ConnectionTypeProxy.CT_BLUETOOTH);
                 Add(ConnectionType.Hardware_BluetoothRadio, ConnectionTypeProxy.CT_BLUETOOTHRADIO);
                 Add(ConnectionType.Hardware_Empower, ConnectionTypeProxy.CT_EMPOWER);
-                Add(ConnectionType.Hardware_Radio, ConnectionTypeProxy.CT_RADIO);
-                Add(ConnectionType.Hardware_UsbOtg, ConnectionTypeProxy.CT_USB);
-                Add(ConnectionType.Hardware_WiFi, ConnectionTypeProxy.CT_WIFI);
+                Add(ConnectionType.Radio, ConnectionTypeProxy.CT_RADIO);
+                Add(ConnectionType.Usb, ConnectionTypeProxy.CT_USB);
+                Add(ConnectionType.TcpIpWifi, ConnectionTypeProxy.CT_WIFI);
 			}
 		}
 		/// <summary>
@@ -520,16 +520,16 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
 		{
 			protected override void Fill()
 			{
-				Add(ConnectionParameterType.PinSettings, ConnectionParameterTypeProxy.CPT_PinSettings);
-				Add(ConnectionParameterType.PukSettings, ConnectionParameterTypeProxy.CPT_PukSettings);
+				Add(ConnectionParameterType.Pin, ConnectionParameterTypeProxy.CPT_PinSettings);
+				Add(ConnectionParameterType.Puk, ConnectionParameterTypeProxy.CPT_PukSettings);
 				Add(ConnectionParameterType.DiagnosticSettings, ConnectionParameterTypeProxy.CPT_DiagnosticSettings);
-				Add(ConnectionParameterType.SerialNumberSettings, ConnectionParameterTypeProxy.CPT_SerialNumberSettings);
-				Add(ConnectionParameterType.RadioSettings, ConnectionParameterTypeProxy.CPT_RadioSettings);
+				Add(ConnectionParameterType.SerialNumber, ConnectionParameterTypeProxy.CPT_SerialNumberSettings);
+				Add(ConnectionParameterType.Radio, ConnectionParameterTypeProxy.CPT_RadioSettings);
 				Add(ConnectionParameterType.SerialSettings, ConnectionParameterTypeProxy.CPT_SerialSettings);
-				Add(ConnectionParameterType.TcpIpSettings, ConnectionParameterTypeProxy.CPT_TCPIPSettings);
-                Add(ConnectionParameterType.UsbSettings, ConnectionParameterTypeProxy.CPT_USBSettings);
+				Add(ConnectionParameterType.IPSettings, ConnectionParameterTypeProxy.CPT_TCPIPSettings);
+                Add(ConnectionParameterType.USBSettings, ConnectionParameterTypeProxy.CPT_USBSettings);
                 Add(ConnectionParameterType.WifiSettings, ConnectionParameterTypeProxy.CPT_WifiSettings);
-                Add(ConnectionParameterType.BluetoothSettings, ConnectionParameterTypeProxy.CPT_BluetoothSettings);
+                Add(ConnectionParameterType.ClassicBluetoothSettings, ConnectionParameterTypeProxy.CPT_BluetoothSettings);
 				
 			}
 		}

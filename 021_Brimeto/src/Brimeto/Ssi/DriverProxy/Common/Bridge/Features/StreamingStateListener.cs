@@ -19,10 +19,10 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features
         {
             protected override void Fill()
             {
-                Add(StreamingState.Streaming, StreamingStateProxy.SS_Streaming);
+                Add(StreamingState.Started, StreamingStateProxy.SS_Streaming);
                 Add(StreamingState.Stopping, StreamingStateProxy.SS_Stopping);
                 Add(StreamingState.Starting, StreamingStateProxy.SS_Starting);
-                Add(StreamingState.NotStreaming, StreamingStateProxy.SS_NotStreaming);
+                Add(StreamingState.Stopped, StreamingStateProxy.SS_NotStreaming);
             }
         }
 

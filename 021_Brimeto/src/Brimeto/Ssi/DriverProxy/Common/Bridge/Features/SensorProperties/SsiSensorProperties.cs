@@ -33,7 +33,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.SensorProperties
 
       // Construction is refused unless the sensor is connected, so no property is ever read from a
       // disconnected driver.
-      if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+      if (mySensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
 
       myInterface = ISsiSensorPropertiesProxy.getSsiSensorProperties(interfaceProxy);
@@ -103,7 +103,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.SensorProperties
       {
         // This is an iterator, so the connection check runs when enumeration starts, not when the
         // getter is called.
-        if (mySensor.ConnectionState != ConnectionState.CS_Connected)
+        if (mySensor.ConnectionState != ConnectionState.Connected)
           throw new NotConnectedException();
 
         if (_namePropertyImplementation != null)

@@ -55,7 +55,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
             // Construction is refused while disconnected, so an instance only ever starts from a
             // connected sensor. The state is still checked again on every call because the
             // connection can drop later.
-            if (this._proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
+            if (this._proxySensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -77,7 +77,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         {
             this._proxySensor = proxySensor;
 
-            if (this._proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
+            if (this._proxySensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -97,7 +97,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
             // This method is an iterator, so this check and the call below run on the first
             // MoveNext, not when the method is called. A disconnect between the call and the
             // enumeration is therefore still caught.
-            if (this._proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
+            if (this._proxySensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -136,7 +136,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         public override bool HasSubscription(SubscriptionType subscriptionType)
         {
             // The check is repeated per call because the connection can drop after construction.
-            if (this._proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
+            if (this._proxySensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -154,7 +154,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         /// <returns>Informations about the given <paramref name="subscriptionType"/> as <see cref="ISubscription"/> object.</returns>
         public override ISubscription GetSubscription(SubscriptionType subscriptionType)
         {
-            if (this._proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
+            if (this._proxySensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Specifies how the id of a multi track target is checked.
+    /// </summary>
+    public enum BrimetoMultiTrackCheckIdMode
+    {
+    }
+}

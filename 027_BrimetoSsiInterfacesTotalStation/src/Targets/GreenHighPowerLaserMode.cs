@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Specifies the mode of the green high power laser.
+    /// </summary>
+    public enum GreenHighPowerLaserMode
+    {
+    }
+}

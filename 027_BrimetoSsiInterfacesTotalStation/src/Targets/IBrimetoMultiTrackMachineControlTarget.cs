@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Multi track target for machine control.
+    /// </summary>
+    public interface IBrimetoMultiTrackMachineControlTarget : IPrismIdTarget
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Passive multi track target.
+    /// </summary>
+    public interface IBrimetoMultiTrackPassiveTarget : IPrismAdvancedTarget
+    {
+    }
+}

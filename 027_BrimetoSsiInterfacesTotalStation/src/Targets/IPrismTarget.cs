@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Prism target.
+    /// </summary>
+    public interface IPrismTarget : ITarget
+    {
+    }
+}

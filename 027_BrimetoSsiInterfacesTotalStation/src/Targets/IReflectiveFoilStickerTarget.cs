@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// Reflective foil sticker target.
+    /// </summary>
+    public interface IReflectiveFoilStickerTarget : IPrismWithSizeTarget
+    {
+    }
+}

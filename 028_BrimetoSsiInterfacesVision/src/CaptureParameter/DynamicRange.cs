@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// Dynamic ranges of a capture.
+    /// </summary>
+    public enum DynamicRange
+    {
+    }
+}

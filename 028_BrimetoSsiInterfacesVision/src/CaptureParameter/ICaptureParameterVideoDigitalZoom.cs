@@ -1,0 +1,25 @@
+namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// Digital zoom of the video.
+    /// </summary>
+    public interface ICaptureParameterVideoDigitalZoom : ICaptureParameter
+    {
+        /// <summary>
+        /// Gets the number of zoom steps.
+        /// </summary>
+        int NumberOfSteps { get; }
+
+        /// <summary>
+        /// Gets or sets the zoom step.
+        /// </summary>
+        int ZoomStep { get; set; }
+
+        /// <summary>
+        /// Gets the magnification of a zoom step.
+        /// </summary>
+        /// <param name="zoomStep">The zoom step</param>
+        /// <returns>The magnification</returns>
+        double GetMagnification(int zoomStep);
+    }
+}

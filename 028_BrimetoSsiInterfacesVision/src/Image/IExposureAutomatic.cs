@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Vision.Image
+{
+    /// <summary>
+    /// Exposure set by the camera.
+    /// </summary>
+    public interface IExposureAutomatic : IExposure
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Calibration
+{
+    /// <summary>
+    /// Calibration parameter naming the camera to calibrate.
+    /// </summary>
+    public interface ICalibrationParameterCameraInformation : ICalibrationParameter
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Brimeto.Ssi.Interfaces.Display
+{
+    /// <summary>
+    /// A text drawn on the display of a sensor.
+    /// </summary>
+    public interface IDisplayElementText : IDisplayElement
+    {
+        /// <summary>
+        /// Gets or sets the text.
+        /// </summary>
+        string Text { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Brimeto.Ssi.Interfaces.Files
+{
+    /// <summary>
+    /// Information about the file system of an instrument.
+    /// </summary>
+    public class FileSystemInformation
+    {
+        /// <summary>
+        /// Gets or sets the permissions of the file system.
+        /// </summary>
+        public FileSystemPermission Permission { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.DataLog
+{
+    /// <summary>
+    /// Available survey types
+    /// </summary>
+    public enum SurveyType
+    {
+    }
+}

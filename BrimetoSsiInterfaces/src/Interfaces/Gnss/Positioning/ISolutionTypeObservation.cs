@@ -1,0 +1,13 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.Positioning
+{
+    /// <summary>
+    /// Observation holding the solution type.
+    /// </summary>
+    public interface ISolutionTypeObservation : IObservation
+    {
+        /// <summary>
+        /// Gets the solution type.
+        /// </summary>
+        SolutionType SolutionType { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.Positioning
+{
+    /// <summary>
+    /// Types of an RTX position
+    /// </summary>
+    public enum RTXPositionType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.RadioConfigurationGnss
+{
+    /// <summary>
+    /// Describes the radio configuration transparent.
+    /// </summary>
+    public interface IRadioConfigurationTransparent : IRadioConfigurationPacificCrest
+    {
+    }
+}

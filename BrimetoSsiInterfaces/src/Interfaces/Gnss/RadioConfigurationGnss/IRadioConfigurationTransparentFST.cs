@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.RadioConfigurationGnss
+{
+    /// <summary>
+    /// Describes the radio configuration transparent FST.
+    /// </summary>
+    public interface IRadioConfigurationTransparentFST : IRadioConfigurationPacificCrest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.RadioConfigurationGnss
+{
+    /// <summary>
+    /// Sensitivity modes of a radio
+    /// </summary>
+    public enum RadioSensitivityMode
+    {
+    }
+}

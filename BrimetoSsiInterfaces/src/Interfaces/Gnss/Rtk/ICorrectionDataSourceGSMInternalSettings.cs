@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Settings of the correction data source GSM internal.
+    /// </summary>
+    public interface ICorrectionDataSourceGSMInternalSettings : ICorrectionDataSourceGSMBaseSettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Describes the rtk feature x fill.
+    /// </summary>
+    public interface IRtkFeatureXFill : IRtkFeature
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
+{
+    /// <summary>
+    /// Calculation types of an RTCM datum transformation
+    /// </summary>
+    public enum RtcmDatumCalculationType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Power
+{
+    /// <summary>
+    /// The battery of a GNSS base.
+    /// </summary>
+    public interface IGnssBaseBattery : IBattery
+    {
+    }
+}

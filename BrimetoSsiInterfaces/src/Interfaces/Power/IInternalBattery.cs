@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Power
+{
+    /// <summary>
+    /// The internal battery of a sensor.
+    /// </summary>
+    public interface IInternalBattery : IBattery
+    {
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+
+namespace Brimeto.Ssi.Interfaces.Tilt
+{
+    /// <summary>
+    /// Methods to enable and disable the tilt compensator of an instrument.
+    /// </summary>
+    public interface ISsiTiltCompensator : ISsiInterface
+    {
+        /// <summary>
+        /// Gets the is compensator enabled.
+        /// </summary>
+        bool IsCompensatorEnabled { get; }
+
+        /// <summary>
+        /// Enables the compensator.
+        /// </summary>
+        void EnableCompensator();
+
+        /// <summary>
+        /// Disables the compensator.
+        /// </summary>
+        void DisableCompensator();
+
+        /// <summary>
+        /// Asynchronous version: enables the compensator.
+        /// </summary>
+        /// <param name="callback">The optional callback.</param>
+        /// <param name="state">The optional async result state.</param>
+        /// <returns>AsyncResult.</returns>
+        IAsyncResult BeginEnableCompensator(AsyncCallback callback, object state);
+
+        /// <summary>
+        /// Asynchronous version: enables the compensator.
+        /// </summary>
+        /// <param name="callback">The optional callback.</param>
+        /// <returns>AsyncResult.</returns>
+        IAsyncResult BeginEnableCompensator(AsyncCallback callback);
+
+        /// <summary>
+        /// Waits for the async operation to complete.
+        /// </summary>
+        /// <param name="asyncResult">The async result.</param>
+        void EndEnableCompensator(IAsyncResult asyncResult);
+
+        /// <summary>
+        /// Asynchronous version: disables the compensator.
+        /// </summary>
+        /// <param name="callback">The optional callback.</param>
+        /// <param name="state">The optional async result state.</param>
+        /// <returns>AsyncResult.</returns>
+        IAsyncResult BeginDisableCompensator(AsyncCallback callback, object state);
+
+        /// <summary>
+        /// Asynchronous version: disables the compensator.
+        /// </summary>
+        /// <param name="callback">The optional callback.</param>
+        /// <returns>AsyncResult.</returns>
+        IAsyncResult BeginDisableCompensator(AsyncCallback callback);
+
+        /// <summary>
+        /// Waits for the async operation to complete.
+        /// </summary>
+        /// <param name="asyncResult">The async result.</param>
+        void EndDisableCompensator(IAsyncResult asyncResult);
+    }
+}

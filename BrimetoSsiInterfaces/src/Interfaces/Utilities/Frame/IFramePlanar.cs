@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Utilities.Frame
+{
+    /// <summary>
+    /// Polygonal frame on a plane.
+    /// </summary>
+    public interface IFramePlanar : IFramePolygonal
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Connection
+{
+    /// <summary>
+    /// WiFi settings of a connection: the IP settings of the instrument in the WiFi network.
+    /// </summary>
+    public interface IConnectionParameterWifiSettings : IConnectionParameterIPSettings
+    {
+    }
+}

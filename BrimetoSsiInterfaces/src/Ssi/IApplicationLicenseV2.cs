@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi
+{
+    /// <summary>
+    /// Marks an application license of the second license format.
+    /// </summary>
+    public interface IApplicationLicenseV2 : IApplicationLicense
+    {
+    }
+}

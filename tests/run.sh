@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the solution, runs the xunit tests of tests/ under Mono and ends with "tests: N passed, N failed".
+set -o pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build Brimeto.slnx -nologo -v q -clp:ErrorsOnly || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xml=$(mktemp)
+xvfb-run -a mono "$runner" tests/bin/Debug/Brimeto.Tests.dll -noshadow -xml "$xml"
+rc=$?
+total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+skipped=$(grep -o 'skipped="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
+failed=$(( ${failed:-0} + ${errors:-0} ))
+passed=$(( ${total:-0} - failed - ${skipped:-0} ))
+echo "tests: $passed passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "${total:-0}" -gt 0 ]
