@@ -6,7 +6,12 @@ export MONO_IOMAP=all
 dotnet build Brimeto.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xml=$(mktemp)
-xvfb-run -a mono "$runner" tests/bin/Debug/Brimeto.Tests.dll -noshadow -xml "$xml"
+# The tests run in a network namespace of their own: loopback plus a veth pair (the discovery
+# tests' "adapter"), so no test traffic leaves this machine.
+unshare -n sh -c 'ip link set lo up && ip link add tst0 type veth peer name tst1 &&
+  ip addr add 10.77.0.1/24 dev tst0 && ip addr add 10.77.0.2/24 dev tst1 &&
+  ip link set tst0 up && ip link set tst1 up && exec "$@"' sh \
+  xvfb-run -a mono "$runner" tests/bin/Debug/Brimeto.Tests.dll -noshadow -xml "$xml"
 rc=$?
 total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')

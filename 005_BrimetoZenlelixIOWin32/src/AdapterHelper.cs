@@ -251,12 +251,10 @@ namespace Brimeto.Zenlelix.IO.Win32
 			NetworkInterfaceType[] includeList,
 			NetworkInterfaceType[] excludeList)
 		{
-			// An empty include list with a non-empty exclude list rejects every type, because the
-			// include check then fails.
+			// An empty include list accepts every type the exclude list does not name.
 			if (includeList == null || includeList.Length == 0)
 			{
-				if (excludeList == null || excludeList.Length == 0)
-					return true;
+				return IsAcceptable(false, nift, excludeList);
 			}
 
 			return IsAcceptable(true, nift, includeList) && IsAcceptable(false, nift, excludeList);

@@ -4,6 +4,7 @@ using System.Timers;
 using Brimeto.Zenlelix.IO.Internal;
 using Brimeto.Zenlelix.IO.Win32.WifiInternal;
 using Timer = System.Timers.Timer;
+using WifiDevice = Brimeto.Zenlelix.IO.Win32.WifiInternal.WifiDevice;
 
 namespace Brimeto.Zenlelix.IO.Win32
 {

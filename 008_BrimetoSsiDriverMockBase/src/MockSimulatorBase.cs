@@ -410,7 +410,7 @@ namespace Brimeto.Ssi.Driver.MockBase
         /// </summary>
         public LevelTilt GetTilt()
         {
-            var state = TiltState.Success;
+            var state = TiltState.Ok;
 
             var currentAngles = this.GetRandomizedIdleAngles();
             var theta = currentAngles.HorizontalAngle;
@@ -430,7 +430,7 @@ namespace Brimeto.Ssi.Driver.MockBase
 
             if (Math.Abs(tangentVertical) > maxTangentAngle || Math.Abs(tangentHorizontal) > maxTangentAngle)
             {
-                state = TiltState.TiltFailure;
+                state = TiltState.OutOfRange;
             }
             return new LevelTilt(state, tangentHorizontal, tangentVertical);
         }

@@ -67,7 +67,7 @@ namespace App.Scanner
             }
             set
             {
-                // Only spherical and cartesian formats pass; until set, the field keeps the enum's
+                // Only the two cartesian formats pass; until set, the field keeps the enum's
                 // default value without this check.
                 var res = ListAllPointFormatTypes().Contains(value);
                 if (!res)
@@ -146,7 +146,7 @@ namespace App.Scanner
         {
             // Adding a type here also needs a matching case in CreateScanFrame, or creation falls
             // to the default and throws.
-            return new List<FrameType> {FrameType.Rectangular, FrameType.XYScanFrameRectangular, FrameType.Polygonal};
+            return new List<FrameType> {FrameType.Rectangular, FrameType.RectangularComplementary, FrameType.Polygonal};
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace App.Scanner
             {
                 case FrameType.Rectangular:
                     return new RectangularFrame();
-                case FrameType.XYScanFrameRectangular:
+                case FrameType.RectangularComplementary:
                     return new ExtendedRectangularFrame();
                 case FrameType.Polygonal:
                     return new PolygonalFrame();
@@ -179,7 +179,7 @@ namespace App.Scanner
         /// <returns>List of supported data acquire format types supported by this implementation.</returns>
         public IEnumerable<PointFormatType> ListAllPointFormatTypes()
         {
-            return new List<PointFormatType> {PointFormatType.PointSpherical, PointFormatType.PointCartesian};
+            return new List<PointFormatType> {PointFormatType.CartesianCoordinatesAndLuminance, PointFormatType.CartesianCoordinates};
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace App.Scanner
 
             public override FrameType FrameType
             {
-                get { return FrameType.XYScanFrameRectangular; }
+                get { return FrameType.RectangularComplementary; }
             }
         }
 

@@ -75,13 +75,13 @@ namespace App.Scanner
         {
             switch (ScanningState)
             {
-                case ScanState.MeasurementStarted:
-                case ScanState.StartScan:
-                case ScanState.SuspendScan:
-                case ScanState.ResumeScan:
+                case ScanState.Starting:
+                case ScanState.Suspending:
+                case ScanState.Resuming:
+                case ScanState.Stopping:
                     throw new SensorBusyException(string.Format("Task {0} already performing", ScanningState));
-                case ScanState.ReadyForMeasurement:
-                case ScanState.ReadyForScan:
+                case ScanState.Scanning:
+                case ScanState.Suspended:
                     break;
             }
         }
@@ -111,11 +111,12 @@ namespace App.Scanner
 
             switch (sensorMode)
             {
-                case ScanState.SensorIdle:
-                case ScanState.ReadyForScan:
+                case ScanState.None:
+                case ScanState.Stopped:
+                case ScanState.Suspended:
                     InitialiseScan(scanParameter);
                     break;
-                case ScanState.ReadyForMeasurement:
+                case ScanState.Scanning:
                     throw new SensorBusyException("Scan task already in progress.");
             }
         }
@@ -132,10 +133,10 @@ namespace App.Scanner
             var sensorMode = ScanningState;
             switch (sensorMode)
             {
-                case ScanState.ReadyForMeasurement:
+                case ScanState.Scanning:
                     HandleSuspendedScan();
                     break;
-                case ScanState.ReadyForScan:
+                case ScanState.Suspended:
                     ScanFinished();
                     break;
             }
@@ -153,7 +154,7 @@ namespace App.Scanner
             var sensorMode = ScanningState;
             switch (sensorMode)
             {
-                case ScanState.ReadyForMeasurement:
+                case ScanState.Scanning:
                     PauseScan();
                     break;
             }
@@ -171,11 +172,11 @@ namespace App.Scanner
             var sensorMode = ScanningState;
             switch (sensorMode)
             {
-                case ScanState.SensorIdle:
+                case ScanState.None:
                     throw new NotSupportedModeException("No scan running");
-                case ScanState.ReadyForMeasurement:
+                case ScanState.Scanning:
                     throw new SensorBusyException("Scan task already in progress.");
-                case ScanState.ReadyForScan:
+                case ScanState.Suspended:
                     ResumePauseScan();
                     break;
             }
@@ -288,13 +289,13 @@ namespace App.Scanner
 
             // Stopping only sets the flag; the scan loop sees it after its next point and ends the
             // scan itself.
-            ScanningState = ScanState.ResumeScan;
+            ScanningState = ScanState.Stopping;
             _stopNow = true;
         }
 
         private void ScanFinished()
         {
-            ScanningState = ScanState.ResumeScan;
+            ScanningState = ScanState.Stopping;
             h();
             FireScanComplete();
         }
@@ -328,7 +329,7 @@ namespace App.Scanner
             // For a left-handed frame the scan runs from the larger angle to the smaller one plus
             // a full turn, e.g. 5.0 to 1.0 becomes 5.0 to 1.0 + 2π ≈ 7.28, so the loop wraps
             // through zero.
-            if (_frameType == FrameType.LeftHanded)
+            if (_frameType == FrameType.RectangularComplementary)
             {
                 var temp = _hStart;
                 _hStart = _hStop;
@@ -385,7 +386,7 @@ namespace App.Scanner
 
         private void DoStartScan(bool newScan)
         {
-            ScanningState = ScanState.ReadyForMeasurement;
+            ScanningState = ScanState.Scanning;
             _stopNow = false;
             _suspend = false;
 
@@ -402,7 +403,7 @@ namespace App.Scanner
             // The batch size reuses MillisecondsTimeOut, so each batch holds at most 10000 points;
             // the luminance array is cast to the base type so both formats share one buffer
             // variable.
-            var currentBuffer = _mPointFormatType == PointFormatType.ThreeD
+            var currentBuffer = _mPointFormatType == PointFormatType.CartesianCoordinates
                                     ? new Cartesian3DPoint[MillisecondsTimeOut]
                                     : (Cartesian3DPoint[])new Cartesian3DPointAndLuminance[MillisecondsTimeOut];
             var currentIndex = 0;
@@ -424,7 +425,7 @@ namespace App.Scanner
                                                     perpendicularDistance * Math.Cos(angleHorizontal),
                                                     _scanDistance * Math.Cos(angleVertical));
 
-                    currentBuffer[currentIndex] = _mPointFormatType == PointFormatType.ThreeD
+                    currentBuffer[currentIndex] = _mPointFormatType == PointFormatType.CartesianCoordinates
                                                       ? data
                                                       : (Cartesian3DPoint)new Cartesian3DPointAndLuminance(data, lum);
 
@@ -446,7 +447,7 @@ namespace App.Scanner
 
                         FireNewScanStatus(currentBuffer);
                         currentIndex = 0;
-                        currentBuffer = _mPointFormatType == PointFormatType.ThreeD
+                        currentBuffer = _mPointFormatType == PointFormatType.CartesianCoordinates
                                             ? new Cartesian3DPoint[MillisecondsTimeOut]
                                             : (Cartesian3DPoint[])new Cartesian3DPointAndLuminance[MillisecondsTimeOut];
 
@@ -468,11 +469,10 @@ namespace App.Scanner
                         // mid-column.
                         _hStart = angleHorizontal;
                         _scanWatch.Stop();
+                        ScanningState = ScanState.Suspended;
                         // Setting the event releases the thread waiting in PauseScan; without it
                         // that call fails after MillisecondsTimeOut.
                         _suspendResumeEvent.Set();
-                        ScanningState = ScanState.StartScan;
-                        FireScanComplete();
                         return;
                     }
 
@@ -489,7 +489,7 @@ namespace App.Scanner
             if (_stopNow)
             {
                 _scanWatch.Stop();
-                ScanningState = ScanState.ResumeScan;
+                ScanningState = ScanState.Stopping;
                 FireScanComplete();
                 return;
             }
@@ -497,9 +497,8 @@ namespace App.Scanner
             if (_suspend)
             {
                 _scanWatch.Stop();
+                ScanningState = ScanState.Suspended;
                 _suspendResumeEvent.Set();
-                ScanningState = ScanState.StartScan;
-                FireScanComplete();
                 return;
             }
 

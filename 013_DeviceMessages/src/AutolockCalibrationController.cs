@@ -113,7 +113,7 @@ namespace DeviceMessages
             {
                 // parameters must not be null, since ToArray is called on it; an empty sequence is
                 // accepted.
-                if (calibrationRunner.RunSteps(parameters.ToArray()) == CalibrationState.Canceled)
+                if (calibrationRunner.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
                 {
                     // Cancellation is turned into an exception so a blocking caller cannot mistake
                     // it for success.

@@ -71,7 +71,7 @@ namespace DeviceMessages
 
             Step1AimToTarget = new CalibrationStepManual(ManualAction.PointCrosshairOnSightTarget);
 
-            calibrationStepAutomatic = new CalibrationStepAutomatic(AutomaticAction.MeasureHorizontalVerticalConstants, Step2MeasureRun);
+            calibrationStepAutomatic = new CalibrationStepAutomatic(AutomaticAction.Measure, Step2MeasureRun);
 
             // Cancelling the measure step cancels the instrument's running operation.
             calibrationStepAutomatic.SetCancelAction(instrumentSensor.Instrument.cancel);
@@ -80,7 +80,7 @@ namespace DeviceMessages
 
             Step3Result = new CalibrationStepResult(Step3Result_Collimation);
 
-            Step4ApplyResults = new CalibrationStepAutomatic(AutomaticAction.ApplyCalibrationResults, Step4ApplyResultsRun);
+            Step4ApplyResults = new CalibrationStepAutomatic(AutomaticAction.ApplyResults, Step4ApplyResultsRun);
 
             // The runner executes the steps in this order: aim, measure, result, apply.
             calibrationRunner = new CalibrationRunner(OnCalibrationStepChanged, Step1AimToTarget, Step2Measure, Step3Result, Step4ApplyResults);
@@ -206,7 +206,7 @@ namespace DeviceMessages
                 }
                 // A cancelled run is reported to the caller as an exception, not as a normal
                 // return.
-                if (calibrationRunner.RunSteps(parameters.ToArray()) == Brimeto.Ssi.Interfaces.Calibration.CalibrationState.Cancel)
+                if (calibrationRunner.RunSteps(parameters.ToArray()) == Brimeto.Ssi.Interfaces.Calibration.CalibrationState.CalibrationCanceled)
                 {
                     throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
                 }

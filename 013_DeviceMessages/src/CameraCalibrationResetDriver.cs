@@ -44,7 +44,7 @@ namespace DeviceMessages
             #endregion
 
             #region Class for Auto Calibration
-            Step1ResetCalibration = new CalibrationStepAutomatic(AutomaticAction.CommandActCamReset, RunReset);
+            Step1ResetCalibration = new CalibrationStepAutomatic(AutomaticAction.ResetCalibration, RunReset);
             #endregion
             _calibrationRunner = new CalibrationRunner(OnCalibrationStepChanged, Step1ResetCalibration);
         }
@@ -128,7 +128,7 @@ namespace DeviceMessages
             {
                 // ToArray throws on null parameters before any step runs; a cancelled run surfaces
                 // as an exception instead of returning normally.
-                if(_calibrationRunner.RunSteps(parameters.ToArray()) == CalibrationState.Canceled)
+                if(_calibrationRunner.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
                 throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
             }
             finally

@@ -156,7 +156,7 @@ namespace DeviceMessages
 				CalibrationState calibrationState = this.runner.RunSteps(parameters.ToArray<ICalibrationParameter>());
 				// Cancellation is surfaced as an exception, so callers cannot mistake a canceled
 				// run for a completed one.
-				if (calibrationState == CalibrationState.Canceled)
+				if (calibrationState == CalibrationState.CalibrationCanceled)
 				{
 					throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
 				}
@@ -192,13 +192,13 @@ namespace DeviceMessages
 			CalibrationStepAutomatic measureFace1Step = new CalibrationStepAutomatic(AutomaticAction.Measure, new Action<IEnumerable<ICalibrationParameter>>(this.MeasureFace1));
 			CalibrationStepAutomatic changeFaceStep = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, new Action<IEnumerable<ICalibrationParameter>>(this.ChangeFace));
 			CalibrationStepAutomatic measureFace2Step = new CalibrationStepAutomatic(AutomaticAction.Measure, new Action<IEnumerable<ICalibrationParameter>>(this.MeasureFace2));
-			base.Step1AimToTarget = new CalibrationStepManual(ManualAction.Aim);
+			base.Step1AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
 			base.Step2MeasureOnFace1 = measureFace1Step;
 			base.Step3ChangeFace = changeFaceStep;
-			base.Step4AimToTarget = new CalibrationStepManual(ManualAction.Aim);
+			base.Step4AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
 			base.Step5MeasureOnFace2 = measureFace2Step;
 			base.Step6Result = new CalibrationStepResult(new Func<IEnumerable<ICalibrationParameter>, IEnumerable<ICalibrationResult>>(this.ComputeResults));
-			base.Step7ApplyResults = new CalibrationStepAutomatic(AutomaticAction.Complete, new Action<IEnumerable<ICalibrationParameter>>(this.ApplyResults));
+			base.Step7ApplyResults = new CalibrationStepAutomatic(AutomaticAction.ApplyResults, new Action<IEnumerable<ICalibrationParameter>>(this.ApplyResults));
 			// Only the two measuring steps get a cancel action. The aim and face change steps have
 			// none set here.
 			measureFace1Step.SetCancelAction(new Action(sensor.Instrument.k));

@@ -24,7 +24,7 @@ namespace DeviceMessages
 			this.calibrationBase = calibrationBase;
 			// The step's cancel action stops the routine on the instrument itself, so cancelling
 			// does more than abandon the wait.
-			CalibrationStepAutomatic calibrateStep = new CalibrationStepAutomatic(AutomaticAction.CompensatorCalibration, RunCompensatorCalibration);
+			CalibrationStepAutomatic calibrateStep = new CalibrationStepAutomatic(AutomaticAction.CalibrateTilt, RunCompensatorCalibration);
 			calibrateStep.SetCancelAction(this.sensor.Instrument.CancelCompensatorCalibration);
 			Step1Calibrate = calibrateStep;
 			// The runner reports step changes through OnCalibrationStepChanged and owns the
@@ -88,7 +88,7 @@ namespace DeviceMessages
 				}
 				// A cancelled run becomes an exception, so callers cannot take a normal return for
 				// a finished calibration.
-				if (runner.RunSteps(parameters.ToArray()) == CalibrationState.Canceled)
+				if (runner.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
 				{
 					throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
 				}

@@ -19,15 +19,15 @@ internal class LevelTiltDriver : SsiTiltBase
 		this.sensor = sensor;
 		// Until the first UpdateTilt arrives, the reported tilt is out of range with both angles
 		// zero.
-		this.currentTilt = new LevelTilt(TiltState.HorizontalOutOfRange, 0.0, 0.0);
+		this.currentTilt = new LevelTilt(TiltState.OutOfRange, 0.0, 0.0);
 	}
 
 	public override IEnumerable<TiltState> ListSupportedTiltStates()
 	{
-		yield return TiltState.HorizontalHigh;
-		yield return TiltState.HorizontalLow;
-		yield return TiltState.HorizontalOutOfRange;
-		yield return TiltState.NotLeveled;
+		yield return TiltState.OutOfRange;
+		yield return TiltState.OutOfRange;
+		yield return TiltState.OutOfRange;
+		yield return TiltState.OutOfRange;
 	}
 
 	public override LevelTilt GetTilt()

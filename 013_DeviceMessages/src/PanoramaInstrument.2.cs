@@ -99,20 +99,20 @@ namespace DeviceMessages
                 {
                     sensorJoystick.SetTurningState(TurningState.Manual);
                 }
-                if (sensorJoystick != null && !flagSet.FlagNine && sensorJoystick.TurningState != TurningState.Stopped)
+                if (sensorJoystick != null && !flagSet.FlagNine && sensorJoystick.TurningState != TurningState.NotTurning)
                 {
-                    sensorJoystick.SetTurningState(TurningState.Stopped);
+                    sensorJoystick.SetTurningState(TurningState.NotTurning);
                 }
                 ServoDriver servoDriver = this.sensor.GetInterfaceInternal<ServoDriver>();
                 // Same pattern for the servo: FlagEight set forces TurnToState.None, cleared
                 // forces Running, and an already matching state is left alone.
-                if (servoDriver != null && flagSet.FlagEight && servoDriver.TurnToState != TurnToState.None)
+                if (servoDriver != null && flagSet.FlagEight && servoDriver.TurnToState != TurnToState.NotTurning)
                 {
-                    servoDriver.SetState(TurnToState.None);
+                    servoDriver.SetState(TurnToState.NotTurning);
                 }
-                if (servoDriver != null && !flagSet.FlagEight && servoDriver.TurnToState != TurnToState.Running)
+                if (servoDriver != null && !flagSet.FlagEight && servoDriver.TurnToState != TurnToState.Turning)
                 {
-                    servoDriver.SetState(TurnToState.Running);
+                    servoDriver.SetState(TurnToState.Turning);
                 }
                 CalibrationSet calibrationSet = this.sensor.GetInterfaceInternal<CalibrationSet>();
                 if (calibrationSet != null)

@@ -223,14 +223,14 @@ namespace DeviceMessages
                 // sequence.
                 var calibrationState = _calibrationsRunner.RunSteps(parameters.ToArray());
 
-                if (calibrationState == CalibrationState.Cancel)
+                if (calibrationState == CalibrationState.CalibrationCanceled)
                 {
                     throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
                 }
 
                 // Angles are saved only when all steps finish; other non-cancel states return
                 // without saving and without throwing.
-                if (calibrationState == CalibrationState.Finished)
+                if (calibrationState == CalibrationState.CalibrationFinished)
                 {
                     internalInstrument.Instrument.SaveHvCalibrationAngles(new AngleReading(_actualStatus.Error.HorizontalAngle, _actualStatus.Error.VerticalAngle));
                 }

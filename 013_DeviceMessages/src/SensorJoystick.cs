@@ -64,7 +64,7 @@ namespace DeviceMessages
 
                 // set joystick topturning state:
                 // "Joystick topturning in progress." in case when enters "+Joy/" TPS_Turn() 
-                TurningState = TurningState.TopTurning;
+                TurningState = TurningState.Turning;
 
                 _sensor.Instrument.StartJoystick(rightTurn, upTurn);
 
@@ -79,7 +79,7 @@ namespace DeviceMessages
             }
             catch (Exception ex)
             {
-                TurningState = TurningState.Ready;
+                TurningState = TurningState.NotTurning;
                 _sensor.LogAndThrowException(Logger.GetMethodName(), ex, String.Empty, String.Empty);
             }
             finally
@@ -108,10 +108,10 @@ namespace DeviceMessages
             {
                 // Read before InProgress is assigned; the prior state decides which instrument
                 // stop is sent.
-                bool wasNotReadyState = TurningState != TurningState.Ready;
+                bool wasNotReadyState = TurningState != TurningState.NotTurning;
                 //set "Joystick turning in progress." state here, to be able receive result 
                 //"Joystick turning is in progress."
-                TurningState = TurningState.InProgress;
+                TurningState = TurningState.Turning;
 
                 // Any state other than Ready (TopTurning, NotAllowed, InProgress) sends a full
                 // joystick stop; only Ready sends StopPositionOnly.
@@ -124,11 +124,11 @@ namespace DeviceMessages
                     _sensor.Instrument.StopPositionOnly();
                 }
 
-                TurningState = TurningState.Ready;
+                TurningState = TurningState.NotTurning;
             }
             catch (NotConnectedException ex)
             {
-                TurningState = TurningState.Ready;
+                TurningState = TurningState.NotTurning;
                 _sensor.LogAndThrowException(Logger.GetMethodName(), ex, String.Empty, String.Empty);
             }
             catch (Exception ex)

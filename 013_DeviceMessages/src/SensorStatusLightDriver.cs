@@ -52,7 +52,7 @@ namespace DeviceMessages
 		{
 		    yield return StatusLightState.Off;
 		    yield return StatusLightState.On;
-		    yield return StatusLightState.Blinking;
+		    yield return StatusLightState.Slow;
 		}
 
 		/// <inheritdoc />
@@ -130,7 +130,7 @@ namespace DeviceMessages
 				return IlluminationState.b;
 			case StatusLightState.On:
 				return IlluminationState.a;
-			case StatusLightState.Blinking:
+			case StatusLightState.Slow:
 				return IlluminationState.c;
 			default:
 				throw new ArgumentOutOfRangeException("Unsupported status light state.");
@@ -146,7 +146,7 @@ namespace DeviceMessages
 			case IlluminationState.b:
 				return StatusLightState.Off;
 			case IlluminationState.c:
-				return StatusLightState.Blinking;
+				return StatusLightState.Slow;
 			default:
 				throw new ArgumentOutOfRangeException("Unsupported illumination state");
 			}

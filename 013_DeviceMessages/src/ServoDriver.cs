@@ -54,7 +54,7 @@ namespace DeviceMessages
             {
                 // Marked running only after CommandBegin, and the finally block always resets it
                 // to Idle, so the state never stays running after a failure.
-                base.TurnToState = TurnToState.TurnToRunning;
+                base.TurnToState = TurnToState.Turning;
                 turnToParameterType = parameter.Type;
                 switch (turnToParameterType)
                 {
@@ -82,7 +82,7 @@ namespace DeviceMessages
             }
             finally
             {
-                base.TurnToState = TurnToState.Idle;
+                base.TurnToState = TurnToState.NotTurning;
                 this.sensor.CommandEnd();
             }
         }

@@ -102,7 +102,7 @@ namespace DeviceMessages
                     throw new Brimeto.Ssi.Interfaces.TotalStation.Targets.WorkingModeException();
                 // An aborted run surfaces to the caller as a cancellation exception instead of a
                 // normal return.
-                if (runner.RunSteps(parameters.ToArray()) == CalibrationState.Abort)
+                if (runner.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
                     throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
             }
             finally

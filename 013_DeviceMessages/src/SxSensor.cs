@@ -155,7 +155,7 @@ namespace DeviceMessages
             // Steps already in progress, with measured points, or in the default state are left
             // alone; only the remaining steps are changed.
             var cancelStates = new[]
-            {CalibrationState.InProgress, CalibrationState.MeasuredPoints, default(CalibrationState)};
+            {CalibrationState.Running, CalibrationState.CalibrationFinished, default(CalibrationState)};
 
             foreach (var step in this._compensatorCalibrator.Steps)
             {
@@ -169,7 +169,7 @@ namespace DeviceMessages
                     }
                     else
                     {
-                        ((CalibrationStep)step).InjectState(CalibrationState.InProgress);
+                        ((CalibrationStep)step).InjectState(CalibrationState.Running);
                     }
                 }
             }
@@ -186,7 +186,7 @@ namespace DeviceMessages
                     }
                     else
                     {
-                        ((CalibrationStep)step).InjectState(CalibrationState.InProgress);
+                        ((CalibrationStep)step).InjectState(CalibrationState.Running);
                     }
                 }
             }

@@ -1,15 +1,17 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Reflection;
 
 using Brimeto.Ssi;
-using Brimeto.Ssi.Logger;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverManagement;
 
-using Brimeto.Ssi.Interfaces.Common;
+using Brimeto.Ssi.Interfaces;
+using Brimeto.Ssi.Interfaces.Power;
 using Brimeto.Ssi.Interfaces.SensorProperties;
 using Brimeto.Ssi.Interfaces.Vision;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
@@ -323,9 +325,9 @@ namespace TelreVia
 
             try
             {
-                // The compensator is switched only when the tilt state is not Unsupported;
+                // The compensator is switched only when the tilt state is not Unknown;
                 // otherwise the request is silently ignored.
-                if (sensor.GetInterface<Brimeto.Ssi.Interfaces.Tilt.ISsiTilt>().GetTilt().State != TiltState.Unsupported)
+                if (sensor.GetInterface<Brimeto.Ssi.Interfaces.Tilt.ISsiTilt>().GetTilt().State != TiltState.Unknown)
                 {
                     Brimeto.Ssi.Interfaces.Tilt.ISsiTiltCompensator tiltCompensator = sensor.GetInterface<Brimeto.Ssi.Interfaces.Tilt.ISsiTiltCompensator>();
                     if (enable)
@@ -408,6 +410,31 @@ namespace TelreVia
                 throw ex;
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Charge level [%] of the battery the sensor runs on, or of its first internal battery
+        /// while it runs on external power. -1 when there is no sensor, no power interface or no
+        /// battery.
+        /// </summary>
+        public int GetBatteryLevel()
+        {
+            if (sensor == null) return -1;
+
+            try
+            {
+                ISsiPower power = sensor.GetInterface<ISsiPower>();
+                if (power == null)
+                {
+                    return -1;
+                }
+                IBattery battery = (power.CurrentPowerSource as IBattery) ?? power.GetPowerSources<IInternalBattery>().FirstOrDefault();
+                return (battery != null) ? battery.Level : -1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
         }
         #endregion
 

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Brimeto.Zenlelix.Common;
+using ConnectionState = Brimeto.Ssi.Connection.ConnectionState;
 using Brimeto.Zenlelix.IO;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Components.Controls.Connection;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Interfaces.SensorProperties;
-using Brimeto.Ssi.Interfaces.SsiTypes;
+using Brimeto.Ssi.Interfaces;
 using TelreVia.Controls;
 using TelreVia.Controls.DeviceControls;
 

@@ -75,7 +75,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
             switch (newStatus)
             {
                 case WiFi.WifiStatus.PossibleLinkDown:
-                    return ConnectionState.LinkDown;
+                    return ConnectionState.ConnectedButLinkedDown;
                 case WiFi.WifiStatus.Disconnecting:
                     return ConnectionState.Disconnecting;
                 case WiFi.WifiStatus.Disconnected:
@@ -201,7 +201,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
                 switch (Network.dot11DefaultCipherAlgorithm)
                 {
                     case Wlan.Dot11CipherAlgorithm.None:
-                        return Encryption.None;
+                        return Encryption.NoEncryption;
                     case Wlan.Dot11CipherAlgorithm.WEP40:
                     case Wlan.Dot11CipherAlgorithm.WEP104:
                     case Wlan.Dot11CipherAlgorithm.WEP:

@@ -99,7 +99,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
                         break;
 
                     case Wlan.WlanNotificationCodeAcm.Disconnected:
-                        OnConnectionStatusChanged(WifiStatus.Disconnecting);
+                        OnConnectionStatusChanged(WifiStatus.Disconnected);
                         break;
                 }
             }

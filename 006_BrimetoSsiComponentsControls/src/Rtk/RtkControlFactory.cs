@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Brimeto.Ssi.Components.Controls.Windows.Rtk;
 using Brimeto.Ssi.Interfaces.Gnss.Rtk;
 
 namespace Brimeto.Ssi.Components.Controls.Rtk

@@ -125,7 +125,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
       {
         var result = _runner.RunSteps(parameters.ToArray());
 
-        if (result == CalibrationState.Canceled)
+        if (result == CalibrationState.CalibrationCanceled)
         {
           throw new OperationCanceledException("Operation has been canceled.");
         }

@@ -65,10 +65,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             try
             {
                 _sensor.Instrument.StartJoystick(angle, velocity);
-                TurningState = TurningState.Finished;
+                TurningState = TurningState.NotTurning;
                 // _previousState keeps the last outcome across calls, so the finally block reports
                 // Finished only once a start has succeeded.
-                _previousState = TurningState.Finished;
+                _previousState = TurningState.NotTurning;
             }
             catch (Exception e)
             {
@@ -78,9 +78,9 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             {
                 // After a failed start this shows Finished if an earlier start succeeded and no
                 // stop has happened since, and Idle otherwise.
-                TurningState = _previousState == TurningState.Finished
-                    ? TurningState.Finished
-                    : TurningState.Idle;
+                TurningState = _previousState == TurningState.NotTurning
+                    ? TurningState.NotTurning
+                    : TurningState.NotTurning;
             }
         }
 
@@ -94,10 +94,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             {
                 // Cancelling is visible only while StopServo runs; afterwards the state is Idle on
                 // success.
-                TurningState = TurningState.Cancelling;
+                TurningState = TurningState.Stopping;
                 _sensor.Instrument.StopServo();
                 // Clears the stored outcome so that a later failed start reports Idle.
-                _previousState = TurningState.Idle;
+                _previousState = TurningState.NotTurning;
             }
             catch (Exception e)
             {
@@ -105,9 +105,9 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             }
             finally
             {
-                TurningState = _previousState == TurningState.Finished
-                    ? TurningState.Finished
-                    : TurningState.Idle;
+                TurningState = _previousState == TurningState.NotTurning
+                    ? TurningState.NotTurning
+                    : TurningState.NotTurning;
             }
         }
     }

@@ -29,8 +29,8 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
         {
             _sensor = sensor;
             // Starts as a depleted internal battery until the first reading arrives.
-            _internalBattery = new InternalBattery("Internal", 0, BatteryChargingState.NotCharging, BatteryState.Depleted);
-            _externalPower = new ExternalPower("External", ExternalPowerState.NotConnected);
+            _internalBattery = new InternalBattery("Internal", 0, BatteryChargingState.NotCharging, BatteryState.Critical);
+            _externalPower = new ExternalPower("External", ExternalPowerState.Unknown);
 
             CurrentPowerSource = _internalBattery;
         }
@@ -88,7 +88,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
                 // left unchanged in that case.
                 if (batteryLevel == 100)
                 {
-                    _externalPower.State = ExternalPowerState.Connected;
+                    _externalPower.State = ExternalPowerState.Ok;
                     CurrentPowerSource = _externalPower;
                 }
                 else
@@ -111,7 +111,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             // Levels: 0 or less Depleted, 1 to 9 Low, 10 to 29 Medium, 30 and above Full.
             if (level <= 0)
             {
-                return BatteryState.Depleted;
+                return BatteryState.Critical;
             }
 
             if (level < 10)
@@ -121,10 +121,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
             if (level < 30)
             {
-                return BatteryState.Medium;
+                return BatteryState.Ok;
             }
 
-            return BatteryState.Full;
+            return BatteryState.Ok;
         }
     }
 }

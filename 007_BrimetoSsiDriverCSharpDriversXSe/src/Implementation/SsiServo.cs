@@ -80,7 +80,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             {
                 // No catch block, so instrument exceptions reach the caller unlogged; the state
                 // and busy flag are still reset.
-                TurnToState = TurnToState.Idle;
+                TurnToState = TurnToState.NotTurning;
                 _sensor.ReleaseInstrumentBusy();
             }
         }
@@ -95,7 +95,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
         /// <inheritdoc />
         public override IEnumerable<TurnToParameterType> ListSupportedTurnToParameterTypes()
         {
-            yield return TurnToParameterType.Angles;
+            yield return TurnToParameterType.Angle;
         }
 
         /// <inheritdoc />
@@ -108,7 +108,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
         /// <inheritdoc />
         public override ITurnToParameter CreateTurnToParameter(TurnToParameterType turnToParameterType)
         {
-            if (turnToParameterType != TurnToParameterType.Angles)
+            if (turnToParameterType != TurnToParameterType.Angle)
             {
                 throw new ArgumentException("Unsupported turn to parameter.", nameof(turnToParameterType));
             }

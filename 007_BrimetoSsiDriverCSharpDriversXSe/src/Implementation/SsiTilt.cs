@@ -19,9 +19,9 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
     public override IEnumerable<TiltState> ListSupportedTiltStates()
     {
       yield return TiltState.Ok;
-      yield return TiltState.NotAvailable;
+      yield return TiltState.Unknown;
       yield return TiltState.OutOfRange;
-      yield return TiltState.Warning;
+      yield return TiltState.NeedsCheck;
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
       switch (status)
       {
         case LevelingStatus.none:
-          return TiltState.NotAvailable;
+          return TiltState.Unknown;
 
         case LevelingStatus.ok:
           return TiltState.Ok;
@@ -110,13 +110,13 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
         case LevelingStatus.warning:
           // Five degrees is π/36, about 0.0873. A warning above that is reported as out of range.
           // This assumes the values are in radians.
-          return tilt > (5 / 180.0) * Math.PI ? TiltState.OutOfRange : TiltState.Warning;
+          return tilt > (5 / 180.0) * Math.PI ? TiltState.OutOfRange : TiltState.NeedsCheck;
 
         case LevelingStatus.error:
-          return TiltState.Error;
+          return TiltState.Unknown;
 
         default:
-          return TiltState.NotAvailable;
+          return TiltState.Unknown;
       }
     }
   }

@@ -64,16 +64,16 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
             // failure the state falls back to Idle and the exception is rethrown.
             try
             {
-                TurningState = TurningState.Prepaired;
+                TurningState = TurningState.Starting;
                 SetTurn(turn);
             }
             catch
             {
-                TurningState = TurningState.Idle;
+                TurningState = TurningState.NotTurning;
                 throw;
             }
             // Reached only when SetTurn returned without throwing.
-            TurningState = TurningState.InProgress;
+            TurningState = TurningState.Turning;
         }
 
         /// <inheritdoc />
@@ -85,13 +85,13 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
             // is still running.
             try
             {
-                TurningState = TurningState.StopRequested;
+                TurningState = TurningState.Stopping;
                 _sensor.Simulator.StopJoystick();
-                TurningState = TurningState.Idle;
+                TurningState = TurningState.NotTurning;
             }
             catch
             {
-                TurningState = TurningState.InProgress;
+                TurningState = TurningState.Turning;
                 throw;
             }
         }

@@ -11,7 +11,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
     /// </summary>
     public class SsiPower : SsiPowerBase
     {
-        private readonly ExternalPower _charger = new ExternalPower("Charger", ExternalPowerState.Connected);
+        private readonly ExternalPower _charger = new ExternalPower("Charger", ExternalPowerState.Ok);
         private readonly MockSensorBase _sensor;
         private readonly InternalBattery _buildInA = new SimulatedInternalBattery("Internal A");
         private readonly InternalBattery _buildInB = new SimulatedInternalBattery("Internal B");
@@ -55,8 +55,8 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
                 _buildInB.Level++;
                 if (_buildInA.Level == 100)
                 {
-                    _buildInA.ChargingState = BatteryChargingState.Available;
-                    _buildInB.ChargingState = BatteryChargingState.Available;
+                    _buildInA.ChargingState = BatteryChargingState.NotCharging;
+                    _buildInB.ChargingState = BatteryChargingState.NotCharging;
                     // Once full, the charger is dropped and A becomes the source again, starting a
                     // new cycle.
                     CurrentPowerSource = _buildInA;
@@ -100,7 +100,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
             /// <summary>
             /// Each battery starts full at level 100.
             /// </summary>
-            public SimulatedInternalBattery(string name) : base(name, 100, BatteryChargingState.Available, BatteryState.Good)
+            public SimulatedInternalBattery(string name) : base(name, 100, BatteryChargingState.NotCharging, BatteryState.Ok)
             {
             }
 
@@ -108,8 +108,8 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
             {
                 // Below 5 is Fail, 5 to 19 is Marginal, 20 and above is Good.
                 if (Level < 5)
-                    return BatteryState.Fail;
-                return Level < 20 ? BatteryState.Marginal : BatteryState.Good;
+                    return BatteryState.Critical;
+                return Level < 20 ? BatteryState.Low : BatteryState.Ok;
             }
         }
     }

@@ -70,7 +70,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
 
       try
       {
-        this.TurnToState = TurnToState.TurningToPosition;
+        this.TurnToState = TurnToState.Turning;
 
         var turnToParameter = turnToSettings.Parameter as ITurnToParameterAngle;
         // The wait gives CancelTurnTo a window; a cancel set during this delay aborts before the
@@ -101,7 +101,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
       {
         // The state returns to Idle even when the turn is cancelled or throws, so callers never
         // see a stuck TurningToPosition.
-        this.TurnToState = TurnToState.Idle;
+        this.TurnToState = TurnToState.NotTurning;
       }
     }
 
@@ -123,7 +123,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
     /// <returns>The list of supported turn to parameter types.</returns>
     public override IEnumerable<TurnToParameterType> ListSupportedTurnToParameterTypes()
     {
-      yield return TurnToParameterType.PolarAngle;
+      yield return TurnToParameterType.Angle;
     }
 
     /// <summary>
@@ -150,7 +150,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
     /// </returns>
     public override ITurnToParameter CreateTurnToParameter(TurnToParameterType turnToParameterType)
     {
-      if (turnToParameterType != TurnToParameterType.PolarAngle)
+      if (turnToParameterType != TurnToParameterType.Angle)
       {
         throw new ArgumentException("Unsupported turn to parameter.", "turn to parameter type");
       }

@@ -34,7 +34,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
     /// <returns>The list of supported tilt states.</returns>
     public override IEnumerable<TiltState> ListSupportedTiltStates()
     {
-      yield return TiltState.Good;
+      yield return TiltState.Ok;
       yield return TiltState.OutOfRange;
     }
 

@@ -1,4 +1,5 @@
 using System;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Driver.MockGnss;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces;
@@ -80,6 +81,7 @@ namespace BuildInfo
     public override void StopStreamingTiltValues()
     {
       _sensor.ThrowSensorErrors();
+      _sensor.Simulator.EndTiltCalibration();
       StreamingState = StreamingState.Stopped;
     }
 

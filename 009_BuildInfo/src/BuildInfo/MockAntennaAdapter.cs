@@ -102,14 +102,12 @@ namespace BuildInfo
         // The cast assumes every antenna reporting External is an AntennaExternal; any other
         // implementation throws InvalidCastException here.
         _sensor.Simulator.SetAntennaInfo(( (AntennaExternal)antenna ).ID, ( (AntennaExternal)antenna ).SerialNumber);
-        // In this branch the height goes to the internal antenna setter, while the else branch
-        // uses the external height setter; GetAntenna reads the internal height for Internal and
-        // the external height for External.
-        _sensor.Simulator.SetInternalAntennaHeight(antenna.HeightConfiguration);
+        // GetAntenna reads the internal height for Internal and the external height for External.
+        _sensor.Simulator.SetAntennaHeight(antenna.HeightConfiguration);
       }
       else
       {
-        _sensor.Simulator.SetAntennaHeight(antenna.HeightConfiguration);
+        _sensor.Simulator.SetInternalAntennaHeight(antenna.HeightConfiguration);
       }
     }
 

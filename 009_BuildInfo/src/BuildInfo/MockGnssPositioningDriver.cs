@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon;
-using Brimeto.Ssi.Diagnostics;
-using Brimeto.Ssi.Diagnostics.Events;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Driver.MockGnss;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Positioning;
 using Brimeto.Ssi.Interfaces.Gnss.Positioning;
-using Brimeto.Ssi.Interfaces.Connections.Xml;
 
 namespace BuildInfo
 {

@@ -1,8 +1,6 @@
 using System;
 using Brimeto.Ssi.Interfaces;
 using System.Collections.Generic;
-using IRtkMobileStation = Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk.IRtkMobileStation;
-using IRtkBaseStation = Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk.IRtkBaseStation;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk;
 using Brimeto.Ssi.Driver.MockGnss;
@@ -322,6 +320,23 @@ namespace BuildInfo
             // getter reflects the last call that got this far.
             mSurveySettings = settings;
             // the mock will not read anything, just claim that everything is allright
+        }
+
+        /// <summary>
+        /// Cancels a pending start of a survey.
+        /// </summary>
+        public override void CancelStartSurvey()
+        {
+            mSensor.Simulator.HandleReferenceStationState();
+        }
+
+        /// <summary>
+        /// Ends the current survey.
+        /// </summary>
+        public override void EndSurvey()
+        {
+            mSensor.ThrowSensorErrors();
+            mSensor.Simulator.ResetReferenceStation();
         }
 
         public override void DisconnectCorrectionSource(LinkParameterType linkParameterType)

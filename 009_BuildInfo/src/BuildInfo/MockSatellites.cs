@@ -184,7 +184,7 @@ namespace BuildInfo
                 }
             }
 
-            this.sensor.Simulator.ConfigureSatelliteTracking(minimumElevation, trackGps, trackGlonass, trackGalileo, trackQzss);
+            this.sensor.Simulator.ConfigureSatelliteTracking(minimumElevation, trackGps, trackGlonass, trackGalileo, trackQzss, trackBeiDou);
         }
 
         public override void StartSatelliteStreaming()
@@ -195,7 +195,7 @@ namespace BuildInfo
             // Starting is set before the simulator call and Started after it. If the simulator
             // call throws, the state stays at Starting.
             this.CurrentStreamingState = StreamingState.Starting;
-            this.sensor.Simulator.PauseSatelliteUpdates();
+            this.sensor.Simulator.ResumeSatelliteUpdates();
             this.CurrentStreamingState = StreamingState.Started;
         }
 
@@ -205,7 +205,7 @@ namespace BuildInfo
             // Stopping is set before the simulator call and Stopped after it. If the simulator
             // call throws, the state stays at Stopping.
             this.CurrentStreamingState = StreamingState.Stopping;
-            this.sensor.Simulator.ResumeSatelliteUpdates();
+            this.sensor.Simulator.PauseSatelliteUpdates();
             this.CurrentStreamingState = StreamingState.Stopped;
         }
 

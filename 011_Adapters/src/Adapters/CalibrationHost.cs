@@ -6,7 +6,7 @@ using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Ssi.Driver.MockTotalStation;
 using Brimeto.Ssi.Driver.MockTotalStation.Features;
 using Brimeto.Ssi.Interfaces.Calibration;
-using Brimeto.Ssi.Interfaces.Portable;
+using Brimeto.Ssi;
 
 namespace Adapters
 {
@@ -22,7 +22,7 @@ namespace Adapters
         /// <summary>
         /// Autolock calibration object.
         /// </summary>
-        private AutolockCalibration autolockCalibration;
+        private Brimeto.Ssi.Driver.MockTotalStation.Features.AutolockCalibration autolockCalibration;
 
         /// <summary>
         /// Default constructor. Initializes all member variables.
@@ -36,7 +36,7 @@ namespace Adapters
             mockSensor = sensor;
             // Passes this host to the calibration so it can report back through the base class;
             // the single instance is reused on every enumeration of Calibrations.
-            this.autolockCalibration = new AutolockCalibration(sensor, this);
+            this.autolockCalibration = new Brimeto.Ssi.Driver.MockTotalStation.Features.AutolockCalibration(sensor, this);
         }
 
         /// <summary>

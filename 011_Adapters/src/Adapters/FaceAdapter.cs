@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Ssi.Driver.MockTotalStation;
-using Brimeto.Ssi.Interfaces.Portable;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Interfaces.TotalStation;
 
 namespace Adapters

@@ -24,5 +24,22 @@ namespace Adapters
 
             return _sensor.Simulator.IdleAngles;
         }
+
+        protected override void StartStreamingIdleAnglesSynchronized()
+        {
+            _sensor.ThrowSensorErrors();
+            // Subscribes once; a repeated start while Started leaves the stream as it is.
+            if (CurrentStreamingState == Brimeto.Ssi.StreamingState.Stopped)
+            {
+                _sensor.Simulator.IdleAnglesChanged += OnIdleAnglesChanged;
+                CurrentStreamingState = Brimeto.Ssi.StreamingState.Started;
+            }
+        }
+
+        protected override void StopStreamingIdleAnglesSynchronized()
+        {
+            _sensor.Simulator.IdleAnglesChanged -= OnIdleAnglesChanged;
+            CurrentStreamingState = Brimeto.Ssi.StreamingState.Stopped;
+        }
     }
 }

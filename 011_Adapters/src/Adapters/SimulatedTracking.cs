@@ -76,7 +76,7 @@ namespace Adapters
             }
 
             // mock total station does only support the use of a prism
-            if (!(target is IPrismFinelockTarget))
+            if (!(target is IPrismTarget))
             {
                 return false;
             }

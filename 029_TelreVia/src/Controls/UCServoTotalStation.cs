@@ -150,7 +150,7 @@ namespace TelreVia.Controls
             {
                 switch (parameter.Type)
                 {
-                    case TurnToParameterType.SphericalAngles:
+                    case TurnToParameterType.Angle:
                         var sph = (ITurnToParameterAngle)parameter;
                         sph.Angles = angles;
                         break;
@@ -181,14 +181,14 @@ namespace TelreVia.Controls
         {
             if (_panelSpeed.Visible && checkBoxSpeed.Checked)
             {
-                var speed = (ITurnToFeatureSpeed)_Interface.CreateTurnToFeature(TurnToFeatureType.SpeedInArc);
+                var speed = (ITurnToFeatureSpeed)_Interface.CreateTurnToFeature(TurnToFeatureType.Speed);
                 speed.Speed = _angleDegrees.Parse(_tbSpeed.Text);
                 yield return speed;
             }
 
             if (_panelSlopeDistance.Visible && checkBoxSlopeDistance.Checked)
             {
-                var servoFocus = (ITurnToFeatureServoFocus) _Interface.CreateTurnToFeature(TurnToFeatureType.ServoFocusHeuristic);
+                var servoFocus = (ITurnToFeatureServoFocus) _Interface.CreateTurnToFeature(TurnToFeatureType.ServoFocus);
                 servoFocus.SlopeDistance = Units.Distances.Parse(_tbSlopeDistance.Text);
                 yield return servoFocus;
             }
@@ -227,7 +227,7 @@ namespace TelreVia.Controls
                 case TurnToParameterType.VerticalAngle:
                     _panelVAngle.Visible = true;
                     break;
-                case TurnToParameterType.SphericalAngles:
+                case TurnToParameterType.Angle:
                     _panelHAngle.Visible = true;
                     _panelVAngle.Visible = true;
                     break;
@@ -236,8 +236,8 @@ namespace TelreVia.Controls
             // Feature panels follow the selected type, since the supported features can differ per
             // parameter type.
             var features = _Interface.ListSupportedTurnToFeatureTypes(type).ToList();
-            _panelSlopeDistance.Visible = features.Contains(TurnToFeatureType.ServoFocusHeuristic);
-            _panelSpeed.Visible = features.Contains(TurnToFeatureType.SpeedInArc);
+            _panelSlopeDistance.Visible = features.Contains(TurnToFeatureType.ServoFocus);
+            _panelSpeed.Visible = features.Contains(TurnToFeatureType.Speed);
         }
         private void ButtonCancelTurnToOnClick(object sender, EventArgs e)
         {

@@ -8,18 +8,18 @@ namespace Brimeto.Ssi.Interfaces
     public interface ISsiFirmwareUpdateBeta : ISsiInterface
     {
         /// <summary>
-        /// Initializes.
+        /// Initializes the firmware update with a firmware file.
         /// </summary>
         /// <param name="firmwareFile">The firmware file.</param>
         void Initialize(string firmwareFile);
 
         /// <summary>
-        /// Firmwares the update.
+        /// Updates the firmware.
         /// </summary>
         void FirmwareUpdate();
 
         /// <summary>
-        /// Asynchronous version: initializes.
+        /// Asynchronous version: initialize.
         /// </summary>
         /// <param name="firmwareFile">The firmware file.</param>
         /// <param name="callback">The optional callback.</param>
@@ -27,7 +27,7 @@ namespace Brimeto.Ssi.Interfaces
         IAsyncResult BeginInitialize(string firmwareFile, AsyncCallback callback);
 
         /// <summary>
-        /// Asynchronous version: initializes.
+        /// Asynchronous version: initialize.
         /// </summary>
         /// <param name="firmwareFile">The firmware file.</param>
         /// <param name="callback">The optional callback.</param>
@@ -42,14 +42,14 @@ namespace Brimeto.Ssi.Interfaces
         void EndInitialize(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: firmwares the update.
+        /// Asynchronous version: firmware update.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
         IAsyncResult BeginFirmwareUpdate(AsyncCallback callback);
 
         /// <summary>
-        /// Asynchronous version: firmwares the update.
+        /// Asynchronous version: firmware update.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>

@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.Interfaces
         double GetPressure();
 
         /// <summary>
-        /// Asynchronous version: gets the pressure.
+        /// Asynchronous version: get pressure.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.Interfaces
         IAsyncResult BeginGetPressure(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the pressure.
+        /// Asynchronous version: get pressure.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

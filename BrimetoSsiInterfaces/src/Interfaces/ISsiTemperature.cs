@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.Interfaces
         double GetTemperature();
 
         /// <summary>
-        /// Asynchronous version: gets the temperature.
+        /// Asynchronous version: get temperature.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.Interfaces
         IAsyncResult BeginGetTemperature(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the temperature.
+        /// Asynchronous version: get temperature.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

@@ -91,9 +91,9 @@ namespace App.Connection
     private void HandleCalibrationStateChange(CalibrationState calibrationState)
     {
       this.currentState = calibrationState;
-      // A state change resets progress: Done and Succeeded report 100, every other state reports
+      // A state change resets progress: CalibrationFinished reports 100, every other state reports
       // 0, until the next progress update.
-      this.currentProgress = calibrationState == CalibrationState.Done || calibrationState == CalibrationState.Succeeded ? 100 : 0;
+      this.currentProgress = calibrationState == CalibrationState.CalibrationFinished ? 100 : 0;
       // Events are dropped while no queue is assigned; state and progress are still recorded for
       // later events.
       if (this.EventInvokeQueue != null)

@@ -26,9 +26,9 @@ namespace App.Connection
     {
       protected override void Fill()
       {
-        Add(BatteryChargingState.BCS_Charging, BatteryChargingStateProxy.BCS_Charging);
-        Add(BatteryChargingState.BCS_NotCharging, BatteryChargingStateProxy.BCS_NotCharging);
-        Add(BatteryChargingState.BCS_NotSupported, BatteryChargingStateProxy.BCS_NotSupported);
+        Add(BatteryChargingState.Charging, BatteryChargingStateProxy.BCS_Charging);
+        Add(BatteryChargingState.NotCharging, BatteryChargingStateProxy.BCS_NotCharging);
+        Add(BatteryChargingState.NotSupported, BatteryChargingStateProxy.BCS_NotSupported);
       }
     }
 

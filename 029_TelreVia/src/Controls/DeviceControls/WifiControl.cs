@@ -145,7 +145,7 @@ namespace TelreVia.Controls.DeviceControls
             }
         }
 
-        private void WifiDeviceOnKeyRequested(object sender, KeyEventArgs e)
+        private void WifiDeviceOnKeyRequested(object sender, Brimeto.Zenlelix.IO.KeyEventArgs e)
         {
             var form = new InputForm("Key requested");
             if (form.ShowDialog() == DialogResult.OK)

@@ -25,7 +25,7 @@ namespace TelreVia.Controls.Vision
     /// Hosts the camera video for one sensor. Each control is enabled only when the sensor supplies
     /// the matching interface, and those interfaces are queried once, on Load.
     /// </summary>
-    public class VisionForm : Form
+    public class VisionForm : Form, IStatusDisplay
     {
         private readonly DriverManager _manager = new DriverManager(IsvDetails.Developer);
         private ISensor _sensor;
@@ -86,6 +86,9 @@ namespace TelreVia.Controls.Vision
                 // Either a servo or a joystick interface enables the mode buttons. The joystick
                 // check below can only enable them, never disable them.
                 radioButtonJoystick.Enabled = radioButtonTurnTo.Enabled = _servo != null;
+                // The turn-to panel reports through this form's status bar.
+                if (_servo != null)
+                    Controls.Add(new UCServoTotalStation(this, _servo) { Dock = DockStyle.Right });
 
                 _face = _sensor.GetInterface<ISsiFace>();
                 buttonChangeFace.Enabled = _face != null;
@@ -434,7 +437,7 @@ namespace TelreVia.Controls.Vision
             }
 
             ITurnToParameterAngle angleTurnToParameter =
-                (ITurnToParameterAngle)_servo.CreateTurnToParameter(TurnToParameterType.Angles);
+                (ITurnToParameterAngle)_servo.CreateTurnToParameter(TurnToParameterType.Angle);
 
             try
             {
@@ -517,6 +520,44 @@ namespace TelreVia.Controls.Vision
             if (_cameraInteractionControl != null) // in case OnCheckedChanged was triggered by InitializeComponent
                 _cameraInteractionControl.InteractionMode = GetCameraInteractionMode();
         }
+
+        #region IStatusDisplay
+
+        /// <summary>
+        /// Shows the text in the status bar; may be called off the UI thread.
+        /// </summary>
+        public void SetStatusText(string status)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(SetStatusText), status);
+                return;
+            }
+
+            ErrorMessages.Text = status;
+        }
+
+        public void SetOperationFail(string operation, Exception exception)
+        {
+            SetStatusText(operation + " failed: " + exception.Message + " :: " + exception.GetType());
+        }
+
+        public void SetOperationFail(string operation)
+        {
+            SetStatusText(operation + " failed");
+        }
+
+        public void SetOperationSuccess(string operation)
+        {
+            SetStatusText(operation + " done");
+        }
+
+        public void SetOperationBegin(string operation)
+        {
+            SetStatusText(operation + "...");
+        }
+
+        #endregion
 
         /// <summary> 
         /// Clean up any resources being used.

@@ -8,13 +8,13 @@ namespace Brimeto.Ssi.Interfaces.Authentication
     public interface ISsiAuthentication : ISsiInterface
     {
         /// <summary>
-        /// Sets the authentication pin.
+        /// Sets the authentication PIN.
         /// </summary>
         /// <param name="pin">The pin.</param>
         void SetAuthenticationPin(string pin);
 
         /// <summary>
-        /// Asynchronous version: sets the authentication pin.
+        /// Asynchronous version: set authentication pin.
         /// </summary>
         /// <param name="pin">The pin.</param>
         /// <param name="asyncCallback">The async callback.</param>
@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         IAsyncResult BeginSetAuthenticationPin(string pin, AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: sets the authentication pin.
+        /// Asynchronous version: set authentication pin.
         /// </summary>
         /// <param name="pin">The pin.</param>
         /// <param name="asyncCallback">The async callback.</param>
@@ -37,13 +37,13 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         void EndSetAuthenticationPin(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Gets the authentication pin.
+        /// Gets the authentication PIN.
         /// </summary>
-        /// <returns>The authentication pin.</returns>
+        /// <returns>The authentication PIN.</returns>
         string GetAuthenticationPin();
 
         /// <summary>
-        /// Asynchronous version: gets the authentication pin.
+        /// Asynchronous version: get authentication pin.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -51,7 +51,7 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         IAsyncResult BeginGetAuthenticationPin(AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the authentication pin.
+        /// Asynchronous version: get authentication pin.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -61,17 +61,17 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         /// Waits for the async operation to complete and returns its result.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
-        /// <returns>The authentication pin.</returns>
+        /// <returns>The authentication PIN.</returns>
         string EndGetAuthenticationPin(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Gets the authentication puk.
+        /// Gets the authentication PUK.
         /// </summary>
-        /// <returns>The authentication puk.</returns>
+        /// <returns>The authentication PUK.</returns>
         string GetAuthenticationPuk();
 
         /// <summary>
-        /// Asynchronous version: gets the authentication puk.
+        /// Asynchronous version: get authentication puk.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -79,7 +79,7 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         IAsyncResult BeginGetAuthenticationPuk(AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the authentication puk.
+        /// Asynchronous version: get authentication puk.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -89,7 +89,7 @@ namespace Brimeto.Ssi.Interfaces.Authentication
         /// Waits for the async operation to complete and returns its result.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
-        /// <returns>The authentication puk.</returns>
+        /// <returns>The authentication PUK.</returns>
         string EndGetAuthenticationPuk(IAsyncResult asyncResult);
     }
 }

@@ -44,11 +44,14 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         public abstract IEnumerable<CalibrationRequirementType> ListSupportedCalibrationRequirementTypes();
 
         /// <summary>
-        /// Gets the requirement of the given type.
+        /// Gets the requirement of the given type, before any parameter is collected.
         /// </summary>
         /// <param name="type">The requirement type.</param>
         /// <returns>The requirement.</returns>
-        public abstract ICalibrationRequirement GetCalibrationRequirement(CalibrationRequirementType type);
+        public virtual ICalibrationRequirement GetCalibrationRequirement(CalibrationRequirementType type)
+        {
+            return GetCalibrationRequirement(type, new ICalibrationParameter[0]);
+        }
 
         /// <summary>
         /// Gets the requirement of the given type, given the parameters collected so far.

@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.Interfaces.CommunicationQuality
         void CheckCommunicationQuality(double timeout);
 
         /// <summary>
-        /// Asynchronous version: checks the communication quality.
+        /// Asynchronous version: check communication quality.
         /// </summary>
         /// <param name="timeout">The timeout.</param>
         /// <param name="callback">The optional callback.</param>
@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.Interfaces.CommunicationQuality
         IAsyncResult BeginCheckCommunicationQuality(double timeout, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: checks the communication quality.
+        /// Asynchronous version: check communication quality.
         /// </summary>
         /// <param name="timeout">The timeout.</param>
         /// <param name="callback">The optional callback.</param>

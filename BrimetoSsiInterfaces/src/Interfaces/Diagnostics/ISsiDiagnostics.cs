@@ -16,7 +16,7 @@ namespace Brimeto.Ssi.Interfaces.Diagnostics
         void SendSetCommand(byte id, byte[] command, byte responseId);
 
         /// <summary>
-        /// Asynchronous version: sends the set command.
+        /// Asynchronous version: send set command.
         /// </summary>
         /// <param name="id">The id.</param>
         /// <param name="command">The command.</param>
@@ -26,7 +26,7 @@ namespace Brimeto.Ssi.Interfaces.Diagnostics
         IAsyncResult BeginSendSetCommand(byte id, byte[] command, byte responseId, AsyncCallback callback);
 
         /// <summary>
-        /// Asynchronous version: sends the set command.
+        /// Asynchronous version: send set command.
         /// </summary>
         /// <param name="id">The id.</param>
         /// <param name="command">The command.</param>
@@ -52,7 +52,7 @@ namespace Brimeto.Ssi.Interfaces.Diagnostics
         byte[] SendGetCommand(byte id, byte[] command, byte responseId);
 
         /// <summary>
-        /// Asynchronous version: sends the get command.
+        /// Asynchronous version: send get command.
         /// </summary>
         /// <param name="id">The id.</param>
         /// <param name="command">The command.</param>
@@ -62,7 +62,7 @@ namespace Brimeto.Ssi.Interfaces.Diagnostics
         IAsyncResult BeginSendGetCommand(byte id, byte[] command, byte responseId, AsyncCallback callback);
 
         /// <summary>
-        /// Asynchronous version: sends the get command.
+        /// Asynchronous version: send get command.
         /// </summary>
         /// <param name="id">The id.</param>
         /// <param name="command">The command.</param>
@@ -80,7 +80,7 @@ namespace Brimeto.Ssi.Interfaces.Diagnostics
         byte[] EndSendGetCommand(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Occurs when the raw message received changes.
+        /// Occurs when a raw message is received.
         /// </summary>
         event EventHandler<RawMessageArgs> RawMessageReceived;
     }

@@ -14,10 +14,5 @@ namespace Brimeto.Ssi.Interfaces.Display
         /// Gets the type of the element.
         /// </summary>
         DisplayElementType Type { get; }
-
-        /// <summary>
-        /// Gets or sets the start point of the element.
-        /// </summary>
-        Point Start { get; set; }
     }
 }

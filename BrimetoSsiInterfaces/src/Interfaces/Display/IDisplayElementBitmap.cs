@@ -8,6 +8,11 @@ namespace Brimeto.Ssi.Interfaces.Display
     public interface IDisplayElementBitmap : IDisplayElement
     {
         /// <summary>
+        /// Gets or sets the start point of the element.
+        /// </summary>
+        Point Start { get; set; }
+
+        /// <summary>
         /// Gets the maximum width of the bitmap.
         /// </summary>
         int MaxBitmapWidth { get; }

@@ -6,6 +6,11 @@ namespace Brimeto.Ssi.Interfaces.Display
     public interface IDisplayElementText : IDisplayElement
     {
         /// <summary>
+        /// Gets or sets the start point of the element.
+        /// </summary>
+        Point Start { get; set; }
+
+        /// <summary>
         /// Gets or sets the text.
         /// </summary>
         string Text { get; set; }

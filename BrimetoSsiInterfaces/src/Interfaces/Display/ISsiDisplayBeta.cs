@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.Interfaces.Display
     public interface ISsiDisplayBeta : ISsiInterface
     {
         /// <summary>
-        /// Lists supported element types.
+        /// Lists the supported element types.
         /// </summary>
         /// <returns>The supported element types.</returns>
         IEnumerable<DisplayElementType> ListSupportedElementTypes();
@@ -20,7 +20,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         IButtonListener DefaultButtonListener { get; }
 
         /// <summary>
-        /// Lists supported button types.
+        /// Lists the supported button types.
         /// </summary>
         /// <returns>The supported button types.</returns>
         IEnumerable<ButtonType> ListSupportedButtonTypes();
@@ -60,7 +60,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         void UpdateDisplay(IEnumerable<IDisplayElement> displayElements);
 
         /// <summary>
-        /// Asynchronous version: updates the display.
+        /// Asynchronous version: update display.
         /// </summary>
         /// <param name="displayElements">The display elements.</param>
         /// <param name="callback">The optional callback.</param>
@@ -69,7 +69,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         IAsyncResult BeginUpdateDisplay(IEnumerable<IDisplayElement> displayElements, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: updates the display.
+        /// Asynchronous version: update display.
         /// </summary>
         /// <param name="displayElements">The display elements.</param>
         /// <param name="callback">The optional callback.</param>
@@ -83,7 +83,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         void EndUpdateDisplay(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: clears the display.
+        /// Asynchronous version: clear display.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -91,7 +91,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         IAsyncResult BeginClearDisplay(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: clears the display.
+        /// Asynchronous version: clear display.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -134,7 +134,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         bool GetIllumination();
 
         /// <summary>
-        /// Asynchronous version: gets the illumination.
+        /// Asynchronous version: get illumination.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -142,7 +142,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         IAsyncResult BeginGetIllumination(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the illumination.
+        /// Asynchronous version: get illumination.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -162,7 +162,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         void SetIllumination(bool on);
 
         /// <summary>
-        /// Asynchronous version: sets the illumination.
+        /// Asynchronous version: set illumination.
         /// </summary>
         /// <param name="on">The on.</param>
         /// <param name="callback">The optional callback.</param>
@@ -171,7 +171,7 @@ namespace Brimeto.Ssi.Interfaces.Display
         IAsyncResult BeginSetIllumination(bool on, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: sets the illumination.
+        /// Asynchronous version: set illumination.
         /// </summary>
         /// <param name="on">The on.</param>
         /// <param name="callback">The optional callback.</param>

@@ -93,228 +93,228 @@ namespace Brimeto.Ssi.Interfaces.Files
         event EventHandler<ProgressEventArgs> DeleteFilesProgress;
 
         /// <summary>
-        /// Begins the download file.
+        /// Asynchronous version: download file.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="destFolderPath">The dest folder path.</param>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDownloadFile(IFileInfo srcFileInfo, string destFolderPath, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the download file.
+        /// Asynchronous version: download file.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="destFolderPath">The dest folder path.</param>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDownloadFile(IFileInfo srcFileInfo, string destFolderPath, AsyncCallback callback);
 
         /// <summary>
-        /// Ends the download file.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndDownloadFile(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the cancel download.
+        /// Asynchronous version: cancel download.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelDownload(IFileInfo srcFileInfo, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the cancel download.
+        /// Asynchronous version: cancel download.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelDownload(IFileInfo srcFileInfo, AsyncCallback callback);
 
         /// <summary>
-        /// Ends the cancel download.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndCancelDownload(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the delete file.
+        /// Asynchronous version: delete file.
         /// </summary>
         /// <param name="receiverFileInfo">The receiver file info.</param>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDeleteFile(IFileInfo receiverFileInfo, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the delete file.
+        /// Asynchronous version: delete file.
         /// </summary>
         /// <param name="fileInfo">The file info.</param>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDeleteFile(IFileInfo fileInfo, AsyncCallback callback);
 
         /// <summary>
-        /// Ends the delete file.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndDeleteFile(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the read file list.
+        /// Asynchronous version: read file list.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginReadFileList(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the read file list.
+        /// Asynchronous version: read file list.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginReadFileList(AsyncCallback callback);
 
         /// <summary>
-        /// Ends the read file list.
+        /// Waits for the async operation to complete and returns its result.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         /// <returns>The result.</returns>
         IEnumerable<IFileInfo> EndReadFileList(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the delete all files.
+        /// Asynchronous version: delete all files.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDeleteAllFiles(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the delete all files.
+        /// Asynchronous version: delete all files.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginDeleteAllFiles(AsyncCallback callback);
 
         /// <summary>
-        /// Ends the delete all files.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndDeleteAllFiles(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the cancel delete all files.
+        /// Asynchronous version: cancel delete all files.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelDeleteAllFiles(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the cancel delete all files.
+        /// Asynchronous version: cancel delete all files.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelDeleteAllFiles(AsyncCallback callback);
 
         /// <summary>
-        /// Ends the cancel delete all files.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndCancelDeleteAllFiles(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the upload file.
+        /// Asynchronous version: upload file.
         /// </summary>
         /// <param name="srcFile">The src file.</param>
         /// <param name="destFileInfo">The dest file info.</param>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginUploadFile(string srcFile, IFileInfo destFileInfo, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the upload file.
+        /// Asynchronous version: upload file.
         /// </summary>
         /// <param name="srcFile">The src file.</param>
         /// <param name="destFileInfo">The dest file info.</param>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginUploadFile(string srcFile, IFileInfo destFileInfo, AsyncCallback callback);
 
         /// <summary>
-        /// Ends the upload file.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndUploadFile(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the cancel upload.
+        /// Asynchronous version: cancel upload.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelUpload(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the cancel upload.
+        /// Asynchronous version: cancel upload.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelUpload(AsyncCallback callback);
 
         /// <summary>
-        /// Ends the cancel upload.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndCancelUpload(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the copy file.
+        /// Asynchronous version: copy file.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="destFileInfo">The dest file info.</param>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCopyFile(IFileInfo srcFileInfo, IFileInfo destFileInfo, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the copy file.
+        /// Asynchronous version: copy file.
         /// </summary>
         /// <param name="srcFileInfo">The src file info.</param>
         /// <param name="destFileInfo">The dest file info.</param>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCopyFile(IFileInfo srcFileInfo, IFileInfo destFileInfo, AsyncCallback callback);
 
         /// <summary>
-        /// Ends the copy file.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndCopyFile(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Begins the cancel copy.
+        /// Asynchronous version: cancel copy.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelCopy(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Begins the cancel copy.
+        /// Asynchronous version: cancel copy.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
-        /// <returns>The result.</returns>
+        /// <returns>AsyncResult.</returns>
         IAsyncResult BeginCancelCopy(AsyncCallback callback);
 
         /// <summary>
-        /// Ends the cancel copy.
+        /// Waits for the async operation to complete.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
         void EndCancelCopy(IAsyncResult asyncResult);

@@ -19,7 +19,7 @@ namespace Brimeto.Ssi.Interfaces.Joystick
         TurningState TurningState { get; }
 
         /// <summary>
-        /// Lists supported turn types.
+        /// Lists the supported turn types.
         /// </summary>
         /// <returns>The supported turn types.</returns>
         IEnumerable<JoystickTurnType> ListSupportedTurnTypes();
@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.Interfaces.Joystick
         void StartJoystick(IJoystickTurn turn);
 
         /// <summary>
-        /// Asynchronous version: starts the joystick.
+        /// Asynchronous version: start joystick.
         /// </summary>
         /// <param name="turn">The turn.</param>
         /// <param name="callback">The optional callback.</param>
@@ -54,7 +54,7 @@ namespace Brimeto.Ssi.Interfaces.Joystick
         IAsyncResult BeginStartJoystick(IJoystickTurn turn, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: starts the joystick.
+        /// Asynchronous version: start joystick.
         /// </summary>
         /// <param name="turn">The turn.</param>
         /// <param name="callback">The optional callback.</param>
@@ -73,7 +73,7 @@ namespace Brimeto.Ssi.Interfaces.Joystick
         void StopJoystick();
 
         /// <summary>
-        /// Asynchronous version: stops the joystick.
+        /// Asynchronous version: stop joystick.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -81,7 +81,7 @@ namespace Brimeto.Ssi.Interfaces.Joystick
         IAsyncResult BeginStopJoystick(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: stops the joystick.
+        /// Asynchronous version: stop joystick.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

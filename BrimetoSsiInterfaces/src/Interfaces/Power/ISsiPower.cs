@@ -25,7 +25,7 @@ namespace Brimeto.Ssi.Interfaces.Power
         IPowerSource CurrentPowerSource { get; }
 
         /// <summary>
-        /// Asynchronous version: gets the power sources.
+        /// Asynchronous version: get power sources.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -33,7 +33,7 @@ namespace Brimeto.Ssi.Interfaces.Power
         IAsyncResult BeginGetPowerSources<TPowerSource>(AsyncCallback callback, object state) where TPowerSource : class, IPowerSource;
 
         /// <summary>
-        /// Asynchronous version: gets the power sources.
+        /// Asynchronous version: get power sources.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

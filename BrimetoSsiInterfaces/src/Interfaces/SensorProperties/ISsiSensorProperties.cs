@@ -35,7 +35,7 @@ namespace Brimeto.Ssi.Interfaces.SensorProperties
         ISensorProperty GetProperty(SensorPropertyType sensorPropertyType);
 
         /// <summary>
-        /// Asynchronous version: gets the property.
+        /// Asynchronous version: get property.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -43,7 +43,7 @@ namespace Brimeto.Ssi.Interfaces.SensorProperties
         IAsyncResult BeginGetProperty<TSensorProperty>(AsyncCallback callback, Object state) where TSensorProperty : class, ISensorProperty;
 
         /// <summary>
-        /// Asynchronous version: gets the property.
+        /// Asynchronous version: get property.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

@@ -35,7 +35,7 @@ namespace Brimeto.Ssi.Interfaces.ServiceInfo
         bool HasInfo(ServiceInfoType serviceInfoType);
 
         /// <summary>
-        /// Asynchronous version: gets the info.
+        /// Asynchronous version: get info.
         /// </summary>
         /// <param name="serviceInfoType">The service info type.</param>
         /// <param name="callback">The optional callback.</param>
@@ -44,7 +44,7 @@ namespace Brimeto.Ssi.Interfaces.ServiceInfo
         IAsyncResult BeginGetInfo<TServiceInfo>(ServiceInfoType<TServiceInfo> serviceInfoType, AsyncCallback callback, Object state) where TServiceInfo : class, IServiceInfo;
 
         /// <summary>
-        /// Asynchronous version: gets the info.
+        /// Asynchronous version: get info.
         /// </summary>
         /// <param name="serviceInfoType">The service info type.</param>
         /// <param name="callback">The optional callback.</param>
@@ -52,14 +52,14 @@ namespace Brimeto.Ssi.Interfaces.ServiceInfo
         IAsyncResult BeginGetInfo<TServiceInfo>(ServiceInfoType<TServiceInfo> serviceInfoType, AsyncCallback callback) where TServiceInfo : class, IServiceInfo;
 
         /// <summary>
-        /// Asynchronous version: gets the info.
+        /// Asynchronous version: get info.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
         IAsyncResult BeginGetInfo<TServiceInfo>(AsyncCallback callback) where TServiceInfo : class, IServiceInfo;
 
         /// <summary>
-        /// Asynchronous version: gets the info.
+        /// Asynchronous version: get info.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>

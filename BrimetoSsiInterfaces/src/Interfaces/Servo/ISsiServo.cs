@@ -9,13 +9,13 @@ namespace Brimeto.Ssi.Interfaces.Servo
     public interface ISsiServo : ISsiInterface
     {
         /// <summary>
-        /// Lists supported turn to parameter types.
+        /// Lists the supported turn to parameter types.
         /// </summary>
         /// <returns>The supported turn to parameter types.</returns>
         IEnumerable<TurnToParameterType> ListSupportedTurnToParameterTypes();
 
         /// <summary>
-        /// Lists supported turn to feature types.
+        /// Lists the supported turn to feature types.
         /// </summary>
         /// <param name="turnToParameterType">The turn to parameter type.</param>
         /// <returns>The supported turn to feature types.</returns>
@@ -36,13 +36,13 @@ namespace Brimeto.Ssi.Interfaces.Servo
         ITurnToFeature CreateTurnToFeature(TurnToFeatureType turnToFeatureType);
 
         /// <summary>
-        /// Turns the to.
+        /// Turns the instrument.
         /// </summary>
         /// <param name="parameter">The parameter.</param>
         void TurnTo(ITurnToParameter parameter);
 
         /// <summary>
-        /// Turns the to.
+        /// Turns the instrument.
         /// </summary>
         /// <param name="turnToSettings">The turn to settings.</param>
         void TurnTo(TurnToSettings turnToSettings);
@@ -53,12 +53,12 @@ namespace Brimeto.Ssi.Interfaces.Servo
         void CancelTurnTo();
 
         /// <summary>
-        /// Occurs when the turn to state changes.
+        /// Occurs when the state of a turn changes.
         /// </summary>
         event EventHandler<TurnToStateChangedEventArgs> TurnToStateChanged;
 
         /// <summary>
-        /// Gets the turn to state.
+        /// Gets the state of the current turn.
         /// </summary>
         TurnToState TurnToState { get; }
 
@@ -78,7 +78,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         bool IsSupported(TurnToParameterType turnToParameterType, TurnToFeatureType turnTofeaturetype);
 
         /// <summary>
-        /// Asynchronous version: turns the to.
+        /// Asynchronous version: turn to.
         /// </summary>
         /// <param name="parameter">The parameter.</param>
         /// <param name="callback">The optional callback.</param>
@@ -87,7 +87,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         IAsyncResult BeginTurnTo(ITurnToParameter parameter, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: turns the to.
+        /// Asynchronous version: turn to.
         /// </summary>
         /// <param name="parameter">The parameter.</param>
         /// <param name="callback">The optional callback.</param>
@@ -95,7 +95,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         IAsyncResult BeginTurnTo(ITurnToParameter parameter, AsyncCallback callback);
 
         /// <summary>
-        /// Asynchronous version: turns the to.
+        /// Asynchronous version: turn to.
         /// </summary>
         /// <param name="settings">The settings.</param>
         /// <param name="callback">The optional callback.</param>
@@ -104,7 +104,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         IAsyncResult BeginTurnTo(TurnToSettings settings, AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: turns the to.
+        /// Asynchronous version: turn to.
         /// </summary>
         /// <param name="settings">The settings.</param>
         /// <param name="callback">The optional callback.</param>
@@ -118,7 +118,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         void EndTurnTo(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: cancels the turn to.
+        /// Asynchronous version: cancel turn to.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -126,7 +126,7 @@ namespace Brimeto.Ssi.Interfaces.Servo
         IAsyncResult BeginCancelTurnTo(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: cancels the turn to.
+        /// Asynchronous version: cancel turn to.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.Interfaces.StartupConfiguration
     public interface ISsiStartupConfiguration : ISsiInterface
     {
         /// <summary>
-        /// Lists supported startup modes.
+        /// Lists the supported startup modes.
         /// </summary>
         /// <returns>The supported startup modes.</returns>
         IEnumerable<StartupMode> ListSupportedStartupModes();
@@ -34,7 +34,7 @@ namespace Brimeto.Ssi.Interfaces.StartupConfiguration
         bool IsSupported(StartupMode mode);
 
         /// <summary>
-        /// Asynchronous version: gets the startup mode.
+        /// Asynchronous version: get startup mode.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -42,7 +42,7 @@ namespace Brimeto.Ssi.Interfaces.StartupConfiguration
         IAsyncResult BeginGetStartupMode(AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the startup mode.
+        /// Asynchronous version: get startup mode.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -56,7 +56,7 @@ namespace Brimeto.Ssi.Interfaces.StartupConfiguration
         StartupMode EndGetStartupMode(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: sets the startup mode.
+        /// Asynchronous version: set startup mode.
         /// </summary>
         /// <param name="startupMode">The startup mode.</param>
         /// <param name="asyncCallback">The async callback.</param>
@@ -65,7 +65,7 @@ namespace Brimeto.Ssi.Interfaces.StartupConfiguration
         IAsyncResult BeginSetStartupMode(StartupMode startupMode, AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: sets the startup mode.
+        /// Asynchronous version: set startup mode.
         /// </summary>
         /// <param name="startupMode">The startup mode.</param>
         /// <param name="asyncCallback">The async callback.</param>

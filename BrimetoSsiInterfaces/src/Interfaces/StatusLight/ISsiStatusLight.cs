@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.Interfaces.StatusLight
     public interface ISsiStatusLight : ISsiInterface
     {
         /// <summary>
-        /// Lists supported status light types.
+        /// Lists the supported status light types.
         /// </summary>
         /// <returns>The supported status light types.</returns>
         IEnumerable<StatusLightType> ListSupportedStatusLightTypes();
@@ -41,7 +41,7 @@ namespace Brimeto.Ssi.Interfaces.StatusLight
         bool IsSupported(StatusLightType type);
 
         /// <summary>
-        /// Asynchronous version: gets the status light configuration.
+        /// Asynchronous version: get status light configuration.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -49,7 +49,7 @@ namespace Brimeto.Ssi.Interfaces.StatusLight
         IAsyncResult BeginGetStatusLightConfiguration(AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the status light configuration.
+        /// Asynchronous version: get status light configuration.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -63,7 +63,7 @@ namespace Brimeto.Ssi.Interfaces.StatusLight
         IEnumerable<IStatusLightConfiguration> EndGetStatusLightConfiguration(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: sets the status light configuration.
+        /// Asynchronous version: set status light configuration.
         /// </summary>
         /// <param name="statusLightConfiguration">The status light configuration.</param>
         /// <param name="asyncCallback">The async callback.</param>
@@ -72,7 +72,7 @@ namespace Brimeto.Ssi.Interfaces.StatusLight
         IAsyncResult BeginSetStatusLightConfiguration(IEnumerable<IStatusLightConfiguration> statusLightConfiguration, AsyncCallback asyncCallback, object state);
 
         /// <summary>
-        /// Asynchronous version: sets the status light configuration.
+        /// Asynchronous version: set status light configuration.
         /// </summary>
         /// <param name="statusLightConfiguration">The status light configuration.</param>
         /// <param name="asyncCallback">The async callback.</param>

@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.Interfaces.Subscriptions
     public interface ISsiSubscriptions : ISsiInterface
     {
         /// <summary>
-        /// Lists supported subscription types.
+        /// Lists the supported subscription types.
         /// </summary>
         /// <returns>The supported subscription types.</returns>
         IEnumerable<SubscriptionType> ListSupportedSubscriptionTypes();
@@ -36,7 +36,7 @@ namespace Brimeto.Ssi.Interfaces.Subscriptions
         TSubscription GetSubscription<TSubscription>(SubscriptionType<TSubscription> subscriptionType) where TSubscription : ISubscription;
 
         /// <summary>
-        /// Asynchronous version: gets the subscription.
+        /// Asynchronous version: get subscription.
         /// </summary>
         /// <param name="subscriptionType">The subscription type.</param>
         /// <param name="callback">The optional callback.</param>
@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.Interfaces.Subscriptions
         IAsyncResult BeginGetSubscription<TSubscription>(SubscriptionType<TSubscription> subscriptionType, AsyncCallback callback, object state) where TSubscription : class, ISubscription;
 
         /// <summary>
-        /// Asynchronous version: gets the subscription.
+        /// Asynchronous version: get subscription.
         /// </summary>
         /// <param name="subscriptionType">The subscription type.</param>
         /// <param name="callback">The optional callback.</param>

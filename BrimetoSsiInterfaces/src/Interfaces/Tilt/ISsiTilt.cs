@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
     public interface ISsiTilt : ISsiInterface
     {
         /// <summary>
-        /// Lists supported tilt states.
+        /// Lists the supported tilt states.
         /// </summary>
         /// <returns>The supported tilt states.</returns>
         IEnumerable<TiltState> ListSupportedTiltStates();
@@ -22,12 +22,12 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         LevelTilt GetTilt();
 
         /// <summary>
-        /// Starts the streaming tilt values.
+        /// Starts streaming the tilt values.
         /// </summary>
         void StartStreamingTiltValues();
 
         /// <summary>
-        /// Stops the streaming tilt values.
+        /// Stops streaming the tilt values.
         /// </summary>
         void StopStreamingTiltValues();
 
@@ -59,7 +59,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         bool IsSupported(TiltState tiltState);
 
         /// <summary>
-        /// Asynchronous version: gets the tilt.
+        /// Asynchronous version: get tilt.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -67,7 +67,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         IAsyncResult BeginGetTilt(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: gets the tilt.
+        /// Asynchronous version: get tilt.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -81,7 +81,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         LevelTilt EndGetTilt(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: starts the streaming tilt values.
+        /// Asynchronous version: start streaming tilt values.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -89,7 +89,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         IAsyncResult BeginStartStreamingTiltValues(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: starts the streaming tilt values.
+        /// Asynchronous version: start streaming tilt values.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -102,7 +102,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         void EndStartStreamingTiltValues(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: stops the streaming tilt values.
+        /// Asynchronous version: stop streaming tilt values.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -110,7 +110,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         IAsyncResult BeginStopStreamingTiltValues(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: stops the streaming tilt values.
+        /// Asynchronous version: stop streaming tilt values.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
     public interface ISsiTiltCompensator : ISsiInterface
     {
         /// <summary>
-        /// Gets the is compensator enabled.
+        /// Gets whether the compensator is enabled.
         /// </summary>
         bool IsCompensatorEnabled { get; }
 
@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         void DisableCompensator();
 
         /// <summary>
-        /// Asynchronous version: enables the compensator.
+        /// Asynchronous version: enable compensator.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -31,7 +31,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         IAsyncResult BeginEnableCompensator(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: enables the compensator.
+        /// Asynchronous version: enable compensator.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -44,7 +44,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         void EndEnableCompensator(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Asynchronous version: disables the compensator.
+        /// Asynchronous version: disable compensator.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -52,7 +52,7 @@ namespace Brimeto.Ssi.Interfaces.Tilt
         IAsyncResult BeginDisableCompensator(AsyncCallback callback, object state);
 
         /// <summary>
-        /// Asynchronous version: disables the compensator.
+        /// Asynchronous version: disable compensator.
         /// </summary>
         /// <param name="callback">The optional callback.</param>
         /// <returns>AsyncResult.</returns>

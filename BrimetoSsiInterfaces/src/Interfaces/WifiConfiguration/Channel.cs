@@ -8,7 +8,17 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         /// <summary>
         /// The channel is chosen automatically.
         /// </summary>
-        Auto,
+        Automatic,
+
+        /// <summary>
+        /// A channel in the 2.4 GHz band, chosen automatically.
+        /// </summary>
+        Channel2_4GHz,
+
+        /// <summary>
+        /// A channel in the 5 GHz band, chosen automatically.
+        /// </summary>
+        Channel5GHz,
 
         /// <summary>
         /// Channel 1.

@@ -11,38 +11,38 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         /// <summary>
         /// Checks whether the given value is supported.
         /// </summary>
-        /// <param name="wifiParameterType">The wifi parameter type.</param>
+        /// <param name="wifiParameterType">The Wi-Fi parameter type.</param>
         /// <returns>The result.</returns>
         bool IsSupported(WifiParameterType wifiParameterType);
 
         /// <summary>
-        /// Lists supported wifi parameter types.
+        /// Lists the supported Wi-Fi parameter types.
         /// </summary>
-        /// <returns>The supported wifi parameter types.</returns>
+        /// <returns>The supported Wi-Fi parameter types.</returns>
         IEnumerable<WifiParameterType> ListSupportedWifiParameterTypes();
 
         /// <summary>
-        /// Creates the wifi parameter.
+        /// Creates the Wi-Fi parameter.
         /// </summary>
         /// <param name="parameterType">The parameter type.</param>
-        /// <returns>The new wifi parameter.</returns>
+        /// <returns>The new Wi-Fi parameter.</returns>
         TWifiParameter CreateWifiParameter<TWifiParameter>(WifiParameterType<TWifiParameter> parameterType) where TWifiParameter : IWifiParameter;
 
         /// <summary>
-        /// Creates the wifi parameter.
+        /// Creates the Wi-Fi parameter.
         /// </summary>
         /// <param name="parameterType">The parameter type.</param>
-        /// <returns>The new wifi parameter.</returns>
+        /// <returns>The new Wi-Fi parameter.</returns>
         IWifiParameter CreateWifiParameter(WifiParameterType parameterType);
 
         /// <summary>
-        /// Sets the wifi settings.
+        /// Sets the Wi-Fi settings.
         /// </summary>
         /// <param name="settings">The settings.</param>
         void SetWifiSettings(WifiSettings settings);
 
         /// <summary>
-        /// Asynchronous version: sets the wifi settings.
+        /// Asynchronous version: set wifi settings.
         /// </summary>
         /// <param name="settings">The settings.</param>
         /// <param name="callback">The optional callback.</param>
@@ -51,7 +51,7 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         IAsyncResult BeginSetWifiSettings(WifiSettings settings, AsyncCallback callback, Object state);
 
         /// <summary>
-        /// Asynchronous version: sets the wifi settings.
+        /// Asynchronous version: set wifi settings.
         /// </summary>
         /// <param name="settings">The settings.</param>
         /// <param name="callback">The optional callback.</param>
@@ -65,13 +65,13 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         void EndSetWifiSettings(IAsyncResult asyncResult);
 
         /// <summary>
-        /// Gets the wifi settings.
+        /// Gets the Wi-Fi settings.
         /// </summary>
-        /// <returns>The wifi settings.</returns>
+        /// <returns>The Wi-Fi settings.</returns>
         WifiSettings GetWifiSettings();
 
         /// <summary>
-        /// Asynchronous version: gets the wifi settings.
+        /// Asynchronous version: get wifi settings.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <param name="state">The optional async result state.</param>
@@ -79,7 +79,7 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         IAsyncResult BeginGetWifiSettings(AsyncCallback asyncCallback, Object state);
 
         /// <summary>
-        /// Asynchronous version: gets the wifi settings.
+        /// Asynchronous version: get wifi settings.
         /// </summary>
         /// <param name="asyncCallback">The async callback.</param>
         /// <returns>AsyncResult.</returns>
@@ -89,7 +89,7 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         /// Waits for the async operation to complete and returns its result.
         /// </summary>
         /// <param name="asyncResult">The async result.</param>
-        /// <returns>The wifi settings.</returns>
+        /// <returns>The Wi-Fi settings.</returns>
         WifiSettings EndGetWifiSettings(IAsyncResult asyncResult);
     }
 }

@@ -139,9 +139,9 @@ namespace Brimeto.Ssi.DriverManagement
 
             if (returnValue.StartsWith("file:"))
             {
-                // Removing six characters drops "file:" plus one slash; for a directory of
-                // "file:\C:\App" this leaves "C:\App".
-                returnValue = returnValue.Substring(6);
+                // A Windows path drops "file:" plus one slash ("file:\C:\App" leaves "C:\App"); any
+                // other drops "file:" only, keeping its root ("file:/opt/app" leaves "/opt/app").
+                returnValue = returnValue.Substring(returnValue[5] == '\\' ? 6 : 5);
             }
 
             return returnValue;

@@ -578,9 +578,9 @@ namespace Brimeto.Ssi.Driver.MockGnss
                 var lat = double.Parse(matches[0].Groups[1].Value);
                 var lon = double.Parse(matches[0].Groups[2].Value);
                 var height = double.Parse(matches[0].Groups[3].Value);
-                // The constructor here receives longitude first and latitude second, the reverse
-                // of the order in the option string.
-                this._initialPosition = new Coordinates(lon, lat, height);
+                // _initialPosition holds latitude first, as the simulator's constructor sets it;
+                // GetRandomizedCoordinates swaps it back when it builds each reported position.
+                this._initialPosition = new Coordinates(lat, lon, height);
 
                 return;
             }
@@ -813,30 +813,44 @@ namespace Brimeto.Ssi.Driver.MockGnss
         /// Sets the elevation mask and the tracked constellations
         /// </summary>
         /// <param name="elevation">Elevation in deg</param>
-        internal void ConfigureSatelliteTracking(double elevation, bool trackGPS, bool trackGlonass, bool trackGalieo, bool trackQZSS)
+        internal void ConfigureSatelliteTracking(double elevation, bool trackGPS, bool trackGlonass, bool trackGalieo, bool trackQZSS, bool trackBeiDou)
         {
             _elevation = elevation;
             _trackQZSS = trackQZSS;
             _trackGPS = trackGPS;
             _trackGlonass = trackGlonass;
             _trackGalieo = trackGalieo;
-            // BeiDou tracking follows the QZSS argument, since no separate BeiDou parameter is
-            // taken.
-            _trackBeiDou = trackQZSS;
+            _trackBeiDou = trackBeiDou;
+        }
+
+        /// <summary>
+        /// Gets the elevation mask, the PDOP mask and the tracked constellations
+        /// </summary>
+        /// <param name="elevation">Elevation in deg</param>
+        /// <param name="pdopMask">PDOP mask; the simulator keeps none and gives 0</param>
+        internal void GetSVMaskConfig(out double elevation, out double pdopMask, out bool trackGPS, out bool trackGlonass, out bool trackGalieo, out bool trackBeiDou, out bool trackQZSS)
+        {
+            elevation = _elevation;
+            pdopMask = 0;
+            trackGPS = _trackGPS;
+            trackGlonass = _trackGlonass;
+            trackGalieo = _trackGalieo;
+            trackBeiDou = _trackBeiDou;
+            trackQZSS = _trackQZSS;
         }
 
         internal void ResumeSatelliteUpdates()
         {
-            // The flag is cleared after the delay, and a cleared flag stops the satellite
-            // simulation on each tick.
+            // The flag is set after the delay, and a set flag runs the satellite simulation on
+            // each tick.
             WaitTimeOut(TimeDelay);
-            _satelliteSimulationFlag = false;
+            _satelliteSimulationFlag = true;
         }
 
         internal void PauseSatelliteUpdates()
         {
-            // Setting this flag turns the per-tick satellite simulation on.
-            _satelliteSimulationFlag = true;
+            // Clearing this flag turns the per-tick satellite simulation off.
+            _satelliteSimulationFlag = false;
             WaitTimeOut(TimeDelay);
         }
 

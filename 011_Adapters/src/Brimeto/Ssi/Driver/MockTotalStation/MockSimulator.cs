@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Driver.MockBase;
 using Brimeto.Ssi.Driver.MockTotalStation.Features;
-using Brimeto.Ssi.DriverCommon.Core.Internal;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search;
 using Brimeto.Ssi.Interfaces.Joystick;

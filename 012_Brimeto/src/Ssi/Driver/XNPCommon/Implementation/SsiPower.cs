@@ -19,9 +19,9 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
         {
             _instrument = instrument;
             _sensor = sensor;
-            _internalBattery = new InternalBattery("Internal", 0, BatteryChargingState.Idle, BatteryState.Good);
-            _backupBattery = new InternalBattery("Backup", 0, BatteryChargingState.Idle, BatteryState.Good);
-            _externalPower = new ExternalPower("External", ExternalPowerState.Offline);
+            _internalBattery = new InternalBattery("Internal", 0, BatteryChargingState.NotCharging, BatteryState.Ok);
+            _backupBattery = new InternalBattery("Backup", 0, BatteryChargingState.NotCharging, BatteryState.Ok);
+            _externalPower = new ExternalPower("External", ExternalPowerState.Unknown);
             _instrument.BatteryUpdated += OnBatteryUpdated;
             // The internal battery is the default until the first report selects another source.
             CurrentPowerSource = _internalBattery;
@@ -71,11 +71,11 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
             {
                 case Ac.Offline:
                 case Ac.BackupPower:
-                    return ExternalPowerState.Offline;
+                    return ExternalPowerState.Unknown;
                 case Ac.Online:
-                    return ExternalPowerState.Online;
+                    return ExternalPowerState.Ok;
             }
-            return ExternalPowerState.Offline;
+            return ExternalPowerState.Unknown;
         }
 
         /// <summary>
@@ -93,9 +93,9 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
                 case Flag.Critical:
                 case Flag.Low:
                 case Flag.High:
-                    return BatteryChargingState.BspAlert;
+                    return BatteryChargingState.NotCharging;
             }
-            return BatteryChargingState.Idle;
+            return BatteryChargingState.NotCharging;
         }
 
         public override IEnumerable<TPowerSource> GetPowerSources<TPowerSource>()

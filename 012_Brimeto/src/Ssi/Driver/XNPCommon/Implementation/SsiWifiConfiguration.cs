@@ -61,7 +61,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
                 if (wepSupported) { modes.Add(EncryptionType.Wep); }
 
                 var wpa2Supported = _instrument.Supports(CapabilityId.MainWifiApWpa2);
-                if (wpa2Supported) { modes.Add(EncryptionType.Wpa2); }
+                if (wpa2Supported) { modes.Add(EncryptionType.WPA2PSK); }
 
                 // The first allowed mode becomes the selection. With no capabilities the list is
                 // empty and the selection is default(EncryptionType).
@@ -77,9 +77,9 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
                 // becomes 1.
                 channelRange.Channels.ToList().ForEach(c => channels.Add((ushort)c));
 
-                // A new channel parameter starts at Channel.Auto, not at the instrument's current
+                // A new channel parameter starts at Channel.Automatic, not at the instrument's current
                 // channel.
-                return new WifiParameterChannel(ChannelHelper.Map(channels), Channel.Auto);
+                return new WifiParameterChannel(ChannelHelper.Map(channels), Channel.Automatic);
             }
 
             // Any other parameter type throws here, and so does a call through GetWifiSettings.
@@ -112,7 +112,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
 
             if (_instrument.Supports(CapabilityId.MainWifiApWpa2))
             {
-                parameter.Encryption = EncryptionType.Wpa2;
+                parameter.Encryption = EncryptionType.WPA2PSK;
                 parameter.Key = password;
             }
 

@@ -6,7 +6,7 @@ using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration;
 using Brimeto.Ssi.Driver.MockBase;
 using Brimeto.Ssi.Interfaces.Calibration;
-using Brimeto.Ssi.Interfaces.Portable;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.Driver.MockTotalStation.Features
 {

@@ -1,6 +1,6 @@
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
-using Brimeto.Ssi.Interfaces.Portable;
+using Brimeto.Ssi;
 using Brimeto.Ssi.Interfaces.TotalStation;
 
 namespace Brimeto.Ssi.Driver.MockTotalStation.Features

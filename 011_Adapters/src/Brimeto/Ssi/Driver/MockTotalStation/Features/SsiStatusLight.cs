@@ -22,9 +22,9 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
 
 		private IEnumerable<IStatusLightConfiguration> CreateStatusLightConfigs()
 		{
-			yield return new StatusLightConfiguration(StatusLightType.Battery, 100, StatusLightState.DisabledOff, GetStatusLightState());
-			yield return new StatusLightConfiguration(StatusLightType.Measuring, 100, StatusLightState.DisabledOff, GetStatusLightState());
-			yield return new StatusLightConfiguration(StatusLightType.Tracking, 100, StatusLightState.DisabledOff, GetStatusLightState());
+			yield return new StatusLightConfiguration(StatusLightType.Battery, 100, StatusLightState.Off, GetStatusLightState());
+			yield return new StatusLightConfiguration(StatusLightType.Measuring, 100, StatusLightState.Off, GetStatusLightState());
+			yield return new StatusLightConfiguration(StatusLightType.Tracking, 100, StatusLightState.Off, GetStatusLightState());
 		}
 
 		/// <inheritdoc />
@@ -71,10 +71,10 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
 
 		private static IEnumerable<StatusLightState> GetStatusLightState()
 		{
-			yield return StatusLightState.DisabledOff;
+			yield return StatusLightState.Off;
 			yield return StatusLightState.Off;
 			yield return StatusLightState.On;
-			yield return StatusLightState.Blink;
+			yield return StatusLightState.Slow;
 		}
 	}
 }

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Ssi.DriverCommon.Interfaces.Calibration;
+using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
+using Brimeto.Ssi.Interfaces.Calibration;
+
+namespace Brimeto.Ssi.Driver.MockTotalStation.Features
+{
+    public partial class AutolockCalibration
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="sensor">The sensor this calibration is associated with.</param>
+        /// <param name="calibrationBase">The calibration feature that hosts this calibration.</param>
+        public AutolockCalibration(MockSensor sensor, SsiCalibrationBase calibrationBase)
+        {
+            z = sensor;
+            aa = calibrationBase;
+
+            Step1AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step2MeasureOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, _ => { });
+            Step3ChangeFace = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, b);
+            Step4AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
+            Step5MeasureOnFace2 = new CalibrationStepAutomatic(AutomaticAction.Measure, _ => { });
+            Step6Results = new CalibrationStepResult(a);
+
+            ab = new CalibrationRunner(OnCalibrationStepChanged,
+                Step1AimToTarget,
+                Step2MeasureOnFace1,
+                Step3ChangeFace,
+                Step4AimToTarget,
+                Step5MeasureOnFace2,
+                Step6Results);
+        }
+
+        /// <summary>
+        /// Runs the steps of the calibration and blocks the calling thread until they have finished.
+        /// </summary>
+        /// <param name="parameters">The calibration parameters.</param>
+        public override void RunCalibrationBlocking(IEnumerable<ICalibrationParameter> parameters)
+        {
+            z.ThrowSensorErrors();
+            aa.ActiveCalibrationType = Type;
+            try
+            {
+                if (ab.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
+                {
+                    throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
+                }
+            }
+            finally
+            {
+                aa.ActiveCalibrationType = CalibrationType.None;
+            }
+        }
+    }
+}
