@@ -7,10 +7,12 @@ dotnet build Brimeto.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xml=$(mktemp)
 # The tests run in a network namespace of their own: loopback plus a veth pair (the discovery
-# tests' "adapter"), so no test traffic leaves this machine.
-unshare -n sh -c 'ip link set lo up && ip link add tst0 type veth peer name tst1 &&
-  ip addr add 10.77.0.1/24 dev tst0 && ip addr add 10.77.0.2/24 dev tst1 &&
-  ip link set tst0 up && ip link set tst1 up && exec "$@"' sh \
+# tests' "adapter"), so no test traffic leaves this machine. Only tst0 has an address, so the
+# finder sees one adapter; /sys is mounted anew (own mount namespace) so that Mono reads the
+# namespace's adapters as up; the multicast route lets the finder join its SSDP group.
+unshare -n -m sh -c 'mount -t sysfs sysfs /sys && ip link set lo up &&
+  ip link add tst0 type veth peer name tst1 && ip addr add 10.77.0.1/24 dev tst0 &&
+  ip link set tst0 up && ip link set tst1 up && ip route add 224.0.0.0/4 dev tst0 && exec "$@"' sh \
   xvfb-run -a mono "$runner" tests/bin/Debug/Brimeto.Tests.dll -noshadow -xml "$xml"
 rc=$?
 total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | grep -o '[0-9]*')

@@ -51,27 +51,21 @@ namespace Brimeto.Tests.Discovery
                 return found.ToList();
         }
 
+        /// <summary>
+        /// One search for all cases: the finder keeps its sockets on port 1900 open after a search,
+        /// and in the same test run they would take the announcements meant for a second search.
+        /// </summary>
         [Fact]
-        public void SearchFindsTheInstrumentOnThisMachineOnce()
+        public void SearchFindsEachSurveyInstrumentOnceAndNamesANamelessOneByItsAddress()
         {
-            var found = Discover(1, new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:5555|SX10 stand-in|1"));
-
-            var device = Assert.Single(found);
-            Assert.Equal("SX10 stand-in", device.Info.Name);
-            Assert.Equal(5555, device.Port);
-            Assert.Same(LinkType.Network, device.LinkType);
-        }
-
-        [Fact]
-        public void OtherSearchTargetsAreIgnoredAndANamelessInstrumentIsNamedByItsAddress()
-        {
-            var found = Discover(1,
+            var found = Discover(2,
+                new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:5555|SX10 stand-in|1"),
                 new SsdpInstrument("urn:brimeto-com:device:maintain", "127.0.0.1:6001|Maintenance|1"),
                 new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:6000"));
 
-            var device = Assert.Single(found);
-            Assert.Equal("127.0.0.1", device.Info.Name);
-            Assert.Equal(6000, device.Port);
+            Assert.Equal(new[] { "127.0.0.1:6000", "SX10 stand-in:5555" },
+                found.Select(d => d.Info.Name + ":" + d.Port).OrderBy(s => s, StringComparer.Ordinal));
+            Assert.All(found, d => Assert.Same(LinkType.Network, d.LinkType));
         }
     }
 }

@@ -24,13 +24,13 @@ namespace Brimeto.Ssi.Interfaces.Gnss.Antenna
         IEnumerable<MeasurementMethod> ListSupportedMeasurementMethods();
 
         /// <summary>
-        /// Gets or sets the ID.
+        /// Gets the ID.
         /// </summary>
-        int ID { get; set; }
+        int ID { get; }
 
         /// <summary>
-        /// Gets or sets the serial number.
+        /// Gets the serial number.
         /// </summary>
-        string SerialNumber { get; set; }
+        string SerialNumber { get; }
     }
 }
