@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
-using Brimeto.Ssi.Interfaces.InternalStorage;
 
 namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 {

@@ -34,26 +34,32 @@ namespace Brimeto.Tests.DriverCommon
         }
 
         /// <summary>
-        /// The transformation object <c>SsiRtkBase.CreateDatumTransformation</c> hands out is
-        /// internal; it is made the same way here.
+        /// SsiRtkBase is abstract and its subclasses live in the driver assemblies; this minimal one
+        /// only hands out the datum transformation the base class builds.
         /// </summary>
-        private static IDatumTransformationTimeDependent CreateDatumTransformation()
+        private sealed class Rtk : SsiRtkBase
         {
-            var type = typeof(DatumTransformation).Assembly.GetType("Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Windows.DatumTransformationTimeDependent");
-            var transformation = (IDatumTransformationTimeDependent)Activator.CreateInstance(type, true);
-            transformation.SourceFrame = new ReferenceFrameDefinition { ReferenceFrame = ReferenceFrame.Itrf2014, ReferenceFrameEpoch = ReferenceFrameEpoch.CurrentEpoch };
-            transformation.TargetFrame = new ReferenceFrameDefinition { ReferenceFrame = ReferenceFrame.WGS84, ReferenceFrameEpoch = ReferenceFrameEpoch.ReferenceEpoch };
-            return transformation;
+            public override SurveySettings SurveySettings { get { return null; } }
+            public override IEnumerable<LinkParameterType> ListSupportedLinkParameterTypes() { throw new NotSupportedException(); }
+            public override IEnumerable<CorrectionDataSourceType> ListSupportedCorrectionDataSourceTypes(LinkParameterType l) { throw new NotSupportedException(); }
+            public override IEnumerable<RtkFeatureType> ListSupportedRtkFeatureTypes(CorrectionDataSourceType c) { throw new NotSupportedException(); }
+            public override ILinkParameter CreateLinkParameter(LinkParameterType l) { throw new NotSupportedException(); }
+            public override ICorrectionDataSource CreateCorrectionDataSource(CorrectionDataSourceType c) { throw new NotSupportedException(); }
+            public override IRtkFeature CreateRtkFeature(RtkFeatureType r) { throw new NotSupportedException(); }
+            public override void StartSurvey(SurveySettings settings) { }
+            public override void CancelStartSurvey() { }
+            public override void EndSurvey() { }
+            public override void DisconnectCorrectionSource(LinkParameterType l) { }
         }
 
         [Fact]
         public void WithoutTheItrfLibraryOnlyOffIsOfferedAndObservationsPassUnchanged()
         {
-            var transformation = CreateDatumTransformation();
+            var transformation = new Rtk().CreateDatumTransformation();
             var observations = new ObservationContainer();
             observations.Add(new CoordinateObservation(new Coordinates(8.5, 47.4, 400)));
 
-            Assert.Equal(new[] { ReferenceFrame.Off }, transformation.ListSupportedReferenceFrames());
+            Assert.Equal(ReferenceFrame.Off, Assert.Single(transformation.ListSupportedReferenceFrames()));
             Assert.False(transformation.IsSupported(ReferenceFrame.Itrf2014));
             Assert.Same(observations, transformation.TransformObservations(this, observations));
         }
@@ -61,7 +67,7 @@ namespace Brimeto.Tests.DriverCommon
         [Fact]
         public void PlateLookupWithoutOutlinesListsEveryPlateAsOutsideAndFarAway()
         {
-            var transformation = CreateDatumTransformation();
+            var transformation = new Rtk().CreateDatumTransformation();
 
             var result = transformation.BeginGetTectonicPlates(new Coordinates(8.5, 47.4, 400), null, null);
             var plates = transformation.EndGetTectonicPlates(result).ToList();

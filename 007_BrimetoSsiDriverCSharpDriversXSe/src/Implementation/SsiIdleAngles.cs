@@ -1,4 +1,3 @@
-using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Visitors;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
-using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Instruments;
-using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Interfaces;
 using Brimeto.Ssi.DriverCommon.Interfaces.Files;
 using Brimeto.Ssi.Interfaces.Files;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Ssi.DriverCommon.Interfaces.Power;
-using Brimeto.Ssi.DriverCommon.Logger;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Interfaces.Power;
 
 namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
