@@ -4,7 +4,6 @@ using System.Linq;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
 using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
 using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame;
-using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Parameter;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.Scanner.Points;
@@ -35,7 +34,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
       public ResolutionType ResolutionType
       {
-        get { return ResolutionType.Preset; }
+        get { return ResolutionType.PresetSpatials; }
       }
 
       public IEnumerable<PresetType> ListSupportedPresetTypes
@@ -118,9 +117,9 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
     public ScanParameter(SsiScanner scannerInterface)
     {
       _scannerInterface = scannerInterface;
-      Resolution = CreateScanResolution(ResolutionType.Preset);
+      Resolution = CreateScanResolution(ResolutionType.PresetSpatials);
       Frame = CreateScanFrame(FrameType.Full);
-      PointFormatType = PointFormatType.Space_and_Intensity_and_Colored;
+      PointFormatType = PointFormatType.CartesianCoordinatesLuminanceRGB;
     }
 
     public IScanResolution Resolution { get; set; }
@@ -167,7 +166,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
     public IScanResolution CreateScanResolution(ResolutionType resolutionType)
     {
-      if (resolutionType == ResolutionType.Preset)
+      if (resolutionType == ResolutionType.PresetSpatials)
       {
         return new PredefinedScanResolution(_scannerInterface);
       }
@@ -202,13 +201,13 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
     public IEnumerable<PointFormatType> ListAllPointFormatTypes()
     {
-      yield return PointFormatType.Space;
-      yield return PointFormatType.Space_and_Intensity_and_Colored;
+      yield return PointFormatType.CartesianCoordinates;
+      yield return PointFormatType.CartesianCoordinatesLuminanceRGB;
     }
 
     public IEnumerable<ResolutionType> ListAllScanResolutionTypes()
     {
-      yield return ResolutionType.Preset;
+      yield return ResolutionType.PresetSpatials;
     }
 
     public IScanManagement CreateScanManager(ScanManageType manageType)

@@ -36,5 +36,30 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
 
             return currentAngles;
         }
+
+        /// <inheritdoc />
+        protected override void StartStreamingIdleAnglesSynchronized()
+        {
+            _sensor.CheckConnection();
+
+            // The angles come from the sensor's polling loop; streaming only forwards them.
+            if (CurrentStreamingState == StreamingState.Stopped)
+            {
+                CurrentStreamingState = StreamingState.Starting;
+                _sensor.IdleAnglesChanged += OnIdleAnglesChanged;
+                CurrentStreamingState = StreamingState.Started;
+            }
+        }
+
+        /// <inheritdoc />
+        protected override void StopStreamingIdleAnglesSynchronized()
+        {
+            if (CurrentStreamingState == StreamingState.Started)
+            {
+                CurrentStreamingState = StreamingState.Stopping;
+                _sensor.IdleAnglesChanged -= OnIdleAnglesChanged;
+                CurrentStreamingState = StreamingState.Stopped;
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
-using Brimeto.Ssi.DriverCommon.Exceptions;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
