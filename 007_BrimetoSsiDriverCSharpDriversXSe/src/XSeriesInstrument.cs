@@ -239,7 +239,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
             scanMode = cfgInfo?.ScanMode ?? ScanMode.STD_L1;
             // With no configuration returned, panorama counts as on; otherwise it is on for any
             // color mode except nocolor.
-            doPanorama = cfgInfo != null ? cfgInfo.ColorMode != ColorMode.nocolor : true;
+            doPanorama = cfgInfo != null ? cfgInfo.ColorMode != ColorMode.OFF : true;
             projectName = cfgInfo?.ProjectName ?? "";
 
             var projectInfo = _webServiceConsumer.GetProjectInfo();
@@ -535,7 +535,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
             key = info?.Key;
             securityMode = info?.SecurityMode ?? SecurityMode.open;
             regionCode = info?.RegionCode;
-            wifiBand = info?.WifiBand ?? WifiBand.band2_4GHz;
+            wifiBand = info?.WifiBand ?? WifiBand.only_2_4_GHz;
             indoorOnly = info?.IndoorOnly ?? false;
             currentChannel = info?.CurrentChannel ?? 0;
             useDf60S = info?.UseDFS60s ?? false;

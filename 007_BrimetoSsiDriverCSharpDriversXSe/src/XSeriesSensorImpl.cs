@@ -192,7 +192,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                 {
                     // Exceptions are logged and the loop continues; it does not wait after an
                     // error, so a repeating failure is polled again at once.
-                    ErrorLog(Logger.GetMethodName(), ex);
+                    ErrorLog(Logger.GetMethodName(), ex, "");
                 }
             }
             
@@ -318,7 +318,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
         /// <param name="ex">Exception to log.</param>
         /// <param name="format">Additional description of the error.</param>
         /// <param name="args">Optional arguments to the format string.</param>
-        public void LogAndThrowException(string tag, Exception ex, string format, params object[] args)
+        public void LogAndThrowException(string tag, Exception ex, string format = "", params object[] args)
         {
             if (ex is AggregateException)
             {
@@ -734,7 +734,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 
                 var panoramaFileInfo = Instrument.ReadPanoramaFile(si.ImageId);
                 // A panorama with an undefined color mode is treated as no image for this scan.
-                if (panoramaFileInfo != null && panoramaFileInfo.ColorMode != ColorMode.undefined)
+                if (panoramaFileInfo != null && panoramaFileInfo.ColorMode != ColorMode.OFF)
                 {
                     var xSeriesFileInfo = XSeriesFileInfoFromImageInfo(panoramaFileInfo);
                     if (xSeriesFileInfo != null)

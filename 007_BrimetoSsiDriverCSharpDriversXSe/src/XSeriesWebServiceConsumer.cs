@@ -368,10 +368,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                 var client = new FtpClient(_ip, FtpUser, FtpPassword);
                 client.Connect();
                 // The remote file is taken from the "Scandata" folder, with the parameter appended
-                // as the file name. FtpLocalExists.Resume continues a partial local file rather
+                // as the file name. FtpLocalExists.Append continues a partial local file rather
                 // than overwriting it. Progress is reported as whole percent values, cast from
                 // FtpProgress.Progress.
-                client.DownloadFileAsync(filePath, "Scandata//" + parameter, FtpLocalExists.Resume, FtpVerify.None,
+                client.DownloadFileAsync(filePath, "Scandata//" + parameter, FtpLocalExists.Append, FtpVerify.None,
                     new Progress<FtpProgress>(progress => { progressCallback?.Invoke((int)progress.Progress); }),token).Wait(token);
             }
             catch (OperationCanceledException)
@@ -436,7 +436,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
                 AutoDistanceCalibration = distanceCalibration,
                 AutoLeveling = measureTilt,
                 ColorAutoExpositionMode = exposureMode,
-				ColorMode = doPanorama ? ColorMode.highest : ColorMode.no,
+				ColorMode = doPanorama ? ColorMode.HDR : ColorMode.OFF,
                 ColorNbPosition = colorNbPosition,
                 ExposureTime = exposureTime,
                 ProjectName = projectName,

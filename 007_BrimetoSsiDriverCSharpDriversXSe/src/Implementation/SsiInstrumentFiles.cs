@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Files;
 using Brimeto.Ssi.Interfaces.Files;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Joystick;
 using Brimeto.Ssi.Interfaces.Joystick;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Data;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
@@ -139,14 +140,14 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
                             // status other than ok still attaches the observations gathered so far
                             // to the exception.
                             if (measurementInfo.Leveling != null &&
-                                measurementInfo.Leveling.LevelingStatus != LevelingStatus.notset)
+                                measurementInfo.Leveling.LevelingStatus != LevelingStatus.none)
                             {
                                 observationList.Add(new TiltObservation(measurementInfo.Leveling.Trunnion,
                                     measurementInfo.Leveling.Sighting));
                                 
                                 if (measurementInfo.Leveling.LevelingStatus != LevelingStatus.ok)
                                 {
-                                    throw new InvalidMeasurementException(new ObservationContainer(observationList));
+                                    throw new InvalidMeasurementException(new ObservationContainer(observationList), true, false, false);
                                 }
                             }
 

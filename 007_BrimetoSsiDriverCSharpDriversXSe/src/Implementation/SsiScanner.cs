@@ -85,7 +85,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
         /// </summary>
         public bool SupportSuperFine()
         {
-            return _sensor.Instrument.GetScanModes().Any(m => m.ScanMode == ScanMode.HP_L1 || m.ScanMode == ScanMode.HP_L2 || m.ScanMode == ScanMode.HP_L3);
+            return _sensor.Instrument.GetScanModes()?.Any(m => m.ScanMode == ScanMode.HP_L1 || m.ScanMode == ScanMode.HP_L2 || m.ScanMode == ScanMode.HP_L3) == true;
         }
 
         /// <summary>
