@@ -273,8 +273,7 @@ namespace Brimeto.Tests.MockGnss
             {
                 var nmea = sensor.GetInterface<ISsiNmeaOutputBeta>();
                 Assert.Contains(NmeaDevicePort.SerialOne, nmea.ListSupportedNmeaDevicePort());
-                // The plain overload: 015's generic CreateNmeaOutputSettings<T> calls itself (reported).
-                nmea.ConfigureNmeaOutput(nmea.CreateNmeaOutputSettings((NmeaDevicePort)NmeaDevicePort.SerialOne));
+                nmea.ConfigureNmeaOutput(nmea.CreateNmeaOutputSettings(NmeaDevicePort.SerialOne));
                 Assert.Throws<ArgumentNullException>(() => nmea.ConfigureNmeaOutput(null));
             }
         }

@@ -91,7 +91,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.NMEA
     {
       // The cast throws InvalidCastException if the derived factory returns a settings object that
       // is not a TNmeaOutputSetting for this typed port.
-      return (TNmeaOutputSetting)CreateNmeaOutputSettings(nmeaOutputType);
+      return (TNmeaOutputSetting)CreateNmeaOutputSettings((NmeaDevicePort)nmeaOutputType);
     }
 
     /// <summary>
