@@ -6,7 +6,7 @@
 // LOCATION "ip:port|name|generationId", every 200 ms, by unicast to port 1900 of this machine's
 // own IPv4 addresses only (the addresses the finder listens on). Nothing leaves the machine. It
 // gives 127.0.0.1 as the instrument's address and stops by itself after the given time.
-// Run alone: mono SsdpInstrument.exe [name] [port] [seconds]   (defaults: "SX10 stand-in" 5555 60)
+// Run alone: mono SsdpInstrument.exe [name] [port] [seconds]   (defaults: "instrument stand-in" 5555 60)
 using System;
 using System.Linq;
 using System.Net;
@@ -109,7 +109,7 @@ namespace Brimeto.Stubs.SsdpInstrument
         /// </summary>
         public static void Main(string[] args)
         {
-            string name = args.Length > 0 ? args[0] : "SX10 stand-in";
+            string name = args.Length > 0 ? args[0] : "instrument stand-in";
             int port = args.Length > 1 ? int.Parse(args[1]) : 5555;
             int seconds = args.Length > 2 ? int.Parse(args[2]) : 60;
             using (var instrument = new SsdpInstrument(SurveyTarget, string.Format("127.0.0.1:{0}|{1}|1", port, name)))

@@ -59,11 +59,11 @@ namespace Brimeto.Tests.Discovery
         public void SearchFindsEachSurveyInstrumentOnceAndNamesANamelessOneByItsAddress()
         {
             var found = Discover(2,
-                new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:5555|SX10 stand-in|1"),
+                new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:5555|instrument stand-in|1"),
                 new SsdpInstrument("urn:brimeto-com:device:maintain", "127.0.0.1:6001|Maintenance|1"),
                 new SsdpInstrument(SsdpInstrument.SurveyTarget, "127.0.0.1:6000"));
 
-            Assert.Equal(new[] { "127.0.0.1:6000", "SX10 stand-in:5555" },
+            Assert.Equal(new[] { "127.0.0.1:6000", "instrument stand-in:5555" },
                 found.Select(d => d.Info.Name + ":" + d.Port).OrderBy(s => s, StringComparer.Ordinal));
             Assert.All(found, d => Assert.Same(LinkType.Network, d.LinkType));
         }

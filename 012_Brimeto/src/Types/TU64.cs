@@ -1,5 +1,4 @@
 using System;
-using Brimeto.Ssi.Common.Portable;
 using System.IO;
 using System.Xml.Serialization;
 using System.ComponentModel;

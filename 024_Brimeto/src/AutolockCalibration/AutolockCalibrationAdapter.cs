@@ -4,21 +4,13 @@ using Brimeto.Ssi.Interfaces.Calibration;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverCommon.Interfaces.Calibration;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration;
-using Brimeto.Ssi.Interfaces.Base;
 using Brimeto.Ssi.Interfaces.TotalStation.Calibration;
-using Brimeto.Ssi.DriverCommon.Core.TotalStation.Calibration;
 using System;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration;
-using Brimeto.Ssi.DriverCommon.Building;
+using CalibrationParameterIgnoreWarning = Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration.CalibrationParameterIgnoreWarning;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-using Brimeto.Ssi.DriverCommon.MapperStatus.TotalStation.Calibration;
-using Brimeto.Ssi.DriverCommon.Core.Calibration;
-using Brimeto.Ssi.DriverCommon.Core.MapperStatus.Calibration;
 using Brimeto.Ssi.DriverCommon.Interfaces;
-using Brimeto.Ssi.Interfaces.MapperStatus.Calibration;
-using Brimeto.Ssi.Interfaces.TotalStation.Base;
-using Brimeto.Ssi.DriverProxy.Common.Bridge.Features.TheodoliteBase;
 
 namespace AutolockCalibration
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Types;
-using Brimeto.Types.Data;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Core.CommonTypes

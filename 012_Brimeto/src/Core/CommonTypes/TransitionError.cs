@@ -1,6 +1,5 @@
 using System;
 using Brimeto.Types;
-using Brimeto.Types.Data;
 using System.IO;
 using Brimeto.Types.Devices;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Brimeto.Types;
-using Brimeto.Types.Data;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Core.CommonTypes

@@ -3,28 +3,13 @@ using System.CodeDom;
 using System.IO;
 using System.ComponentModel;
 using Brimeto.Core.CommonTypes;
-using Brimeto.Core.Interfaces;
 using Brimeto.Core.Variables;
-using Brimeto.Core.ApplicationProtocol;
-using Brimeto.Core.AtriumOldDeviceCommandDispatch;
 using Brimeto.Core.DeviceCommon;
-using Brimeto.Core.DiscoveryBeacon;
-using Brimeto.Core.FileOperations;
-using Brimeto.Core.FormatHandling;
-using Brimeto.Core.GNSSUtilities;
-using Brimeto.Core.MessageDispatch;
-using Brimeto.Core.RemoteHealthMgmt;
-using Brimeto.Core.ServiceLog;
 using Brimeto.Core.Supervisor;
-using Brimeto.Core.SystemConfiguration;
-using Brimeto.Core.SystemErrorCodes;
-using Brimeto.Core.WirelessConfiguration;
 using Brimeto.Core.WirelessNetworking;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Serializing;
-using CMap = Brimeto.Types.CaseInsensitiveMap<string>;
 
 namespace Brimeto.Core.DeviceCommon
 {

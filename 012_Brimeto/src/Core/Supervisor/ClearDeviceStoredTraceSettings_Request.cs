@@ -9,7 +9,6 @@ using Brimeto.Core.Serial;
 using Brimeto.Core.DeviceCommon;
 
 using Brimeto.Types;
-using Brimeto.Types.Attributes;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Core.Supervisor

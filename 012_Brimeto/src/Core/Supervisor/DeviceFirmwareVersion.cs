@@ -3,7 +3,6 @@ using System.IO;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Core;
-using Brimeto.Core.Common;
 using Brimeto.Core.WirelessNetworking;
 using Brimeto.Core.CommonTypes;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Brimeto.Ssi.Core.Utility;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Core.CommonTypes;

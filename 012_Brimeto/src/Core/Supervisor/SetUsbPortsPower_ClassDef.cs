@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Brimeto.Ssi.Core.Utility;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Core.CommonTypes;

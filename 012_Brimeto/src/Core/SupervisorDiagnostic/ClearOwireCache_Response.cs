@@ -7,7 +7,6 @@ using Brimeto.Types.Devices;
 
 using System.IO;
 
-using Brimeto.Types.Exceptions;
 
 namespace Brimeto.Core.SupervisorDiagnostic
 {

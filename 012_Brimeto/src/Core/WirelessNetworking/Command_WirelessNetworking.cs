@@ -2,11 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using Brimeto.Types;
-using Brimeto.Types.Attributes;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Validation;
-using Brimeto.Utilities;
-using Brimeto.Types.DataModel;
 
 namespace Brimeto.Core.WirelessNetworking
 {

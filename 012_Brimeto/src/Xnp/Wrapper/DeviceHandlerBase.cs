@@ -239,7 +239,7 @@ namespace Brimeto.Xnp.Wrapper
                 // be disturbed by a new send.
                 if (HandleIdIsReserved(handleId))
                     return
-                        new RequestInfo(RequestStatus.USER_ERROR,
+                        new RequestInfo(RequestStatus.ErrorRequestRejected,
                                         new GenericError(0x01, "Trying to send event with a reserved handle!"));
 
                 // Remove event messages with the same handle (in case of previous times-out)
@@ -257,7 +257,7 @@ namespace Brimeto.Xnp.Wrapper
             {
                 // Any exception, including one from the client, is turned into an RXP_ERROR status
                 // instead of being thrown.
-                return new RequestInfo(RequestStatus.RXP_ERROR, new GenericError(0x01, e.Message));
+                return new RequestInfo(RequestStatus.XnpClientError, new GenericError(0x01, e.Message));
             }
         }
 
@@ -305,7 +305,7 @@ namespace Brimeto.Xnp.Wrapper
                         // removed and recreated by a send on this handle during the wait.
                         if (eventHolder.Count < currentEventCount)
                         {
-                            requestInfo = new RequestInfo(RequestStatus.INTERNAL_ERROR,
+                            requestInfo = new RequestInfo(RequestStatus.InternalError,
                                                           new GenericError(0, "eventHolder.Count is corrupt"));
                             break;
                         }
@@ -330,7 +330,7 @@ namespace Brimeto.Xnp.Wrapper
                         if ((!continueWaiting) || (eventHolder.Count >= count))
                         {
                             eventData = eventHolder.Data;
-                            requestInfo = new RequestInfo(RequestStatus.OK, null, handleId);
+                            requestInfo = new RequestInfo(RequestStatus.Ok, null, handleId);
                             break;
                         }
                     }
@@ -343,7 +343,7 @@ namespace Brimeto.Xnp.Wrapper
                 // waiting.
                 if (maxSingleWaitTime == 0 || (!_receivedEvent.WaitOne(maxSingleWaitTime)))
                 {
-                    requestInfo = new RequestInfo(RequestStatus.RXP_ERROR,
+                    requestInfo = new RequestInfo(RequestStatus.XnpClientError,
                                                   new GenericError(0x02, "Timeout waiting for event"), handleId);
                     break;
                 }
@@ -380,7 +380,7 @@ namespace Brimeto.Xnp.Wrapper
         public virtual IRequestInfo WaitForFiEventNoData<TEvent>(int timeout)
         {
             var triggerEvent = new AutoResetEvent(false);
-            IRequestInfo requestInfo = new RequestInfo(RequestStatus.OK);
+            IRequestInfo requestInfo = new RequestInfo(RequestStatus.Ok);
 
             XnpFiEventHandler localEvent =
                 delegate(object sender, FiHeader fi, IEventData data)
@@ -388,7 +388,7 @@ namespace Brimeto.Xnp.Wrapper
                     // Only the exact runtime type matches; derived types of TEvent are ignored.
                     if (data.GetType() != typeof (TEvent))
                         return;
-                    requestInfo = new RequestInfo(RequestStatus.OK, null, (byte) fi.CommandHandle);
+                    requestInfo = new RequestInfo(RequestStatus.Ok, null, (byte) fi.CommandHandle);
                     triggerEvent.Set();
                 };
 
@@ -407,7 +407,7 @@ namespace Brimeto.Xnp.Wrapper
         public virtual IRequestInfo WaitForFiEvent<TEvent>(int timeout, out TEvent eventData)
         {
             var triggerEvent = new AutoResetEvent(false);
-            IRequestInfo requestInfo = new RequestInfo(RequestStatus.OK);
+            IRequestInfo requestInfo = new RequestInfo(RequestStatus.Ok);
             TEvent resultData = default(TEvent);
 
             XnpFiEventHandler localEvent =
@@ -415,7 +415,7 @@ namespace Brimeto.Xnp.Wrapper
                 {
                     if (data.GetType() != typeof (TEvent))
                         return;
-                    requestInfo = new RequestInfo(RequestStatus.OK, null, (byte)fi.CommandHandle);
+                    requestInfo = new RequestInfo(RequestStatus.Ok, null, (byte)fi.CommandHandle);
                     resultData = (TEvent)data;
                     triggerEvent.Set();
                 };
@@ -473,7 +473,7 @@ namespace Brimeto.Xnp.Wrapper
                 numEventsToReceive > 0 &&
                 !allEventsReceived.WaitOne(timeoutMs))
             {
-                requestInfo = new RequestInfo(RequestStatus.INTERNAL_ERROR, new GenericError(0, "Timeout waiting for event(s)"));
+                requestInfo = new RequestInfo(RequestStatus.InternalError, new GenericError(0, "Timeout waiting for event(s)"));
             }
             FiEvent -= localEvent;
 
@@ -605,12 +605,12 @@ namespace Brimeto.Xnp.Wrapper
         /// </summary>
         private static IRequestInfo WaitFor(EventWaitHandle handle, int timeout)
         {
-            var requestInfo = new RequestInfo(RequestStatus.OK);
+            var requestInfo = new RequestInfo(RequestStatus.Ok);
 
             handle.Reset();
 
             if (!handle.WaitOne(timeout))
-                requestInfo = new RequestInfo(RequestStatus.RXP_ERROR, new GenericError(0x02, "Waiting for event timed out!"));
+                requestInfo = new RequestInfo(RequestStatus.XnpClientError, new GenericError(0x02, "Waiting for event timed out!"));
 
             return requestInfo;
         }
@@ -625,7 +625,7 @@ namespace Brimeto.Xnp.Wrapper
             {
                 if (HandleIdIsReserved(handleId))
                     return
-                        new RequestInfo(RequestStatus.USER_ERROR,
+                        new RequestInfo(RequestStatus.ErrorRequestRejected,
                                         new GenericError(0x01, "Trying to send request with a reserved handle!"));
 
                 // Remove event messages with the same handle (in case of previous times-out)
@@ -639,7 +639,7 @@ namespace Brimeto.Xnp.Wrapper
             }
             catch (Exception e)
             {
-                requestInfo = new RequestInfo(RequestStatus.RXP_ERROR, new GenericError(0x01, e.Message));
+                requestInfo = new RequestInfo(RequestStatus.XnpClientError, new GenericError(0x01, e.Message));
             }
 
             return requestInfo;

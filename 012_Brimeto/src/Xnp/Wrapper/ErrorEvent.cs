@@ -1,7 +1,6 @@
 using System;
 
 using Brimeto.Core.XnpProtocol;
-using Brimeto.Ssi.Logging;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

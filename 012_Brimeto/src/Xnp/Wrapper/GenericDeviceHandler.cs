@@ -1,7 +1,6 @@
 namespace Brimeto.Xnp.Wrapper
 {
     using Logging;
-    using Ssi.ClassLoader;
 
     /// <summary>
     /// Adds nothing to DeviceHandlerBase; all behaviour comes from the base constructor.

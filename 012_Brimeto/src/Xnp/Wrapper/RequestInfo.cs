@@ -1,5 +1,4 @@
 using Brimeto.Core.XnpProtocol;
-using Brimeto.Ssi.Logging;
 
 namespace Brimeto.Xnp.Wrapper
 {

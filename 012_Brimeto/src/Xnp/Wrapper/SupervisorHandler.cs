@@ -8,7 +8,6 @@ using Brimeto.Core.XnpProtocol;
 using Brimeto.Ssi.DriverCommon.Core;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Xnp.Wrapper.Client;
 using Brimeto.Xnp.Wrapper.Reflection;
 using Brimeto.Core.Serial;
 using System.Threading;

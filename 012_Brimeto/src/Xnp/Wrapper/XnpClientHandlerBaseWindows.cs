@@ -293,7 +293,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             // Locked is not an unlockable level, so no request is sent for it.
             if (AccessLevel == InstrumentAccessLevel.Locked)
-                return new RequestInfo() { Status = RequestStatus.Error, Error = new GenericError() { Code = 0, Text = "Attempting to unlock instrument with access level = Locked." } };
+                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 0, Text = "Attempting to unlock instrument with access level = Locked." } };
 
             uint seed;
             var ri = SupervisorHandler.GetUnlockAccessCode(AccessLevel, out seed);
@@ -347,7 +347,7 @@ namespace Brimeto.Xnp.Wrapper
                 (resRegister2.Result & (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess)) !=
                 (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess))
             {
-                return new RequestInfo() { Status = RequestStatus.Error, Error = new GenericError() { Code = 0, Text = "Attempting to reconnect, but instrument is restarted or different" } };
+                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 0, Text = "Attempting to reconnect, but instrument is restarted or different" } };
             }
 
             // Unlock instrument (if needed and not done before)
@@ -392,7 +392,7 @@ namespace Brimeto.Xnp.Wrapper
 
             // Connect may only be called once until Disconnect resets m_connectCalled.
             if (m_connectCalled)
-                return new RequestInfo() { Status = RequestStatus.Error, Error = new GenericError() { Code = 1, Text = "Connect already called." } };
+                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 1, Text = "Connect already called." } };
 
             m_connectCalled = true;
 
@@ -468,7 +468,7 @@ namespace Brimeto.Xnp.Wrapper
                 return new RequestInfo() { Status = RequestStatus.Ok };
             }
 
-            return new RequestInfo() { Status = RequestStatus.Error };
+            return new RequestInfo() { Status = RequestStatus.Failed };
         }
 
         /// <summary>
@@ -716,7 +716,7 @@ namespace Brimeto.Xnp.Wrapper
                                 else
                                 {
                                     string text = "Parse failed, error response is missing.";
-                                    ri = new RequestInfo(RequestStatus.Error, new GenericError() { Code = 0, Text = text }, (Byte)resHeader.CommandHandle);
+                                    ri = new RequestInfo(RequestStatus.Failed, new GenericError() { Code = 0, Text = text }, (Byte)resHeader.CommandHandle);
                                 }
                             }
                         }
@@ -1200,7 +1200,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             return new FiHeader(
                         interfaceId,
-                        FiMessageType.Method,
+                        FiMessageType.Request,
                         messageId,
                         timeout,
                         (byte)handle,

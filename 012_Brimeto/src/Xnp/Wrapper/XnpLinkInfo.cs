@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Net;
-using Brimeto.Core.Logging;
 using Brimeto.Xnp.XnpClient.Interop;
 
 namespace Brimeto.Xnp.Wrapper

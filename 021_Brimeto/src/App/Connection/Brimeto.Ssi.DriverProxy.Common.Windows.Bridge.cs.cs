@@ -15,6 +15,18 @@ internal class NativeDriverInterop {
   [global::System.Runtime.InteropServices.DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_getSsiVersion")]
   public static extern string GetSsiVersion();
 
+  [global::System.Runtime.InteropServices.DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IDriverManagerProxy")]
+  public static extern void DeleteDriverManagerProxy(global::System.Runtime.InteropServices.HandleRef jarg1);
+
+  [global::System.Runtime.InteropServices.DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IDriverManagerProxy_setLicenseType")]
+  public static extern void DriverManagerSetLicenseType(global::System.Runtime.InteropServices.HandleRef jarg1, int jarg2);
+
+  [global::System.Runtime.InteropServices.DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IDriverManagerProxy_loadDriver")]
+  public static extern global::System.IntPtr DriverManagerLoadDriver(global::System.Runtime.InteropServices.HandleRef jarg1, string jarg2, global::System.Runtime.InteropServices.HandleRef jarg3);
+
+  [global::System.Runtime.InteropServices.DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IDriverManagerProxy_setDriverLogFilePath")]
+  public static extern void DriverManagerSetDriverLogFilePath(global::System.Runtime.InteropServices.HandleRef jarg1, string jarg2);
+
   static NativeDriverInterop() {
   }
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Brimeto.Ssi;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
-using Brimeto.Ssi.Workaround;
+using Brimeto.Ssi;
 
 namespace App.Connection
 {

@@ -34,10 +34,23 @@ namespace App.Connection
 
     private class BatteryStateMap : MappingTable<BatteryStateMap, BatteryState, BatteryStateProxy>
     {
+      protected override void Fill()
+      {
+        Add(BatteryState.Unknown, BatteryStateProxy.BS_Unknown);
+        Add(BatteryState.Ok, BatteryStateProxy.BS_Ok);
+        Add(BatteryState.Low, BatteryStateProxy.BS_Low);
+        Add(BatteryState.Critical, BatteryStateProxy.BS_Critical);
+      }
     }
 
     private class ExternalPowerStateMap : MappingTable<ExternalPowerStateMap, ExternalPowerState, ExternalPowerStateProxy>
     {
+      protected override void Fill()
+      {
+        Add(ExternalPowerState.Unknown, ExternalPowerStateProxy.EPS_Unknown);
+        Add(ExternalPowerState.Ok, ExternalPowerStateProxy.EPS_Ok);
+        Add(ExternalPowerState.Critical, ExternalPowerStateProxy.EPS_Critical);
+      }
     }
 
     /// <summary>

@@ -49,6 +49,11 @@ namespace App.Connection
       this.diagnosticsProxy.sendSetCommand(id, command, responseId);
     }
 
+    public override byte[] SendGetCommand(byte id, byte[] command, byte responseId)
+    {
+      return this.diagnosticsProxy.sendGetCommand(id, command, responseId);
+    }
+
     private void DoInsertListenerProxy(RawMessageListener listener)
     {
       this.diagnosticsProxy.addRawMessageListener(listener);

@@ -44,7 +44,7 @@ namespace App.ScanResolution
         /// Gets the resolution type supported by this instance.
         /// </summary>
         /// <value>The resolution type supported by this instance.</value>
-        public override ResolutionType ResolutionType => ResolutionType.ResolutionPreset;
+        public override ResolutionType ResolutionType => ResolutionType.PresetAngular;
 
         /// <summary>
         /// Gets list of supported presets with the current scan profile.
@@ -139,10 +139,10 @@ namespace App.ScanResolution
             {
                 // One entry per preset, mapping each managed enum value to its native counterpart
                 // in both directions.
-                Add(PresetType.PresetType_Coarse, PresetTypeProxy.PresetType_Coarse);
-                Add(PresetType.PresetType_Fine, PresetTypeProxy.PresetType_Fine);
-                Add(PresetType.PresetType_Standard, PresetTypeProxy.PresetType_Standard);
-                Add(PresetType.PresetType_SuperFine, PresetTypeProxy.PresetType_SuperFine);
+                Add(PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
+                Add(PresetType.Fine, PresetTypeProxy.PresetType_Fine);
+                Add(PresetType.Standard, PresetTypeProxy.PresetType_Standard);
+                Add(PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
             }
             #endregion
         }

@@ -42,7 +42,7 @@ namespace App.ScanResolution
         {
             get
             {
-                return ResolutionType.Preset;
+                return ResolutionType.PresetSpeed;
             }
         }
 
@@ -77,7 +77,7 @@ namespace App.ScanResolution
         {
             get
             {
-                return this.ProxyObject.getResolutionPreset();
+                return IScanResolutionProxy.getResolutionPreset(this.ProxyObject);
             }
         }
 

@@ -53,7 +53,7 @@ namespace App.ScanResolution
         {
             get
             {
-                return this.ProxyObject.getResolutionAngular();
+                return IScanResolutionProxy.getResolutionAngular(this.ProxyObject);
             }
         }
 

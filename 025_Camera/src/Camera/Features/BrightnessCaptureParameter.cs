@@ -1,7 +1,7 @@
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
-using Interfaces = Brimeto.Brasatec.Interfaces;
-using Wrapper = Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
+using Interfaces = Brimeto.Ssi.Interfaces;
+using Wrapper = Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 
 namespace Camera.Features
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using Brimeto.Ssi;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision.SsiVision;
+using static Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision.SsiVision;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.Camera;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
@@ -196,7 +196,7 @@ namespace Camera.Features
         }
 
         // Feature Type
-        class CameraFeatureTypeMap : Brimeto.ContractsProxy.Bridge.MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
+        class CameraFeatureTypeMap : MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
         {
             /// <summary>
             /// Used by HasFeature and GetFeature to translate feature types before calling the

@@ -40,7 +40,7 @@ namespace Camera.Features
             // handle a null result.
             switch (captureProxy.getCaptureType())
             {
-                case CaptureTypeProxy.Image:
+                case CaptureTypeProxy.CT_Image:
                     // The wrapper is given a clone of the capture proxy rather than the proxy
                     // returned by the call.
                     return new ImageCapture(captureProxy.clone());

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.Image;

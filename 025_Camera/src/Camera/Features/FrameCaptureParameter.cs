@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 
-using Interfaces = Brimeto.Brasatec.Interfaces;
-using Wrapper = Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
-using FrameMapping = Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame;
-using MappingTable_FrameTypeMap_FrameType_FrameTypeProxy = Brimeto.Brasatec.DriverCommon.MappingTable<Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap, Brimeto.Brasatec.Interfaces.Utilities.Types.FrameType, Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy>;
+using Interfaces = Brimeto.Ssi.Interfaces;
+using Wrapper = Brimeto.Ssi.DriverProxy.Vision.Wrapper;
+using FrameMapping = Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame;
+using MappingTable_FrameTypeMap_FrameType_FrameTypeProxy = Brimeto.Ssi.DriverCommon.MappingTable<Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap, Brimeto.Ssi.Interfaces.Utilities.Types.FrameType, Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy>;
 
 namespace Camera.Features
 {

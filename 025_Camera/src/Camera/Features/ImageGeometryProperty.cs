@@ -1,6 +1,6 @@
 using ContractsProxy = Brimeto.ContractsProxy;
-using Interfaces = Brimeto.Brasatec.Interfaces;
-using Wrapper = Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
+using Interfaces = Brimeto.Ssi.Interfaces;
+using Wrapper = Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 
 namespace Camera.Features
 {

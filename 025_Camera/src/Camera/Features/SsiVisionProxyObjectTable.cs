@@ -1,5 +1,5 @@
 using Brimeto.Contracts.SpatialImaging;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using PropertyType = Brimeto.Ssi.Interfaces.Vision.Property;

@@ -2,7 +2,7 @@
 #pragma warning disable 1591
 
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.Interfaces.Vision.Image;
 using Brimeto.Ssi.Interfaces.Vision.Property;

@@ -1,6 +1,5 @@
-using ContractsProxy = Brimeto.ContractsProxy;
-using Interfaces = Brimeto.Brasatec.Interfaces;
-using Wrapper = Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
+using Interfaces = Brimeto.Ssi.Interfaces;
+using Wrapper = Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 
 namespace Camera.Features
 {
@@ -29,7 +28,7 @@ namespace Camera.Features
 			{
 				// The native enum is mapped back to the interface enum through the mapping table;
 				// a native value without an entry cannot be mapped.
-				return ContractsProxy.Bridge.MappingTable<WhiteBalanceTypeMap, Interfaces.Vision.Image.WhiteBalanceType, Wrapper.WhiteBalanceTypeProxy>.Map.MapValueToKey(m_iImagePropertyWhiteBalanceProxy.getWhiteBalanceType());
+				return Brimeto.Ssi.DriverCommon.MappingTable<WhiteBalanceTypeMap, Interfaces.Vision.Image.WhiteBalanceType, Wrapper.WhiteBalanceTypeProxy>.Map.MapValueToKey(m_iImagePropertyWhiteBalanceProxy.getWhiteBalanceType());
 			}
 		}
 
@@ -37,7 +36,7 @@ namespace Camera.Features
 		/// An empty subclass that only supplies the generic self-type, giving this key and value
 		/// pair its own mapping table.
 		/// </summary>
-		private class WhiteBalanceTypeMap : ContractsProxy.Bridge.MappingTable<WhiteBalanceTypeMap, Interfaces.Vision.Image.WhiteBalanceType, Wrapper.WhiteBalanceTypeProxy>
+		private class WhiteBalanceTypeMap : Brimeto.Ssi.DriverCommon.MappingTable<WhiteBalanceTypeMap, Interfaces.Vision.Image.WhiteBalanceType, Wrapper.WhiteBalanceTypeProxy>
 		{
 		}
 	}

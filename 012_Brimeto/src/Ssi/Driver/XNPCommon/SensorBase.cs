@@ -14,7 +14,6 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 	using Brimeto.Ssi.Connection;
 	using Brimeto.Ssi.DriverCommon;
 	using Brimeto.Ssi.DriverCommon.Connection;
-	using Brimeto.Ssi.Tasking;
 	using Brimeto.Types;
 	using Brimeto.Xnp.Wrapper;
 	using Brimeto.Xnp.XnpClient.Interop;

@@ -4,7 +4,6 @@ using System.Linq;
 using Brimeto.Core.Battery;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.CoreCommon;
-using Brimeto.Core.Sensor;
 using Brimeto.Core.WirelessNetworking;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Position.V2.Protocol;

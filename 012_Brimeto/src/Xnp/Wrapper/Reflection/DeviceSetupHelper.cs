@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Supervisor;
 
 namespace Brimeto.Xnp.Wrapper.Reflection
 {

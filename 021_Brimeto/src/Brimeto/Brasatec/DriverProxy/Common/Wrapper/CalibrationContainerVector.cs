@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 
 using System;
 using System.Runtime.InteropServices;
@@ -45,7 +45,7 @@ public class CalibrationContainerVector : global::System.Collections.Generic.IEn
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrimetoBrasatecCommonPINVOKE.delete_CalibrationContainerVector(swigCPtr);
+        BrimetoSsiCommonPINVOKE.delete_CalibrationContainerVector(swigCPtr);
       }
       swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       global::System.GC.SuppressFinalize(this);
@@ -138,27 +138,27 @@ public class CalibrationContainerVector : global::System.Collections.Generic.IEn
   }
 
   public uint size() {
-    uint ret = BrimetoBrasatecCommonPINVOKE.CalibrationContainerVector_size(swigCPtr);
+    uint ret = BrimetoSsiCommonPINVOKE.CalibrationContainerVector_size(swigCPtr);
     // A native error is only recorded during the call; it is rethrown here as a managed exception
     // after the call returns.
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ICalibrationContainerProxy getitem(int index) {
-    global::System.IntPtr cPtr = BrimetoBrasatecCommonPINVOKE.CalibrationContainerVector_getitem(swigCPtr, index);
+    global::System.IntPtr cPtr = BrimetoSsiCommonPINVOKE.CalibrationContainerVector_getitem(swigCPtr, index);
     // Returned items are created with ownership false: they point into the vector's storage and
     // must not be used after the vector is disposed.
     ICalibrationContainerProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ICalibrationContainerProxy(cPtr, false);
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   /// <summary>
   /// Creates an empty native vector that this wrapper owns and frees on Dispose.
   /// </summary>
-  public CalibrationContainerVector() : this(BrimetoBrasatecCommonPINVOKE.new_CalibrationContainerVector(), true) {
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+  public CalibrationContainerVector() : this(BrimetoSsiCommonPINVOKE.new_CalibrationContainerVector(), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 
 using System;
 using System.Runtime.InteropServices;
@@ -45,7 +45,7 @@ public class CalibrationParameterTypeVector : global::System.Collections.Generic
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrimetoBrasatecCommonPINVOKE.delete_CalibrationParameterTypeVector(swigCPtr);
+        BrimetoSsiCommonPINVOKE.delete_CalibrationParameterTypeVector(swigCPtr);
       }
       swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       global::System.GC.SuppressFinalize(this);
@@ -134,25 +134,25 @@ public class CalibrationParameterTypeVector : global::System.Collections.Generic
   }
 
   public uint size() {
-    uint ret = BrimetoBrasatecCommonPINVOKE.CalibrationParameterTypeVector_size(swigCPtr);
+    uint ret = BrimetoSsiCommonPINVOKE.CalibrationParameterTypeVector_size(swigCPtr);
     // Native errors are recorded during the call and rethrown here after it returns.
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public CalibrationParameterTypeProxy getitem(int index) {
     // Elements come back as an integer from native code and are cast to the enum, so unknown
     // native values pass through unchecked.
-    CalibrationParameterTypeProxy ret = (CalibrationParameterTypeProxy)BrimetoBrasatecCommonPINVOKE.CalibrationParameterTypeVector_getitem(swigCPtr, index);
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    CalibrationParameterTypeProxy ret = (CalibrationParameterTypeProxy)BrimetoSsiCommonPINVOKE.CalibrationParameterTypeVector_getitem(swigCPtr, index);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   /// <summary>
   /// Creates an empty native vector that this wrapper owns.
   /// </summary>
-  public CalibrationParameterTypeVector() : this(BrimetoBrasatecCommonPINVOKE.new_CalibrationParameterTypeVector(), true) {
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+  public CalibrationParameterTypeVector() : this(BrimetoSsiCommonPINVOKE.new_CalibrationParameterTypeVector(), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

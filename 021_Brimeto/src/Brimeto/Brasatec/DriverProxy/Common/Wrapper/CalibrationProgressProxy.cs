@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 
 using System;
 using System.Runtime.InteropServices;
@@ -34,7 +34,7 @@ public class CalibrationProgressProxy : global::System.IDisposable {
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrimetoBrasatecCommonPINVOKE.delete_CalibrationProgressProxy(swigCPtr);
+        BrimetoSsiCommonPINVOKE.delete_CalibrationProgressProxy(swigCPtr);
       }
       swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       global::System.GC.SuppressFinalize(this);
@@ -65,19 +65,19 @@ public class CalibrationProgressProxy : global::System.IDisposable {
   /// <summary>
   /// Allocates a new native object owned by this wrapper.
   /// </summary>
-  public CalibrationProgressProxy(int progress) : this(BrimetoBrasatecCommonPINVOKE.new_CalibrationProgressProxy(progress), true) {
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+  public CalibrationProgressProxy(int progress) : this(BrimetoSsiCommonPINVOKE.new_CalibrationProgressProxy(progress), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public int getProgress() {
-    int ret = BrimetoBrasatecCommonPINVOKE.CalibrationProgressProxy_getProgress(swigCPtr);
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    int ret = BrimetoSsiCommonPINVOKE.CalibrationProgressProxy_getProgress(swigCPtr);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setProgress(int progress) {
-    BrimetoBrasatecCommonPINVOKE.CalibrationProgressProxy_setProgress(swigCPtr, progress);
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    BrimetoSsiCommonPINVOKE.CalibrationProgressProxy_setProgress(swigCPtr, progress);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 
 using System;
 using System.Runtime.InteropServices;
@@ -45,7 +45,7 @@ public class CalibrationRequirementTypeVector : global::System.Collections.Gener
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        BrimetoBrasatecCommonPINVOKE.delete_CalibrationRequirementTypeVector(swigCPtr);
+        BrimetoSsiCommonPINVOKE.delete_CalibrationRequirementTypeVector(swigCPtr);
       }
       swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       global::System.GC.SuppressFinalize(this);
@@ -134,25 +134,25 @@ public class CalibrationRequirementTypeVector : global::System.Collections.Gener
   }
 
   public uint size() {
-    uint ret = BrimetoBrasatecCommonPINVOKE.CalibrationRequirementTypeVector_size(swigCPtr);
+    uint ret = BrimetoSsiCommonPINVOKE.CalibrationRequirementTypeVector_size(swigCPtr);
     // Native errors are recorded during the call and rethrown here after it returns.
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public CalibrationRequirementTypeProxy getitem(int index) {
     // Elements come back as an integer from native code and are cast to the enum, so unknown
     // native values pass through unchecked.
-    CalibrationRequirementTypeProxy ret = (CalibrationRequirementTypeProxy)BrimetoBrasatecCommonPINVOKE.CalibrationRequirementTypeVector_getitem(swigCPtr, index);
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+    CalibrationRequirementTypeProxy ret = (CalibrationRequirementTypeProxy)BrimetoSsiCommonPINVOKE.CalibrationRequirementTypeVector_getitem(swigCPtr, index);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   /// <summary>
   /// Creates an empty native vector that this wrapper owns.
   /// </summary>
-  public CalibrationRequirementTypeVector() : this(BrimetoBrasatecCommonPINVOKE.new_CalibrationRequirementTypeVector(), true) {
-    if (BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecCommonPINVOKE.SWIGPendingException.Retrieve();
+  public CalibrationRequirementTypeVector() : this(BrimetoSsiCommonPINVOKE.new_CalibrationRequirementTypeVector(), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -214,5 +214,19 @@ GC.SuppressFinalize(this);
                 listener.EventHandler += eventHandler;
             }
         }
+
+        public void Remove(EventHandler<TEventArgs> eventHandler)
+        {
+            lock (_listeners)
+            {
+                if (_listeners.Count > 0)
+                {
+                    var listener = _listeners[0];
+                    listener.EventHandler -= eventHandler;
+                    // The last handler removed unregisters the listener.
+                    RemoveListeners();
+                }
+            }
+        }
     }
 }

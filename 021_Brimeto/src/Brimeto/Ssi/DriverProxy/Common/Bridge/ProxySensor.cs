@@ -540,6 +540,11 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
 	    /// </summary>
 	    private class DisconnectModeMap : MappingTable<DisconnectModeMap, DisconnectMode, DisconnectModeProxy>
 	    {
+			protected override void Fill()
+			{
+				Add(DisconnectMode.ReleaseLink, DisconnectModeProxy.DM_KeepRunning);
+				Add(DisconnectMode.SwitchOff, DisconnectModeProxy.DM_ShutDown);
+			}
 		}
 
 		/// <summary>

@@ -224,6 +224,14 @@ public class IConnectionParameterVector : global::System.IDisposable, global::Sy
         return moveOkay;
       }
 
+      public void Reset() {
+        currentIndex = -1;
+        currentObject = null;
+        if (collectionRef.Count != currentSize) {
+          throw new global::System.InvalidOperationException("Collection modified.");
+        }
+      }
+
       /// <summary>
       /// Dispose resets the enumerator to its not-started state. Current then throws until MoveNext
       /// is called again.

@@ -122,7 +122,7 @@ public partial class IRawMessageListenerProxy : IDisposable {
   {
     // A weak handle lets the listener be finalized even while registered.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    if (DerivedFromOnRawMessageUpdate("onRawMessageUpdate", swigMethodTypes0))
+    if (SwigDerivedClassHasMethod("onRawMessageUpdate", swigMethodTypes0))
     {
       lock (swigInstances) 
       {

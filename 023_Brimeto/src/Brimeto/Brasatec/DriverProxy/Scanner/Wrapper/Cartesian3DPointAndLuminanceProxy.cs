@@ -2,9 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using App.ScanResolution;
 
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 
-public class Cartesian3DPointAndLuminanceProxy : Brimeto.Brasatec.DriverProxy.Common.Wrapper.Cartesian3DPointProxy {
+public class Cartesian3DPointAndLuminanceProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.Cartesian3DPointProxy {
   private HandleRef swigCPtr;
 
   /// <summary>

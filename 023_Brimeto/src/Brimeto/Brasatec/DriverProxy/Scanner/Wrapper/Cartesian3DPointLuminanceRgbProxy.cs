@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using App.ScanResolution;
 
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 
 public class Cartesian3DPointLuminanceRgbProxy : Cartesian3DPointAndLuminanceProxy {
   private HandleRef swigCPtr;
@@ -68,7 +68,7 @@ public class Cartesian3DPointLuminanceRgbProxy : Cartesian3DPointAndLuminancePro
   /// The colour model is passed as its native pointer; a null model yields a zero pointer rather
   /// than a managed exception here.
   /// </summary>
-  public Cartesian3DPointLuminanceRgbProxy(double x, double y, double z, byte luminance, Brimeto.Brasatec.DriverProxy.Common.Wrapper.IRGBColorModelProxy rgbColorModel) : this(NativeBindings.CSharp_new_Cartesian3DPointLuminanceRgbProxy__SWIG_1(x, y, z, luminance, Brimeto.Brasatec.DriverProxy.Common.Wrapper.IRGBColorModelProxy.getCPtr(rgbColorModel)), true) {
+  public Cartesian3DPointLuminanceRgbProxy(double x, double y, double z, byte luminance, Brimeto.Ssi.DriverProxy.Common.Wrapper.IRGBColorModelProxy rgbColorModel) : this(NativeBindings.CSharp_new_Cartesian3DPointLuminanceRgbProxy__SWIG_1(x, y, z, luminance, Brimeto.Ssi.DriverProxy.Common.Wrapper.IRGBColorModelProxy.getCPtr(rgbColorModel)), true) {
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
   }
 

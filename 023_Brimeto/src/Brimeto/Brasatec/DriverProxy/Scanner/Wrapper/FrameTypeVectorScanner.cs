@@ -4,13 +4,13 @@ using System.Collections;
 using System.Collections.Generic;
 using App.ScanResolution;
 
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 
 /// <summary>
 /// Managed view over a native vector of frame types; items are fetched from native memory on every
 /// index access, never cached.
 /// </summary>
-public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy>
+public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy>
  {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
@@ -45,7 +45,7 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
     }
   }
 
-  public Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy this[int index]  {
+  public Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy this[int index]  {
     get {
       return getitem(index);
     }
@@ -59,7 +59,7 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
   }
 
   #region IEnumerable<FrameTypeProxy> implementation
-  System.Collections.Generic.IEnumerator<Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy> System.Collections.Generic.IEnumerable<Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy>.GetEnumerator() {
+  System.Collections.Generic.IEnumerator<Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy> System.Collections.Generic.IEnumerable<Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy>.GetEnumerator() {
     return new FrameTypeVectorScannerEnumerator(this);
   }
 
@@ -74,7 +74,7 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
   }
 
   // Type-safe enumerator
-  public sealed class FrameTypeVectorScannerEnumerator : System.Collections.Generic.IEnumerator<Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy>, System.Collections.IEnumerator {
+  public sealed class FrameTypeVectorScannerEnumerator : System.Collections.Generic.IEnumerator<Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy>, System.Collections.IEnumerator {
     private FrameTypeVectorScanner collectionRef;
     private int currentIndex;
     private object currentObject;
@@ -85,7 +85,7 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
     }
 
     // Type-safe iterator Current
-    public Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy Current {
+    public Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy Current {
       get {
         if (currentIndex == -1)
           throw new System.InvalidOperationException("Enumeration not started.");
@@ -93,7 +93,7 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
         // throw instead of returning a stale item.
         if (currentIndex > collectionRef.Count - 1)
           throw new System.InvalidOperationException("Enumeration finished.");
-        return (Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy)currentObject;
+        return (Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy)currentObject;
       }
     }
 
@@ -135,10 +135,10 @@ public class FrameTypeVectorScanner : System.Collections.IEnumerable, System.Col
     return ret;
   }
 
-  public Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy getitem(int index) {
+  public Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy getitem(int index) {
     // The result of the native call is cast directly; the pending-exception check runs only after
     // the cast, so a native error is raised after the value has been fetched.
-    Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy ret = (Brimeto.Brasatec.DriverProxy.Common.Wrapper.FrameTypeProxy)NativeBindings.CSharp_FrameTypeVectorScanner_getitem(swigCPtr, index);
+    Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy ret = (Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy)NativeBindings.CSharp_FrameTypeVectorScanner_getitem(swigCPtr, index);
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
     return ret;
   }

@@ -4,12 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 using App.ScanResolution;
 
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 
 /// <summary>
 /// Managed view over a native vector of points; indexing crosses into native code each time.
 /// </summary>
-public class I3DPointVector : System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy>
+public class I3DPointVector : System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy>
  {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
@@ -44,7 +44,7 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
     }
   }
 
-  public Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy this[int index]  {
+  public Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy this[int index]  {
     get {
       return getitem(index);
     }
@@ -58,7 +58,7 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
   }
 
   #region IEnumerable<DriverProxy.I3DPointProxy> implementation
-  System.Collections.Generic.IEnumerator<Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy> System.Collections.Generic.IEnumerable<Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy>.GetEnumerator() {
+  System.Collections.Generic.IEnumerator<Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy> System.Collections.Generic.IEnumerable<Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy>.GetEnumerator() {
     return new I3DPointVectorEnumerator(this);
   }
 
@@ -73,7 +73,7 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
   }
 
   // Type-safe enumerator
-  public sealed class I3DPointVectorEnumerator : System.Collections.Generic.IEnumerator<Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy>, System.Collections.IEnumerator {
+  public sealed class I3DPointVectorEnumerator : System.Collections.Generic.IEnumerator<Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy>, System.Collections.IEnumerator {
     private I3DPointVector collectionRef;
     private int currentIndex;
     private object currentObject;
@@ -84,7 +84,7 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
     }
 
     // Type-safe iterator Current
-    public Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy Current {
+    public Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy Current {
       get {
         if (currentIndex == -1)
           throw new System.InvalidOperationException("Enumeration not started.");
@@ -92,7 +92,7 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
         // exception.
         if (currentIndex > collectionRef.Count - 1)
           throw new System.InvalidOperationException("Enumeration finished.");
-        return (Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy)currentObject;
+        return (Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy)currentObject;
       }
     }
 
@@ -132,11 +132,11 @@ public class I3DPointVector : System.Collections.IEnumerable, System.Collections
     return ret;
   }
 
-  public Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy getitem(int index) {
+  public Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy getitem(int index) {
     IntPtr cPtr = NativeBindings.CSharp_I3DPointVector_getitem(swigCPtr, index);
     // Items are wrapped without ownership: the vector keeps owning them, so a point must not be
     // used after the vector is disposed. A zero pointer yields null.
-    Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.Brasatec.DriverProxy.Common.Wrapper.I3DPointProxy(cPtr, false);
+    Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy(cPtr, false);
     // The native error is checked after wrapping; the non-owning wrapper never frees anything, so
     // throwing here leaves nothing to release.
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using App.ScanResolution;
 
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 
 public class IResolutionAngularProxy : IScanResolutionProxy {
   private HandleRef swigCPtr;
@@ -55,8 +55,8 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// <summary>
   /// Returns a new owned copy of the interval; disposing it does not affect the resolution object.
   /// </summary>
-  public virtual Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy getIntervalInRadian() {
-    Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getIntervalInRadian(swigCPtr), true);
+  public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getIntervalInRadian() {
+    Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getIntervalInRadian(swigCPtr), true);
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
     return ret;
   }
@@ -65,8 +65,8 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// Passes the argument by native pointer; a null argument is sent as a zero pointer and any
   /// native error is rethrown here.
   /// </summary>
-  public virtual void setIntervalInRadian(Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy intervalInRadian) {
-    NativeBindings.CSharp_IResolutionAngularProxy_setIntervalInRadian(swigCPtr, Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy.getCPtr(intervalInRadian));
+  public virtual void setIntervalInRadian(Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy intervalInRadian) {
+    NativeBindings.CSharp_IResolutionAngularProxy_setIntervalInRadian(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy.getCPtr(intervalInRadian));
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
   }
 
@@ -74,14 +74,14 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// The minimum and maximum are each returned as a fresh owned object, so every call allocates
   /// native memory that must be disposed.
   /// </summary>
-  public virtual Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMin() {
-    Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getResolutionMin(swigCPtr), true);
+  public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMin() {
+    Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getResolutionMin(swigCPtr), true);
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
     return ret;
   }
 
-  public virtual Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMax() {
-    Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getResolutionMax(swigCPtr), true);
+  public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMax() {
+    Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBindings.CSharp_IResolutionAngularProxy_getResolutionMax(swigCPtr), true);
     if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();
     return ret;
   }

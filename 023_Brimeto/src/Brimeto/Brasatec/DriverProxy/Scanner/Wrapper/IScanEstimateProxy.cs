@@ -1,4 +1,4 @@
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 using System;
 using System.Runtime.InteropServices;
 using App.ScanResolution;
@@ -49,10 +49,10 @@ public class IScanEstimateProxy : IDisposable {
     return (int)swigCPtr.Handle.ToInt64();
   }
 
-  public virtual Brimeto.Brasatec.DriverProxy.Common.Wrapper.TimeEstimateProxy getTimeEstimate() {
+  public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy getTimeEstimate() {
   // The time estimate is wrapped without ownership, so it must not outlive this estimate's native
   // object.
-  Brimeto.Brasatec.DriverProxy.Common.Wrapper.TimeEstimateProxy ret = new Brimeto.Brasatec.DriverProxy.Common.Wrapper.TimeEstimateProxy(NativeBindings.CSharp_IScanEstimateProxy_getTimeEstimate(swigCPtr), false);
+  Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy(NativeBindings.CSharp_IScanEstimateProxy_getTimeEstimate(swigCPtr), false);
   // Native errors are recorded on the native side and rethrown here as managed exceptions after
   // each call.
   if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.PendingExceptions.TakePendingException();

@@ -1,4 +1,4 @@
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 using System;
 using System.Runtime.InteropServices;

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using AutolockCalibration;
 
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 /// <summary>
 /// Managed listener whose tiltStateChanged a subclass can override; native code then calls back

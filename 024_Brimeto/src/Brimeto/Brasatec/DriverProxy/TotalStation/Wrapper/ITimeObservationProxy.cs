@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using AutolockCalibration;
 
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 /// <summary>
 /// Holds its own native pointer to the derived object while the base class keeps the upcast

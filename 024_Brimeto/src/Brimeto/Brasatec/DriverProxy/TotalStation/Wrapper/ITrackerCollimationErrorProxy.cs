@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using AutolockCalibration;
 
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 /// <summary>
 /// Wrapper over a native tracker collimation error; the base class holds the upcast pointer to the

@@ -1,4 +1,4 @@
-using Brimeto.Ssi.Core.Portable;
+using Brimeto.Ssi;
 using Brimeto.Ssi.DriverCommon.Core.Windows;
 
 namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {

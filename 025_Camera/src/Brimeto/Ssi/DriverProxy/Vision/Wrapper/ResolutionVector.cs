@@ -1,4 +1,4 @@
-using Brimeto.Ssi.Core.Portable;
+using Brimeto.Ssi;
 using Brimeto.Ssi.DriverCommon.Core.Windows;
 using Camera.Features;
 

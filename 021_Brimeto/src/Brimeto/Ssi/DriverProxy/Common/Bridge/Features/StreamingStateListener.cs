@@ -2,7 +2,7 @@ using System;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
-using Brimeto.Ssi.Workaround;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features
 {

@@ -1,7 +1,5 @@
 using Brimeto.Ssi.DriverProxy.Common.Windows.Bridge;
-using Brimeto.Ssi.DriverProxy.Scanner.Windows;
 using Brimeto.Ssi.DriverProxy.TotalStation.Wrapper;
-using Brimeto.Ssi.DriverProxy.Vision.Windows;
 using Brimeto.Ssi.Interfaces;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge

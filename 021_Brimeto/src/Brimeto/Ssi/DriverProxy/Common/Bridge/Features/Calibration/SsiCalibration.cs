@@ -137,6 +137,17 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration
             }
         }
 
-        internal class CalibrationStateMap : MappingTable<CalibrationStateMap, CalibrationState, CalibrationStateProxy> { }
+        internal class CalibrationStateMap : MappingTable<CalibrationStateMap, CalibrationState, CalibrationStateProxy>
+        {
+            protected override void Fill()
+            {
+                Add(CalibrationState.CalibrationReset, CalibrationStateProxy.CS_Idle);
+                Add(CalibrationState.Preparing, CalibrationStateProxy.CS_Prepare);
+                Add(CalibrationState.WaitingForConfirmation, CalibrationStateProxy.CS_WaitForConfirm);
+                Add(CalibrationState.Running, CalibrationStateProxy.CS_Running);
+                Add(CalibrationState.CalibrationFinished, CalibrationStateProxy.CS_Complete);
+                Add(CalibrationState.CalibrationCanceled, CalibrationStateProxy.CS_Canceled);
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
-using Brimeto.Ssi.Workaround;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame
 {
@@ -25,12 +25,12 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame
         {
             protected override void Fill()
             {
-                Add(FrameType.FT_Rectangular, FrameTypeProxy.FT_Rectangular);
-                Add(FrameType.FT_RectangularHorizontalComplementary, FrameTypeProxy.FT_RectangularHorizontalComplementary);
-                Add(FrameType.FT_Polygonal, FrameTypeProxy.FT_Polygonal);
-                Add(FrameType.FT_Dome, FrameTypeProxy.FT_Dome);
-                Add(FrameType.FT_Ring, FrameTypeProxy.FT_Ring);
-                Add(FrameType.FT_Full, FrameTypeProxy.FT_Full);
+                Add(FrameType.Rectangular, FrameTypeProxy.FT_Rectangular);
+                Add(FrameType.RectangularComplementary, FrameTypeProxy.FT_RectangularHorizontalComplementary);
+                Add(FrameType.Polygonal, FrameTypeProxy.FT_Polygonal);
+                Add(FrameType.Dome, FrameTypeProxy.FT_Dome);
+                Add(FrameType.Ring, FrameTypeProxy.FT_Ring);
+                Add(FrameType.Full, FrameTypeProxy.FT_Full);
             }
         }
 

@@ -1,6 +1,6 @@
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
-using Brimeto.Ssi.Workaround;
+using Brimeto.Ssi;
 
 namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame
 {

@@ -25,6 +25,16 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
         /// </summary>
         private class ScanStateMap : MappingTable<ScanStateMap, ScanState, ScanStateProxy>
         {
+            protected override void Fill()
+            {
+                Add(ScanState.None, ScanStateProxy.ScanState_Idle);
+                Add(ScanState.Starting, ScanStateProxy.ScanState_Starting);
+                Add(ScanState.Scanning, ScanStateProxy.ScanState_Running);
+                Add(ScanState.Suspending, ScanStateProxy.ScanState_Suspending);
+                Add(ScanState.Suspended, ScanStateProxy.ScanState_Suspended);
+                Add(ScanState.Resuming, ScanStateProxy.ScanState_Resuming);
+                Add(ScanState.Stopping, ScanStateProxy.ScanState_Stopping);
+            }
         }
 
         private ISsiScannerProxy mSsiScannerProxy;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using Camera.Features;
-using Brimeto.ContractsProxy.Bridge;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
@@ -27,7 +26,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
 	    /// 1,048,576 pixels, e.g. 1024 x 1024.
 	    /// </summary>
 	    private readonly byte[] _buffer = new byte[4*1024*1024];
-	    internal class CameraInformationMap : Brimeto.ContractsProxy.Bridge.MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy> { }
+	    internal class CameraInformationMap : MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy> { }
         /// <summary>
         /// Keyed by the camera information's string form, so one adapter is kept per camera for the
         /// life of this object.

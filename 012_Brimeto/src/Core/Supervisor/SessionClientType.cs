@@ -1,0 +1,10 @@
+namespace Brimeto.Core.Supervisor
+{
+  /// <summary>
+  /// Kind of a client in a session.
+  /// </summary>
+  internal enum SessionClientType : byte
+  {
+    Unknown,
+  }
+}

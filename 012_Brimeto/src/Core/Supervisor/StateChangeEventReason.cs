@@ -1,0 +1,11 @@
+namespace Brimeto.Core.Supervisor
+{
+  /// <summary>
+  /// Why the supervisor sent a state change event.
+  /// </summary>
+  internal enum StateChangeEventReason : uint
+  {
+    None,
+    EnteredToState,
+  }
+}

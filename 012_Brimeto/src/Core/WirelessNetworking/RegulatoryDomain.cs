@@ -1,0 +1,9 @@
+namespace Brimeto.Core.WirelessNetworking
+{
+  /// <summary>
+  /// Regulatory domain of the wireless channels.
+  /// </summary>
+  internal enum RegulatoryDomain : byte
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Core.XnpProtocol
+{
+  /// <summary>
+  /// Id of a router package.
+  /// </summary>
+  internal enum RouterPackageId : byte
+  {
+  }
+}

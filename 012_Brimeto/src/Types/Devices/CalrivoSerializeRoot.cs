@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+
+namespace Brimeto.Types.Devices
+{
+    /// <summary>
+    /// Writes and reads enum values in their underlying integer width, little-endian as
+    /// BinaryWriter and BinaryReader do.
+    /// </summary>
+    internal static class CalrivoSerializeRoot
+    {
+        /// <summary>
+        /// Writes the enum value in the width of its underlying type (1, 2, 4 or 8 bytes).
+        /// </summary>
+        public static void WriteEnum<T>(T value, BinaryWriter writer)
+        {
+            Type underlying = Enum.GetUnderlyingType(typeof(T));
+            object number = Convert.ChangeType(value, underlying);
+            switch (Type.GetTypeCode(underlying))
+            {
+                case TypeCode.Byte: writer.Write((byte)number); break;
+                case TypeCode.SByte: writer.Write((sbyte)number); break;
+                case TypeCode.UInt16: writer.Write((ushort)number); break;
+                case TypeCode.Int16: writer.Write((short)number); break;
+                case TypeCode.UInt32: writer.Write((uint)number); break;
+                case TypeCode.Int32: writer.Write((int)number); break;
+                case TypeCode.UInt64: writer.Write((ulong)number); break;
+                default: writer.Write((long)number); break;
+            }
+        }
+
+        /// <summary>
+        /// Reads an enum value written by WriteEnum; the result is the boxed enum of type T.
+        /// </summary>
+        public static object ReadEnum<T>(BinaryReader reader)
+        {
+            Type underlying = Enum.GetUnderlyingType(typeof(T));
+            object number;
+            switch (Type.GetTypeCode(underlying))
+            {
+                case TypeCode.Byte: number = reader.ReadByte(); break;
+                case TypeCode.SByte: number = reader.ReadSByte(); break;
+                case TypeCode.UInt16: number = reader.ReadUInt16(); break;
+                case TypeCode.Int16: number = reader.ReadInt16(); break;
+                case TypeCode.UInt32: number = reader.ReadUInt32(); break;
+                case TypeCode.Int32: number = reader.ReadInt32(); break;
+                case TypeCode.UInt64: number = reader.ReadUInt64(); break;
+                default: number = reader.ReadInt64(); break;
+            }
+            return Enum.ToObject(typeof(T), number);
+        }
+    }
+}
