@@ -86,7 +86,7 @@ namespace AntennaBridge
 					GNSSObservationTypeProxy observationType = current.getObservationType();
 					if (observationType == GNSSObservationTypeProxy.OT_Coordinate)
 					{
-						ICoordinateObservationProxy coordinateObservation = current.getCoordinateObservation();
+						ICoordinateObservationProxy coordinateObservation = IGNSSObservationProxy.getCoordinateObservation(current);
 						// The Coordinates constructor takes longitude first, then latitude, then
 						// height. Swapping the first two arguments silently exchanges the axes.
 						observationContainer.Add(new CoordinateObservation(new Coordinates(coordinateObservation.getCoordinates().getLongitude(), coordinateObservation.getCoordinates().getLatitude(), coordinateObservation.getCoordinates().getHeight())));
@@ -94,7 +94,7 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_GPSTime)
 					{
-						IGPSTimeObservationProxy gpsTimeObservation = current.getGPSTimeObservation();
+						IGPSTimeObservationProxy gpsTimeObservation = IGNSSObservationProxy.getGPSTimeObservation(current);
 						// GPS time is taken as seconds counted from 1970-01-01 00:00:00, with
 						// DateTimeKind.Unspecified. For example, 86400.5 gives 1970-01-02
 						// 00:00:00.5. The GPS-UTC offset is not added to the time here; it is
@@ -105,7 +105,7 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_SolutionType)
 					{
-						ISolutionTypeObservationProxy solutionTypeObservation = current.getSolutionTypeObservation();
+						ISolutionTypeObservationProxy solutionTypeObservation = IGNSSObservationProxy.getSolutionTypeObservation(current);
 						// MapValueToKey converts the driver's proxy enum back to the public enum.
 						// The value must be present in the SolutionTypeMap table for the lookup to
 						// succeed.
@@ -114,7 +114,7 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_Precision)
 					{
-						IPrecisionObservationProxy precisionObservation = current.getPrecisionObservation();
+						IPrecisionObservationProxy precisionObservation = IGNSSObservationProxy.getPrecisionObservation(current);
 						observationContainer.Add(new PrecisionObservation(precisionObservation.getHorizontalPrecision(), precisionObservation.getVerticalPrecision()));
 						continue;
 					}
@@ -123,31 +123,31 @@ namespace AntennaBridge
 						// The driver reports the correction age in seconds. On .NET Framework,
 						// TimeSpan.FromSeconds rounds to the nearest millisecond, so finer
 						// fractions are lost.
-						TimeSpan age = TimeSpan.FromSeconds(current.getCorrectionAgeObservation().getAge());
+						TimeSpan age = TimeSpan.FromSeconds(IGNSSObservationProxy.getCorrectionAgeObservation(current).getAge());
 						observationContainer.Add(new CorrectionAgeObservation(age));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_DilutionOfPrecision)
 					{
-						IDilutionOfPrecisionObservationProxy dilutionOfPrecisionObservation = current.getDilutionOfPrecisionObservation();
+						IDilutionOfPrecisionObservationProxy dilutionOfPrecisionObservation = IGNSSObservationProxy.getDilutionOfPrecisionObservation(current);
 						observationContainer.Add(new DilutionOfPrecisionObservation(dilutionOfPrecisionObservation.getHDOP(), dilutionOfPrecisionObservation.getVDOP(), dilutionOfPrecisionObservation.getPDOP()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_Epoch)
 					{
-						IEpochObservationProxy epochObservation = current.getEpochObservation();
+						IEpochObservationProxy epochObservation = IGNSSObservationProxy.getEpochObservation(current);
 						observationContainer.Add(new EpochObservation(epochObservation.getEpoch()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_ExtendedDilutionOfPrecision)
 					{
-						IExtendedDilutionOfPrecisionObservationProxy extendedDilutionOfPrecisionObservation = current.getExtendedDilutionOfPrecisionObservation();
+						IExtendedDilutionOfPrecisionObservationProxy extendedDilutionOfPrecisionObservation = IGNSSObservationProxy.getExtendedDilutionOfPrecisionObservation(current);
 						observationContainer.Add(new ExtendedDilutionOfPrecisionObservation(extendedDilutionOfPrecisionObservation.getHDOP(), extendedDilutionOfPrecisionObservation.getVDOP(), extendedDilutionOfPrecisionObservation.getPDOP(), extendedDilutionOfPrecisionObservation.getGDOP(), extendedDilutionOfPrecisionObservation.getTDOP()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_ReferenceSystem)
 					{
-						IReferenceSystemObservationProxy referenceSystemObservation = current.getReferenceSystemObservation();
+						IReferenceSystemObservationProxy referenceSystemObservation = IGNSSObservationProxy.getReferenceSystemObservation(current);
 						// Frame and plate are each mapped through their own table. The epoch is
 						// passed through unchanged.
 						observationContainer.Add(new ReferenceSystemObservation(MappingTable<ReferenceFrameMap, ReferenceFrame, ReferenceFrameProxy>.Map.MapValueToKey(referenceSystemObservation.getReferenceFrame()), MappingTable<TectonicPlateTypeMap, TectonicPlate, TectonicPlateProxy>.Map.MapValueToKey(referenceSystemObservation.getTectonicPlate()), referenceSystemObservation.getEpoch()));
@@ -155,31 +155,31 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_RMS)
 					{
-						IRMSObservationProxy rmsObservation = current.getRMSObservation();
+						IRMSObservationProxy rmsObservation = IGNSSObservationProxy.getRMSObservation(current);
 						observationContainer.Add(new RmsObservation(rmsObservation.getRMS()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_RatioAtInitialization)
 					{
-						IRatioAtInitializationObservationProxy ratioAtInitializationObservation = current.getRatioAtInitializationObservation();
+						IRatioAtInitializationObservationProxy ratioAtInitializationObservation = IGNSSObservationProxy.getRatioAtInitializationObservation(current);
 						observationContainer.Add(new RatioAtInitializationObservation(ratioAtInitializationObservation.getRatio()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_RTKStatus)
 					{
-						IRTKStatusObservationProxy rtkStatusObservation = current.getRTKStatusObservation();
+						IRTKStatusObservationProxy rtkStatusObservation = IGNSSObservationProxy.getRTKStatusObservation(current);
 						observationContainer.Add(new RtkStatusObservation(MappingTable<RtkErrorStatusMap, RTKErrorStatus, RTKErrorStatusProxy>.Map.MapValueToKey(rtkStatusObservation.getRTKErrorStatus())));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_Satellites)
 					{
-						ISatellitesObservationProxy satellitesObservation = current.getSatellitesObservation();
+						ISatellitesObservationProxy satellitesObservation = IGNSSObservationProxy.getSatellitesObservation(current);
 						observationContainer.Add(new SatellitesObservation(satellitesObservation.getNumberOfSatellites()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_GroundCoordinate)
 					{
-						IGroundCoordinateObservationProxy groundCoordinateObservation = current.getGroundCoordinateObservation();
+						IGroundCoordinateObservationProxy groundCoordinateObservation = IGNSSObservationProxy.getGroundCoordinateObservation(current);
 						// Same argument order as the coordinate branch: longitude, latitude,
 						// height.
 						observationContainer.Add(new GroundCoordinateObservation(new Coordinates(groundCoordinateObservation.getCoordinates().getLongitude(), groundCoordinateObservation.getCoordinates().getLatitude(), groundCoordinateObservation.getCoordinates().getHeight())));
@@ -187,19 +187,19 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_GroundPrecision)
 					{
-						IGroundPrecisionObservationProxy groundPrecisionObservation = current.getGroundPrecisionObservation();
+						IGroundPrecisionObservationProxy groundPrecisionObservation = IGNSSObservationProxy.getGroundPrecisionObservation(current);
 						observationContainer.Add(new GroundPrecisionObservation(groundPrecisionObservation.getHorizontalPrecision(), groundPrecisionObservation.getVerticalPrecision()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_IMUAlignmentStatus)
 					{
-						IIMUAlignmentStatusObservationProxy imuAlignmentStatusObservation = current.getIMUAlignmentStatusObservation();
+						IIMUAlignmentStatusObservationProxy imuAlignmentStatusObservation = IGNSSObservationProxy.getIMUAlignmentStatusObservation(current);
 						observationContainer.Add(new IMUAlignmentStatusObservation(MappingTable<ImuAlignmentStatusMap, IMUAlignmentStatus, IMUAlignmentStatusProxy>.Map.MapValueToKey(imuAlignmentStatusObservation.getIMUAlignmentStatus())));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_GNSSTilt)
 					{
-						IGNSSTiltObservationProxy tiltObservation = current.getGNSSTiltObservation();
+						IGNSSTiltObservationProxy tiltObservation = IGNSSObservationProxy.getGNSSTiltObservation(current);
 						// Pitch, roll and yaw are copied as the driver reports them, with no unit
 						// conversion.
 						observationContainer.Add(new TiltObservation
@@ -212,7 +212,7 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_TiltPrecision)
 					{
-						ITiltPrecisionObservationProxy tiltPrecisionObservation = current.getTiltPrecisionObservation();
+						ITiltPrecisionObservationProxy tiltPrecisionObservation = IGNSSObservationProxy.getTiltPrecisionObservation(current);
 						observationContainer.Add(new TiltPrecisionObservation
 						{
 							PitchPrecision = tiltPrecisionObservation.getPitchPrecision(),
@@ -223,19 +223,19 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_MagneticDisturbance)
 					{
-						IMagneticDisturbanceObservationProxy magneticDisturbanceObservation = current.getMagneticDisturbanceObservation();
+						IMagneticDisturbanceObservationProxy magneticDisturbanceObservation = IGNSSObservationProxy.getMagneticDisturbanceObservation(current);
 						observationContainer.Add(new MagneticDisturbanceObservation(magneticDisturbanceObservation.getMagneticDirectionDisturbance(), magneticDisturbanceObservation.getMagneticStrengthDisturbance()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_Velocity)
 					{
-						IVelocityObservationProxy velocityObservation = current.getVelocityObservation();
+						IVelocityObservationProxy velocityObservation = IGNSSObservationProxy.getVelocityObservation(current);
 						observationContainer.Add(new VelocityObservation(velocityObservation.getHeading(), velocityObservation.getHorizontal(), velocityObservation.getVertical()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_VCV)
 					{
-						IVCVObservationProxy vcvObservation = current.getVCVObservation();
+						IVCVObservationProxy vcvObservation = IGNSSObservationProxy.getVCVObservation(current);
 						// The six upper-triangle terms of the symmetric covariance matrix are
 						// passed, followed by the unit variance.
 						observationContainer.Add(new VCVObservation(vcvObservation.getVCVxx(), vcvObservation.getVCVxy(), vcvObservation.getVCVxz(), vcvObservation.getVCVyy(), vcvObservation.getVCVyz(), vcvObservation.getVCVzz(), vcvObservation.getUnitVariance()));
@@ -243,19 +243,19 @@ namespace AntennaBridge
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_PositionSigma)
 					{
-						IPositionSigmaObservationProxy positionSigmaObservation = current.getPositionSigmaObservation();
+						IPositionSigmaObservationProxy positionSigmaObservation = IGNSSObservationProxy.getPositionSigmaObservation(current);
 						observationContainer.Add(new PositionSigmaObservation(positionSigmaObservation.getSigmaNorth(), positionSigmaObservation.getSigmaEast(), positionSigmaObservation.getSigmaHeight(), positionSigmaObservation.getCovarianceNE(), positionSigmaObservation.getSemiMajorAxis(), positionSigmaObservation.getSemiMinorAxis(), positionSigmaObservation.getOrientation()));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_RTXPositionType)
 					{
-						IRTXPositionTypeObservationProxy rtxPositionTypeObservation = current.getRTXPositionTypeObservation();
+						IRTXPositionTypeObservationProxy rtxPositionTypeObservation = IGNSSObservationProxy.getRTXPositionTypeObservation(current);
 						observationContainer.Add(new RTXPositionTypeObservation(MappingTable<RtxPositionTypeMap, RTXPositionType, RTXPositionTypeProxy>.Map.MapValueToKey(rtxPositionTypeObservation.getRTXPositionType())));
 						continue;
 					}
 					if (observationType == GNSSObservationTypeProxy.OT_RTXVelocity)
 					{
-						IRTXVelocityObservationProxy rtxVelocityObservation = current.getRTXVelocityObservation();
+						IRTXVelocityObservationProxy rtxVelocityObservation = IGNSSObservationProxy.getRTXVelocityObservation(current);
 						observationContainer.Add(new RTXVelocityObservation(rtxVelocityObservation.getX(), rtxVelocityObservation.getY(), rtxVelocityObservation.getZ()));
 						continue;
 					}
@@ -266,7 +266,7 @@ namespace AntennaBridge
 					{
 						continue;
 					}
-					IGeoidUndulationObservationProxy geoidUndulationObservation = current.getGeoidUndulationObservation();
+					IGeoidUndulationObservationProxy geoidUndulationObservation = IGNSSObservationProxy.getGeoidUndulationObservation(current);
 					observationContainer.Add(new GeoidUndulationObservation(geoidUndulationObservation.getDeviation()));
 				}
 			}

@@ -352,17 +352,17 @@ namespace AutolockCalibration
             // falls through to the base mapping instead of failing here.
             switch (calibrationContainerProxy.getType())
             {
-                case CalibrationTypeProxy.AUTOLOCK_AUTOMATIC:
+                case CalibrationTypeProxy.CT_AutolockAutomaticCalibration:
                     return new AutolockCalibrationAdapter(proxyBridge, IAutolockAutomaticCalibrationProxy.getAutolockAutomaticCalibration(calibrationContainerProxy));
-                case CalibrationTypeProxy.AUTOLOCK:
+                case CalibrationTypeProxy.CT_AutolockCalibration:
                     return new AutolockCalibrator(proxyBridge, IAutolockCalibrationProxy.getAutolockCalibration(calibrationContainerProxy));
-                case CalibrationTypeProxy.COLLIMATION_ERROR:
+                case CalibrationTypeProxy.CT_CollimationErrorCalibration:
                     return new CollimationErrorCalibrationAdapter(proxyBridge, ICollimationErrorCalibrationProxy.getCollimationErrorCalibration(calibrationContainerProxy));
-                case CalibrationTypeProxy.TRUNNION_AXIS_ERROR:
+                case CalibrationTypeProxy.CT_TrunnionAxisErrorCalibration:
                     return new TrunnionAxisErrorCalibrationAdapter(proxyBridge, ITrunnionAxisErrorCalibrationProxy.getTrunnionAxisErrorCalibration(calibrationContainerProxy));
-                case CalibrationTypeProxy.TILT:
+                case CalibrationTypeProxy.CT_CompensatorCalibration:
                     return new TiltCompensatorCalibration(proxyBridge, ITiltCompensatorCalibrationProxy.getTiltCompensatorCalibration(calibrationContainerProxy));
-                case CalibrationTypeProxy.GREEN_HIGH_POWER_LASER:
+                case CalibrationTypeProxy.CT_GreenHighPowerLaserCalibration:
                     return new GreenHighPowerLaserCalibrationAdapter(proxyBridge, IGreenHighPowerLaserCalibrationProxy.getGreenHighPowerLaserCalibration(calibrationContainerProxy));
                 default:
                     return base.MapCalibration(calibrationContainerProxy);
@@ -375,21 +375,21 @@ namespace AutolockCalibration
         protected override CalibrationType MapCalibrationType(CalibrationTypeProxy calibrationTypeProxy)
         {
             // Keep these cases in step with MapCalibration above: a tag handled there but not here
-            // would get an adapter whose type comes from the base mapping. TILT maps to
+            // would get an adapter whose type comes from the base mapping. CT_CompensatorCalibration maps to
             // Compensator, not to a tilt-named type.
             switch (calibrationTypeProxy)
             {
-                case CalibrationTypeProxy.AUTOLOCK_AUTOMATIC:
+                case CalibrationTypeProxy.CT_AutolockAutomaticCalibration:
                     return CalibrationTypeTotalStation.AutolockAutomatic;
-                case CalibrationTypeProxy.AUTOLOCK:
+                case CalibrationTypeProxy.CT_AutolockCalibration:
                     return CalibrationTypeTotalStation.Autolock;
-                case CalibrationTypeProxy.COLLIMATION_ERROR:
+                case CalibrationTypeProxy.CT_CollimationErrorCalibration:
                     return CalibrationTypeTotalStation.CollimationError;
-                case CalibrationTypeProxy.TRUNNION_AXIS_ERROR:
+                case CalibrationTypeProxy.CT_TrunnionAxisErrorCalibration:
                     return CalibrationTypeTotalStation.TrunnionAxisError;
-                case CalibrationTypeProxy.TILT:
+                case CalibrationTypeProxy.CT_CompensatorCalibration:
                     return CalibrationTypeTotalStation.Compensator;
-                case CalibrationTypeProxy.GREEN_HIGH_POWER_LASER:
+                case CalibrationTypeProxy.CT_GreenHighPowerLaserCalibration:
                     return CalibrationTypeTotalStation.GreenHighPowerLaser;
                 default:
                     return base.MapCalibrationType(calibrationTypeProxy);
@@ -423,12 +423,12 @@ namespace AutolockCalibration
         /// <returns>The mapped interface calibration step</returns>
         public override ICalibrationStep MapStep(ICalibrationStepProxy step)
         {
-            // Only compensator steps get a CalibrationResultMapper; every other step type is left
+            // Only result steps get a CalibrationResultMapper; every other step type is left
             // to the base mapper, so adding a step type here changes what Steps returns for every
             // adapter sharing this mapper.
             switch (step.getType())
             {
-                case CalibrationStepTypeProxy.COMPENSATOR:
+                case CalibrationStepTypeProxy.CST_Result:
                     return new CalibrationResultMapper(ProxySensor, step);
                 default:
                     return base.MapStep(step);

@@ -17,8 +17,8 @@ namespace AutolockCalibration
             // Each entry pairs a public requirement type with its native value, in both
             // directions. A type without an entry cannot be requested from or returned by the
             // driver.
-            Add(CalibrationRequirementTypeTotalstation.SlopeDistance, CalibrationRequirementTypeProxy.calibrationRequirementTypeSlopeDistance);
-            Add(CalibrationRequirementTypeTotalstation.VerticalAngle, CalibrationRequirementTypeProxy.calibrationRequirementTypeVerticalAngle);
+            Add(CalibrationRequirementTypeTotalstation.SlopeDistance, CalibrationRequirementTypeProxy.CalibrationRequirement_SlopeDistance);
+            Add(CalibrationRequirementTypeTotalstation.VerticalAngle, CalibrationRequirementTypeProxy.CalibrationRequirement_VertialAngle);
         }
 
         /// <summary>
@@ -30,12 +30,12 @@ namespace AutolockCalibration
             var type = calibrationRequirementProxy.getType();
             switch (type)
             {
-                case CalibrationRequirementTypeProxy.calibrationRequirementTypeVerticalAngle:
+                case CalibrationRequirementTypeProxy.CalibrationRequirement_VertialAngle:
                     // The generic proxy is converted to its vertical-angle form so that the
                     // minimum and maximum angles can be read.
                     ICalibrationRequirementVerticalAngleProxy proxy = ICalibrationRequirementVerticalAngleProxy.getCalibrationRequirementVerticalAngle(calibrationRequirementProxy);
                     return new CalibrationRequirementVerticalAngle(proxy.getVerticalAngleMin(), proxy.getVerticalAngleMax());
-                case CalibrationRequirementTypeProxy.calibrationRequirementTypeSlopeDistance:
+                case CalibrationRequirementTypeProxy.CalibrationRequirement_SlopeDistance:
                     // The generic proxy is converted to its slope-distance form so that the
                     // minimum and maximum distances can be read.
                     ICalibrationRequirementSlopeDistanceProxy sdProxy = ICalibrationRequirementSlopeDistanceProxy.getCalibrationRequirementSlopeDistance(calibrationRequirementProxy);

@@ -26,7 +26,7 @@ namespace AutolockCalibration
 					// The three type checks are independent ifs, so each native result is matched
 					// against every branch. A type matching none of them yields nothing and is
 					// silently dropped, so a new native result type needs its own branch here.
-					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.CollimationError)
+					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.CRT_CollimationError)
 					{
 						ICalibrationResultCollimationErrorProxy calibrationResultCollimationErrorProxy = ICalibrationResultCollimationErrorProxy.getCalibrationResultCollimationError(current);
 						// The result is lazy: the native vector is read only while the caller
@@ -34,12 +34,12 @@ namespace AutolockCalibration
 						// finishes or is disposed.
 						yield return new Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration.CalibrationResultCollimationError(calibrationResultCollimationErrorProxy.getCollimationError().getHorizontalAngle(), calibrationResultCollimationErrorProxy.getCollimationError().getVerticalAngle());
 					}
-					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.TrunnionAxisError)
+					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.CRT_TrunnionAxisError)
 					{
 						ICalibrationResultTrunnionAxisErrorProxy calibrationResultTrunnionAxisErrorProxy = ICalibrationResultTrunnionAxisErrorProxy.getCalibrationResultTrunnionAxisError(current);
 						yield return new Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration.CalibrationResultTrunnionAxisError(calibrationResultTrunnionAxisErrorProxy.getTrunnionAxisError().getAngle());
 					}
-					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.GHPLCollimationError)
+					if (current.getCalibrationResultType() == CalibrationResultTypeProxy.CRT_GreenHighPowerLaserCollimationError)
 					{
 						ICalibrationResultGHPLCollimationErrorProxy calibrationResultGHPLCollimationErrorProxy = ICalibrationResultGHPLCollimationErrorProxy.getCalibrationResultGHPLCollimationError(current);
 						yield return new Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration.CalibrationResultGreenHighPowerLaserCollimationError(calibrationResultGHPLCollimationErrorProxy.getGHPLCollimationError().getHorizontalAngle(), calibrationResultGHPLCollimationErrorProxy.getGHPLCollimationError().getVerticalAngle());

@@ -59,70 +59,70 @@ namespace AutolockCalibration
             // and the next request tries again.
             if (typeof(T) == typeof(ISsiIdleAngles))
             {
-                var result = new IdleAnglesInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_IdleAngles));
+                var result = new IdleAnglesInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiIdleAngles));
                 _interfaceDictionary.Add(typeof(ISsiIdleAngles), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiFace))
             {
-                var result = new FaceAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Face));
+                var result = new FaceAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiFace));
                 _interfaceDictionary.Add(typeof(ISsiFace), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiJoystick))
             {
-                var result = new JoystickInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Joystick));
+                var result = new JoystickInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiJoystick));
                 _interfaceDictionary.Add(typeof(ISsiJoystick), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiMeasurement))
             {
-                var result = new SensorMeasurement(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Measurement));
+                var result = new SensorMeasurement(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiMeasurement));
                 _interfaceDictionary.Add(typeof(ISsiMeasurement), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiSearch))
             {
-                var result = new SearchInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Search));
+                var result = new SearchInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiSearch));
                 _interfaceDictionary.Add(typeof(ISsiSearch), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiMultiTargetSearch))
             {
-                var result = new MultiTargetSearchInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_MultiTargetSearch));
+                var result = new MultiTargetSearchInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiMultiTargetSearch));
                 _interfaceDictionary.Add(typeof(ISsiMultiTargetSearch), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiServo))
             {
-                var result = new TurnToServoSensor(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Servo));
+                var result = new TurnToServoSensor(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiServo));
                 _interfaceDictionary.Add(typeof(ISsiServo), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiServoFocus))
             {
-                var result = new SsiServoFocusAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Servofocus));
+                var result = new SsiServoFocusAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiServoFocus));
                 _interfaceDictionary.Add(typeof(ISsiServoFocus), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiTargets))
             {
-                var result = new TargetsInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Targets));
+                var result = new TargetsInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTargets));
                 _interfaceDictionary.Add(typeof(ISsiTargets), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiTracking))
             {
-                var result = new TotalStationTracker(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Tracking));
+                var result = new TotalStationTracker(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTracking));
                 _interfaceDictionary.Add(typeof(ISsiTracking), result);
                 return (T)(object)result;
             }
@@ -132,126 +132,126 @@ namespace AutolockCalibration
             // succeeds.
             if (typeof(T) == typeof(ISsiTrackLight))
             {
-                var result = new TrackLight2(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_TrackLight));
+                var result = new TrackLight2(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTrackLight));
                 _interfaceDictionary.Add(typeof(ISsiTrackLight), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiTilt))
             {
-                var result = new TiltSensor(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Tilt));
+                var result = new TiltSensor(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTilt));
                 _interfaceDictionary.Add(typeof(ISsiTilt), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiServiceInfo))
             {
-                var result = new SsiServiceInfoAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_ServiceInfo));
+                var result = new SsiServiceInfoAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiServiceInfo));
                 _interfaceDictionary.Add(typeof(ISsiServiceInfo), result);
                 return (T)(object)result;
             }
 
             if (typeof (T) == typeof (ISsiPpmCorrectionParameter))
             {
-                var result = new PpmCorrectionInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_PpmCorrectionParameter));
+                var result = new PpmCorrectionInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiPpmCorrectionParameter));
                 _interfaceDictionary.Add(typeof (ISsiPpmCorrectionParameter), result);
                 return (T) (object) result;
             }
 
             if (typeof(T) == typeof(ISsiPressure))
             {
-                var result = new PressureInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Pressure));
+                var result = new PressureInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiPressure));
                 _interfaceDictionary.Add(typeof(ISsiPressure), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiTiltCompensator))
             {
-                var result = new TiltCompensator(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_TiltCompensator));
+                var result = new TiltCompensator(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTiltCompensator));
                 _interfaceDictionary.Add(typeof(ISsiTiltCompensator), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiReticle))
             {
-                var result = new ReticleInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Reticle));
+                var result = new ReticleInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiReticle));
                 _interfaceDictionary.Add(typeof(ISsiReticle), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiTargetAimingBeta))
             {
-                var result = new TargetAimingAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_TargetAimingBeta));
+                var result = new TargetAimingAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTargetAiming));
                 _interfaceDictionary.Add(typeof(ISsiTargetAimingBeta), result);
                 return (T) (object) result;
             }
 
             if (typeof (T) == typeof (ISsiCalibration))
             {
-                var result = new ProxySsiCalibration(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Calibration));
+                var result = new ProxySsiCalibration(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiCalibration));
                 _interfaceDictionary.Add(typeof (ISsiCalibration), result);
                 return (T) (object) result;
             }
 
             if (typeof(T) == typeof(ISsiCorrectionValues))
             {
-                var result = new CorrectionValuesAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_CorrectionValues));
+                var result = new CorrectionValuesAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiCorrectionValues));
                 _interfaceDictionary.Add(typeof(ISsiCorrectionValues), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiRadioConfigurationTS))
             {
-                var result = new RadioConfigurationInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_RadioConfiguration));
+                var result = new RadioConfigurationInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiRadioConfigurationTS));
                 _interfaceDictionary.Add(typeof(ISsiRadioConfigurationTS), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiVision))
             {
-                var result = new SsiVision(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Vision));
+                var result = new SsiVision(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiVision));
                 _interfaceDictionary.Add(typeof(ISsiVision), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiScanner))
             {
-                var result = new SsiScanner(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_Scanner));
+                var result = new SsiScanner(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiScan));
                 _interfaceDictionary.Add(typeof(ISsiScanner), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiDisplayBeta))
             {
-                var result = new DisplayAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_DisplayBeta));
+                var result = new DisplayAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiDisplay));
                 _interfaceDictionary.Add(typeof(ISsiDisplayBeta), result);
                 return (T)(object)result;
             }
 
             if (typeof(T) == typeof(ISsiStatusLight))
             {
-                var result = new StatusLightAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_StatusLight));
+                var result = new StatusLightAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiStatusLight));
                 _interfaceDictionary.Add(typeof(ISsiStatusLight), result);
                 return (T)(object)result;
             }
 
             if (typeof (T) == typeof (ISsiLaserPlummet))
             {
-                var result = new LaserPlummetInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_LaserPlummet));
+                var result = new LaserPlummetInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiLaserPlummet));
                 _interfaceDictionary.Add(typeof (ISsiLaserPlummet), result);
                 return (T) (object) result;
             }
 
             if (typeof(T) == typeof(ISsiHorizontalAngleAdjustment))
             {
-                var result = new HorizontalAngleAdjustmentInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_HorizontalAngleAdjustment));
+                var result = new HorizontalAngleAdjustmentInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiHorizontalAngleAdjustment));
                 _interfaceDictionary.Add(typeof(ISsiHorizontalAngleAdjustment), result);
                 return (T)(object)result;
             }
 
             if (typeof (T) == typeof (ISsiCommunicationQualityBeta))
             {
-                var result = new CommunicationQualityAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.SsiInterfaceType_CommunicationQualityBeta));
+                var result = new CommunicationQualityAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiCommunicationQualityBeta));
                 _interfaceDictionary.Add(typeof (ISsiCommunicationQualityBeta), result);
                 return (T) (object) result;
             }

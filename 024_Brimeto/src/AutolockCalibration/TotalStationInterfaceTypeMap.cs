@@ -21,29 +21,29 @@ namespace AutolockCalibration
         {
             // Base entries go in first so the total-station entries below are added after them.
             base.Fill();
-            Add(InterfaceTypeTotalStation.Face, SsiInterfaceTypeProxy.FACE);
-            Add(InterfaceTypeTotalStation.TrackLight, SsiInterfaceTypeProxy.TRACKLIGHT);
-            Add(InterfaceTypeTotalStation.TargetAiming, SsiInterfaceTypeProxy.TARGET_AIMING);
-            Add(InterfaceTypeTotalStation.Reticle, SsiInterfaceTypeProxy.RETICLE);
+            Add(InterfaceTypeTotalStation.Face, SsiInterfaceTypeProxy.IT_SsiFace);
+            Add(InterfaceTypeTotalStation.TrackLight, SsiInterfaceTypeProxy.IT_SsiTrackLight);
+            Add(InterfaceTypeTotalStation.TargetAiming, SsiInterfaceTypeProxy.IT_SsiTargetAiming);
+            Add(InterfaceTypeTotalStation.Reticle, SsiInterfaceTypeProxy.IT_SsiReticle);
             // Common kinds such as CommunicationQuality, StatusLight and Display are mapped here
             // in addition to total-station ones.
-            Add(InterfaceType.CommunicationQuality, SsiInterfaceTypeProxy.COMMUNICATION_QUALITY);
-            Add(InterfaceType.StatusLight, SsiInterfaceTypeProxy.STATUS_LIGHT);
-            Add(InterfaceTypeTotalStation.Target, SsiInterfaceTypeProxy.TARGET);
-            Add(InterfaceTypeTotalStation.Tracking, SsiInterfaceTypeProxy.TRACKING);
+            Add(InterfaceType.CommunicationQuality, SsiInterfaceTypeProxy.IT_SsiCommunicationQualityBeta);
+            Add(InterfaceType.StatusLight, SsiInterfaceTypeProxy.IT_SsiStatusLight);
+            Add(InterfaceTypeTotalStation.Target, SsiInterfaceTypeProxy.IT_SsiTargets);
+            Add(InterfaceTypeTotalStation.Tracking, SsiInterfaceTypeProxy.IT_SsiTracking);
             // Scanner and vision kinds are included because the same driver exposes them.
-            Add(InterfaceTypeScanner.Scanner, SsiInterfaceTypeProxy.SCANNER);
-            Add(InterfaceType.Display, SsiInterfaceTypeProxy.DISPLAY);
-            Add(InterfaceTypeTotalStation.Measurement, SsiInterfaceTypeProxy.MEASUREMENT);
-            Add(InterfaceTypeTotalStation.RadioConfigurationTS, SsiInterfaceTypeProxy.RADIO_CONFIGURATION);
-            Add(InterfaceTypeVision.Vision, SsiInterfaceTypeProxy.VISION);
-            Add(InterfaceTypeTotalStation.CorrectionValues, SsiInterfaceTypeProxy.CORRECTION_VALUES);
-            Add(InterfaceTypeTotalStation.ServoFocus, SsiInterfaceTypeProxy.SERVO_FOCUS);
-            Add(InterfaceTypeTotalStation.Search, SsiInterfaceTypeProxy.SEARCH);
-            Add(InterfaceTypeTotalStation.LaserPlummet, SsiInterfaceTypeProxy.LASER_PLUMMET);
-            Add(InterfaceTypeTotalStation.IdleAngles, SsiInterfaceTypeProxy.IDLE_ANGLES);
-            Add(InterfaceTypeTotalStation.HorizontalAngleAdjustment, SsiInterfaceTypeProxy.HORIZONTAL_ANGLE_ADJUSTMENT);
-            Add(InterfaceTypeTotalStation.MultiTargetSearch, SsiInterfaceTypeProxy.MULTI_TARGET_SEARCH);
+            Add(InterfaceTypeScanner.Scanner, SsiInterfaceTypeProxy.IT_SsiScan);
+            Add(InterfaceType.Display, SsiInterfaceTypeProxy.IT_SsiDisplay);
+            Add(InterfaceTypeTotalStation.Measurement, SsiInterfaceTypeProxy.IT_SsiMeasurement);
+            Add(InterfaceTypeTotalStation.RadioConfigurationTS, SsiInterfaceTypeProxy.IT_SsiRadioConfigurationTS);
+            Add(InterfaceTypeVision.Vision, SsiInterfaceTypeProxy.IT_SsiVision);
+            Add(InterfaceTypeTotalStation.CorrectionValues, SsiInterfaceTypeProxy.IT_SsiCorrectionValues);
+            Add(InterfaceTypeTotalStation.ServoFocus, SsiInterfaceTypeProxy.IT_SsiServoFocus);
+            Add(InterfaceTypeTotalStation.Search, SsiInterfaceTypeProxy.IT_SsiSearch);
+            Add(InterfaceTypeTotalStation.LaserPlummet, SsiInterfaceTypeProxy.IT_SsiLaserPlummet);
+            Add(InterfaceTypeTotalStation.IdleAngles, SsiInterfaceTypeProxy.IT_SsiIdleAngles);
+            Add(InterfaceTypeTotalStation.HorizontalAngleAdjustment, SsiInterfaceTypeProxy.IT_SsiHorizontalAngleAdjustment);
+            Add(InterfaceTypeTotalStation.MultiTargetSearch, SsiInterfaceTypeProxy.IT_SsiMultiTargetSearch);
         }
     }
 }

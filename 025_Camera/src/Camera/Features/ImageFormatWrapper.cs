@@ -32,6 +32,13 @@ namespace Camera.Features
       public class ImageFormatTypeMap :
          MappingTable<ImageFormatTypeMap, ImageFormatType, ImageFormatTypeProxy>
       {
+         protected override void Fill()
+         {
+            Add(ImageFormatType.Jpeg, ImageFormatTypeProxy.IFT_Jpeg);
+            Add(ImageFormatType.Bmp, ImageFormatTypeProxy.IFT_Bmp);
+            Add(ImageFormatType.Raw, ImageFormatTypeProxy.IFT_Raw);
+            Add(ImageFormatType.H264, ImageFormatTypeProxy.IFT_H264);
+         }
       }
 
       public void UpdateFromProxy()

@@ -27,7 +27,34 @@ namespace Camera.Features
 		/// Does nothing here; properties that cache proxy data override it to refresh.
 		/// </summary>
 		public virtual void UpdateFromProxy() { }
-		internal class ImagingPropertyTypeMap : MappingTable<ImagingPropertyTypeMap, PropertyType.ImagingPropertyType, ImagingPropertyTypeProxy> { }
+		internal class ImagingPropertyTypeMap : MappingTable<ImagingPropertyTypeMap, PropertyType.ImagingPropertyType, ImagingPropertyTypeProxy>
+		{
+			protected override void Fill()
+			{
+				Add(PropertyType.ImagingPropertyType.SerialNumber, ImagingPropertyTypeProxy.IPT_SerialNumber);
+				Add(PropertyType.ImagingPropertyType.CameraID, ImagingPropertyTypeProxy.IPT_CameraID);
+				Add(PropertyType.ImagingPropertyType.Orientation, ImagingPropertyTypeProxy.IPT_Orientation);
+				Add(PropertyType.ImagingPropertyType.CalibrationDate, ImagingPropertyTypeProxy.IPT_CalibrationDate);
+				Add(PropertyType.ImagingPropertyType.Calibration, ImagingPropertyTypeProxy.IPT_Calibration);
+				Add(PropertyType.ImagingPropertyType.Lens, ImagingPropertyTypeProxy.IPT_Lens);
+				Add(PropertyType.ImagingPropertyType.JpegSettings, ImagingPropertyTypeProxy.IPT_JpegSettings);
+				Add(PropertyType.ImagingPropertyType.Aperture, ImagingPropertyTypeProxy.IPT_Aperture);
+				Add(PropertyType.ImagingPropertyType.Exposure, ImagingPropertyTypeProxy.IPT_Exposure);
+				Add(PropertyType.ImagingPropertyType.Flip, ImagingPropertyTypeProxy.IPT_Flip);
+				Add(PropertyType.ImagingPropertyType.WhiteBalance, ImagingPropertyTypeProxy.IPT_WhiteBalance);
+				Add(PropertyType.ImagingPropertyType.ExposureCompensation, ImagingPropertyTypeProxy.IPT_ExposureCompensation);
+				Add(PropertyType.ImagingPropertyType.Intrinsic, ImagingPropertyTypeProxy.IPT_Intrinsic);
+				Add(PropertyType.ImagingPropertyType.Distortion, ImagingPropertyTypeProxy.IPT_Distortion);
+				Add(PropertyType.ImagingPropertyType.IntrinsicImage, ImagingPropertyTypeProxy.IPT_IntrinsicImage);
+				Add(PropertyType.ImagingPropertyType.CameraSpecs, ImagingPropertyTypeProxy.IPT_CameraSpecs);
+				Add(PropertyType.ImagingPropertyType.CameraRelativeToTelescope, ImagingPropertyTypeProxy.IPT_CameraRelativeToTelescope);
+				Add(PropertyType.ImagingPropertyType.TelescopeRelativeToInstrument, ImagingPropertyTypeProxy.IPT_TelescopeRelativeToInstrument);
+				Add(PropertyType.ImagingPropertyType.EdmRelativeToTelescope, ImagingPropertyTypeProxy.IPT_EdmRelativeToTelescope);
+				Add(PropertyType.ImagingPropertyType.SlopeDistance, ImagingPropertyTypeProxy.IPT_SlopeDistance);
+				Add(PropertyType.ImagingPropertyType.DigitalZoomStep, ImagingPropertyTypeProxy.IPT_DigitalZoomStep);
+				Add(PropertyType.ImagingPropertyType.OpticalZoomStep, ImagingPropertyTypeProxy.IPT_OpticalZoomStep);
+			}
+		}
 	}
 
 	class CameraIdProperty : ImagingPropertyBase, PropertyType.ICameraImagePropertyCameraId

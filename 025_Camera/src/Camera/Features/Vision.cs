@@ -142,7 +142,15 @@ public ImageCapture(ICaptureProxy captureProxy)
             get { return MappingTable<ImageFormatMap, ImageFormatType, ImageFormatTypeProxy>.Map.MapValueToKey(this_.getFormat()); }
         }
         private class ImageFormatMap : MappingTable<ImageFormatMap, ImageFormatType, ImageFormatTypeProxy>
-        {  }
+        {
+            protected override void Fill()
+            {
+                Add(ImageFormatType.Jpeg, ImageFormatTypeProxy.IFT_Jpeg);
+                Add(ImageFormatType.Bmp, ImageFormatTypeProxy.IFT_Bmp);
+                Add(ImageFormatType.Raw, ImageFormatTypeProxy.IFT_Raw);
+                Add(ImageFormatType.H264, ImageFormatTypeProxy.IFT_H264);
+            }
+        }
         public ICaptureProxy ProxyObject
         {
             get

@@ -817,6 +817,120 @@ class VisionNative {
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyCameraSpecsProxy_getContractProperty")]
   public static extern IntPtr IImagePropertyCameraSpecsProxyGetContractProperty(HandleRef jarg1);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICameraPropertyProxy")]
+  public static extern void DeleteICameraPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICameraPropertyProxy_getPixelSize")]
+  public static extern double ICameraPropertyProxyGetPixelSize(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IImagePropertyProxy")]
+  public static extern void DeleteIImagePropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getImageWidth")]
+  public static extern int IImagePropertyProxyGetImageWidth(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getImageHeight")]
+  public static extern int IImagePropertyProxyGetImageHeight(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getSourceColumnInPixel")]
+  public static extern int IImagePropertyProxyGetSourceColumnInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getSourceRowInPixel")]
+  public static extern int IImagePropertyProxyGetSourceRowInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getSourceWidthInPixel")]
+  public static extern int IImagePropertyProxyGetSourceWidthInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImagePropertyProxy_getSourceHeightInPixel")]
+  public static extern int IImagePropertyProxyGetSourceHeightInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IIntrinsicPropertyProxy")]
+  public static extern void DeleteIIntrinsicPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicPropertyProxy_getWidthInPixel")]
+  public static extern int IIntrinsicPropertyProxyGetWidthInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicPropertyProxy_getHeightInPixel")]
+  public static extern int IIntrinsicPropertyProxyGetHeightInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicPropertyProxy_getPrincipalDistanceInPixel")]
+  public static extern double IIntrinsicPropertyProxyGetPrincipalDistanceInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicPropertyProxy_getPrincipalPointColumnInPixel")]
+  public static extern double IIntrinsicPropertyProxyGetPrincipalPointColumnInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicPropertyProxy_getPrincipalPointRowInPixel")]
+  public static extern double IIntrinsicPropertyProxyGetPrincipalPointRowInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IIntrinsicDistortionPropertyProxy")]
+  public static extern void DeleteIIntrinsicDistortionPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getLens")]
+  public static extern int IIntrinsicDistortionPropertyProxyGetLens(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getAngularMagnification")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetAngularMagnification(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getSymmetric2")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetSymmetric2(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getSymmetric4")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetSymmetric4(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getSymmetric6")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetSymmetric6(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getSymmetric8")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetSymmetric8(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getAsymmetricRow")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetAsymmetricRow(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionPropertyProxy_getAsymmetricCol")]
+  public static extern double IIntrinsicDistortionPropertyProxyGetAsymmetricCol(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy")]
+  public static extern void DeleteIExtrinsicTelescopeRelativeToInstrumentPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getPositionX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetPositionX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getPositionY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetPositionY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getPositionZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetPositionZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getRotationX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetRotationX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getRotationY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetRotationY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentPropertyProxy_getRotationZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentPropertyProxyGetRotationZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IExtrinsicCameraRelativeToTelescopePropertyProxy")]
+  public static extern void DeleteIExtrinsicCameraRelativeToTelescopePropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraPositionX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraPositionX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraPositionY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraPositionY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraPositionZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraPositionZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraRotationX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraRotationX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraRotationY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraRotationY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopePropertyProxy_getCameraRotationZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopePropertyProxyGetCameraRotationZ(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IImagePropertyApertureProxy")]
   public static extern void DeleteIImagePropertyApertureProxy(HandleRef jarg1);
 

@@ -1154,6 +1154,9 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IFrameProxy_equals")]
   public static extern bool IFrameProxy_equals(HandleRef jarg1, HandleRef jarg2);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IFrameProxy_clone")]
+  public static extern IntPtr IFrameProxy_clone(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IFrameProxy_getFrameBounds")]
   public static extern IntPtr IFrameProxy_getFrameBounds(HandleRef jarg1);
 

@@ -45,6 +45,13 @@ public class IFrameProxy : IDisposable {
     return ret;
   }
 
+  public virtual IFrameProxy clone() {
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IFrameProxy_clone(swigCPtr);
+    IFrameProxy ret = (cPtr == IntPtr.Zero) ? null : new IFrameProxy(cPtr, false);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   public static IFrameBoundsProxy getFrameBounds(IFrameProxy frame) {
     IntPtr cPtr = BrimetoSsiCommonPINVOKE.IFrameProxy_getFrameBounds(IFrameProxy.getCPtr(frame));
     IFrameBoundsProxy ret = (cPtr == IntPtr.Zero) ? null : new IFrameBoundsProxy(cPtr, false);

@@ -32,7 +32,7 @@ public class IFrameRectangularProxy : IFrameProxy {
     }
   }
 
-  public virtual IFrameProxy clone() {
+  public override IFrameProxy clone() {
     IntPtr cPtr = BrimetoSsiCommonPINVOKE.IFrameRectangularProxy_clone(swigCPtr);
     IFrameProxy ret = (cPtr == IntPtr.Zero) ? null : new IFrameProxy(cPtr, false);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();

@@ -30,22 +30,22 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
             // both.
             base.Fill();
 
-            // Public and native names differ for several entries, such as DataLogSurvey to
-            // SurveyStyle and RtkSurvey to TrmRtkSurvey. The mapping is by meaning, not by name.
-            Add(InterfaceTypeGnss.Antenna, SsiInterfaceTypeProxy.Antenna);
-            Add(InterfaceTypeGnss.ReceiverFiles, SsiInterfaceTypeProxy.ReceiverFiles);
-            Add(InterfaceTypeGnss.DataLogSurvey, SsiInterfaceTypeProxy.SurveyStyle);
-            Add(InterfaceTypeGnss.RadioConfigurationGnss, SsiInterfaceTypeProxy.Radio);
-            Add(InterfaceTypeGnss.NmeaOutputBeta, SsiInterfaceTypeProxy.NmeaOutputBeta);
-            Add(InterfaceTypeGnss.Satellites, SsiInterfaceTypeProxy.Satellites);
-            Add(InterfaceTypeGnss.RtkInitialization, SsiInterfaceTypeProxy.RtkInit);
-            Add(InterfaceTypeGnss.RtkSurvey, SsiInterfaceTypeProxy.TrmRtkSurvey);
-            Add(InterfaceTypeGnss.RtxQuickStartBeta, SsiInterfaceTypeProxy.RtxQuickStartBeta);
-            Add(InterfaceTypeGnss.ElectronicBubbleBeta, SsiInterfaceTypeProxy.ElectronicBubbleBeta);
-            Add(InterfaceTypeGnss.TiltedMeasurement, SsiInterfaceTypeProxy.TiltedMeasurement);
-            Add(InterfaceTypeGnss.Positioning, SsiInterfaceTypeProxy.Position);
-            Add(InterfaceTypeGnss.SessionInfo, SsiInterfaceTypeProxy.Session);
-            Add(InterfaceTypeGnss.OptionCode, SsiInterfaceTypeProxy.OptionCodes);
+            // Public and native names differ for several entries, such as NmeaOutputBeta to
+            // IT_SsiNmeaOutput and ElectronicBubbleBeta to IT_SsiElectronicBubble. The mapping is by meaning, not by name.
+            Add(InterfaceTypeGnss.Antenna, SsiInterfaceTypeProxy.IT_SsiAntenna);
+            Add(InterfaceTypeGnss.ReceiverFiles, SsiInterfaceTypeProxy.IT_SsiReceiverFiles);
+            Add(InterfaceTypeGnss.DataLogSurvey, SsiInterfaceTypeProxy.IT_SsiDataLogSurvey);
+            Add(InterfaceTypeGnss.RadioConfigurationGnss, SsiInterfaceTypeProxy.IT_SsiRadioConfigurationGnss);
+            Add(InterfaceTypeGnss.NmeaOutputBeta, SsiInterfaceTypeProxy.IT_SsiNmeaOutput);
+            Add(InterfaceTypeGnss.Satellites, SsiInterfaceTypeProxy.IT_SsiSatellites);
+            Add(InterfaceTypeGnss.RtkInitialization, SsiInterfaceTypeProxy.IT_SsiRTKInitialization);
+            Add(InterfaceTypeGnss.RtkSurvey, SsiInterfaceTypeProxy.IT_SsiRTKSurvey);
+            Add(InterfaceTypeGnss.RtxQuickStartBeta, SsiInterfaceTypeProxy.IT_SsiRTXQuickStart);
+            Add(InterfaceTypeGnss.ElectronicBubbleBeta, SsiInterfaceTypeProxy.IT_SsiElectronicBubble);
+            Add(InterfaceTypeGnss.TiltedMeasurement, SsiInterfaceTypeProxy.IT_SsiTiltedMeasurement);
+            Add(InterfaceTypeGnss.Positioning, SsiInterfaceTypeProxy.IT_SsiPositioning);
+            Add(InterfaceTypeGnss.SessionInfo, SsiInterfaceTypeProxy.IT_SsiSessionInfo);
+            Add(InterfaceTypeGnss.OptionCode, SsiInterfaceTypeProxy.IT_SsiOptionCode);
         }
     }
 }

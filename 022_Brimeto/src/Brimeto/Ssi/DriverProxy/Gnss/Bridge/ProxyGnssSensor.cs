@@ -58,7 +58,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                     // native interface, wrap it, cache it under typeof(T), then return it. The
                     // cache key must be the requested interface type, or later calls miss the
                     // cache and build a second adapter.
-                    iiSsiSensorProperties = new SensorPropertiesAdapter(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_IfGpsSensorProperties));
+                    iiSsiSensorProperties = new SensorPropertiesAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiSensorProperties));
                     _interfaceDictionary.Add(typeof(ISsiSensorProperties), iiSsiSensorProperties);
                     return (T)iiSsiSensorProperties;
                 }
@@ -68,7 +68,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                    // The (object) cast is needed because C# does not allow a direct cast from a
                    // concrete class to an unconstrained type parameter T.
-                   GnssPositioning ssiPositioning = new GnssPositioning(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_Positioning));
+                   GnssPositioning ssiPositioning = new GnssPositioning(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiPositioning));
                     _interfaceDictionary.Add(typeof(ISsiPositioning), ssiPositioning);
                     return (T)(object)ssiPositioning;
                 }
@@ -76,7 +76,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 // Satellite
                 if (typeof(T) == typeof(ISsiSatellites))
                 {
-                    SatelliteService ssiSatellites = new SatelliteService(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_Satellite));
+                    SatelliteService ssiSatellites = new SatelliteService(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiSatellites));
                     _interfaceDictionary.Add(typeof(ISsiSatellites), ssiSatellites);
                     return (T)(object)ssiSatellites;
                 }
@@ -84,7 +84,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 // DataLog
                 if (typeof(T) == typeof(ISsiDataLogSurvey))
                 {
-                    GnssSurveyLog dataLog = new GnssSurveyLog(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_DataLog));
+                    GnssSurveyLog dataLog = new GnssSurveyLog(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiDataLogSurvey));
                     _interfaceDictionary.Add(typeof(ISsiDataLogSurvey), dataLog);
                     return (T)(object)dataLog;
                 }
@@ -92,7 +92,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 // ReceiverFiles
                 if (typeof(T) == typeof(ISsiReceiverFiles))
                 {
-                    ReceiverFilesBridge receiverFiles = new ReceiverFilesBridge(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_ReceiverFiles));
+                    ReceiverFilesBridge receiverFiles = new ReceiverFilesBridge(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiReceiverFiles));
                     _interfaceDictionary.Add(typeof(ISsiReceiverFiles), receiverFiles);
                     return (T)(object)receiverFiles;
                 }
@@ -100,7 +100,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 // Rtk
                 if (typeof(T) == typeof(ISsiRtkSurvey))
                 {
-                    RtkSurveyDriver rtkSurvey = new RtkSurveyDriver(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_Rtk));
+                    RtkSurveyDriver rtkSurvey = new RtkSurveyDriver(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiRTKSurvey));
                     _interfaceDictionary.Add(typeof(ISsiRtkSurvey), rtkSurvey);
                     return (T)(object)rtkSurvey;
                 }
@@ -108,7 +108,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 // Antenna
                 if (typeof(T) == typeof(ISsiAntenna))
                 {
-                    ProxySsiAntenna ssiAntenna = new ProxySsiAntenna(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_IfGpsAntenna));
+                    ProxySsiAntenna ssiAntenna = new ProxySsiAntenna(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiAntenna));
                     _interfaceDictionary.Add(typeof(ISsiAntenna), ssiAntenna);
                     return (T)(object)ssiAntenna;
                 }
@@ -118,7 +118,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                     // Requests for ISsiElectronicBubbleBeta are answered with the native
                     // electronic bubble interface.
-                    ElectronicBubbleSensor ssiElectronicBubbleBeta = new ElectronicBubbleSensor(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_ElectronicBubble));
+                    ElectronicBubbleSensor ssiElectronicBubbleBeta = new ElectronicBubbleSensor(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiElectronicBubble));
                     _interfaceDictionary.Add(typeof(ISsiElectronicBubbleBeta), ssiElectronicBubbleBeta);
                     return (T)(object)ssiElectronicBubbleBeta;
                 }
@@ -128,7 +128,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                     // Requests for ISsiRtxQuickStartBeta are answered with the native
                     // RtxQuickStart interface.
-                    NativeHelper ssiRtxQuickStartBeta = new NativeHelper(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_RtxQuickStart));
+                    NativeHelper ssiRtxQuickStartBeta = new NativeHelper(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiRTXQuickStart));
                     _interfaceDictionary.Add(typeof(ISsiRtxQuickStartBeta), ssiRtxQuickStartBeta);
                     return (T)(object)ssiRtxQuickStartBeta;
                 }
@@ -138,7 +138,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                     // Requests for ISsiTiltedMeasurementBeta are answered with the native Attitude
                     // interface.
-                    TiltedMeasurement2 ssiTiltedMeasurementBeta = new TiltedMeasurement2(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_Attitude));
+                    TiltedMeasurement2 ssiTiltedMeasurementBeta = new TiltedMeasurement2(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiTiltedMeasurement));
                     _interfaceDictionary.Add(typeof(ISsiTiltedMeasurementBeta), ssiTiltedMeasurementBeta);
                     return (T)(object)ssiTiltedMeasurementBeta;
                 }
@@ -148,7 +148,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                     // Requests for ISsiNmeaOutputBeta are answered with the native FileNMEA
                     // interface.
-                    NmeaOutputAdapter ssiNmeaOutputBeta = new NmeaOutputAdapter(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_FileNMEA));
+                    NmeaOutputAdapter ssiNmeaOutputBeta = new NmeaOutputAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiNmeaOutput));
                     _interfaceDictionary.Add(typeof(ISsiNmeaOutputBeta), ssiNmeaOutputBeta);
                     return (T)(object)ssiNmeaOutputBeta;
                 }
@@ -156,7 +156,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 //Receiver Options
                 if (typeof(T) == typeof(ISsiOptionCode))
                 {
-                    OptionCode2 ssiOptionCode = new OptionCode2(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_IfGpsOption));
+                    OptionCode2 ssiOptionCode = new OptionCode2(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiOptionCode));
                     _interfaceDictionary.Add(typeof(ISsiOptionCode), ssiOptionCode);
                     return (T)(object)ssiOptionCode;
                 }
@@ -164,7 +164,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 //Rtk Initialization
                 if (typeof(T) == typeof(ISsiRtkInitialization))
                 {
-                    RtkInitializationInterface ssiRtkInitialization = new RtkInitializationInterface(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_RtkInitialization));
+                    RtkInitializationInterface ssiRtkInitialization = new RtkInitializationInterface(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiRTKInitialization));
                     _interfaceDictionary.Add(typeof(ISsiRtkInitialization), ssiRtkInitialization);
                     return (T)(object)ssiRtkInitialization;
                 }
@@ -172,7 +172,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 //Subscriptions
                 if (typeof(T) == typeof(ISsiSubscriptions))
                 {
-                    GnssSubscriptionsBridge ssiSubscriptions = new GnssSubscriptionsBridge(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_Subscription));
+                    GnssSubscriptionsBridge ssiSubscriptions = new GnssSubscriptionsBridge(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiSubscriptions));
                     _interfaceDictionary.Add(typeof(ISsiSubscriptions), ssiSubscriptions);
                     return (T)(object)ssiSubscriptions;
                 }
@@ -180,7 +180,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 //Session Info
                 if (typeof(T) == typeof(ISsiSessionInfo))
                 {
-                    SessionInfoAdapter ssiSessionInfo = new SessionInfoAdapter(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_SessionInfo));
+                    SessionInfoAdapter ssiSessionInfo = new SessionInfoAdapter(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiSessionInfo));
                     _interfaceDictionary.Add(typeof(ISsiSessionInfo), ssiSessionInfo);
                     return (T)(object)ssiSessionInfo;
                 }
@@ -190,7 +190,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge
                 {
                     // Requests for ISsiRadioConfigurationGnss are answered with the native IfRadio
                     // interface.
-                    SsiRadioConfigurationGnss ssiRadioConfigurationGnss = new SsiRadioConfigurationGnss(this, ((ISsiInterfaceProviderProxy)_sensorProxy).getInterface(SsiInterfaceTypeProxy.SSI_Interface_IfRadio));
+                    SsiRadioConfigurationGnss ssiRadioConfigurationGnss = new SsiRadioConfigurationGnss(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiRadioConfigurationGnss));
                     _interfaceDictionary.Add(typeof(ISsiRadioConfigurationGnss), ssiRadioConfigurationGnss);
                     return (T)(object)ssiRadioConfigurationGnss;
                 }

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using AntennaBridge;
 
 public class ILinkParameterControllerInternetSettingsProxy : ILinkParameterProxy {
+  private HandleRef swigCPtr;
   /// <summary>
   /// The base class receives the upcast pointer, while this class keeps the raw one; the two may
   /// differ.

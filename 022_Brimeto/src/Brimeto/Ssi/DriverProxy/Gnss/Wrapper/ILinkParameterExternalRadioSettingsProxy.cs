@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using AntennaBridge;
 
 public class ILinkParameterExternalRadioSettingsProxy : ILinkParameterRadioSettingsProxy {
+  private HandleRef swigCPtr;
   /// <summary>
   /// The base class gets the upcast pointer, the raw pointer is kept here, and both levels share
   /// one ownership flag.

@@ -9,6 +9,7 @@ using AntennaBridge;
 /// Only lifetime and identity live here; the Bluetooth settings come from ILinkParameterProxy.
 /// </summary>
 public class ILinkParameterInternalBluetoothSettingsProxy : ILinkParameterProxy {
+  private HandleRef swigCPtr;
   internal ILinkParameterInternalBluetoothSettingsProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.CSharp_ILinkParameterInternalBluetoothSettingsProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }

@@ -340,4 +340,160 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper
     PT_FieldPoint = 4,
     PT_ViewPoint = 5
   }
+
+  public enum ReferenceFrameProxy
+  {
+    ReferenceFrame_Off,
+    ReferenceFrame_NAD83,
+    ReferenceFrame_ITRF1988,
+    ReferenceFrame_ITRF1989,
+    ReferenceFrame_ITRF1990,
+    ReferenceFrame_ITRF1991,
+    ReferenceFrame_ITRF1992,
+    ReferenceFrame_ITRF1993,
+    ReferenceFrame_ITRF1994,
+    ReferenceFrame_ITRF1996,
+    ReferenceFrame_ITRF1997,
+    ReferenceFrame_ITRF2000,
+    ReferenceFrame_ITRF2005,
+    ReferenceFrame_ITRF2008,
+    ReferenceFrame_NAD83CSRS,
+    ReferenceFrame_NAD83CORS96,
+    ReferenceFrame_ETRS89,
+    ReferenceFrame_ETRF2000R05,
+    ReferenceFrame_GDA94,
+    ReferenceFrame_SIRGAS2000,
+    ReferenceFrame_SIRGAS95,
+    ReferenceFrame_SIRGASCON,
+    ReferenceFrame_NAD832011,
+    ReferenceFrame_NAD83MA11,
+    ReferenceFrame_NAD83PA11,
+    ReferenceFrame_CGCS2000,
+    ReferenceFrame_NZGD2000,
+    ReferenceFrame_ITRF2014,
+    ReferenceFrame_JGD2000,
+    ReferenceFrame_POSGAR07,
+    ReferenceFrame_RGF93v2,
+    ReferenceFrame_EST97,
+    ReferenceFrame_RGAF09,
+    ReferenceFrame_RGFG95,
+    ReferenceFrame_RGNC9193,
+    ReferenceFrame_RGR92,
+    ReferenceFrame_RGTAAF07,
+    ReferenceFrame_MAGNASIRGAS,
+    ReferenceFrame_NAD83CSRS2002,
+    ReferenceFrame_NAD83CSRS2010,
+    ReferenceFrame_NAD83CSRS1997,
+    ReferenceFrame_GDA2020,
+    ReferenceFrame_Unknown
+  }
+
+  public enum RtcmDatumCalculationTypeProxy
+  {
+  }
+
+  public enum RtcmHeightIndicationTypeProxy
+  {
+    RHIT_Geometric,
+    RHIT_WGS84Physical,
+    RHIT_LocalPhysical,
+    RHIT_UnknownGeoid
+  }
+
+  public enum SatelliteMaskParameterTypeProxy
+  {
+    MinElevation,
+    TrackGPS,
+    TrackGLONASS,
+    TrackGalileo,
+    TrackBeiDou,
+    TrackQZSS,
+    TrackL2C,
+    TrackL5,
+    TrackSBAS,
+    TrackIRNSS
+  }
+
+  public enum SatelliteTypeProxy
+  {
+  }
+
+  public enum SessionStateProxy
+  {
+    SessionState_Active,
+    SessionState_Ready,
+    SessionState_Waiting
+  }
+
+  public enum SolutionTypeProxy
+  {
+  }
+
+  public enum SurveyLogSessionTypeProxy
+  {
+    SurveyLogSessionType_StaticSingle,
+    SurveyLogSessionType_ScheduledStaticSingle,
+    SurveyLogSessionType_FastStatic,
+    SurveyLogSessionType_Check,
+    SurveyLogSessionType_Continue,
+    SurveyLogSessionType_StaticSingleOnController,
+    SurveyLogSessionType_FastStaticOnController
+  }
+
+  public enum SurveyModeProxy
+  {
+    SurveyMode_Auto,
+    SurveyMode_Manual,
+    SurveyMode_Scheduled,
+    SurveyMode_NoSurvey
+  }
+
+  public enum SurveyMotionStateProxy
+  {
+    SurveyMotionState_Undefined,
+    SurveyMotionState_Roving,
+    SurveyMotionState_Static,
+    SurveyMotionState_ForceRoving,
+    SurveyMotionState_FastStatic,
+    SurveyMotionState_StaticKBI
+  }
+
+  public enum SurveyStateProxy
+  {
+    SurveyState_NotRunning,
+    SurveyState_Starting,
+    SurveyState_Running,
+    SurveyState_Ending,
+    SurveyState_LinkDown
+  }
+
+  public enum SurveyTypeProxy
+  {
+  }
+
+  public enum TectonicPlateProxy
+  {
+  }
+
+  public enum TiltRateProxy
+  {
+    TiltRate_OneHz,
+    TiltRate_FiveHz,
+    TiltRate_TenHz
+  }
+
+  public enum TiltSensorCalibrationStateProxy
+  {
+  }
+
+  public enum XFillRTXStateProxy
+  {
+  }
+
+  public enum XFillStateProxy
+  {
+    XFillState_NotReady,
+    XFillState_Ready,
+    XFillState_Running
+  }
 }

@@ -69,6 +69,17 @@ public class ITiltCompensatorCalibrationProxy : ICalibrationContainerProxy {
     return ret;
   }
 
+  public virtual ICalibrationStepVector getSteps() {
+    ICalibrationStepVector ret = new ICalibrationStepVector(SwigBootstrap.ITiltCompensatorCalibrationProxy_getSteps(swigCPtr), true);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void runCalibrationBlocking(ICalibrationParameterVector parameters) {
+    SwigBootstrap.ITiltCompensatorCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
 }
 
 /// <summary>

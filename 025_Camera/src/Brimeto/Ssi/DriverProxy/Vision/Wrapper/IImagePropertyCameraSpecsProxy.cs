@@ -36,6 +36,13 @@ public class IImagePropertyCameraSpecsProxy : IImagingPropertyProxy {
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.ICameraPropertyProxy getContractProperty(IImagePropertyCameraSpecsProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyCameraSpecsProxyGetContractProperty(IImagePropertyCameraSpecsProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.ICameraPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.ICameraPropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

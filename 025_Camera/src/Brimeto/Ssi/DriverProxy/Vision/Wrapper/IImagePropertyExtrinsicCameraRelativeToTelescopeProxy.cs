@@ -36,6 +36,13 @@ public class IImagePropertyExtrinsicCameraRelativeToTelescopeProxy : IImagingPro
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.IExtrinsicCameraRelativeToTelescopePropertyProxy getContractProperty(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyExtrinsicCameraRelativeToTelescopeProxyGetContractProperty(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.IExtrinsicCameraRelativeToTelescopePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IExtrinsicCameraRelativeToTelescopePropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

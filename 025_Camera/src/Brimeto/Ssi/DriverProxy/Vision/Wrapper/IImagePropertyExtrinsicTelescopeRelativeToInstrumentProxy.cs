@@ -36,6 +36,13 @@ public class IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy : IImagin
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.IExtrinsicTelescopeRelativeToInstrumentPropertyProxy getContractProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxyGetContractProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.IExtrinsicTelescopeRelativeToInstrumentPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IExtrinsicTelescopeRelativeToInstrumentPropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

@@ -36,6 +36,13 @@ public class IImagePropertyIntrinsicDistortionProxy : IImagingPropertyProxy {
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.IIntrinsicDistortionPropertyProxy getContractProperty(IImagePropertyIntrinsicDistortionProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyIntrinsicDistortionProxyGetContractProperty(IImagePropertyIntrinsicDistortionProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.IIntrinsicDistortionPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IIntrinsicDistortionPropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

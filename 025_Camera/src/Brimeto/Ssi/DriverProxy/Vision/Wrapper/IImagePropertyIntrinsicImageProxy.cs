@@ -36,6 +36,13 @@ public class IImagePropertyIntrinsicImageProxy : IImagingPropertyProxy {
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.IImagePropertyProxy getContractProperty(IImagePropertyIntrinsicImageProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyIntrinsicImageProxyGetContractProperty(IImagePropertyIntrinsicImageProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.IImagePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IImagePropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

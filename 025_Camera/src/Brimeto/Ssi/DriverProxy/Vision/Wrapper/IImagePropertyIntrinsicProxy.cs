@@ -36,6 +36,13 @@ public class IImagePropertyIntrinsicProxy : IImagingPropertyProxy {
     }
   }
 
+  public static Brimeto.ContractsProxy.Wrapper.IIntrinsicPropertyProxy getContractProperty(IImagePropertyIntrinsicProxy obj) {
+    IntPtr cPtr = VisionNative.IImagePropertyIntrinsicProxyGetContractProperty(IImagePropertyIntrinsicProxy.getCPtr(obj));
+    Brimeto.ContractsProxy.Wrapper.IIntrinsicPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IIntrinsicPropertyProxy(cPtr, false);
+    if (VisionNative.PendingExceptionState.HasPendingException) throw VisionNative.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
 }
 
 }

@@ -26,7 +26,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
 	    /// 1,048,576 pixels, e.g. 1024 x 1024.
 	    /// </summary>
 	    private readonly byte[] _buffer = new byte[4*1024*1024];
-	    internal class CameraInformationMap : MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy> { }
+	    internal class CameraInformationMap : MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>
+	    {
+	        protected override void Fill()
+	        {
+	            Add(CameraInformation.OverviewCamera, CameraInformationProxy.CI_Overview);
+	            Add(CameraInformation.Tele, CameraInformationProxy.CI_Tele);
+	        }
+	    }
         /// <summary>
         /// Keyed by the camera information's string form, so one adapter is kept per camera for the
         /// life of this object.
