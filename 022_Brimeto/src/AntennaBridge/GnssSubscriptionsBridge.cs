@@ -48,13 +48,13 @@ namespace AntennaBridge
 
                 // SubscriptionTypeGnss values are cast into the shared SubscriptionType space, so
                 // they must not collide with the values used by base.Fill.
-                Add((SubscriptionType)SubscriptionTypeGnss.PPP, SubscriptionTypeProxy.PPP);
-                Add((SubscriptionType)SubscriptionTypeGnss.RTX, SubscriptionTypeProxy.RTX);
-                Add((SubscriptionType)SubscriptionTypeGnss.RTXFast, SubscriptionTypeProxy.RTXFast);
-                Add((SubscriptionType)SubscriptionTypeGnss.ViewPointRTX, SubscriptionTypeProxy.ViewPointRTX);
-                Add((SubscriptionType)SubscriptionTypeGnss.RangePointRTX, SubscriptionTypeProxy.RangePointRTX);
-                Add((SubscriptionType)SubscriptionTypeGnss.FieldPointRTX, SubscriptionTypeProxy.FieldPointRTX);
-                Add((SubscriptionType)SubscriptionTypeGnss.xFill, SubscriptionTypeProxy.xFill);
+                Add((SubscriptionType)SubscriptionTypeGnss.PPP, SubscriptionTypeProxy.SubscriptionType_PPP);
+                Add((SubscriptionType)SubscriptionTypeGnss.RTX, SubscriptionTypeProxy.SubscriptionType_RTX);
+                Add((SubscriptionType)SubscriptionTypeGnss.RTXFast, SubscriptionTypeProxy.SubscriptionType_RTXFast);
+                Add((SubscriptionType)SubscriptionTypeGnss.ViewPointRTX, SubscriptionTypeProxy.SubscriptionType_ViewPointRTX);
+                Add((SubscriptionType)SubscriptionTypeGnss.RangePointRTX, SubscriptionTypeProxy.SubscriptionType_RangePointRTX);
+                Add((SubscriptionType)SubscriptionTypeGnss.FieldPointRTX, SubscriptionTypeProxy.SubscriptionType_FieldPointRTX);
+                Add((SubscriptionType)SubscriptionTypeGnss.xFill, SubscriptionTypeProxy.SubscriptionType_xFill);
             }
         }
     }

@@ -117,13 +117,13 @@ internal class NmeaOutputAdapter : SsiNmeaOutputBetaBase
 		}
 		NmeaDevicePortProxy devicePortProxy = MappingTable<NmeaDevicePortMapping, NmeaDevicePort, NmeaDevicePortProxy>.Map.MapKeyToValue(nmeaDevicePort);
 		INmeaOutputSettingsProxy settingsProxy = nmeaOutputProxy.createNmeaOutputSettings(devicePortProxy);
-		// Serial ports get the serial-specific bridge, and Bluetooth and USB get the plain one.
+		// Serial ports get the serial-specific bridge, and Bluetooth and controller ports get the plain one.
 		// Any other port throws, but only after the proxy settings were already created.
-		if (devicePortProxy == NmeaDevicePortProxy.Serial1 || devicePortProxy == NmeaDevicePortProxy.Serial2)
+		if (devicePortProxy == NmeaDevicePortProxy.Nmea_SerialOne || devicePortProxy == NmeaDevicePortProxy.Nmea_SerialTwo)
 		{
 			return new SerialNmeaOutputSettingsBridge(settingsProxy);
 		}
-		if (devicePortProxy == NmeaDevicePortProxy.Bluetooth1 || devicePortProxy == NmeaDevicePortProxy.Bluetooth2 || devicePortProxy == NmeaDevicePortProxy.Bluetooth3 || devicePortProxy == NmeaDevicePortProxy.Usb)
+		if (devicePortProxy == NmeaDevicePortProxy.Nmea_BluetoothOne || devicePortProxy == NmeaDevicePortProxy.Nmea_BluetoothTwo || devicePortProxy == NmeaDevicePortProxy.Nmea_BluetoothThree || devicePortProxy == NmeaDevicePortProxy.Nmea_Controller)
 		{
 			return new NmeaOutputSettingsBridge(settingsProxy);
 		}

@@ -34,13 +34,13 @@ namespace AntennaBridge
 
             // A null result means the receiver does not offer this property; the field then stays
             // null and is left out of Properties.
-            var numberOfChannelsPropertyProxy = Interface.getProperty(SensorPropertyTypeProxy.NUMBER_CHANNELS_PROPERTY);
+            var numberOfChannelsPropertyProxy = Interface.getProperty(SensorPropertyTypeProxy.SPT_NumberOfChannels);
             if (numberOfChannelsPropertyProxy != null)
             {
                 var numberOfChannelsProxy = INumberOfChannelsPropertyProxy.getNumberOfChannelsProperty(numberOfChannelsPropertyProxy).getValue();
                 _numberOfChannels = new SensorNumberOfChannelsProperty { Value = numberOfChannelsProxy };
             }
-            var receiverIdPropertyProxy = Interface.getProperty(SensorPropertyTypeProxy.RECEIVER_ID_PROPERTY);
+            var receiverIdPropertyProxy = Interface.getProperty(SensorPropertyTypeProxy.SPT_ReceiverId);
             if (receiverIdPropertyProxy != null)
             {
                 var receiverIdProxy = IReceiverIdPropertyProxy.getReceiverIdProperty(receiverIdPropertyProxy).getValue();

@@ -25,7 +25,7 @@ namespace Brimeto.Core.DeviceCommon
         private Types.TBlob _blob;
         private Types.TBool _trueOrFalse;
         private Types.TStringA _stringA;
-        private Core.CommonTypes.TSyncTime _syncTime;
+        private Brimeto.Core.CommonTypes.TSyncTime _syncTime;
         private Types.TArray<Types.TU32> _array;
         #endregion
 
@@ -53,11 +53,11 @@ namespace Brimeto.Core.DeviceCommon
             _blob = new Types.TBlob();
             _trueOrFalse = new Types.TBool();
             _stringA = new Types.TStringA();
-            _syncTime = new Core.CommonTypes.TSyncTime();
+            _syncTime = new Brimeto.Core.CommonTypes.TSyncTime();
             _array = new Types.TArray<Types.TU32>();
         }
 
-        public Var_TestBaseTypes(Types.TU8 u8, Types.TU16 u16, Types.TU32 u32, Types.TS8 s8, Types.TS16 s16, Types.TS32 s32, Types.TD32 d32, Types.TD64 d64, Types.TBlob blob, Types.TBool trueOrFalse, Types.TStringA stringA, Core.CommonTypes.TSyncTime syncTime, Types.TArray<Types.TU32> array)
+        public Var_TestBaseTypes(Types.TU8 u8, Types.TU16 u16, Types.TU32 u32, Types.TS8 s8, Types.TS16 s16, Types.TS32 s32, Types.TD32 d32, Types.TD64 d64, Types.TBlob blob, Types.TBool trueOrFalse, Types.TStringA stringA, Brimeto.Core.CommonTypes.TSyncTime syncTime, Types.TArray<Types.TU32> array)
         {
             _u8 = u8;
             _u16 = u16;
@@ -142,7 +142,7 @@ namespace Brimeto.Core.DeviceCommon
             set { _stringA = value; } 
         }
             
-        public Core.CommonTypes.TSyncTime SyncTime 
+        public Brimeto.Core.CommonTypes.TSyncTime SyncTime 
         { 
             get { return _syncTime; } 
             set { _syncTime = value; } 

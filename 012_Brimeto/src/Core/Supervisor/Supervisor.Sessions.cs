@@ -706,15 +706,15 @@ namespace Brimeto.Core.Supervisor
         public GetUnlockAccessCode_Request()
         {
             // Without a level given, the request defaults to Locked.
-            this._Level = Core.CommonTypes.InstrumentAccessLevel.Locked;
+            this._Level = Brimeto.Core.CommonTypes.InstrumentAccessLevel.Locked;
         }
 
-        public GetUnlockAccessCode_Request(Core.CommonTypes.InstrumentAccessLevel level)
+        public GetUnlockAccessCode_Request(Brimeto.Core.CommonTypes.InstrumentAccessLevel level)
         {
             this._Level = level;
         }
 
-        public Core.CommonTypes.InstrumentAccessLevel Level
+        public Brimeto.Core.CommonTypes.InstrumentAccessLevel Level
         {
             get { return _Level;  }
             set { _Level = value; }
@@ -753,7 +753,7 @@ namespace Brimeto.Core.Supervisor
             {
                 // The enum is encoded through CalrivoSerializeRoot, which sets the wire width.
                 // The read side must use the matching ReadEnum for the same enum type.
-                CalrivoSerializeRoot.WriteEnum<Core.CommonTypes.InstrumentAccessLevel>(_Level, writer);
+                CalrivoSerializeRoot.WriteEnum<Brimeto.Core.CommonTypes.InstrumentAccessLevel>(_Level, writer);
             }
             catch (Exception)
             {
@@ -773,7 +773,7 @@ namespace Brimeto.Core.Supervisor
             {
                 // The enum value is read back with the same generic type used when writing. Using
                 // a different type here could change how many bytes are read.
-                _Level = (Core.CommonTypes.InstrumentAccessLevel)CalrivoSerializeRoot.ReadEnum<Core.CommonTypes.InstrumentAccessLevel>(reader);
+                _Level = (Brimeto.Core.CommonTypes.InstrumentAccessLevel)CalrivoSerializeRoot.ReadEnum<Brimeto.Core.CommonTypes.InstrumentAccessLevel>(reader);
 
                 this.Parsed = ParsedStatus.Complete;
             }
@@ -890,11 +890,11 @@ namespace Brimeto.Core.Supervisor
         {
             this._Actual = new TBool();
             // By default the type is None and the id array is empty.
-            this._Type = Core.CommonTypes.CapabilityType.None;
+            this._Type = Brimeto.Core.CommonTypes.CapabilityType.None;
             this._CapIds = new TArray<TU16>();
         }
 
-        public GetCapabilitiesEx_Request(TBool actual, Core.CommonTypes.CapabilityType type, TArray<TU16> capIds)
+        public GetCapabilitiesEx_Request(TBool actual, Brimeto.Core.CommonTypes.CapabilityType type, TArray<TU16> capIds)
         {
             this._Actual = actual;
             this._Type = type;
@@ -906,7 +906,7 @@ namespace Brimeto.Core.Supervisor
             get { return _Actual;  }
             set { _Actual = value; }
         }
-        public Core.CommonTypes.CapabilityType Type
+        public Brimeto.Core.CommonTypes.CapabilityType Type
         {
             get { return _Type;  }
             set { _Type = value; }
@@ -957,7 +957,7 @@ namespace Brimeto.Core.Supervisor
                 // ParseBinaryStream. The array length is not fixed, so any change in order
                 // misaligns everything after it.
                 _Actual.ToBinaryStream(writer);
-                CalrivoSerializeRoot.WriteEnum<Core.CommonTypes.CapabilityType>(_Type, writer);
+                CalrivoSerializeRoot.WriteEnum<Brimeto.Core.CommonTypes.CapabilityType>(_Type, writer);
                 _CapIds.ToBinaryStream(writer);
             }
             catch (Exception)
@@ -977,7 +977,7 @@ namespace Brimeto.Core.Supervisor
             try
             {
                 Globals.UnPack(reader, out _Actual);
-                _Type = (Core.CommonTypes.CapabilityType)CalrivoSerializeRoot.ReadEnum<Core.CommonTypes.CapabilityType>(reader);
+                _Type = (Brimeto.Core.CommonTypes.CapabilityType)CalrivoSerializeRoot.ReadEnum<Brimeto.Core.CommonTypes.CapabilityType>(reader);
                 // The array is read last, so however many bytes it takes, it cannot shift the
                 // fields read before it.
                 Globals.UnPack(reader, out _CapIds);
@@ -1005,10 +1005,10 @@ namespace Brimeto.Core.Supervisor
 
         public GetCapabilitiesEx_Response()
         {
-            this._Caps = new TArray<Core.CommonTypes.CapabilityV2>();
+            this._Caps = new TArray<Brimeto.Core.CommonTypes.CapabilityV2>();
         }
 
-        public GetCapabilitiesEx_Response(TArray<Core.CommonTypes.CapabilityV2> caps)
+        public GetCapabilitiesEx_Response(TArray<Brimeto.Core.CommonTypes.CapabilityV2> caps)
         {
             this._Caps = caps;
         }
@@ -1017,10 +1017,10 @@ namespace Brimeto.Core.Supervisor
         /// Like CapIds, this presents the array as CapabilityV2[] and converts assignments back to
         /// TArray for serialization.
         /// </summary>
-        public Core.CommonTypes.CapabilityV2[] Caps
+        public Brimeto.Core.CommonTypes.CapabilityV2[] Caps
         {
             get { return _Caps;  }
-            set { _Caps = (TArray<Core.CommonTypes.CapabilityV2>)value; }
+            set { _Caps = (TArray<Brimeto.Core.CommonTypes.CapabilityV2>)value; }
         }
 
         [DefaultValue(false)]

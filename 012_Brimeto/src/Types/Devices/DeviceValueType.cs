@@ -20,13 +20,17 @@ namespace Brimeto.Types.Devices
         public ParsedStatus Parsed { get; protected set; }
 
         /// <summary>
-        /// Writes the value to the stream.
+        /// Writes the value to the stream; the base writes nothing, a type with fields overrides it.
         /// </summary>
-        public abstract void ToBinaryStream(BinaryWriter writer);
+        public virtual void ToBinaryStream(BinaryWriter writer)
+        {
+        }
 
         /// <summary>
-        /// Reads the value from the stream.
+        /// Reads the value from the stream; the base reads nothing, a type with fields overrides it.
         /// </summary>
-        public abstract void ParseBinaryStream(BinaryReader reader, int count);
+        public virtual void ParseBinaryStream(BinaryReader reader, int count)
+        {
+        }
     }
 }

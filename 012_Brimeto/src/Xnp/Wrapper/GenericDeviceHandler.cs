@@ -1,6 +1,5 @@
 namespace Brimeto.Xnp.Wrapper
 {
-    using Logging;
 
     /// <summary>
     /// Adds nothing to DeviceHandlerBase; all behaviour comes from the base constructor.

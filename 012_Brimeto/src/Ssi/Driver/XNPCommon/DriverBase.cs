@@ -4,7 +4,6 @@ using Brimeto.Core.Error;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Core.Windows;
-using Brimeto.Ssi.Position.V2.Protocol;
 using Brimeto.Xnp.XnpClient.Interop;
 
 namespace Brimeto.Ssi.Driver.XNPCommon

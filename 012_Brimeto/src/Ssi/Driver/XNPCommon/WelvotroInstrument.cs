@@ -6,7 +6,6 @@ using Brimeto.Core.CommonTypes;
 using Brimeto.Core.CoreCommon;
 using Brimeto.Core.WirelessNetworking;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.Position.V2.Protocol;
 
 namespace Brimeto.Ssi.Driver.XNPCommon
 {

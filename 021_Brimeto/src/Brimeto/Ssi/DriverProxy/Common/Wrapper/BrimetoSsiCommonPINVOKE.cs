@@ -293,6 +293,15 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_Cartesian3DPointProxy")]
   public static extern void delete_Cartesian3DPointProxy(HandleRef jarg1);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_Cartesian3DPointProxy_getX")]
+  public static extern double Cartesian3DPointProxy_getX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_Cartesian3DPointProxy_getY")]
+  public static extern double Cartesian3DPointProxy_getY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_Cartesian3DPointProxy_getZ")]
+  public static extern double Cartesian3DPointProxy_getZ(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_ConnectionParameterTypeVector")]
   public static extern void delete_ConnectionParameterTypeVector(HandleRef jarg1);
 
@@ -703,6 +712,9 @@ public class BrimetoSsiCommonPINVOKE {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IColorProxy")]
   public static extern void delete_IColorProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IColorProxy_getRGBColorModel")]
+  public static extern IntPtr IColorProxy_getRGBColorModel(HandleRef jarg1);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_ICommunicatorProxy")]
   public static extern void delete_ICommunicatorProxy(HandleRef jarg1);
@@ -1244,6 +1256,9 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_ILuminanceProxy")]
   public static extern void delete_ILuminanceProxy(HandleRef jarg1);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ILuminanceProxy_getOneByteLuminance")]
+  public static extern IntPtr ILuminanceProxy_getOneByteLuminance(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IMagnetometerAlignmentProxy")]
   public static extern void delete_IMagnetometerAlignmentProxy(HandleRef jarg1);
 
@@ -1285,6 +1300,15 @@ public class BrimetoSsiCommonPINVOKE {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMessageReceivedListenerProxy_onMessageReceived")]
   public static extern void IMessageReceivedListenerProxy_onMessageReceived(HandleRef jarg1, byte[] jarg2, uint jarg3);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IOneByteLuminanceProxy_SWIGUpcast")]
+  public static extern IntPtr IOneByteLuminanceProxy_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IOneByteLuminanceProxy")]
+  public static extern void delete_IOneByteLuminanceProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IOneByteLuminanceProxy_getLuminance")]
+  public static extern byte IOneByteLuminanceProxy_getLuminance(HandleRef jarg1);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IPowerSourceProxy")]
   public static extern void delete_IPowerSourceProxy(HandleRef jarg1);
@@ -1681,6 +1705,18 @@ public class BrimetoSsiCommonPINVOKE {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_Spherical3DPointProxy")]
   public static extern void delete_Spherical3DPointProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_SphericalAnglesProxy")]
+  public static extern void delete_SphericalAnglesProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_new_SphericalAnglesProxy")]
+  public static extern IntPtr new_SphericalAnglesProxy(double jarg1, double jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_SphericalAnglesProxy_getHorizontalAngle")]
+  public static extern double SphericalAnglesProxy_getHorizontalAngle(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_SphericalAnglesProxy_getVerticalAngle")]
+  public static extern double SphericalAnglesProxy_getVerticalAngle(HandleRef jarg1);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_SsiInterfaceTypeVector")]
   public static extern void delete_SsiInterfaceTypeVector(HandleRef jarg1);

@@ -33,6 +33,24 @@ public class Cartesian3DPointProxy : IDisposable {
     }
   }
 
+  public virtual double getX() {
+    double ret = BrimetoSsiCommonPINVOKE.Cartesian3DPointProxy_getX(swigCPtr);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual double getY() {
+    double ret = BrimetoSsiCommonPINVOKE.Cartesian3DPointProxy_getY(swigCPtr);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual double getZ() {
+    double ret = BrimetoSsiCommonPINVOKE.Cartesian3DPointProxy_getZ(swigCPtr);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -33,6 +33,13 @@ public class IColorProxy : IDisposable {
     }
   }
 
+  public static IRGBColorModelProxy getRGBColorModel(IColorProxy color) {
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IColorProxy_getRGBColorModel(IColorProxy.getCPtr(color));
+    IRGBColorModelProxy ret = (cPtr == IntPtr.Zero) ? null : new IRGBColorModelProxy(cPtr, false);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -33,6 +33,13 @@ public class ILuminanceProxy : IDisposable {
     }
   }
 
+  public static IOneByteLuminanceProxy getOneByteLuminance(ILuminanceProxy luminance) {
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.ILuminanceProxy_getOneByteLuminance(ILuminanceProxy.getCPtr(luminance));
+    IOneByteLuminanceProxy ret = (cPtr == IntPtr.Zero) ? null : new IOneByteLuminanceProxy(cPtr, false);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

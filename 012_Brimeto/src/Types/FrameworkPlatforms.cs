@@ -1,0 +1,9 @@
+namespace Brimeto.Types
+{
+    /// <summary>
+    /// The platform a protocol assembly is built for.
+    /// </summary>
+    internal enum FrameworkPlatforms
+    {
+    }
+}

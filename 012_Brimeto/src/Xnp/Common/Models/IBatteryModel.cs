@@ -1,0 +1,9 @@
+namespace Brimeto.Xnp.Common.Models
+{
+    /// <summary>
+    /// Holds the last battery status.
+    /// </summary>
+    interface IBatteryModel
+    {
+    }
+}

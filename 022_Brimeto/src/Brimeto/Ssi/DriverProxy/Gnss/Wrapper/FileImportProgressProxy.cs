@@ -1,0 +1,44 @@
+namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+using AntennaBridge;
+
+public class FileImportProgressProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal FileImportProgressProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef GetCPtr(FileImportProgressProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~FileImportProgressProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          NativeGnss.CSharp_delete_FileImportProgressProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public virtual int getProgress() {
+    int ret = NativeGnss.CSharp_FileImportProgressProxy_getProgress(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+}
+
+}
