@@ -57,6 +57,21 @@ namespace AntennaBridge
         private readonly object syncRoot;
 
         /// <summary>
+        /// Wraps the driver positioning interface of the sensor.
+        /// </summary>
+        public GnssPositioning(ProxyGnssSensor proxySensor, ISsiInterfaceProxy interfaceProxy)
+            : base(proxySensor)
+        {
+            this.syncRoot = new object();
+            this.proxySensor = proxySensor;
+            this.positioningProxy = ISsiPositioningProxy.getSsiPositioning(interfaceProxy);
+            this.observationListeners = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionListener>(proxySensor, this.positioningProxy.addPositionListener, this.positioningProxy.removePositionListener);
+            this.streamingStateListeners = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(proxySensor, this.positioningProxy.addStreamingStateChangedListener, this.positioningProxy.removeStreamingStateChangedListener);
+            // The handler keeps the StreamingState property in step with the driver.
+            this.StreamingStateChanged += this.OnStreamingStateChanged;
+        }
+
+        /// <summary>
         /// This is an iterator, so the connection check runs only when enumeration starts, not when
         /// the method is called.
         /// </summary>
@@ -95,12 +110,12 @@ namespace AntennaBridge
             // without a wrapper still reaches the final throw.
             if (positioningParameterType == PositioningParameterType.MotionState)
             {
-                return new bh(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
+                return new PositioningMotionStateBridge(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
             }
 
             if (positioningParameterType == PositioningParameterType.Rate)
             {
-                return new bi(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
+                return new PositioningRateBridge(this.positioningProxy.createPositioningParameter(MappingTable<PositioningParameterTypeMap, PositioningParameterType, PositioningParameterTypeProxy>.Map.MapKeyToValue(positioningParameterType)));
             }
 
             throw new ArgumentOutOfRangeException("positioningParameterType");

@@ -13,7 +13,7 @@ namespace AntennaBridge {
     public static extern string CSharp_AdvancedBaseData_getCode(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_AdvancedBaseData_getAntennaId")]
-    public static extern string CSharp_AdvancedBaseData_getAntennaId(HandleRef jarg1);
+    public static extern int CSharp_AdvancedBaseData_getAntennaId(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_AntennaHeightConfiguration")]
     public static extern void CSharp_delete_AntennaHeightConfiguration(HandleRef jarg1);
@@ -33,17 +33,17 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_AntennaHeightConfiguration_setMeasurementMethod")]
     public static extern void CSharp_AntennaHeightConfiguration_setMeasurementMethod(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_MeasurementMethodVector")]
-    public static extern void CSharp_delete_MeasurementMethodVector(HandleRef jarg1);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_AntennaTypeVector")]
+    public static extern void CSharp_delete_AntennaTypeVector(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_MeasurementMethodVector_size")]
-    public static extern uint CSharp_MeasurementMethodVector_size(HandleRef jarg1);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_AntennaTypeVector_size")]
+    public static extern uint CSharp_AntennaTypeVector_size(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_MeasurementMethodVector_getitem")]
-    public static extern int CSharp_MeasurementMethodVector_getitem(HandleRef jarg1, int jarg2);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_AntennaTypeVector_getitem")]
+    public static extern int CSharp_AntennaTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_MeasurementMethodVector")]
-    public static extern IntPtr CSharp_new_MeasurementMethodVector();
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_AntennaTypeVector")]
+    public static extern IntPtr CSharp_new_AntennaTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_BluetoothDevice")]
     public static extern void CSharp_delete_BluetoothDevice(HandleRef jarg1);
@@ -113,6 +113,18 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_CorrectionDataReceivedUpdate_getReceivedBytes")]
     public static extern uint CSharp_CorrectionDataReceivedUpdate_getReceivedBytes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_CorrectionDataSourceTypeVector")]
+    public static extern void CSharp_delete_CorrectionDataSourceTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_CorrectionDataSourceTypeVector_size")]
+    public static extern uint CSharp_CorrectionDataSourceTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_CorrectionDataSourceTypeVector_getitem")]
+    public static extern int CSharp_CorrectionDataSourceTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_CorrectionDataSourceTypeVector")]
+    public static extern IntPtr CSharp_new_CorrectionDataSourceTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_DatumRtcmGridResiduals")]
     public static extern void CSharp_delete_DatumRtcmGridResiduals(HandleRef jarg1);
@@ -297,17 +309,17 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_DialInStatusUpdateProxy_getStatus")]
     public static extern int CSharp_DialInStatusUpdateProxy_getStatus(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_StringVectorGNSS")]
-    public static extern void CSharp_delete_StringVectorGNSS(HandleRef jarg1);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_DoubleVectorGNSS")]
+    public static extern void CSharp_delete_DoubleVectorGNSS(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_StringVectorGNSS_size")]
-    public static extern uint CSharp_StringVectorGNSS_size(HandleRef jarg1);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_DoubleVectorGNSS_size")]
+    public static extern uint CSharp_DoubleVectorGNSS_size(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_StringVectorGNSS_getitem")]
-    public static extern double CSharp_StringVectorGNSS_getitem(HandleRef jarg1, int jarg2);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_DoubleVectorGNSS_getitem")]
+    public static extern double CSharp_DoubleVectorGNSS_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_StringVectorGNSS")]
-    public static extern IntPtr CSharp_new_StringVectorGNSS();
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_DoubleVectorGNSS")]
+    public static extern IntPtr CSharp_new_DoubleVectorGNSS();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ElectronicBubbleStateUpdateProxy")]
     public static extern void CSharp_delete_ElectronicBubbleStateUpdateProxy(HandleRef jarg1);
@@ -337,7 +349,7 @@ namespace AntennaBridge {
     public static extern IntPtr CSharp_IAntennaExternalProxy_getAntennaExternal(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IAntennaExternalProxy_setID")]
-    public static extern void CSharp_IAntennaExternalProxy_setID(HandleRef jarg1, string jarg2);
+    public static extern void CSharp_IAntennaExternalProxy_setID(HandleRef jarg1, int jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IAntennaExternalProxy_setSerialNumber")]
     public static extern void CSharp_IAntennaExternalProxy_setSerialNumber(HandleRef jarg1, string jarg2);
@@ -355,7 +367,7 @@ namespace AntennaBridge {
     public static extern void CSharp_delete_IAntennaProxy(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IAntennaProxy_getID")]
-    public static extern string CSharp_IAntennaProxy_getID(HandleRef jarg1);
+    public static extern int CSharp_IAntennaProxy_getID(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IAntennaProxy_getType")]
     public static extern int CSharp_IAntennaProxy_getType(HandleRef jarg1);
@@ -459,6 +471,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_reconnectBluetoothDevice")]
     public static extern void CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_reconnectBluetoothDevice(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBluetoothAddress")]
+    public static extern string CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBluetoothAddress(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBluetoothAddress")]
+    public static extern void CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBluetoothAddress(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBaseStationIndex")]
+    public static extern short CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBaseStationIndex(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBaseStationIndex")]
+    public static extern void CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBaseStationIndex(HandleRef jarg1, short jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceBluetoothSettingsProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ICorrectionDataSourceBluetoothSettingsProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -555,6 +579,15 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ICorrectionDataSourceGSMInternalSettingsProxy")]
     public static extern void CSharp_delete_ICorrectionDataSourceGSMInternalSettingsProxy(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialCommand")]
+    public static extern string CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialCommand(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInNumber")]
+    public static extern string CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInNumber(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInitCommand")]
+    public static extern string CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInitCommand(HandleRef jarg1);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_setDialCommand")]
     public static extern void CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_setDialCommand(HandleRef jarg1, string jarg2);
 
@@ -572,6 +605,54 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_removeDialInStatusListener")]
     public static extern void CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_removeDialInStatusListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceNTRIPSettingsProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ICorrectionDataSourceNTRIPSettingsProxy")]
+    public static extern void CSharp_delete_ICorrectionDataSourceNTRIPSettingsProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getServerAddress")]
+    public static extern string CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getServerAddress(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setServerAddress")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setServerAddress(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getServerPort")]
+    public static extern int CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getServerPort(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setServerPort")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setServerPort(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getUser")]
+    public static extern string CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getUser(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setUser")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setUser(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getPassword")]
+    public static extern string CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getPassword(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setPassword")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setPassword(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getMountPoint")]
+    public static extern string CSharp_ICorrectionDataSourceNTRIPSettingsProxy_getMountPoint(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setMountPoint")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setMountPoint(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy")]
+    public static extern void CSharp_delete_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_getCoordinates")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_getCoordinates(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_setCoordinates")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_setCoordinates(HandleRef jarg1, HandleRef jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourcePPPServiceSettingsProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ICorrectionDataSourcePPPServiceSettingsProxy_SWIGUpcast(IntPtr jarg1);
@@ -612,6 +693,30 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceTCPSettings")]
     public static extern IntPtr CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceTCPSettings(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceBaseSettings")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceBaseSettings(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceRadioRoverSettings")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceRadioRoverSettings(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPSettings")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPSettings(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPWithVRSPositionSettings")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPWithVRSPositionSettings(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ICorrectionDataSourceRadioRoverSettingsProxy")]
+    public static extern void CSharp_delete_ICorrectionDataSourceRadioRoverSettingsProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_getBaseStationIndex")]
+    public static extern short CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_getBaseStationIndex(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_setBaseStationIndex")]
+    public static extern void CSharp_ICorrectionDataSourceRadioRoverSettingsProxy_setBaseStationIndex(HandleRef jarg1, short jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceRTXViaIpSettingsProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ICorrectionDataSourceRTXViaIpSettingsProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -638,6 +743,30 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceTCPSettingsProxy_removeConnectionStateListener")]
     public static extern void CSharp_ICorrectionDataSourceTCPSettingsProxy_removeConnectionStateListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IDeleteFilesProgressListenerProxy")]
+    public static extern void CSharp_delete_IDeleteFilesProgressListenerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IDeleteFilesProgressListenerProxy_onDeleteProgressUpdate")]
+    public static extern void CSharp_IDeleteFilesProgressListenerProxy_onDeleteProgressUpdate(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_IDeleteFilesProgressListenerProxy")]
+    public static extern IntPtr CSharp_new_IDeleteFilesProgressListenerProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IDeleteFilesProgressListenerProxy_director_connect")]
+    public static extern void CSharp_IDeleteFilesProgressListenerProxy_director_connect(HandleRef jarg1, IDeleteFilesProgressListenerProxy.SwigDelegateIDeleteFilesProgressListenerProxy_0 jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IDialInStatusListenerProxy")]
+    public static extern void CSharp_delete_IDialInStatusListenerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IDialInStatusListenerProxy_onDialInStatusChanged")]
+    public static extern void CSharp_IDialInStatusListenerProxy_onDialInStatusChanged(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_IDialInStatusListenerProxy")]
+    public static extern IntPtr CSharp_new_IDialInStatusListenerProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IDialInStatusListenerProxy_director_connect")]
+    public static extern void CSharp_IDialInStatusListenerProxy_director_connect(HandleRef jarg1, IDialInStatusListenerProxy.SwigDelegateIDialInStatusListenerProxy_0 jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IDilutionOfPrecisionObservationProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_IDilutionOfPrecisionObservationProxy_SWIGUpcast(IntPtr jarg1);
@@ -1209,8 +1338,11 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_getLoggingInfoType")]
     public static extern int CSharp_ILogInfoProxy_getLoggingInfoType(HandleRef jarg1);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_getLogAvailableMemory")]
-    public static extern IntPtr CSharp_ILogInfoProxy_getLogAvailableMemory(HandleRef jarg1);
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_clone")]
+    public static extern IntPtr CSharp_ILogInfoProxy_clone(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_getAvailableMemory")]
+    public static extern IntPtr CSharp_ILogInfoProxy_getAvailableMemory(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_getLogFileInfo")]
     public static extern IntPtr CSharp_ILogInfoProxy_getLogFileInfo(HandleRef jarg1);
@@ -1266,6 +1398,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoProxy_getLogPostProcessingAssessment")]
     public static extern IntPtr CSharp_ILogInfoProxy_getLogPostProcessingAssessment(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ILogInfoVector")]
+    public static extern void CSharp_delete_ILogInfoVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoVector_size")]
+    public static extern uint CSharp_ILogInfoVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoVector_getitem")]
+    public static extern IntPtr CSharp_ILogInfoVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ILogInfoVector")]
+    public static extern IntPtr CSharp_new_ILogInfoVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogIntervalParameterProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ILogIntervalParameterProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1307,6 +1451,39 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogParameterProxy_getLogIntervalParameter")]
     public static extern IntPtr CSharp_ILogParameterProxy_getLogIntervalParameter(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogParameterProxy_getLogPointCodeParameter")]
+    public static extern IntPtr CSharp_ILogParameterProxy_getLogPointCodeParameter(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogParameterProxy_getLogPointNameParameter")]
+    public static extern IntPtr CSharp_ILogParameterProxy_getLogPointNameParameter(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogParameterProxy_getLogStartTimeParameter")]
+    public static extern IntPtr CSharp_ILogParameterProxy_getLogStartTimeParameter(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointCodeParameterProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ILogPointCodeParameterProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ILogPointCodeParameterProxy")]
+    public static extern void CSharp_delete_ILogPointCodeParameterProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointCodeParameterProxy_getCode")]
+    public static extern string CSharp_ILogPointCodeParameterProxy_getCode(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointCodeParameterProxy_setCode")]
+    public static extern void CSharp_ILogPointCodeParameterProxy_setCode(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointNameParameterProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ILogPointNameParameterProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ILogPointNameParameterProxy")]
+    public static extern void CSharp_delete_ILogPointNameParameterProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointNameParameterProxy_getName")]
+    public static extern string CSharp_ILogPointNameParameterProxy_getName(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointNameParameterProxy_setName")]
+    public static extern void CSharp_ILogPointNameParameterProxy_setName(HandleRef jarg1, string jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogPointNameProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ILogPointNameProxy_SWIGUpcast(IntPtr jarg1);
@@ -1359,6 +1536,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogSessionStateProxy_getSessionState")]
     public static extern int CSharp_ILogSessionStateProxy_getSessionState(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogStartTimeParameterProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ILogStartTimeParameterProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ILogStartTimeParameterProxy")]
+    public static extern void CSharp_delete_ILogStartTimeParameterProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogStartTimeParameterProxy_getStartTime")]
+    public static extern double CSharp_ILogStartTimeParameterProxy_getStartTime(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogStartTimeParameterProxy_setStartTime")]
+    public static extern void CSharp_ILogStartTimeParameterProxy_setStartTime(HandleRef jarg1, double jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogStartTimeProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ILogStartTimeProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1384,7 +1573,7 @@ namespace AntennaBridge {
     public static extern void CSharp_delete_ILogStaticEpochsProxy(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogStaticEpochsProxy_getEpochs")]
-    public static extern int CSharp_ILogStaticEpochsProxy_getEpochs(HandleRef jarg1);
+    public static extern uint CSharp_ILogStaticEpochsProxy_getEpochs(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogSurveyModeProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ILogSurveyModeProxy_SWIGUpcast(IntPtr jarg1);
@@ -1899,6 +2088,60 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackSBAS")]
     public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackSBAS(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackGLONASS")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackGLONASS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackGalileo")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackGalileo(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackBeiDou")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackBeiDou(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackQZSS")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackQZSS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackL2C")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackL2C(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackL5")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterProxy_getSatelliteMaskParameterTrackL5(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackBeiDouProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackBeiDouProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackBeiDouProxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackBeiDouProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackBeiDouProxy_getTrackBeiDou")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackBeiDouProxy_getTrackBeiDou(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackBeiDouProxy_setTrackBeiDou")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackBeiDouProxy_setTrackBeiDou(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGalileoProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackGalileoProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackGalileoProxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackGalileoProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGalileoProxy_getTrackGalileo")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackGalileoProxy_getTrackGalileo(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGalileoProxy_setTrackGalileo")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackGalileoProxy_setTrackGalileo(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGLONASSProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackGLONASSProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackGLONASSProxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackGLONASSProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGLONASSProxy_getTrackGLONASS")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackGLONASSProxy_getTrackGLONASS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGLONASSProxy_setTrackGLONASS")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackGLONASSProxy_setTrackGLONASS(HandleRef jarg1, bool jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackGPSProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ISatelliteMaskParameterTrackGPSProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1923,6 +2166,42 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackIRNSSProxy_setTrackIRNSS")]
     public static extern void CSharp_ISatelliteMaskParameterTrackIRNSSProxy_setTrackIRNSS(HandleRef jarg1, bool jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL2CProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackL2CProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackL2CProxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackL2CProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL2CProxy_getTrackL2C")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackL2CProxy_getTrackL2C(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL2CProxy_setTrackL2C")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackL2CProxy_setTrackL2C(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL5Proxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackL5Proxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackL5Proxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackL5Proxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL5Proxy_getTrackL5")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackL5Proxy_getTrackL5(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackL5Proxy_setTrackL5")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackL5Proxy_setTrackL5(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackQZSSProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterTrackQZSSProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterTrackQZSSProxy")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterTrackQZSSProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackQZSSProxy_getTrackQZSS")]
+    public static extern bool CSharp_ISatelliteMaskParameterTrackQZSSProxy_getTrackQZSS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackQZSSProxy_setTrackQZSS")]
+    public static extern void CSharp_ISatelliteMaskParameterTrackQZSSProxy_setTrackQZSS(HandleRef jarg1, bool jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackSBASProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ISatelliteMaskParameterTrackSBASProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1934,6 +2213,96 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterTrackSBASProxy_setTrackSBAS")]
     public static extern void CSharp_ISatelliteMaskParameterTrackSBASProxy_setTrackSBAS(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteMaskParameterVector")]
+    public static extern void CSharp_delete_ISatelliteMaskParameterVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterVector_size")]
+    public static extern uint CSharp_ISatelliteMaskParameterVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterVector_getitem")]
+    public static extern IntPtr CSharp_ISatelliteMaskParameterVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ISatelliteMaskParameterVector")]
+    public static extern IntPtr CSharp_new_ISatelliteMaskParameterVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteProxy")]
+    public static extern void CSharp_delete_ISatelliteProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getAzimuth")]
+    public static extern double CSharp_ISatelliteProxy_getAzimuth(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getElevation")]
+    public static extern double CSharp_ISatelliteProxy_getElevation(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getEnabled")]
+    public static extern bool CSharp_ISatelliteProxy_getEnabled(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getNumber")]
+    public static extern int CSharp_ISatelliteProxy_getNumber(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSatelliteType")]
+    public static extern int CSharp_ISatelliteProxy_getSatelliteType(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getUsed")]
+    public static extern bool CSharp_ISatelliteProxy_getUsed(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSNR1")]
+    public static extern double CSharp_ISatelliteProxy_getSNR1(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSNR2")]
+    public static extern double CSharp_ISatelliteProxy_getSNR2(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSatelliteTypeChar")]
+    public static extern char CSharp_ISatelliteProxy_getSatelliteTypeChar(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSNR2C")]
+    public static extern double CSharp_ISatelliteProxy_getSNR2C(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_getSNR5")]
+    public static extern double CSharp_ISatelliteProxy_getSNR5(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteProxy_clone")]
+    public static extern IntPtr CSharp_ISatelliteProxy_clone(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatellitesObservationProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_ISatellitesObservationProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatellitesObservationProxy")]
+    public static extern void CSharp_delete_ISatellitesObservationProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatellitesObservationProxy_getNumberOfSatellites")]
+    public static extern int CSharp_ISatellitesObservationProxy_getNumberOfSatellites(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteUpdateListenerProxy")]
+    public static extern void CSharp_delete_ISatelliteUpdateListenerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteUpdateListenerProxy_onSatelliteUpdate")]
+    public static extern void CSharp_ISatelliteUpdateListenerProxy_onSatelliteUpdate(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ISatelliteUpdateListenerProxy")]
+    public static extern IntPtr CSharp_new_ISatelliteUpdateListenerProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteUpdateListenerProxy_director_connect")]
+    public static extern void CSharp_ISatelliteUpdateListenerProxy_director_connect(HandleRef jarg1, ISatelliteUpdateListenerProxy.SwigDelegateISatelliteUpdateListenerProxy_0 jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteVector")]
+    public static extern void CSharp_delete_ISatelliteVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteVector_size")]
+    public static extern uint CSharp_ISatelliteVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteVector_getitem")]
+    public static extern IntPtr CSharp_ISatelliteVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ISatelliteVector")]
+    public static extern IntPtr CSharp_new_ISatelliteVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IScheduledStaticSingleSurveyLogSessionProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_IScheduledStaticSingleSurveyLogSessionProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IScheduledStaticSingleSurveyLogSessionProxy")]
+    public static extern void CSharp_delete_IScheduledStaticSingleSurveyLogSessionProxy(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISolutionTypeObservationProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ISolutionTypeObservationProxy_SWIGUpcast(IntPtr jarg1);
@@ -1994,6 +2363,9 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiElectronicBubbleProxy_getSsiElectronicBubble")]
     public static extern IntPtr CSharp_ISsiElectronicBubbleProxy_getSsiElectronicBubble(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiElectronicBubbleProxy_getElectronicBubbleState")]
+    public static extern int CSharp_ISsiElectronicBubbleProxy_getElectronicBubbleState(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiElectronicBubbleProxy_getCalibrationAgeInformation")]
     public static extern IntPtr CSharp_ISsiElectronicBubbleProxy_getCalibrationAgeInformation(HandleRef jarg1);
@@ -2073,6 +2445,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_stopPositioning")]
     public static extern void CSharp_ISsiPositioningProxy_stopPositioning(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_addPositionListener")]
+    public static extern void CSharp_ISsiPositioningProxy_addPositionListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_removePositionListener")]
+    public static extern void CSharp_ISsiPositioningProxy_removePositionListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_addStreamingStateChangedListener")]
+    public static extern void CSharp_ISsiPositioningProxy_addStreamingStateChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_removeStreamingStateChangedListener")]
+    public static extern void CSharp_ISsiPositioningProxy_removeStreamingStateChangedListener(HandleRef jarg1, HandleRef jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiReceiverFilesProxy")]
     public static extern void CSharp_delete_ISsiReceiverFilesProxy(HandleRef jarg1);
 
@@ -2108,6 +2492,15 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiReceiverFilesProxy_removeDeleteFilesProgressListener")]
     public static extern void CSharp_ISsiReceiverFilesProxy_removeDeleteFilesProgressListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiRTKInitializationProxy")]
+    public static extern void CSharp_delete_ISsiRTKInitializationProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTKInitializationProxy_getSsiRTKInitialization")]
+    public static extern IntPtr CSharp_ISsiRTKInitializationProxy_getSsiRTKInitialization(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTKInitializationProxy_reset")]
+    public static extern void CSharp_ISsiRTKInitializationProxy_reset(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiRTKSurveyProxy")]
     public static extern void CSharp_delete_ISsiRTKSurveyProxy(HandleRef jarg1);
@@ -2190,6 +2583,21 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTKSurveyProxy_removeRTCMOnlineTransformationListener")]
     public static extern void CSharp_ISsiRTKSurveyProxy_removeRTCMOnlineTransformationListener(HandleRef jarg1, HandleRef jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiRTXQuickStartProxy")]
+    public static extern void CSharp_delete_ISsiRTXQuickStartProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTXQuickStartProxy_getSsiRTXQuickStart")]
+    public static extern IntPtr CSharp_ISsiRTXQuickStartProxy_getSsiRTXQuickStart(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTXQuickStartProxy_initRTXReferencePosition")]
+    public static extern void CSharp_ISsiRTXQuickStartProxy_initRTXReferencePosition(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTXQuickStartProxy_completeInitialization")]
+    public static extern void CSharp_ISsiRTXQuickStartProxy_completeInitialization(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRTXQuickStartProxy_cancelInitRTXReferencePosition")]
+    public static extern void CSharp_ISsiRTXQuickStartProxy_cancelInitRTXReferencePosition(HandleRef jarg1);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiSatellitesProxy")]
     public static extern void CSharp_delete_ISsiSatellitesProxy(HandleRef jarg1);
 
@@ -2255,6 +2663,18 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiTiltedMeasurementProxy_stopPositioning")]
     public static extern void CSharp_ISsiTiltedMeasurementProxy_stopPositioning(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiTiltedMeasurementProxy_addPositionListener")]
+    public static extern void CSharp_ISsiTiltedMeasurementProxy_addPositionListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiTiltedMeasurementProxy_removePositionListener")]
+    public static extern void CSharp_ISsiTiltedMeasurementProxy_removePositionListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiTiltedMeasurementProxy_addStreamingStateChangedListener")]
+    public static extern void CSharp_ISsiTiltedMeasurementProxy_addStreamingStateChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiTiltedMeasurementProxy_removeStreamingStateChangedListener")]
+    public static extern void CSharp_ISsiTiltedMeasurementProxy_removeStreamingStateChangedListener(HandleRef jarg1, HandleRef jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IStaticSingleSurveyLogSessionProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_IStaticSingleSurveyLogSessionProxy_SWIGUpcast(IntPtr jarg1);
@@ -2337,17 +2757,119 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ITiltValuesListenerProxy_director_connect")]
     public static extern void CSharp_ITiltValuesListenerProxy_director_connect(HandleRef jarg1, ITiltValuesListenerProxy.SwigDelegateITiltValuesListenerProxy_0 jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_IVCVObservationProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IVCVObservationProxy")]
+    public static extern void CSharp_delete_IVCVObservationProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVxx")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVxx(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVxy")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVxz")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVxz(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVyy")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVyy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVyz")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVyz(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getVCVzz")]
+    public static extern double CSharp_IVCVObservationProxy_getVCVzz(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVCVObservationProxy_getUnitVariance")]
+    public static extern double CSharp_IVCVObservationProxy_getUnitVariance(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVelocityObservationProxy_SWIGUpcast")]
+    public static extern IntPtr CSharp_IVelocityObservationProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IVelocityObservationProxy")]
+    public static extern void CSharp_delete_IVelocityObservationProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVelocityObservationProxy_getHeading")]
+    public static extern double CSharp_IVelocityObservationProxy_getHeading(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVelocityObservationProxy_getHorizontal")]
+    public static extern double CSharp_IVelocityObservationProxy_getHorizontal(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IVelocityObservationProxy_getVertical")]
+    public static extern double CSharp_IVelocityObservationProxy_getVertical(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IXFillRTXStateListenerProxy")]
+    public static extern void CSharp_delete_IXFillRTXStateListenerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IXFillRTXStateListenerProxy_onXFillRTXStateChanged")]
+    public static extern void CSharp_IXFillRTXStateListenerProxy_onXFillRTXStateChanged(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_IXFillRTXStateListenerProxy")]
+    public static extern IntPtr CSharp_new_IXFillRTXStateListenerProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IXFillRTXStateListenerProxy_register")]
+    public static extern void CSharp_IXFillRTXStateListenerProxy_register(HandleRef jarg1, IXFillRTXStateListenerProxy.SwigDelegateIXFillRTXStateListenerProxy_0 jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IXFillStateListenerProxy")]
+    public static extern void CSharp_delete_IXFillStateListenerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IXFillStateListenerProxy_onXFillStateChanged")]
+    public static extern void CSharp_IXFillStateListenerProxy_onXFillStateChanged(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_IXFillStateListenerProxy")]
+    public static extern IntPtr CSharp_new_IXFillStateListenerProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IXFillStateListenerProxy_register")]
+    public static extern void CSharp_IXFillStateListenerProxy_register(HandleRef jarg1, IXFillStateListenerProxy.SwigDelegateIXFillStateListenerProxy_0 jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LinkParameterTypeVector")]
+    public static extern void CSharp_delete_LinkParameterTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LinkParameterTypeVector_size")]
+    public static extern uint CSharp_LinkParameterTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LinkParameterTypeVector_getitem")]
+    public static extern int CSharp_LinkParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LinkParameterTypeVector")]
+    public static extern IntPtr CSharp_new_LinkParameterTypeVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogInfoContainer")]
     public static extern void CSharp_delete_LogInfoContainer(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogInfoContainer_getLogInfoList")]
     public static extern IntPtr CSharp_LogInfoContainer_getLogInfoList(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogInfoContainerVector")]
+    public static extern void CSharp_delete_LogInfoContainerVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogInfoContainerVector_size")]
+    public static extern uint CSharp_LogInfoContainerVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogInfoContainerVector_getitem")]
+    public static extern IntPtr CSharp_LogInfoContainerVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LogInfoContainerVector")]
+    public static extern IntPtr CSharp_new_LogInfoContainerVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogInfoUpdateProxy")]
     public static extern void CSharp_delete_LogInfoUpdateProxy(HandleRef jarg1);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogInfoUpdateProxy_getLogInfoContainer")]
     public static extern IntPtr CSharp_LogInfoUpdateProxy_getLogInfoContainer(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogParameterTypeVector")]
+    public static extern void CSharp_delete_LogParameterTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogParameterTypeVector_size")]
+    public static extern uint CSharp_LogParameterTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogParameterTypeVector_getitem")]
+    public static extern int CSharp_LogParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LogParameterTypeVector")]
+    public static extern IntPtr CSharp_new_LogParameterTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogSettings")]
     public static extern void CSharp_delete_LogSettings(HandleRef jarg1);
@@ -2357,6 +2879,18 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogSettings_add")]
     public static extern void CSharp_LogSettings_add(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_MeasurementMethodVector")]
+    public static extern void CSharp_delete_MeasurementMethodVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_MeasurementMethodVector_size")]
+    public static extern uint CSharp_MeasurementMethodVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_MeasurementMethodVector_getitem")]
+    public static extern int CSharp_MeasurementMethodVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_MeasurementMethodVector")]
+    public static extern IntPtr CSharp_new_MeasurementMethodVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_MotionStateVector")]
     public static extern void CSharp_delete_MotionStateVector(HandleRef jarg1);
@@ -2376,6 +2910,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_MountPointListProxy_getList")]
     public static extern IntPtr CSharp_MountPointListProxy_getList(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_NmeaDevicePortVector")]
+    public static extern void CSharp_delete_NmeaDevicePortVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_NmeaDevicePortVector_size")]
+    public static extern uint CSharp_NmeaDevicePortVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_NmeaDevicePortVector_getitem")]
+    public static extern int CSharp_NmeaDevicePortVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_NmeaDevicePortVector")]
+    public static extern IntPtr CSharp_new_NmeaDevicePortVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_NmeaOutputProxy")]
     public static extern void CSharp_delete_NmeaOutputProxy(HandleRef jarg1);
 
@@ -2388,11 +2934,83 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositioningObservationUpdateProxy_getObservations")]
     public static extern IntPtr CSharp_PositioningObservationUpdateProxy_getObservations(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PositioningParameterTypeVector")]
+    public static extern void CSharp_delete_PositioningParameterTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositioningParameterTypeVector_size")]
+    public static extern uint CSharp_PositioningParameterTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositioningParameterTypeVector_getitem")]
+    public static extern int CSharp_PositioningParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PositioningParameterTypeVector")]
+    public static extern IntPtr CSharp_new_PositioningParameterTypeVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PositioningSettings")]
     public static extern void CSharp_delete_PositioningSettings(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PositioningSettings")]
+    public static extern IntPtr CSharp_new_PositioningSettings();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositioningSettings_add")]
     public static extern void CSharp_PositioningSettings_add(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PositionRateVector")]
+    public static extern void CSharp_delete_PositionRateVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositionRateVector_size")]
+    public static extern uint CSharp_PositionRateVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositionRateVector_getitem")]
+    public static extern int CSharp_PositionRateVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PositionRateVector")]
+    public static extern IntPtr CSharp_new_PositionRateVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PostProcessingBaseInfoProxy")]
+    public static extern void CSharp_delete_PostProcessingBaseInfoProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PostProcessingBaseInfoProxy")]
+    public static extern IntPtr CSharp_new_PostProcessingBaseInfoProxy();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PostProcessingBaseInfoProxy_getSupportedSatelliteTypes")]
+    public static extern IntPtr CSharp_PostProcessingBaseInfoProxy_getSupportedSatelliteTypes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PostProcessingBaseInfoProxy_setSupportedSatelliteTypes")]
+    public static extern void CSharp_PostProcessingBaseInfoProxy_setSupportedSatelliteTypes(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PostProcessingBaseInfoProxy_add")]
+    public static extern void CSharp_PostProcessingBaseInfoProxy_add(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PostProcessingBaseInfoProxy_setBaselineLength")]
+    public static extern void CSharp_PostProcessingBaseInfoProxy_setBaselineLength(HandleRef jarg1, double jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PostProcessingBaseInfoProxy_getBaselineLength")]
+    public static extern double CSharp_PostProcessingBaseInfoProxy_getBaselineLength(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_RadioProtocolTypeVector")]
+    public static extern void CSharp_delete_RadioProtocolTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RadioProtocolTypeVector_size")]
+    public static extern uint CSharp_RadioProtocolTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RadioProtocolTypeVector_getitem")]
+    public static extern int CSharp_RadioProtocolTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_RadioProtocolTypeVector")]
+    public static extern IntPtr CSharp_new_RadioProtocolTypeVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_RadioSensitivityModeVector")]
+    public static extern void CSharp_delete_RadioSensitivityModeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RadioSensitivityModeVector_size")]
+    public static extern uint CSharp_RadioSensitivityModeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RadioSensitivityModeVector_getitem")]
+    public static extern int CSharp_RadioSensitivityModeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_RadioSensitivityModeVector")]
+    public static extern IntPtr CSharp_new_RadioSensitivityModeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ReceiverFileInfo")]
     public static extern void CSharp_delete_ReceiverFileInfo(HandleRef jarg1);
@@ -2405,6 +3023,18 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ReceiverFileInfo_getSize")]
     public static extern uint CSharp_ReceiverFileInfo_getSize(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ReceiverFileInfoVector")]
+    public static extern void CSharp_delete_ReceiverFileInfoVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ReceiverFileInfoVector_size")]
+    public static extern uint CSharp_ReceiverFileInfoVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ReceiverFileInfoVector_getitem")]
+    public static extern IntPtr CSharp_ReceiverFileInfoVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ReceiverFileInfoVector")]
+    public static extern IntPtr CSharp_new_ReceiverFileInfoVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ReceiverFileListContainer")]
     public static extern void CSharp_delete_ReceiverFileListContainer(HandleRef jarg1);
@@ -2447,6 +3077,66 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTKConnectionStatusUpdateProxy_getStatus")]
     public static extern int CSharp_RTKConnectionStatusUpdateProxy_getStatus(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_RTKFeatureTypeVector")]
+    public static extern void CSharp_delete_RTKFeatureTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_RTKFeatureTypeVector")]
+    public static extern IntPtr CSharp_new_RTKFeatureTypeVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTKFeatureTypeVector_size")]
+    public static extern uint CSharp_RTKFeatureTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTKFeatureTypeVector_getitem")]
+    public static extern int CSharp_RTKFeatureTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_RTXDataStreamVector")]
+    public static extern void CSharp_delete_RTXDataStreamVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_RTXDataStreamVector")]
+    public static extern IntPtr CSharp_new_RTXDataStreamVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTXDataStreamVector_size")]
+    public static extern uint CSharp_RTXDataStreamVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTXDataStreamVector_getitem")]
+    public static extern int CSharp_RTXDataStreamVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_RTXInitializationStateUpdateProxy")]
+    public static extern void CSharp_delete_RTXInitializationStateUpdateProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_RTXInitializationStateUpdateProxy")]
+    public static extern IntPtr CSharp_new_RTXInitializationStateUpdateProxy(int jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_RTXInitializationStateUpdateProxy_getState")]
+    public static extern int CSharp_RTXInitializationStateUpdateProxy_getState(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SatelliteContainerProxy")]
+    public static extern void CSharp_delete_SatelliteContainerProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SatelliteContainerProxy__SWIG_0")]
+    public static extern IntPtr CSharp_new_SatelliteContainerProxy__SWIG_0();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SatelliteContainerProxy__SWIG_1")]
+    public static extern IntPtr CSharp_new_SatelliteContainerProxy__SWIG_1(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SatelliteContainerProxy_getSatellites")]
+    public static extern IntPtr CSharp_SatelliteContainerProxy_getSatellites(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SatelliteContainerProxy__SWIG_2")]
+    public static extern IntPtr CSharp_new_SatelliteContainerProxy__SWIG_2(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SatelliteMaskParameterTypeVector")]
+    public static extern void CSharp_delete_SatelliteMaskParameterTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SatelliteMaskParameterTypeVector")]
+    public static extern IntPtr CSharp_new_SatelliteMaskParameterTypeVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SatelliteMaskParameterTypeVector_size")]
+    public static extern uint CSharp_SatelliteMaskParameterTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SatelliteMaskParameterTypeVector_getitem")]
+    public static extern int CSharp_SatelliteMaskParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SatelliteMask")]
     public static extern void CSharp_delete_SatelliteMask(HandleRef jarg1);
@@ -2502,6 +3192,18 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SessionListContainer_addLogInfo")]
     public static extern void CSharp_SessionListContainer_addLogInfo(HandleRef jarg1, HandleRef jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_StringVectorGNSS")]
+    public static extern void CSharp_delete_StringVectorGNSS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_StringVectorGNSS_size")]
+    public static extern uint CSharp_StringVectorGNSS_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_StringVectorGNSS_getitem")]
+    public static extern string CSharp_StringVectorGNSS_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_StringVectorGNSS")]
+    public static extern IntPtr CSharp_new_StringVectorGNSS();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SurveyLogConfiguration")]
     public static extern void CSharp_delete_SurveyLogConfiguration(HandleRef jarg1);
 
@@ -2514,8 +3216,23 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SurveyLogConfiguration_setAntennaHeightConfiguration")]
     public static extern void CSharp_SurveyLogConfiguration_setAntennaHeightConfiguration(HandleRef jarg1, HandleRef jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SurveyLogSessionTypeVector")]
+    public static extern void CSharp_delete_SurveyLogSessionTypeVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SurveyLogSessionTypeVector_size")]
+    public static extern uint CSharp_SurveyLogSessionTypeVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SurveyLogSessionTypeVector_getitem")]
+    public static extern int CSharp_SurveyLogSessionTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SurveyLogSessionTypeVector")]
+    public static extern IntPtr CSharp_new_SurveyLogSessionTypeVector();
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SurveySettings")]
     public static extern void CSharp_delete_SurveySettings(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SurveySettings")]
+    public static extern IntPtr CSharp_new_SurveySettings(HandleRef jarg1, HandleRef jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SurveySettings_addRTKFeatures")]
     public static extern void CSharp_SurveySettings_addRTKFeatures(HandleRef jarg1, HandleRef jarg2);
@@ -2540,5 +3257,23 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_TiltValuesUpdateProxy_getTiltValues")]
     public static extern IntPtr CSharp_TiltValuesUpdateProxy_getTiltValues(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_XFillRTXStateUpdateProxy")]
+    public static extern void CSharp_delete_XFillRTXStateUpdateProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_XFillRTXStateUpdateProxy")]
+    public static extern IntPtr CSharp_new_XFillRTXStateUpdateProxy(int jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_XFillRTXStateUpdateProxy_getState")]
+    public static extern int CSharp_XFillRTXStateUpdateProxy_getState(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_XFillStateUpdateProxy")]
+    public static extern void CSharp_delete_XFillStateUpdateProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_XFillStateUpdateProxy")]
+    public static extern IntPtr CSharp_new_XFillStateUpdateProxy(int jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_XFillStateUpdateProxy_getState")]
+    public static extern int CSharp_XFillStateUpdateProxy_getState(HandleRef jarg1);
     }
 }

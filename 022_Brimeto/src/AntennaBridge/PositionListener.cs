@@ -4,7 +4,6 @@ using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Positioning;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.Rtk;
 using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
 using Brimeto.Ssi.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces.Gnss.Positioning;
@@ -312,6 +311,10 @@ namespace AntennaBridge
 		}
 
 		private class RtxPositionTypeMap : MappingTable<RtxPositionTypeMap, RTXPositionType, RTXPositionTypeProxy>
+		{
+		}
+
+		private class TectonicPlateTypeMap : MappingTable<TectonicPlateTypeMap, TectonicPlate, TectonicPlateProxy>
 		{
 		}
 

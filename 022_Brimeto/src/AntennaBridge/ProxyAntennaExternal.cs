@@ -39,6 +39,18 @@ namespace AntennaBridge
             }
         }
 
+        /// <summary>
+        /// Reloads ID, serial number and height configuration from the native antenna through the
+        /// base setters, so nothing is written back to the receiver.
+        /// </summary>
+        public void UpdateFromProxy()
+        {
+            base.ID = ProxyObject.getID();
+            base.SerialNumber = ProxyObject.getSerialNumber();
+            var resultObject = ProxyObject.getAntennaHeightConfiguration();
+            base.HeightConfiguration = new AntennaHeightConfiguration(resultObject.getAntennaHeight(), MeasurementMethodMap.Map.MapValueToKey(resultObject.getMeasurementMethod()));
+        }
+
 
         public override int ID
         {

@@ -1,7 +1,6 @@
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Files;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
-using Brimeto.Ssi.ReceiverCommon.Interfaces.Files;
 using System;
 
 namespace AntennaBridge;

@@ -7,7 +7,6 @@ using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.Gnss.Bridge;
 using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
-using Brimeto.Ssi.Interfaces.Common;
 using Brimeto.Ssi.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces.Gnss.ReceiverFiles;
 

@@ -50,6 +50,21 @@ namespace AntennaBridge
 
         private readonly object syncRoot;
 
+        /// <summary>
+        /// Wraps the driver tilted measurement interface of the sensor.
+        /// </summary>
+        public TiltedMeasurement2(ProxyGnssSensor proxySensor, Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy interfaceProxy)
+            : base(proxySensor)
+        {
+            this.syncRoot = new object();
+            this.proxySensor = proxySensor;
+            this.tiltedMeasurementProxy = ISsiTiltedMeasurementProxy.getSsiTiltedMeasurement(interfaceProxy);
+            this.observationListeners = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionListener>(proxySensor, this.tiltedMeasurementProxy.addPositionListener, this.tiltedMeasurementProxy.removePositionListener);
+            this.streamingStateListeners = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(proxySensor, this.tiltedMeasurementProxy.addStreamingStateChangedListener, this.tiltedMeasurementProxy.removeStreamingStateChangedListener);
+            // The handler keeps the StreamingState property in step with the driver.
+            this.StreamingStateChanged += this.OnStreamingStateChanged;
+        }
+
         public override TiltSensorCalibrationState GetTiltSensorCalibrationState()
         {
             if (this.proxySensor.ConnectionState != ConnectionState.Connected)

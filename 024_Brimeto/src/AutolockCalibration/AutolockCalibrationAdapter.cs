@@ -24,6 +24,18 @@ namespace AutolockCalibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
             calibrationstepchanged;
 
+        /// <summary>Creates the adapter over the native calibration; step changes are forwarded through
+        /// a listener registered with the native calibration.</summary>
+        /// <param name="proxySensor">the owning sensor bridge</param>
+        /// <param name="calibrationProxy">the native calibration</param>
+        public AutolockCalibrationAdapter(ProxySensor proxySensor, IAutolockAutomaticCalibrationProxy calibrationProxy)
+        {
+            this.autolockcalibrationAutomaticProxy = calibrationProxy;
+            this.container = new CalibrationStepMapper(proxySensor);
+            this.calibrationstepchanged = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
+
         /// <inheritdoc cref="AutolockCalibrationAutomatic.Steps"/>
         public sealed override IEnumerable<ICalibrationStep> Steps
         {

@@ -22,6 +22,18 @@ namespace AutolockCalibration
 
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+        /// <summary>Creates the adapter over the native calibration; step changes are forwarded through
+        /// a listener registered with the native calibration.</summary>
+        /// <param name="proxySensor">the owning sensor bridge</param>
+        /// <param name="calibrationProxy">the native calibration</param>
+        public AutolockCalibrator(ProxySensor proxySensor, IAutolockCalibrationProxy calibrationProxy)
+        {
+            this.proxy = calibrationProxy;
+            this.stepMapper = new CalibrationStepMapper(proxySensor);
+            this.stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
+
         /// <inheritdoc />
         public override event System.EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
         {

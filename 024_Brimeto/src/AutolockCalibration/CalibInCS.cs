@@ -31,6 +31,22 @@ namespace AutolockCalibration
         #endregion
         #endregion
 
+        #region Constructor
+
+        /// <summary>Creates the adapter over the native calibration; step changes are forwarded through
+        /// a listener registered with the native calibration.</summary>
+        /// <param name="proxySensor">the owning sensor bridge</param>
+        /// <param name="calibrationProxy">the native calibration</param>
+        public TiltCompensatorCalibration(ProxySensor proxySensor, ITiltCompensatorCalibrationProxy calibrationProxy)
+        {
+            this.calibrationProxy = calibrationProxy;
+            this.mapper = new CalibrationStepMapper(proxySensor);
+            this.calibrationStepChangedListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
+
+        #endregion
+
         #region Properties
 
         #region Public
@@ -183,6 +199,22 @@ namespace AutolockCalibration
         private ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> calibrationStepChangedListenerContainer;
 
         #endregion
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>Creates the adapter over the native calibration; step changes are forwarded through
+        /// a listener registered with the native calibration.</summary>
+        /// <param name="proxySensor">the owning sensor bridge</param>
+        /// <param name="calibrationProxy">the native calibration</param>
+        public GreenHighPowerLaserCalibrationAdapter(ProxySensor proxySensor, IGreenHighPowerLaserCalibrationProxy calibrationProxy)
+        {
+            this.calibrationProxy = calibrationProxy;
+            this.mapper = new CalibrationStepMapper(proxySensor);
+            this.calibrationStepChangedListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
 
         #endregion
 

@@ -24,6 +24,18 @@ namespace AutolockCalibration
 
 		private ICalibrationStepVector proxySteps_;
 
+		/// <summary>Creates the adapter over the native calibration; step changes are forwarded through
+		/// a listener registered with the native calibration.</summary>
+		/// <param name="proxySensor">the owning sensor bridge</param>
+		/// <param name="calibrationProxy">the native calibration</param>
+		public CollimationErrorCalibrationAdapter(ProxySensor proxySensor, ICollimationErrorCalibrationProxy calibrationProxy)
+		{
+			this.proxyObject = calibrationProxy;
+			this.stepMapper = new CalibrationStepMapper(proxySensor);
+			this.calibrationStepChangedBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+				proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+		}
+
 		/// <summary>
 		/// Built once on first read and reused afterwards. The native step vector is fetched at
 		/// most once, and the same list is returned on later reads. Steps that change on the native

@@ -75,8 +75,8 @@ namespace AutolockCalibration
       /// </summary>
       protected override void Fill()
       {
-        Add(InstrumentFace.IF_FACE1, InstrumentFaceProxy.IF_Face1);
-        Add(InstrumentFace.IF_FACE2, InstrumentFaceProxy.IF_Face2);
+        Add(InstrumentFace.Face1, InstrumentFaceProxy.IF_Face1);
+        Add(InstrumentFace.Face2, InstrumentFaceProxy.IF_Face2);
       }
     }
   }

@@ -1154,6 +1154,12 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITiltCompensatorCalibrationProxy_runCalibrationBlocking")]
 	public static extern void ITiltCompensatorCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITiltCompensatorCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void ITiltCompensatorCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITiltCompensatorCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void ITiltCompensatorCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITiltObservationProxy_SWIGSmartPtrUpcast")]
 	public static extern IntPtr ITiltObservationProxy_SWIGSmartPtrUpcast(IntPtr jarg1);
 
@@ -1510,6 +1516,63 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiTrackLightProxy_setTrackLightState")]
 	public static extern void ISsiTrackLightProxy_setTrackLightState(HandleRef jarg1, int jarg2);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiPressureProxy")]
+	public static extern void delete_ISsiPressureProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPressureProxy_getSsiPressure")]
+	public static extern IntPtr ISsiPressureProxy_getSsiPressure(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPressureProxy_getPressure")]
+	public static extern double ISsiPressureProxy_getPressure(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiReticleProxy")]
+	public static extern void delete_ISsiReticleProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiReticleProxy_getSsiReticle")]
+	public static extern IntPtr ISsiReticleProxy_getSsiReticle(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiReticleProxy_getReticleBrightness")]
+	public static extern int ISsiReticleProxy_getReticleBrightness(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiReticleProxy_setReticleBrightness")]
+	public static extern void ISsiReticleProxy_setReticleBrightness(HandleRef jarg1, int jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiLaserPlummetProxy")]
+	public static extern void delete_ISsiLaserPlummetProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiLaserPlummetProxy_getSsiLaserPlummet")]
+	public static extern IntPtr ISsiLaserPlummetProxy_getSsiLaserPlummet(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiLaserPlummetProxy_getBrightness")]
+	public static extern int ISsiLaserPlummetProxy_getBrightness(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiLaserPlummetProxy_setBrightness")]
+	public static extern void ISsiLaserPlummetProxy_setBrightness(HandleRef jarg1, int jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiHorizontalAngleAdjustmentProxy")]
+	public static extern void delete_ISsiHorizontalAngleAdjustmentProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiHorizontalAngleAdjustmentProxy_getSsiHorizontalAngleAdjustment")]
+	public static extern IntPtr ISsiHorizontalAngleAdjustmentProxy_getSsiHorizontalAngleAdjustment(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiHorizontalAngleAdjustmentProxy_getHorizontalAngleOffset")]
+	public static extern double ISsiHorizontalAngleAdjustmentProxy_getHorizontalAngleOffset(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiHorizontalAngleAdjustmentProxy_setHorizontalAngleOffset")]
+	public static extern void ISsiHorizontalAngleAdjustmentProxy_setHorizontalAngleOffset(HandleRef jarg1, double jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiPpmCorrectionParameterProxy")]
+	public static extern void delete_ISsiPpmCorrectionParameterProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPpmCorrectionParameterProxy_getSsiPpmCorrectionParameter")]
+	public static extern IntPtr ISsiPpmCorrectionParameterProxy_getSsiPpmCorrectionParameter(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPpmCorrectionParameterProxy_getCarrierWaveLength")]
+	public static extern double ISsiPpmCorrectionParameterProxy_getCarrierWaveLength(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPpmCorrectionParameterProxy_getRefractiveIndex")]
+	public static extern double ISsiPpmCorrectionParameterProxy_getRefractiveIndex(HandleRef jarg1);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockAutomaticCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr IAutolockAutomaticCalibrationProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1536,6 +1599,12 @@ internal partial class SwigBootstrap {
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockAutomaticCalibrationProxy_runCalibrationBlocking")]
 	public static extern void IAutolockAutomaticCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockAutomaticCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void IAutolockAutomaticCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockAutomaticCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void IAutolockAutomaticCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr IAutolockCalibrationProxy_SWIGUpcast(IntPtr jarg1);
@@ -1564,6 +1633,12 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockCalibrationProxy_runCalibrationBlocking")]
 	public static extern void IAutolockCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void IAutolockCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void IAutolockCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ICollimationErrorCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr ICollimationErrorCalibrationProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1584,6 +1659,12 @@ internal partial class SwigBootstrap {
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ICollimationErrorCalibrationProxy_runCalibrationBlocking")]
 	public static extern void ICollimationErrorCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ICollimationErrorCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void ICollimationErrorCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ICollimationErrorCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void ICollimationErrorCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITrunnionAxisErrorCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr ITrunnionAxisErrorCalibrationProxy_SWIGUpcast(IntPtr jarg1);
@@ -1606,6 +1687,12 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITrunnionAxisErrorCalibrationProxy_runCalibrationBlocking")]
 	public static extern void ITrunnionAxisErrorCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITrunnionAxisErrorCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void ITrunnionAxisErrorCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ITrunnionAxisErrorCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void ITrunnionAxisErrorCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IGreenHighPowerLaserCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr IGreenHighPowerLaserCalibrationProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1620,6 +1707,12 @@ internal partial class SwigBootstrap {
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IGreenHighPowerLaserCalibrationProxy_runCalibrationBlocking")]
 	public static extern void IGreenHighPowerLaserCalibrationProxy_runCalibrationBlocking(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IGreenHighPowerLaserCalibrationProxy_addCalibrationStepChangedListener")]
+	public static extern void IGreenHighPowerLaserCalibrationProxy_addCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IGreenHighPowerLaserCalibrationProxy_removeCalibrationStepChangedListener")]
+	public static extern void IGreenHighPowerLaserCalibrationProxy_removeCalibrationStepChangedListener(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ICalibrationResultCollimationErrorProxy_SWIGUpcast")]
 	public static extern IntPtr ICalibrationResultCollimationErrorProxy_SWIGUpcast(IntPtr jarg1);
@@ -2037,6 +2130,9 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterProxy_getMeasurementParameterMode")]
 	public static extern IntPtr IMeasurementParameterProxy_getMeasurementParameterMode(HandleRef jarg1);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterProxy_getMeasurementParameterDistancePrecision")]
+	public static extern IntPtr IMeasurementParameterProxy_getMeasurementParameterDistancePrecision(HandleRef jarg1);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterModeProxy_SWIGUpcast")]
 	public static extern IntPtr IMeasurementParameterModeProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -2048,6 +2144,24 @@ internal partial class SwigBootstrap {
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterModeProxy_setMode")]
 	public static extern void IMeasurementParameterModeProxy_setMode(HandleRef jarg1, int jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterDistancePrecisionProxy_SWIGUpcast")]
+	public static extern IntPtr IMeasurementParameterDistancePrecisionProxy_SWIGUpcast(IntPtr jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_IMeasurementParameterDistancePrecisionProxy")]
+	public static extern void delete_IMeasurementParameterDistancePrecisionProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterDistancePrecisionProxy_getStandardDeviation")]
+	public static extern double IMeasurementParameterDistancePrecisionProxy_getStandardDeviation(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterDistancePrecisionProxy_setStandardDeviation")]
+	public static extern void IMeasurementParameterDistancePrecisionProxy_setStandardDeviation(HandleRef jarg1, double jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMinLimit")]
+	public static extern double IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMinLimit(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMaxLimit")]
+	public static extern double IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMaxLimit(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAngleObservationProxy_SWIGUpcast")]
 	public static extern IntPtr IAngleObservationProxy_SWIGUpcast(IntPtr jarg1);
@@ -2112,8 +2226,20 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_IStatusLightConfigurationProxy")]
 	public static extern void delete_IStatusLightConfigurationProxy(HandleRef jarg1);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_getLightType")]
+	public static extern int IStatusLightConfigurationProxy_getLightType(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_getLightState")]
+	public static extern int IStatusLightConfigurationProxy_getLightState(HandleRef jarg1);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_setLightState")]
 	public static extern void IStatusLightConfigurationProxy_setLightState(HandleRef jarg1, int jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_listSupportedLightStates")]
+	public static extern IntPtr IStatusLightConfigurationProxy_listSupportedLightStates(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_getBrightness")]
+	public static extern int IStatusLightConfigurationProxy_getBrightness(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IStatusLightConfigurationProxy_setBrightness")]
 	public static extern void IStatusLightConfigurationProxy_setBrightness(HandleRef jarg1, int jarg2);

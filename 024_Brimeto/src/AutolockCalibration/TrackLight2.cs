@@ -26,8 +26,8 @@ namespace AutolockCalibration
         {
             protected override void Fill()
             {
-                base.Add(TrackLightState.TLS_On, TrackLightStateProxy.TLS_On);
-                base.Add(TrackLightState.TLS_Off, TrackLightStateProxy.TLS_Off);
+                base.Add(TrackLightState.On, TrackLightStateProxy.TLS_On);
+                base.Add(TrackLightState.Off, TrackLightStateProxy.TLS_Off);
             }
         }
 

@@ -118,11 +118,17 @@ namespace AutolockCalibration
         }
 
         /// <summary>
-        /// The proxy and container are passed to the base class and also kept here, because the
-        /// overrides call them directly.
+        /// Creates the step listener container and step mapper for the given sensor.
+        /// </summary>
+        public TrunnionAxisErrorCalibrationAdapter(ProxySensor proxySensor, ITrunnionAxisErrorCalibrationProxy driverProxy)
+            : this(driverProxy, new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, driverProxy.addCalibrationStepChangedListener, driverProxy.removeCalibrationStepChangedListener), new CalibrationStepMapper(proxySensor))
+        {
+        }
+
+        /// <summary>
+        /// The proxy and container are kept here, because the overrides call them directly.
         /// </summary>
         public TrunnionAxisErrorCalibrationAdapter(ITrunnionAxisErrorCalibrationProxy driverProxy, ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> calibrationStepChangedBridgeContainer, CalibrationStepMapper stepTranslator)
-            : base(driverProxy, calibrationStepChangedBridgeContainer)
         {
             this._driverProxy = driverProxy;
             this._calibrationStepChangedBridgeContainer = calibrationStepChangedBridgeContainer;

@@ -24,7 +24,7 @@ namespace Brimeto.Core.DeviceCommon
             timeStamp = new TSyncTime();
             fwVersion = new VersionNumber();
             // A new header starts with severity Off and default values for the other fields.
-            severity = Severity.Off;
+            severity = (Severity)0;
             serviceLogTypeId = new TU16();
             deviceType = new TU8();
         }

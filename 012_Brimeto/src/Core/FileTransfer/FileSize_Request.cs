@@ -24,7 +24,7 @@ namespace Brimeto.Core.FileTransfer
         FileSize_Request()
             : base()
         {
-            fileArea = Core.FileTransfer.FileArea.None;
+            fileArea = Brimeto.Core.FileTransfer.FileArea.None;
             fileName = new TStringA();
         }
         public

@@ -26,7 +26,7 @@ namespace Brimeto.Core.FileTransfer
         {
             // A default-built request names no storage area and an empty folder name until the
             // properties are set.
-            fileArea = Core.FileTransfer.FileArea.None;
+            fileArea = Brimeto.Core.FileTransfer.FileArea.None;
             folderName = new TStringA();
         }
         public

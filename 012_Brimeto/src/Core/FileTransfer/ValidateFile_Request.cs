@@ -28,7 +28,7 @@ namespace Brimeto.Core.FileTransfer
         ValidateFile_Request()
             : base()
         {
-            fileArea = Core.FileTransfer.FileArea.None;
+            fileArea = Brimeto.Core.FileTransfer.FileArea.None;
             fileName = new TStringA();
             checksum = new TU32();
         }

@@ -99,13 +99,13 @@ namespace Brimeto.Core.FileTransfer
       public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
       {
          try {
-            reader.Unpack(out m_Count);
-            reader.Unpack(out m_Buffer);
+            reader.UnPack(out m_Count);
+            reader.UnPack(out m_Buffer);
             // The file area is an enum and goes through ReadEnum, while the other fields use
             // Unpack.
             m_FileArea=(FileArea)reader.ReadEnum<FileArea>();
-            reader.Unpack(out m_FileName);
-            reader.Unpack(out m_Offset);
+            reader.UnPack(out m_FileName);
+            reader.UnPack(out m_Offset);
             // Complete is set only after every field has been read. On an exception the request is
             // marked Failed and the exception is rethrown.
             Parsed = ParsedStatus.Complete;

@@ -65,7 +65,7 @@ namespace Brimeto.Core.FileTransfer
             // The single count field is the whole payload. Complete is set only once it has been
             // read, and on an exception the response is marked Failed and the exception is
             // rethrown.
-            reader.Unpack(out m_Count);
+            reader.UnPack(out m_Count);
             Parsed = ParsedStatus.Complete;
          }
          catch (System.Exception) {

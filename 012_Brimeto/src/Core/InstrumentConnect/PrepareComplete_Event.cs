@@ -150,10 +150,10 @@ namespace Brimeto.Core.InstrumentConnect
          {
             // Enums go through WriteEnum and ReadEnum, while the other fields pack themselves.
             m_Status = (PrepareStatus)reader.ReadEnum<PrepareStatus>();
-            reader.Unpack(out m_Session);
-            reader.Unpack(out m_ClientId);
+            reader.UnPack(out m_Session);
+            reader.UnPack(out m_ClientId);
             m_CurrentState = (StateId)reader.ReadEnum<StateId>();
-            reader.Unpack(out m_Devices);
+            reader.UnPack(out m_Devices);
             // Complete is set only after every field has been read.
             Parsed = ParsedStatus.Complete;
          }

@@ -157,12 +157,12 @@ namespace Brimeto.Core.InstrumentConnect
       {
          try
          {
-            reader.Unpack(out m_ClientId);
-            reader.Unpack(out m_Subscriptions);
+            reader.UnPack(out m_ClientId);
+            reader.UnPack(out m_Subscriptions);
             // The target state is an enum and goes through ReadEnum, not Unpack.
             m_TargetState = (StateId)reader.ReadEnum<StateId>();
-            reader.Unpack(out m_SessionTimeOut);
-            reader.Unpack(out m_Devices);
+            reader.UnPack(out m_SessionTimeOut);
+            reader.UnPack(out m_Devices);
             // Complete is set only after all five fields have been read. On an exception the
             // request is marked Failed and the exception is rethrown.
             Parsed = ParsedStatus.Complete;

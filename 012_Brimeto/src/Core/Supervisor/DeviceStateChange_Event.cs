@@ -23,7 +23,7 @@ namespace Brimeto.Core.Supervisor
         {
             _ToState = Brimeto.Core.XnpInternal.DevicePowerState.None;
             _Device = new DeviceInfo();
-            _Reason = DeviceStateChangeEventReason.InitialStatus;
+            _Reason = (DeviceStateChangeEventReason)0;
             _ToSupervisorStateFlag = new Brimeto.Types.TBool();
         }
         

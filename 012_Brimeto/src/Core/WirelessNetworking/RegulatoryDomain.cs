@@ -5,5 +5,6 @@ namespace Brimeto.Core.WirelessNetworking
   /// </summary>
   internal enum RegulatoryDomain : byte
   {
+    WorldWide,
   }
 }

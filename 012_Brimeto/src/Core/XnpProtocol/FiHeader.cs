@@ -20,13 +20,13 @@ namespace Brimeto.Core.XnpProtocol
     /// </summary>
     public FiHeader()
     {
-      _interfaceId = new Types.TU8(0);
+      _interfaceId = new Types.TU8();
       _messageType = FiMessageType.None;
-      _messageId = new Types.TU8(0);
+      _messageId = new Types.TU8();
       _timeout = new Types.TU16(0);
-      _commandHandle = new Types.TU8(0);
+      _commandHandle = new Types.TU8();
       _requestStatus = RequestStatus.Ok;
-      _dataOffset = new Types.TU8(0);
+      _dataOffset = new Types.TU8();
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ namespace Brimeto.Core.XnpProtocol
 		public RouterMessage()
 		{
 			routerPackageId = RouterPackageId.None;
-			{address = new TU16(0);subAddress = new TU8(0);}
+			{address = new TU16(0);subAddress = new TU8();}
 		}
 
 		public RouterMessage(RouterPackageId routerPackageId, TU16 address, TU8 subAddress)

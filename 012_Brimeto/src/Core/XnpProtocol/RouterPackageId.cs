@@ -5,5 +5,6 @@ namespace Brimeto.Core.XnpProtocol
   /// </summary>
   internal enum RouterPackageId : byte
   {
+    None,
   }
 }

@@ -16,10 +16,10 @@ namespace Brimeto.Core.XnpProtocol
         public const System.UInt16 TypeId = 0x7514;
 
         #region Private members
-        private TU8 _cKeyA = new TU8(0x4d);
-        private TU8 _cKeyB = new TU8(0x53);
-        private TU8 _cType = new TU8(0x00);
-        private TU8 _cVersion = new TU8(0x00);
+        private TU8 _cKeyA = new TU8((byte)0x4d);
+        private TU8 _cKeyB = new TU8((byte)0x53);
+        private TU8 _cType = new TU8((byte)0x00);
+        private TU8 _cVersion = new TU8((byte)0x00);
         #endregion
 
         #region Constructors

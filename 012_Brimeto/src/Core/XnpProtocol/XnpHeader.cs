@@ -20,7 +20,7 @@ namespace Brimeto.Core.XnpProtocol
     /// </summary>
     public XnpHeader()
     {
-      _coreVersion = new Types.TU8(0);
+      _coreVersion = new Types.TU8();
       _type = PackageType.Xnp;
       _toAddress = new Types.TU16(0);
       _fromAddress = new Types.TU16(0);

@@ -5,14 +5,22 @@ namespace Brimeto.Types.Devices
 {
     /// <summary>
     /// Writes and reads enum values in their underlying integer width, little-endian as
-    /// BinaryWriter and BinaryReader do.
+    /// BinaryWriter and BinaryReader do; also callable as extensions of the value and the reader.
     /// </summary>
     internal static class CalrivoSerializeRoot
     {
         /// <summary>
         /// Writes the enum value in the width of its underlying type (1, 2, 4 or 8 bytes).
         /// </summary>
-        public static void WriteEnum<T>(T value, BinaryWriter writer)
+        public static void WriteEnum<T>(this T value, BinaryWriter writer)
+        {
+            WriteEnum<T>((object)value, writer);
+        }
+
+        /// <summary>
+        /// Writes a boxed value of enum type T in the width of T's underlying type.
+        /// </summary>
+        public static void WriteEnum<T>(object value, BinaryWriter writer)
         {
             Type underlying = Enum.GetUnderlyingType(typeof(T));
             object number = Convert.ChangeType(value, underlying);
@@ -30,9 +38,9 @@ namespace Brimeto.Types.Devices
         }
 
         /// <summary>
-        /// Reads an enum value written by WriteEnum; the result is the boxed enum of type T.
+        /// Reads an enum value written by WriteEnum.
         /// </summary>
-        public static object ReadEnum<T>(BinaryReader reader)
+        public static T ReadEnum<T>(this BinaryReader reader)
         {
             Type underlying = Enum.GetUnderlyingType(typeof(T));
             object number;
@@ -47,7 +55,15 @@ namespace Brimeto.Types.Devices
                 case TypeCode.UInt64: number = reader.ReadUInt64(); break;
                 default: number = reader.ReadInt64(); break;
             }
-            return Enum.ToObject(typeof(T), number);
+            return (T)Enum.ToObject(typeof(T), number);
+        }
+
+        /// <summary>
+        /// Reads a value of type T from the stream, as Globals.UnPack does.
+        /// </summary>
+        public static void UnPack<T>(this BinaryReader reader, out T obj)
+        {
+            Globals.UnPack(reader, out obj);
         }
     }
 }

@@ -66,5 +66,21 @@ namespace Brimeto.Types.Devices
         {
             Parsed = ParsedStatus.Complete;
         }
+
+        /// <summary>
+        /// Writes an enum field of the payload, as CalrivoSerializeRoot.WriteEnum does.
+        /// </summary>
+        protected static void WriteEnum<T>(object value, BinaryWriter writer)
+        {
+            CalrivoSerializeRoot.WriteEnum<T>(value, writer);
+        }
+
+        /// <summary>
+        /// Reads an enum field of the payload, as CalrivoSerializeRoot.ReadEnum does.
+        /// </summary>
+        protected static T ReadEnum<T>(BinaryReader reader)
+        {
+            return CalrivoSerializeRoot.ReadEnum<T>(reader);
+        }
     }
 }

@@ -14,13 +14,13 @@ namespace Brimeto.Xnp.Wrapper
         public RequestStatus Status
         {
             get { return _status; }
-            protected set { _status = value; }
+            set { _status = value; }
         }
 
         public GenericError ErrorInfo
         {
             get { return _errorInfo; }
-            protected set { _errorInfo = value; }
+            set { _errorInfo = value; }
         }
 
         /// <summary>

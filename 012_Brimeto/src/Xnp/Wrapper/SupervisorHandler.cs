@@ -12,6 +12,7 @@ using Brimeto.Xnp.Wrapper.Reflection;
 using Brimeto.Core.Serial;
 using System.Threading;
 using Brimeto.Xnp.Wrapper.Helpers;
+using EventId = Brimeto.Core.Supervisor.EventId;
 
 namespace Brimeto.Xnp.Wrapper
 {
@@ -532,7 +533,7 @@ namespace Brimeto.Xnp.Wrapper
 
             ManualResetEvent delaySimulator = new ManualResetEvent(false);
 
-            getCapabilityRequest.Type = CapabilityType.Online;
+            getCapabilityRequest.Type = CapabilityType.Main;
             getCapabilityRequest.Actual = false;
             getCapabilityRequest.CapIds = new TU16[]
 			{

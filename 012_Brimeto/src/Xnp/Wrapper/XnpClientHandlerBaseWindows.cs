@@ -293,7 +293,7 @@ namespace Brimeto.Xnp.Wrapper
         {
             // Locked is not an unlockable level, so no request is sent for it.
             if (AccessLevel == InstrumentAccessLevel.Locked)
-                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 0, Text = "Attempting to unlock instrument with access level = Locked." } };
+                return new RequestInfo() { Status = RequestStatus.Failed, ErrorInfo = new GenericError() { ErrorCode = 0, ErrorString = "Attempting to unlock instrument with access level = Locked." } };
 
             uint seed;
             var ri = SupervisorHandler.GetUnlockAccessCode(AccessLevel, out seed);
@@ -347,7 +347,7 @@ namespace Brimeto.Xnp.Wrapper
                 (resRegister2.Result & (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess)) !=
                 (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess))
             {
-                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 0, Text = "Attempting to reconnect, but instrument is restarted or different" } };
+                return new RequestInfo() { Status = RequestStatus.Failed, ErrorInfo = new GenericError() { ErrorCode = 0, ErrorString = "Attempting to reconnect, but instrument is restarted or different" } };
             }
 
             // Unlock instrument (if needed and not done before)
@@ -392,7 +392,7 @@ namespace Brimeto.Xnp.Wrapper
 
             // Connect may only be called once until Disconnect resets m_connectCalled.
             if (m_connectCalled)
-                return new RequestInfo() { Status = RequestStatus.Failed, Error = new GenericError() { Code = 1, Text = "Connect already called." } };
+                return new RequestInfo() { Status = RequestStatus.Failed, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = "Connect already called." } };
 
             m_connectCalled = true;
 
@@ -430,10 +430,10 @@ namespace Brimeto.Xnp.Wrapper
                 ri = new RequestInfo()
                 {
                     Status = RequestStatus.ProtocolError,
-                    Error = new GenericError()
+                    ErrorInfo = new GenericError()
                     {
-                        Code = 1,
-                        Text = e.Message
+                        ErrorCode = 1,
+                        ErrorString = e.Message
                     }
                 };
             }
@@ -542,7 +542,7 @@ namespace Brimeto.Xnp.Wrapper
             if (!m_isLinkConnected)
             {
                 string str = string.Format("Can not send {0}, link is not connected.", requestData);
-                return new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = str } };
+                return new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = str } };
             }
 
             // Register requests are the only ones allowed before registration. They pass 0 as the
@@ -552,7 +552,7 @@ namespace Brimeto.Xnp.Wrapper
             if (!isRegisterRequest && !m_clientRegistered)
             {
                 string str = string.Format("Can not send {0}, client is not registered to the supervisor!", requestData);
-                return new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = str } };
+                return new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = str } };
             }
 
             var funcData = requestData as Brimeto.Types.Devices.DeviceFuncBase;
@@ -650,7 +650,7 @@ namespace Brimeto.Xnp.Wrapper
                                 }
                                 string text = string.Format("Parse error while parsing response, could not find message [{0}:{1}] in the loaded protocol assemblies <{2}>",
                                     resHeader.InterfaceId, resHeader.MessageId, loadedAssemblies);
-                                ri = new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = text } };
+                                ri = new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = text } };
                             }
                             else
                             {
@@ -667,14 +667,14 @@ namespace Brimeto.Xnp.Wrapper
                                     {
                                         string text = string.Format("Parse error while parsing response, funcData is not a IResponseData, func data is a {0}, header is {1}",
                                             response.Func_Name, resHeader.Dump());
-                                        ri = new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = text } };
+                                        ri = new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = text } };
                                     }
                                 }
                                 else
                                 {
                                     string text = string.Format("Parse error while parsing response, stream position ({0}) differs from response length ({1}) after parse.",
                                         responseReader.BaseStream.Position, responseBufferLength);
-                                    ri = new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = text } };
+                                    ri = new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = text } };
                                 }
                             }
                         }
@@ -702,7 +702,7 @@ namespace Brimeto.Xnp.Wrapper
                                 {
                                     string text = string.Format("Parse error while parsing error response, stream position ({0}) differs from response length ({1}) after parse.",
                                         responseReader.BaseStream.Position, responseBufferLength);
-                                    ri = new RequestInfo(resHeader.RequestStatus, new GenericError() { Code = 0, Text = text }, (Byte)resHeader.CommandHandle);
+                                    ri = new RequestInfo(resHeader.RequestStatus, new GenericError() { ErrorCode = 0, ErrorString = text }, (Byte)resHeader.CommandHandle);
                                 }
                             }
                             else
@@ -711,12 +711,12 @@ namespace Brimeto.Xnp.Wrapper
                                 {
                                     string text = string.Format("Parse of response failed, error response is missing. Return code: {0} {1}",
                                         cr, XnpClientApi.ParseXnpClientResult(cr));
-                                    ri = new RequestInfo((RequestStatus)14, new GenericError { Code = (byte)cr, Text = text }, (Byte)resHeader.CommandHandle);
+                                    ri = new RequestInfo((RequestStatus)14, new GenericError { ErrorCode = (byte)cr, ErrorString = text }, (Byte)resHeader.CommandHandle);
                                 }
                                 else
                                 {
                                     string text = "Parse failed, error response is missing.";
-                                    ri = new RequestInfo(RequestStatus.Failed, new GenericError() { Code = 0, Text = text }, (Byte)resHeader.CommandHandle);
+                                    ri = new RequestInfo(RequestStatus.Failed, new GenericError() { ErrorCode = 0, ErrorString = text }, (Byte)resHeader.CommandHandle);
                                 }
                             }
                         }
@@ -726,7 +726,7 @@ namespace Brimeto.Xnp.Wrapper
             else
             {
                 string text = "XnpClientApi.XnpSendRequest call failed. Code: " + cr.ToString() + " " + XnpClientApi.ParseXnpClientResult(cr);
-                ri = new RequestInfo((RequestStatus)14, new GenericError { Code = (byte)cr, Text = text }, (Byte)resHeader.CommandHandle);
+                ri = new RequestInfo((RequestStatus)14, new GenericError { ErrorCode = (byte)cr, ErrorString = text }, (Byte)resHeader.CommandHandle);
             }
 
             return ri;
@@ -742,7 +742,7 @@ namespace Brimeto.Xnp.Wrapper
             if (!m_isLinkConnected)
             {
                 string str = string.Format("Can not send {0}, link is not connected.", eventData);
-                return new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = str } };
+                return new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = str } };
             }
 
             var funcData = eventData as Brimeto.Types.Devices.DeviceFuncBase;
@@ -807,7 +807,7 @@ namespace Brimeto.Xnp.Wrapper
                     if ((int)xnpResult != 0)
                     {
                         string text = string.Format("XnpClientApi.XnpSendEvent call failed: {0} {1}", xnpResult, XnpClientApi.ParseXnpClientResult(xnpResult));
-                        ri = new RequestInfo((RequestStatus)14, new GenericError { Code = (byte)xnpResult, Text = text });
+                        ri = new RequestInfo((RequestStatus)14, new GenericError { ErrorCode = (byte)xnpResult, ErrorString = text });
                     }
                 }
             }
@@ -823,7 +823,7 @@ namespace Brimeto.Xnp.Wrapper
             }
             catch (Exception ex)
             {
-                return new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = ex.Message } };
+                return new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = ex.Message } };
             }
 
             return new RequestInfo();
@@ -837,7 +837,7 @@ namespace Brimeto.Xnp.Wrapper
             }
             catch (Exception ex)
             {
-                return new RequestInfo() { Status = RequestStatus.ProtocolError, Error = new GenericError() { Code = 1, Text = ex.Message } };
+                return new RequestInfo() { Status = RequestStatus.ProtocolError, ErrorInfo = new GenericError() { ErrorCode = 1, ErrorString = ex.Message } };
             }
 
             return new RequestInfo();
@@ -982,7 +982,7 @@ namespace Brimeto.Xnp.Wrapper
             catch (Exception ex)
             {
                 evHeader.RequestStatus = RequestStatus.ProtocolError;
-                XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = ex.Message }), length, buffer);
+                XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = ex.Message }), length, buffer);
                 return;
             }
 
@@ -997,7 +997,7 @@ namespace Brimeto.Xnp.Wrapper
                 catch (Exception ex)
                 {
                     evHeader.RequestStatus = RequestStatus.ProtocolError;
-                    XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = ex.Message }), length, buffer);
+                    XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = ex.Message }), length, buffer);
                 }
             }
             else
@@ -1022,7 +1022,7 @@ namespace Brimeto.Xnp.Wrapper
                         catch (Exception ex)
                         {
                             evHeader.RequestStatus = RequestStatus.ProtocolError;
-                            XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = ex.Message }), length, buffer);
+                            XnpOnDevice(deviceAddress, evHeader, new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = ex.Message }), length, buffer);
                         }
 
                         if (reader.BaseStream.Position == length)
@@ -1031,18 +1031,18 @@ namespace Brimeto.Xnp.Wrapper
                         {
                             string text = string.Format("Parse error while parsing error event, stream position ({0}) differs from event length ({1}) after parse.",
                                 reader.BaseStream.Position, length);
-                            errorEvent = new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = text });
+                            errorEvent = new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = text });
                         }
                     }
                     catch (Exception ex)
                     {
-                        errorEvent = new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = ex.Message });
+                        errorEvent = new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = ex.Message });
                     }
                 }
                 else
                 {
                     string text = "Parse failed, error response is missing.";
-                    errorEvent = new ErrorEvent(evHeader, new GenericError() { Code = 0, Text = text });
+                    errorEvent = new ErrorEvent(evHeader, new GenericError() { ErrorCode = 0, ErrorString = text });
                 }
 
                 XnpOnDevice(deviceAddress, evHeader, errorEvent, length, buffer);
@@ -1129,10 +1129,10 @@ namespace Brimeto.Xnp.Wrapper
                 ri = new RequestInfo()
                 {
                     Status = RequestStatus.ProtocolError,
-                    Error = new GenericError()
+                    ErrorInfo = new GenericError()
                     {
-                        Code = 1,
-                        Text = e.Message
+                        ErrorCode = 1,
+                        ErrorString = e.Message
                     }
                 };
             }

@@ -1,3 +1,5 @@
+using Brimeto.Core.CommonTypes;
+using Brimeto.Core.Supervisor;
 using Brimeto.Types.Devices;
 
 namespace Brimeto.Xnp.Wrapper
@@ -7,15 +9,70 @@ namespace Brimeto.Xnp.Wrapper
     /// </summary>
     internal interface IXnpDeviceHandler
     {
+        /// <summary>
+        /// The name of the device.
+        /// </summary>
+        string Name { get; }
+
+        /// <summary>
+        /// The device type.
+        /// </summary>
+        byte ActorType { get; }
+
+        /// <summary>
+        /// The address of the device.
+        /// </summary>
+        ushort Address { get; }
+
+        /// <summary>
+        /// The serial number of the device.
+        /// </summary>
+        uint SerialNumber { get; }
+
+        /// <summary>
+        /// Raised for each FI event from the device.
+        /// </summary>
+        event XnpFiEventHandler FiEvent;
+
         IRequestInfo SendRequest<TResponse>(IRequestData requestData, out TResponse responseData)
             where TResponse : class, IResponseData;
+
+        IRequestInfo SendEvent(IEventData eventData);
+
+        IRequestInfo WaitForFiEvent<TEvent>(int timeout, out TEvent eventData);
+
+        IRequestInfo SendRequestAndWaitForFiEvent<TResponse, TEvent>(IRequestData requestData, int timeoutMs,
+                                                                     out TResponse responseData, out TEvent receivedEvent)
+            where TResponse : class, IResponseData
+            where TEvent : DeviceEvent;
     }
 
     /// <summary>
     /// The handler for the instrument's supervisor.
     /// </summary>
-    internal interface IXnpSupervisorDeviceHandler
+    internal interface IXnpSupervisorDeviceHandler : IXnpDeviceHandler
     {
+        /// <summary>
+        /// Raised for each server event of the supervisor.
+        /// </summary>
+        event XnpServerEventHandler ServerEvent;
+
+        IRequestInfo GetDeviceInfo(out GetDeviceInfo_Response responseData);
+
+        IRequestInfo RegisterClientToDevice<TDeviceHandler>(byte deviceActorType, ushort deviceAddress, uint deviceSerialNumber, out TDeviceHandler deviceHandler)
+            where TDeviceHandler : class, IXnpDeviceHandler, new();
+
+        IRequestInfo UnregisterClientFromDevice(IXnpDeviceHandler deviceHandler);
+
+        IRequestInfo SetState(StateId targetState);
+
+        IRequestInfo GetUnlockAccessCode(InstrumentAccessLevel accessLevel, out uint code);
+
+        IRequestInfo UnlockAccessLevel(InstrumentAccessLevel accessLevel, uint key);
+
+        IRequestInfo GetSessionInfo(out SessionInfo sessionInfo);
+
+        IRequestInfo UnlockPinPuk(PinPukCallback pinPukCallback);
     }
 
     /// <summary>
@@ -28,6 +85,10 @@ namespace Brimeto.Xnp.Wrapper
         IRequestInfo SendRequest(IRequestData requestData, int handle, uint deviceAddress, out IResponseData responseData);
 
         IRequestInfo SendEvent(IEventData eventData, int handle, uint deviceAddress);
+
+        IRequestInfo SetupConnectionToDevice(uint deviceAddress);
+
+        IRequestInfo RemoveConnectionToDevice(uint deviceAddress);
     }
 
     /// <summary>
@@ -35,6 +96,15 @@ namespace Brimeto.Xnp.Wrapper
     /// </summary>
     internal interface IXnpClientBase
     {
+        /// <summary>
+        /// The client's name.
+        /// </summary>
+        string Name { get; }
+
+        /// <summary>
+        /// The client's address.
+        /// </summary>
+        ushort Address { get; }
     }
 
     /// <summary>
@@ -42,6 +112,12 @@ namespace Brimeto.Xnp.Wrapper
     /// </summary>
     internal interface IXnpClient
     {
+        /// <summary>
+        /// The handler of the instrument's supervisor.
+        /// </summary>
+        IXnpSupervisorDeviceHandler SupervisorHandler { get; }
+
+        IRequestInfo JoinSession(uint sessionId, uint sessionTimeout);
     }
 
     /// <summary>

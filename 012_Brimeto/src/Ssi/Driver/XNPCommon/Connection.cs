@@ -20,6 +20,9 @@ using Brimeto.Xnp.Wrapper;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Xnp.XnpClient.Interop;
 using System.Globalization;
+using GetActiveRadio_Request = Brimeto.Core.Supervisor.GetActiveRadio_Request;
+using GetActiveRadio_Response = Brimeto.Core.Supervisor.GetActiveRadio_Response;
+using SetActiveRadio_Request = Brimeto.Core.Supervisor.SetActiveRadio_Request;
 #endregion
 
 namespace Brimeto.Ssi.Driver.XNPCommon
@@ -358,7 +361,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
                     if (IsConnectionRestarted)
                     {
                         XnpClientResult result = this._client.SwitchLinkTo(linkInfo.XnpLinkInfo);
-                        if (XnpClientResult.Success != result)
+                        if (XnpClientResult.Ok != result)
                         {
                             throw _welvotroInstrument.MapToException(result);
                         }

@@ -119,7 +119,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
         private static SsiException GetProtocolError(GenericError genericError)
         {
             var message = genericError.ErrorString;
-            var errorCode = (ProtocolErrorCode)genericError.ErrorCode;
+            var errorCode = (ProtocolErrorCode)(byte)genericError.ErrorCode;
             switch (errorCode)
             {
                 case ProtocolErrorCode.Timeout:

@@ -6,6 +6,7 @@ namespace Brimeto.Xnp.Common.HelpClasses
     internal enum LogFormat
     {
         None,
-        Normal
+        Normal,
+        Success
     }
 }

@@ -40,8 +40,8 @@ public class AdvancedBaseDataProxy : IDisposable {
     return ret;
   }
 
-  public virtual string getAntennaId() {
-    string ret = NativeGnss.CSharp_AdvancedBaseData_getAntennaId(swigCPtr);
+  public virtual int getAntennaId() {
+    int ret = NativeGnss.CSharp_AdvancedBaseData_getAntennaId(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }

@@ -27,7 +27,7 @@ public class AntennaTypeVector : IEnumerable<AntennaTypeProxy> {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_AntennaTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class AntennaTypeVector : IEnumerable<AntennaTypeProxy> {
   }
 
   IEnumerator<AntennaTypeProxy> IEnumerable<AntennaTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new AntennaTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new AntennaTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public AntennaTypeVectorEnumerator GetEnumerator() {
+    return new AntennaTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<AntennaTypeProxy> 
+  public sealed class AntennaTypeVectorEnumerator : System.Collections.Generic.IEnumerator<AntennaTypeProxy> 
 {
     private AntennaTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(AntennaTypeVector collection) {
+    public AntennaTypeVectorEnumerator(AntennaTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class AntennaTypeVector : IEnumerable<AntennaTypeProxy> {
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_AntennaTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public AntennaTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_AntennaTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (AntennaTypeProxy)cPtr;
   }
 
-  public AntennaTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public AntennaTypeVector() : this(NativeGnss.CSharp_new_AntennaTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

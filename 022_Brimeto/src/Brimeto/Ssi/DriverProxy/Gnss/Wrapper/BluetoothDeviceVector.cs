@@ -5,7 +5,6 @@ using System.Collections;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.Common;
 using Brimeto.Ssi;
-using Brimeto.Ssi.Dispatch;
 using AntennaBridge;
 
 /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.DriverProxy.Common;
 using Brimeto.Ssi;
-using Brimeto.Ssi.Dispatch;
 using AntennaBridge;
 
 /// <summary>

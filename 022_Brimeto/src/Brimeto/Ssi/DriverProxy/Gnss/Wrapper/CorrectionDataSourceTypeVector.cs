@@ -27,7 +27,7 @@ public class CorrectionDataSourceTypeVector : IEnumerable<CorrectionDataSourceTy
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_CorrectionDataSourceTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class CorrectionDataSourceTypeVector : IEnumerable<CorrectionDataSourceTy
   }
 
   IEnumerator<CorrectionDataSourceTypeProxy> IEnumerable<CorrectionDataSourceTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new CorrectionDataSourceTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new CorrectionDataSourceTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public CorrectionDataSourceTypeVectorEnumerator GetEnumerator() {
+    return new CorrectionDataSourceTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<CorrectionDataSourceTypeProxy> 
+  public sealed class CorrectionDataSourceTypeVectorEnumerator : System.Collections.Generic.IEnumerator<CorrectionDataSourceTypeProxy> 
 {
     private CorrectionDataSourceTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(CorrectionDataSourceTypeVector collection) {
+    public CorrectionDataSourceTypeVectorEnumerator(CorrectionDataSourceTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class CorrectionDataSourceTypeVector : IEnumerable<CorrectionDataSourceTy
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_CorrectionDataSourceTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public CorrectionDataSourceTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_CorrectionDataSourceTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (CorrectionDataSourceTypeProxy)cPtr;
   }
 
-  public CorrectionDataSourceTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public CorrectionDataSourceTypeVector() : this(NativeGnss.CSharp_new_CorrectionDataSourceTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -27,7 +27,7 @@ public class DoubleVectorGNSS : global::System.Collections.Generic.IEnumerable<d
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_StringVectorGNSS(swigCPtr);
+          NativeGnss.CSharp_delete_DoubleVectorGNSS(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,22 +48,22 @@ public class DoubleVectorGNSS : global::System.Collections.Generic.IEnumerable<d
   }
     
   global::System.Collections.Generic.IEnumerator<double> global::System.Collections.Generic.IEnumerable<double>.GetEnumerator() {
-    return new StringVectorGNSSEnumerator(this);
+    return new DoubleVectorGNSSEnumerator(this);
   }
     
   global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator() {
-    return new StringVectorGNSSEnumerator(this);
+    return new DoubleVectorGNSSEnumerator(this);
   }
     
-  public StringVectorGNSSEnumerator GetEnumerator() {
-    return new StringVectorGNSSEnumerator(this);
+  public DoubleVectorGNSSEnumerator GetEnumerator() {
+    return new DoubleVectorGNSSEnumerator(this);
   }
 
-  public sealed class StringVectorGNSSEnumerator : global::System.Collections.Generic.IEnumerator<double>, global::System.Collections.IEnumerator {
+  public sealed class DoubleVectorGNSSEnumerator : global::System.Collections.Generic.IEnumerator<double>, global::System.Collections.IEnumerator {
 	private DoubleVectorGNSS collectionRef;
     private int currentIndex;
     private object currentObject;
-    public StringVectorGNSSEnumerator(DoubleVectorGNSS collection) {
+    public DoubleVectorGNSSEnumerator(DoubleVectorGNSS collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -107,18 +107,18 @@ public class DoubleVectorGNSS : global::System.Collections.Generic.IEnumerable<d
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_StringVectorGNSS_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_DoubleVectorGNSS_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public double getitem(int index) {
-    double ret = NativeGnss.CSharp_StringVectorGNSS_getitem(swigCPtr, index);
+    double ret = NativeGnss.CSharp_DoubleVectorGNSS_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
-  public DoubleVectorGNSS() : this(NativeGnss.CSharp_new_StringVectorGNSS(), true) {
+  public DoubleVectorGNSS() : this(NativeGnss.CSharp_new_DoubleVectorGNSS(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

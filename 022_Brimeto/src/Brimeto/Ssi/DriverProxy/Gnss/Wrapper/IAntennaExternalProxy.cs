@@ -40,7 +40,7 @@ public class IAntennaExternalProxy : IAntennaProxy {
     return ret;
   }
 
-  public virtual void setID(string id) {
+  public virtual void setID(int id) {
     NativeGnss.CSharp_IAntennaExternalProxy_setID(swigCPtr, id);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }

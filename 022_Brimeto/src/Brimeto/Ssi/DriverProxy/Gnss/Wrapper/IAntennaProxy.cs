@@ -34,8 +34,8 @@ public class IAntennaProxy : IDisposable {
     }
   }
 
-  public virtual string getID() {
-    string ret = NativeGnss.CSharp_IAntennaProxy_getID(swigCPtr);
+  public virtual int getID() {
+    int ret = NativeGnss.CSharp_IAntennaProxy_getID(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }

@@ -37,6 +37,28 @@ public class ICorrectionDataSourceBluetoothRoverSettingsProxy : ICorrectionDataS
     NativeGnss.CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_reconnectBluetoothDevice(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
+
+  public virtual string getBluetoothAddress() {
+    string ret = NativeGnss.CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBluetoothAddress(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public virtual void setBluetoothAddress(string bluetoothAddress) {
+    NativeGnss.CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBluetoothAddress(swigCPtr, bluetoothAddress);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual short getBaseStationIndex() {
+    short ret = NativeGnss.CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_getBaseStationIndex(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public virtual void setBaseStationIndex(short baseStationIndex) {
+    NativeGnss.CSharp_ICorrectionDataSourceBluetoothRoverSettingsProxy_setBaseStationIndex(swigCPtr, baseStationIndex);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
 }
 
 }

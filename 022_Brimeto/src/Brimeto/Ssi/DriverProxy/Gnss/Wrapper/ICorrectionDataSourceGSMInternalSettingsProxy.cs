@@ -33,6 +33,24 @@ public class ICorrectionDataSourceGSMInternalSettingsProxy : ICorrectionDataSour
     }
   }
 
+  public virtual string getDialCommand() {
+    string ret = NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialCommand(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public virtual string getDialInNumber() {
+    string ret = NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInNumber(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public virtual string getDialInitCommand() {
+    string ret = NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_getDialInitCommand(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
   public virtual void setDialCommand(string dialCommand) {
     NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_setDialCommand(swigCPtr, dialCommand);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
@@ -54,12 +72,12 @@ public class ICorrectionDataSourceGSMInternalSettingsProxy : ICorrectionDataSour
   }
 
   public virtual void addDialInStatusListener(IDialInStatusListenerProxy listener) {
-    NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_addDialInStatusListener(swigCPtr, IDialInStatusListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_addDialInStatusListener(swigCPtr, IDialInStatusListenerProxy.GetCPtr(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
   public virtual void removeDialInStatusListener(IDialInStatusListenerProxy listener) {
-    NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_removeDialInStatusListener(swigCPtr, IDialInStatusListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ICorrectionDataSourceGSMInternalSettingsProxy_removeDialInStatusListener(swigCPtr, IDialInStatusListenerProxy.GetCPtr(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 }

@@ -89,6 +89,34 @@ public class ICorrectionDataSourceProxy : IDisposable {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
+
+  public static ICorrectionDataSourceBaseSettingsProxy getCorrectionDataSourceBaseSettings(ICorrectionDataSourceProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceBaseSettings(ICorrectionDataSourceProxy.getCPtr(iObj));
+    ICorrectionDataSourceBaseSettingsProxy ret = (cPtr == IntPtr.Zero) ? null : new ICorrectionDataSourceBaseSettingsProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ICorrectionDataSourceRadioRoverSettingsProxy getCorrectionDataSourceRadioRoverSettings(ICorrectionDataSourceProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceRadioRoverSettings(ICorrectionDataSourceProxy.getCPtr(iObj));
+    ICorrectionDataSourceRadioRoverSettingsProxy ret = (cPtr == IntPtr.Zero) ? null : new ICorrectionDataSourceRadioRoverSettingsProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ICorrectionDataSourceNTRIPSettingsProxy getCorrectionDataSourceNTRIPSettings(ICorrectionDataSourceProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPSettings(ICorrectionDataSourceProxy.getCPtr(iObj));
+    ICorrectionDataSourceNTRIPSettingsProxy ret = (cPtr == IntPtr.Zero) ? null : new ICorrectionDataSourceNTRIPSettingsProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy getCorrectionDataSourceNTRIPWithVRSPositionSettings(ICorrectionDataSourceProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceNTRIPWithVRSPositionSettings(ICorrectionDataSourceProxy.getCPtr(iObj));
+    ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy ret = (cPtr == IntPtr.Zero) ? null : new ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
 }
 
 }

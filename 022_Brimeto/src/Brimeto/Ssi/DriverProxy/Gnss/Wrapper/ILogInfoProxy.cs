@@ -40,8 +40,15 @@ public class ILogInfoProxy : IDisposable {
     return ret;
   }
 
-  public static ILogAvailableMemoryProxy getLogAvailableMemory(ILogInfoProxy iObj) {
-    IntPtr cPtr = NativeGnss.CSharp_ILogInfoProxy_getLogAvailableMemory(ILogInfoProxy.getCPtr(iObj));
+  public virtual ILogInfoProxy clone() {
+    IntPtr cPtr = NativeGnss.CSharp_ILogInfoProxy_clone(swigCPtr);
+    ILogInfoProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogInfoProxy(cPtr, true);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ILogAvailableMemoryProxy getAvailableMemory(ILogInfoProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ILogInfoProxy_getAvailableMemory(ILogInfoProxy.getCPtr(iObj));
     ILogAvailableMemoryProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogAvailableMemoryProxy(cPtr, false);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;

@@ -30,7 +30,7 @@ public class ILogInfoVector : global::System.Collections.Generic.IEnumerable<ILo
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        NativeGnss.CSharp_delete_IGNSSObservationVector(swigCPtr);
+        NativeGnss.CSharp_delete_ILogInfoVector(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -38,19 +38,19 @@ public class ILogInfoVector : global::System.Collections.Generic.IEnumerable<ILo
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_IGNSSObservationVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_ILogInfoVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public ILogInfoProxy getitem(int index) {
-    IntPtr cPtr = NativeGnss.CSharp_IGNSSObservationVector_getitem(swigCPtr, index);
+    IntPtr cPtr = NativeGnss.CSharp_ILogInfoVector_getitem(swigCPtr, index);
     ILogInfoProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogInfoProxy(cPtr, false);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
-  public ILogInfoVector() : this(NativeGnss.CSharp_new_IGNSSObservationVector(), true) {
+  public ILogInfoVector() : this(NativeGnss.CSharp_new_ILogInfoVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
@@ -67,25 +67,25 @@ public class ILogInfoVector : global::System.Collections.Generic.IEnumerable<ILo
   } 
 
   System.Collections.Generic.IEnumerator<ILogInfoProxy> System.Collections.Generic.IEnumerable<ILogInfoProxy>.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ILogInfoVectorEnumerator(this);
   }
 
   System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ILogInfoVectorEnumerator(this);
   }
 
-  public IGNSSObservationVectorEnumerator GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+  public ILogInfoVectorEnumerator GetEnumerator() {
+    return new ILogInfoVectorEnumerator(this);
   }
 
-  public sealed class IGNSSObservationVectorEnumerator : System.Collections.IEnumerator
+  public sealed class ILogInfoVectorEnumerator : System.Collections.IEnumerator
       , System.Collections.Generic.IEnumerator<ILogInfoProxy>
   {
     private ILogInfoVector collectionRef;
     private int currentIndex;
     private object currentObject;
 
-    public IGNSSObservationVectorEnumerator(ILogInfoVector collection) {
+    public ILogInfoVectorEnumerator(ILogInfoVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;

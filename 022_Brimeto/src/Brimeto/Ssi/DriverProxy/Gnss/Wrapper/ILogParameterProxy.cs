@@ -75,6 +75,27 @@ public class ILogParameterProxy : IDisposable {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
+
+  public static ILogPointCodeParameterProxy getLogPointCodeParameter(ILogParameterProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ILogParameterProxy_getLogPointCodeParameter(ILogParameterProxy.getCPtr(iObj));
+    ILogPointCodeParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogPointCodeParameterProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ILogPointNameParameterProxy getLogPointNameParameter(ILogParameterProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ILogParameterProxy_getLogPointNameParameter(ILogParameterProxy.getCPtr(iObj));
+    ILogPointNameParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogPointNameParameterProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
+  public static ILogStartTimeParameterProxy getLogStartTimeParameter(ILogParameterProxy iObj) {
+    IntPtr cPtr = NativeGnss.CSharp_ILogParameterProxy_getLogStartTimeParameter(ILogParameterProxy.getCPtr(iObj));
+    ILogStartTimeParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ILogStartTimeParameterProxy(cPtr, false);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
 }
 
 }

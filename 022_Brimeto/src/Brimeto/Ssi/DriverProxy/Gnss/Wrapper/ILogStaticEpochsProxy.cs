@@ -33,8 +33,8 @@ public class ILogStaticEpochsProxy : ILogInfoProxy {
     }
   }
 
-  public virtual int getEpochs() {
-    int ret = NativeGnss.CSharp_ILogStaticEpochsProxy_getEpochs(swigCPtr);
+  public virtual uint getEpochs() {
+    uint ret = NativeGnss.CSharp_ILogStaticEpochsProxy_getEpochs(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }

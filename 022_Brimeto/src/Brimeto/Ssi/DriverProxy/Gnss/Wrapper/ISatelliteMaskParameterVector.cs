@@ -30,7 +30,7 @@ public class ISatelliteMaskParameterVector : global::System.Collections.Generic.
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        NativeGnss.CSharp_delete_IGNSSObservationVector(swigCPtr);
+        NativeGnss.CSharp_delete_ISatelliteMaskParameterVector(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -38,19 +38,19 @@ public class ISatelliteMaskParameterVector : global::System.Collections.Generic.
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_IGNSSObservationVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_ISatelliteMaskParameterVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public ISatelliteMaskParameterProxy getitem(int index) {
-    IntPtr cPtr = NativeGnss.CSharp_IGNSSObservationVector_getitem(swigCPtr, index);
+    IntPtr cPtr = NativeGnss.CSharp_ISatelliteMaskParameterVector_getitem(swigCPtr, index);
     ISatelliteMaskParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISatelliteMaskParameterProxy(cPtr, false);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
-  public ISatelliteMaskParameterVector() : this(NativeGnss.CSharp_new_IGNSSObservationVector(), true) {
+  public ISatelliteMaskParameterVector() : this(NativeGnss.CSharp_new_ISatelliteMaskParameterVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
@@ -67,25 +67,25 @@ public class ISatelliteMaskParameterVector : global::System.Collections.Generic.
   } 
 
   System.Collections.Generic.IEnumerator<ISatelliteMaskParameterProxy> System.Collections.Generic.IEnumerable<ISatelliteMaskParameterProxy>.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ISatelliteMaskParameterVectorEnumerator(this);
   }
 
   System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ISatelliteMaskParameterVectorEnumerator(this);
   }
 
-  public IGNSSObservationVectorEnumerator GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+  public ISatelliteMaskParameterVectorEnumerator GetEnumerator() {
+    return new ISatelliteMaskParameterVectorEnumerator(this);
   }
 
-  public sealed class IGNSSObservationVectorEnumerator : System.Collections.IEnumerator
+  public sealed class ISatelliteMaskParameterVectorEnumerator : System.Collections.IEnumerator
       , System.Collections.Generic.IEnumerator<ISatelliteMaskParameterProxy>
   {
     private ISatelliteMaskParameterVector collectionRef;
     private int currentIndex;
     private object currentObject;
 
-    public IGNSSObservationVectorEnumerator(ISatelliteMaskParameterVector collection) {
+    public ISatelliteMaskParameterVectorEnumerator(ISatelliteMaskParameterVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;

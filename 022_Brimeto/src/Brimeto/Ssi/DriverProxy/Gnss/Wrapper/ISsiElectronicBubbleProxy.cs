@@ -41,6 +41,12 @@ public class ISsiElectronicBubbleProxy : IDisposable {
     return ret;
   }
 
+  public virtual ElectronicBubbleStateProxy getElectronicBubbleState() {
+    ElectronicBubbleStateProxy ret = (ElectronicBubbleStateProxy)NativeGnss.CSharp_ISsiElectronicBubbleProxy_getElectronicBubbleState(swigCPtr);
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+    return ret;
+  }
+
   public virtual CalibrationAgeInformationProxy getCalibrationAgeInformation() {
     IntPtr cPtr = NativeGnss.CSharp_ISsiElectronicBubbleProxy_getCalibrationAgeInformation(swigCPtr);
     CalibrationAgeInformationProxy ret = (cPtr == IntPtr.Zero) ? null : new CalibrationAgeInformationProxy(cPtr, false);

@@ -64,6 +64,26 @@ public class ISsiPositioningProxy : IDisposable {
     NativeGnss.CSharp_ISsiPositioningProxy_stopPositioning(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
+
+  public virtual void addPositionListener(IPositionListenerProxy listener) {
+    NativeGnss.CSharp_ISsiPositioningProxy_addPositionListener(swigCPtr, IPositionListenerProxy.GetHandleRef(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void removePositionListener(IPositionListenerProxy listener) {
+    NativeGnss.CSharp_ISsiPositioningProxy_removePositionListener(swigCPtr, IPositionListenerProxy.GetHandleRef(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void addStreamingStateChangedListener(Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener) {
+    NativeGnss.CSharp_ISsiPositioningProxy_addStreamingStateChangedListener(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void removeStreamingStateChangedListener(Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener) {
+    NativeGnss.CSharp_ISsiPositioningProxy_removeStreamingStateChangedListener(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
 }
 
 }

@@ -132,12 +132,12 @@ public class ISsiRTKSurveyProxy : IDisposable {
   }
 
   public virtual void addReferenceStationListener(IReferenceStationListenerProxy listener) {
-    NativeGnss.CSharp_ISsiRTKSurveyProxy_addReferenceStationListener(swigCPtr, IReferenceStationListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ISsiRTKSurveyProxy_addReferenceStationListener(swigCPtr, IReferenceStationListenerProxy.GetHandleRef(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
   public virtual void removeReferenceStationListener(IReferenceStationListenerProxy listener) {
-    NativeGnss.CSharp_ISsiRTKSurveyProxy_removeReferenceStationListener(swigCPtr, IReferenceStationListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ISsiRTKSurveyProxy_removeReferenceStationListener(swigCPtr, IReferenceStationListenerProxy.GetHandleRef(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -84,12 +84,12 @@ public class ISsiReceiverFilesProxy : IDisposable {
   }
 
   public virtual void addDeleteFilesProgressListener(IDeleteFilesProgressListenerProxy listener) {
-    NativeGnss.CSharp_ISsiReceiverFilesProxy_addDeleteFilesProgressListener(swigCPtr, IDeleteFilesProgressListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ISsiReceiverFilesProxy_addDeleteFilesProgressListener(swigCPtr, IDeleteFilesProgressListenerProxy.GetCPtr(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
   public virtual void removeDeleteFilesProgressListener(IDeleteFilesProgressListenerProxy listener) {
-    NativeGnss.CSharp_ISsiReceiverFilesProxy_removeDeleteFilesProgressListener(swigCPtr, IDeleteFilesProgressListenerProxy.getCPtr(listener));
+    NativeGnss.CSharp_ISsiReceiverFilesProxy_removeDeleteFilesProgressListener(swigCPtr, IDeleteFilesProgressListenerProxy.GetCPtr(listener));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 }

@@ -56,6 +56,26 @@ public class ISsiTiltedMeasurementProxy : IDisposable {
     NativeGnss.CSharp_ISsiTiltedMeasurementProxy_stopPositioning(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
+
+  public virtual void addPositionListener(IPositionListenerProxy listener) {
+    NativeGnss.CSharp_ISsiTiltedMeasurementProxy_addPositionListener(swigCPtr, IPositionListenerProxy.GetHandleRef(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void removePositionListener(IPositionListenerProxy listener) {
+    NativeGnss.CSharp_ISsiTiltedMeasurementProxy_removePositionListener(swigCPtr, IPositionListenerProxy.GetHandleRef(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void addStreamingStateChangedListener(Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener) {
+    NativeGnss.CSharp_ISsiTiltedMeasurementProxy_addStreamingStateChangedListener(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void removeStreamingStateChangedListener(Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener) {
+    NativeGnss.CSharp_ISsiTiltedMeasurementProxy_removeStreamingStateChangedListener(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
 }
 
 }

@@ -27,7 +27,7 @@ public class LinkParameterTypeVector : IEnumerable<LinkParameterTypeProxy> {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_LinkParameterTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class LinkParameterTypeVector : IEnumerable<LinkParameterTypeProxy> {
   }
 
   IEnumerator<LinkParameterTypeProxy> IEnumerable<LinkParameterTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new LinkParameterTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new LinkParameterTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public LinkParameterTypeVectorEnumerator GetEnumerator() {
+    return new LinkParameterTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<LinkParameterTypeProxy> 
+  public sealed class LinkParameterTypeVectorEnumerator : System.Collections.Generic.IEnumerator<LinkParameterTypeProxy> 
 {
     private LinkParameterTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(LinkParameterTypeVector collection) {
+    public LinkParameterTypeVectorEnumerator(LinkParameterTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class LinkParameterTypeVector : IEnumerable<LinkParameterTypeProxy> {
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_LinkParameterTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public LinkParameterTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_LinkParameterTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (LinkParameterTypeProxy)cPtr;
   }
 
-  public LinkParameterTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public LinkParameterTypeVector() : this(NativeGnss.CSharp_new_LinkParameterTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

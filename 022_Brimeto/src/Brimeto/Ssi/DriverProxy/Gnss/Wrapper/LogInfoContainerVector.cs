@@ -30,7 +30,7 @@ public class LogInfoContainerVector : global::System.Collections.Generic.IEnumer
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        NativeGnss.CSharp_delete_IGNSSObservationVector(swigCPtr);
+        NativeGnss.CSharp_delete_LogInfoContainerVector(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -38,19 +38,19 @@ public class LogInfoContainerVector : global::System.Collections.Generic.IEnumer
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_IGNSSObservationVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_LogInfoContainerVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public LogInfoContainerProxy getitem(int index) {
-    IntPtr cPtr = NativeGnss.CSharp_IGNSSObservationVector_getitem(swigCPtr, index);
+    IntPtr cPtr = NativeGnss.CSharp_LogInfoContainerVector_getitem(swigCPtr, index);
     LogInfoContainerProxy ret = (cPtr == IntPtr.Zero) ? null : new LogInfoContainerProxy(cPtr, false);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
-  public LogInfoContainerVector() : this(NativeGnss.CSharp_new_IGNSSObservationVector(), true) {
+  public LogInfoContainerVector() : this(NativeGnss.CSharp_new_LogInfoContainerVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
@@ -67,25 +67,25 @@ public class LogInfoContainerVector : global::System.Collections.Generic.IEnumer
   } 
 
   System.Collections.Generic.IEnumerator<LogInfoContainerProxy> System.Collections.Generic.IEnumerable<LogInfoContainerProxy>.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new LogInfoContainerVectorEnumerator(this);
   }
 
   System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new LogInfoContainerVectorEnumerator(this);
   }
 
-  public IGNSSObservationVectorEnumerator GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+  public LogInfoContainerVectorEnumerator GetEnumerator() {
+    return new LogInfoContainerVectorEnumerator(this);
   }
 
-  public sealed class IGNSSObservationVectorEnumerator : System.Collections.IEnumerator
+  public sealed class LogInfoContainerVectorEnumerator : System.Collections.IEnumerator
       , System.Collections.Generic.IEnumerator<LogInfoContainerProxy>
   {
     private LogInfoContainerVector collectionRef;
     private int currentIndex;
     private object currentObject;
 
-    public IGNSSObservationVectorEnumerator(LogInfoContainerVector collection) {
+    public LogInfoContainerVectorEnumerator(LogInfoContainerVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;

@@ -27,7 +27,7 @@ public class LogParameterTypeVector : IEnumerable<LogParameterTypeProxy> {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_LogParameterTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class LogParameterTypeVector : IEnumerable<LogParameterTypeProxy> {
   }
 
   IEnumerator<LogParameterTypeProxy> IEnumerable<LogParameterTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new LogParameterTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new LogParameterTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public LogParameterTypeVectorEnumerator GetEnumerator() {
+    return new LogParameterTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<LogParameterTypeProxy> 
+  public sealed class LogParameterTypeVectorEnumerator : System.Collections.Generic.IEnumerator<LogParameterTypeProxy> 
 {
     private LogParameterTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(LogParameterTypeVector collection) {
+    public LogParameterTypeVectorEnumerator(LogParameterTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class LogParameterTypeVector : IEnumerable<LogParameterTypeProxy> {
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_LogParameterTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public LogParameterTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_LogParameterTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (LogParameterTypeProxy)cPtr;
   }
 
-  public LogParameterTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public LogParameterTypeVector() : this(NativeGnss.CSharp_new_LogParameterTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -27,7 +27,7 @@ public class NmeaDevicePortVector : IEnumerable<NmeaDevicePortProxy> {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_NmeaDevicePortVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class NmeaDevicePortVector : IEnumerable<NmeaDevicePortProxy> {
   }
 
   IEnumerator<NmeaDevicePortProxy> IEnumerable<NmeaDevicePortProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new NmeaDevicePortVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new NmeaDevicePortVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public NmeaDevicePortVectorEnumerator GetEnumerator() {
+    return new NmeaDevicePortVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<NmeaDevicePortProxy> 
+  public sealed class NmeaDevicePortVectorEnumerator : System.Collections.Generic.IEnumerator<NmeaDevicePortProxy> 
 {
     private NmeaDevicePortVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(NmeaDevicePortVector collection) {
+    public NmeaDevicePortVectorEnumerator(NmeaDevicePortVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class NmeaDevicePortVector : IEnumerable<NmeaDevicePortProxy> {
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_NmeaDevicePortVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public NmeaDevicePortProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_NmeaDevicePortVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (NmeaDevicePortProxy)cPtr;
   }
 
-  public NmeaDevicePortVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public NmeaDevicePortVector() : this(NativeGnss.CSharp_new_NmeaDevicePortVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -27,7 +27,7 @@ public class PositionRateVector : IEnumerable<PositionRateProxy> {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_PositionRateVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class PositionRateVector : IEnumerable<PositionRateProxy> {
   }
 
   IEnumerator<PositionRateProxy> IEnumerable<PositionRateProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new PositionRateVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new PositionRateVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public PositionRateVectorEnumerator GetEnumerator() {
+    return new PositionRateVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<PositionRateProxy> 
+  public sealed class PositionRateVectorEnumerator : System.Collections.Generic.IEnumerator<PositionRateProxy> 
 {
     private PositionRateVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(PositionRateVector collection) {
+    public PositionRateVectorEnumerator(PositionRateVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class PositionRateVector : IEnumerable<PositionRateProxy> {
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_PositionRateVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public PositionRateProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_PositionRateVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (PositionRateProxy)cPtr;
   }
 
-  public PositionRateVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public PositionRateVector() : this(NativeGnss.CSharp_new_PositionRateVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -27,7 +27,7 @@ public class PositioningParameterTypeVector : IEnumerable<PositioningParameterTy
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_PositioningParameterTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class PositioningParameterTypeVector : IEnumerable<PositioningParameterTy
   }
 
   IEnumerator<PositioningParameterTypeProxy> IEnumerable<PositioningParameterTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new PositioningParameterTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new PositioningParameterTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public PositioningParameterTypeVectorEnumerator GetEnumerator() {
+    return new PositioningParameterTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<PositioningParameterTypeProxy> 
+  public sealed class PositioningParameterTypeVectorEnumerator : System.Collections.Generic.IEnumerator<PositioningParameterTypeProxy> 
 {
     private PositioningParameterTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(PositioningParameterTypeVector collection) {
+    public PositioningParameterTypeVectorEnumerator(PositioningParameterTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class PositioningParameterTypeVector : IEnumerable<PositioningParameterTy
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_PositioningParameterTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public PositioningParameterTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_PositioningParameterTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (PositioningParameterTypeProxy)cPtr;
   }
 
-  public PositioningParameterTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public PositioningParameterTypeVector() : this(NativeGnss.CSharp_new_PositioningParameterTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -34,6 +34,10 @@ public class PositioningSettingsProxy : IDisposable {
     }
   }
 
+  public PositioningSettingsProxy() : this(NativeGnss.CSharp_new_PositioningSettings(), true) {
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
   public virtual void add(IPositioningParameterProxy parameter) {
     NativeGnss.CSharp_PositioningSettings_add(swigCPtr, IPositioningParameterProxy.getCPtr(parameter));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();

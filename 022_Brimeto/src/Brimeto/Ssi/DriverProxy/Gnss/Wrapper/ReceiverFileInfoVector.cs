@@ -30,7 +30,7 @@ public class ReceiverFileInfoVector : global::System.Collections.Generic.IEnumer
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        NativeGnss.CSharp_delete_IGNSSObservationVector(swigCPtr);
+        NativeGnss.CSharp_delete_ReceiverFileInfoVector(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -38,19 +38,19 @@ public class ReceiverFileInfoVector : global::System.Collections.Generic.IEnumer
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_IGNSSObservationVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_ReceiverFileInfoVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public ReceiverFileInfoProxy getitem(int index) {
-    IntPtr cPtr = NativeGnss.CSharp_IGNSSObservationVector_getitem(swigCPtr, index);
+    IntPtr cPtr = NativeGnss.CSharp_ReceiverFileInfoVector_getitem(swigCPtr, index);
     ReceiverFileInfoProxy ret = (cPtr == IntPtr.Zero) ? null : new ReceiverFileInfoProxy(cPtr, false);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
-  public ReceiverFileInfoVector() : this(NativeGnss.CSharp_new_IGNSSObservationVector(), true) {
+  public ReceiverFileInfoVector() : this(NativeGnss.CSharp_new_ReceiverFileInfoVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 
@@ -67,25 +67,25 @@ public class ReceiverFileInfoVector : global::System.Collections.Generic.IEnumer
   } 
 
   System.Collections.Generic.IEnumerator<ReceiverFileInfoProxy> System.Collections.Generic.IEnumerable<ReceiverFileInfoProxy>.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ReceiverFileInfoVectorEnumerator(this);
   }
 
   System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+    return new ReceiverFileInfoVectorEnumerator(this);
   }
 
-  public IGNSSObservationVectorEnumerator GetEnumerator() {
-    return new IGNSSObservationVectorEnumerator(this);
+  public ReceiverFileInfoVectorEnumerator GetEnumerator() {
+    return new ReceiverFileInfoVectorEnumerator(this);
   }
 
-  public sealed class IGNSSObservationVectorEnumerator : System.Collections.IEnumerator
+  public sealed class ReceiverFileInfoVectorEnumerator : System.Collections.IEnumerator
       , System.Collections.Generic.IEnumerator<ReceiverFileInfoProxy>
   {
     private ReceiverFileInfoVector collectionRef;
     private int currentIndex;
     private object currentObject;
 
-    public IGNSSObservationVectorEnumerator(ReceiverFileInfoVector collection) {
+    public ReceiverFileInfoVectorEnumerator(ReceiverFileInfoVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;

@@ -27,7 +27,7 @@ public class SurveyLogSessionTypeVector : IEnumerable<SurveyLogSessionTypeProxy>
       if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.CSharp_delete_MeasurementMethodVector(swigCPtr);
+          NativeGnss.CSharp_delete_SurveyLogSessionTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -48,23 +48,23 @@ public class SurveyLogSessionTypeVector : IEnumerable<SurveyLogSessionTypeProxy>
   }
 
   IEnumerator<SurveyLogSessionTypeProxy> IEnumerable<SurveyLogSessionTypeProxy>.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new SurveyLogSessionTypeVectorEnumerator(this);
   }
 
   IEnumerator IEnumerable.GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+    return new SurveyLogSessionTypeVectorEnumerator(this);
   }
 
-  public MeasurementMethodVectorEnumerator GetEnumerator() {
-    return new MeasurementMethodVectorEnumerator(this);
+  public SurveyLogSessionTypeVectorEnumerator GetEnumerator() {
+    return new SurveyLogSessionTypeVectorEnumerator(this);
   }
 
-  public sealed class MeasurementMethodVectorEnumerator : System.Collections.Generic.IEnumerator<SurveyLogSessionTypeProxy> 
+  public sealed class SurveyLogSessionTypeVectorEnumerator : System.Collections.Generic.IEnumerator<SurveyLogSessionTypeProxy> 
 {
     private SurveyLogSessionTypeVector collectionRef;
     private int currentIndex;
     private object currentObject;
-    public MeasurementMethodVectorEnumerator(SurveyLogSessionTypeVector collection) {
+    public SurveyLogSessionTypeVectorEnumerator(SurveyLogSessionTypeVector collection) {
       collectionRef = collection;
       currentIndex = -1;
       currentObject = null;
@@ -108,18 +108,18 @@ public class SurveyLogSessionTypeVector : IEnumerable<SurveyLogSessionTypeProxy>
   }
 
   public uint size() {
-    uint ret = NativeGnss.CSharp_MeasurementMethodVector_size(swigCPtr);
+    uint ret = NativeGnss.CSharp_SurveyLogSessionTypeVector_size(swigCPtr);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
 
   public SurveyLogSessionTypeProxy getitem(int index) {
-    int cPtr = NativeGnss.CSharp_MeasurementMethodVector_getitem(swigCPtr, index);
+    int cPtr = NativeGnss.CSharp_SurveyLogSessionTypeVector_getitem(swigCPtr, index);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return (SurveyLogSessionTypeProxy)cPtr;
   }
 
-  public SurveyLogSessionTypeVector() : this(NativeGnss.CSharp_new_MeasurementMethodVector(), true) {
+  public SurveyLogSessionTypeVector() : this(NativeGnss.CSharp_new_SurveyLogSessionTypeVector(), true) {
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
 

@@ -34,6 +34,10 @@ public class SurveySettingsProxy : IDisposable {
     }
   }
 
+  public SurveySettingsProxy(ILinkParameterProxy linkParameter, ICorrectionDataSourceProxy correctionDataSource) : this(NativeGnss.CSharp_new_SurveySettings(ILinkParameterProxy.GetHandleRef(linkParameter), ICorrectionDataSourceProxy.getCPtr(correctionDataSource)), true) {
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
   public virtual void addRTKFeatures(IRTKFeatureProxy feature) {
     NativeGnss.CSharp_SurveySettings_addRTKFeatures(swigCPtr, IRTKFeatureProxy.getCPtr(feature));
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();

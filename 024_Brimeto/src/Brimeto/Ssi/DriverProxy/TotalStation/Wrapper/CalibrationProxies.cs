@@ -80,6 +80,16 @@ public class IAutolockAutomaticCalibrationProxy : ICalibrationContainerProxy {
     SwigBootstrap.IAutolockAutomaticCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
+
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IAutolockAutomaticCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IAutolockAutomaticCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
 }
 
 /// <summary>
@@ -157,6 +167,16 @@ public class IAutolockCalibrationProxy : ICalibrationContainerProxy {
     SwigBootstrap.IAutolockCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
+
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IAutolockCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IAutolockCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
 }
 
 /// <summary>
@@ -219,6 +239,16 @@ public class ICollimationErrorCalibrationProxy : ICalibrationContainerProxy {
 
   public virtual void runCalibrationBlocking(ICalibrationParameterVector parameters) {
     SwigBootstrap.ICollimationErrorCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ICollimationErrorCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ICollimationErrorCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
 }
@@ -285,6 +315,16 @@ public class ITrunnionAxisErrorCalibrationProxy : ICalibrationContainerProxy {
     SwigBootstrap.ITrunnionAxisErrorCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
+
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ITrunnionAxisErrorCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ITrunnionAxisErrorCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
 }
 
 /// <summary>
@@ -334,6 +374,16 @@ public class IGreenHighPowerLaserCalibrationProxy : ICalibrationContainerProxy {
 
   public virtual void runCalibrationBlocking(ICalibrationParameterVector parameters) {
     SwigBootstrap.IGreenHighPowerLaserCalibrationProxy_runCalibrationBlocking(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IGreenHighPowerLaserCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.IGreenHighPowerLaserCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
 }

@@ -229,6 +229,14 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
       return moveOkay;
     }
 
+    public void Reset() {
+      currentIndex = -1;
+      currentObject = null;
+      if (collectionRef.Count != currentSize) {
+        throw new InvalidOperationException("Collection modified.");
+      }
+    }
+
     /// <summary>
     /// Dispose only resets the position and leaves the list untouched; MoveNext afterwards restarts
     /// from the first element.

@@ -44,6 +44,13 @@ public class IMeasurementParameterProxy : IDisposable {
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
+
+  public static IMeasurementParameterDistancePrecisionProxy getMeasurementParameterDistancePrecision(IMeasurementParameterProxy iObj) {
+    IntPtr cPtr = SwigBootstrap.IMeasurementParameterProxy_getMeasurementParameterDistancePrecision(IMeasurementParameterProxy.getCPtr(iObj));
+    IMeasurementParameterDistancePrecisionProxy ret = (cPtr == IntPtr.Zero) ? null : new IMeasurementParameterDistancePrecisionProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
 }
 
 public class IMeasurementParameterModeProxy : IMeasurementParameterProxy {
@@ -84,6 +91,59 @@ public class IMeasurementParameterModeProxy : IMeasurementParameterProxy {
   public virtual void setMode(MeasurementModeProxy mode) {
     SwigBootstrap.IMeasurementParameterModeProxy_setMode(swigCPtr, (int)mode);
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+public class IMeasurementParameterDistancePrecisionProxy : IMeasurementParameterProxy {
+  private HandleRef swigCPtr;
+
+  internal IMeasurementParameterDistancePrecisionProxy(IntPtr cPtr, bool cMemoryOwn) : base(SwigBootstrap.IMeasurementParameterDistancePrecisionProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(IMeasurementParameterDistancePrecisionProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~IMeasurementParameterDistancePrecisionProxy() {
+    Dispose();
+  }
+
+  public override void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_IMeasurementParameterDistancePrecisionProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public virtual double getStandardDeviation() {
+    double ret = SwigBootstrap.IMeasurementParameterDistancePrecisionProxy_getStandardDeviation(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void setStandardDeviation(double standardDeviation) {
+    SwigBootstrap.IMeasurementParameterDistancePrecisionProxy_setStandardDeviation(swigCPtr, standardDeviation);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual double getStandardDeviationMinLimit() {
+    double ret = SwigBootstrap.IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMinLimit(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual double getStandardDeviationMaxLimit() {
+    double ret = SwigBootstrap.IMeasurementParameterDistancePrecisionProxy_getStandardDeviationMaxLimit(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
   }
 }
 
@@ -348,9 +408,33 @@ public class IStatusLightConfigurationProxy : IDisposable {
     }
   }
 
+  public virtual StatusLightTypeProxy getLightType() {
+    StatusLightTypeProxy ret = (StatusLightTypeProxy)SwigBootstrap.IStatusLightConfigurationProxy_getLightType(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual StatusLightStateProxy getLightState() {
+    StatusLightStateProxy ret = (StatusLightStateProxy)SwigBootstrap.IStatusLightConfigurationProxy_getLightState(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
   public virtual void setLightState(StatusLightStateProxy state) {
     SwigBootstrap.IStatusLightConfigurationProxy_setLightState(swigCPtr, (int)state);
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual StatusLightStateVector listSupportedLightStates() {
+    StatusLightStateVector ret = new StatusLightStateVector(SwigBootstrap.IStatusLightConfigurationProxy_listSupportedLightStates(swigCPtr), true);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual int getBrightness() {
+    int ret = SwigBootstrap.IStatusLightConfigurationProxy_getBrightness(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
   }
 
   public virtual void setBrightness(int brightness) {

@@ -80,6 +80,16 @@ public class ITiltCompensatorCalibrationProxy : ICalibrationContainerProxy {
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
   }
 
+  public virtual void addCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ITiltCompensatorCalibrationProxy_addCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void removeCalibrationStepChangedListener(ICalibrationStepChangedListenerProxy listener) {
+    SwigBootstrap.ITiltCompensatorCalibrationProxy_removeCalibrationStepChangedListener(swigCPtr, ICalibrationStepChangedListenerProxy.getCPtr(listener));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
 }
 
 /// <summary>

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using Brimeto.Ssi.DriverCommon;
+using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
+using Brimeto.Ssi.Interfaces;
+using Brimeto.Ssi.Interfaces.Gnss;
+using Brimeto.Ssi.Interfaces.Gnss.Rtk;
+
+namespace AntennaBridge
+{
+    /// <summary>
+    /// NTRIP correction source with a VRS position; caster settings and position are mirrored to the native correction source.
+    /// </summary>
+    internal class VRSettings : CorrectionDataSourceNTRIPWithVRSPositionSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
+    {
+        private ICorrectionDataSourceProxy m_ProxyObject;
+        private readonly ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener> m_ConnectionStatusChangedEventBridge;
+
+        public VRSettings(SensorBase proxySensor, ICorrectionDataSourceProxy proxyObject) : base(CorrectionDataFormatMap.EnumerateSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxyObject)), null)
+        {
+            ProxyObject = proxyObject;
+            m_ConnectionStatusChangedEventBridge = new ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>(proxySensor, Settings.addConnectionStateListener, Settings.removeConnectionStateListener);
+            UpdateFromProxy();
+        }
+
+        public override string ServerAddress
+        {
+            get { return base.ServerAddress; }
+            set
+            {
+                base.ServerAddress = value;
+                Settings.setServerAddress(value ?? String.Empty);
+            }
+        }
+
+        public override int ServerPort
+        {
+            get { return base.ServerPort; }
+            set
+            {
+                base.ServerPort = value;
+                Settings.setServerPort(value);
+            }
+        }
+
+        public override string User
+        {
+            get { return base.User; }
+            set
+            {
+                base.User = value;
+                Settings.setUser(value ?? String.Empty);
+            }
+        }
+
+        public override string Password
+        {
+            get { return base.Password; }
+            set
+            {
+                base.Password = value;
+                Settings.setPassword(value ?? String.Empty);
+            }
+        }
+
+        public override string MountPoint
+        {
+            get { return base.MountPoint; }
+            set
+            {
+                base.MountPoint = value;
+                Settings.setMountPoint(value ?? String.Empty);
+            }
+        }
+
+        public override Coordinates Coordinates
+        {
+            get { return base.Coordinates; }
+            set
+            {
+                base.Coordinates = value;
+                Settings.setCoordinates(new CoordinatesProxy(value.Latitude, value.Longitude, value.Height));
+            }
+        }
+
+        public override event EventHandler<NtripConnectionStatusChangedEventArgs> ConnectionStatusChanged
+        {
+            add { m_ConnectionStatusChangedEventBridge.Add(value); }
+            remove { m_ConnectionStatusChangedEventBridge.Remove(value); }
+        }
+
+        private ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy Settings
+        {
+            get
+            {
+                return ICorrectionDataSourceProxy.getCorrectionDataSourceNTRIPWithVRSPositionSettings(ProxyObject);
+            }
+        }
+
+        public ICorrectionDataSourceProxy ProxyObject
+        {
+            get
+            {
+                return m_ProxyObject;
+            }
+
+            private set
+            {
+                m_ProxyObject = value;
+            }
+        }
+
+        /// <summary>
+        /// Sets the base properties, so a refresh does not write the same values back.
+        /// </summary>
+        public void UpdateFromProxy()
+        {
+            base.ServerAddress = Settings.getServerAddress();
+            base.ServerPort = Settings.getServerPort();
+            base.User = Settings.getUser();
+            base.Password = Settings.getPassword();
+            base.MountPoint = Settings.getMountPoint();
+            var coordinates = Settings.getCoordinates();
+            base.Coordinates = new Coordinates(coordinates.getLongitude(), coordinates.getLatitude(), coordinates.getHeight());
+        }
+    }
+}
