@@ -9,6 +9,8 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyCulture("")]
 
 [assembly: ComVisible(false)]
+// The SX-series driver derives from and calls the XNP types kept internal here.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Brimeto.Ssi.Driver.XNPSharp.SXSeries.Windows")]
 
 /// <summary>
 /// Holds the common info for the assemblies

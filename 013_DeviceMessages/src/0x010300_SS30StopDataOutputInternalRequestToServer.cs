@@ -64,7 +64,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)
@@ -129,7 +129,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

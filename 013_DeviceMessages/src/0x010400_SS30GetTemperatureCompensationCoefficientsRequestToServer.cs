@@ -62,7 +62,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)
@@ -160,7 +160,7 @@ namespace DeviceMessages
                 // Replaces the field with the unpacked instance; count is not consulted.
                 Globals.UnPack(reader, out _temperatureCompensationCoefficients);
                 
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

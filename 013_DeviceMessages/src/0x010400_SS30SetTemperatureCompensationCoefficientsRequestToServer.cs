@@ -98,7 +98,7 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _temperatureCompensationCoefficients);
                 
                 // Parsed is set only after the coefficients have unpacked.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)
@@ -165,7 +165,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

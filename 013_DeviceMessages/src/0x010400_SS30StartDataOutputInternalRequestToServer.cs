@@ -66,7 +66,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)
@@ -131,7 +131,7 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

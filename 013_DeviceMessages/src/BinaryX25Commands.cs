@@ -148,14 +148,14 @@ namespace DeviceMessages
                 this.fileArea = (FileArea)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
                 Globals.UnPack(reader, out this.imgProperties);
                 Globals.UnPack(reader, out this.exposureSettings);
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
                 // The status is set to FAIL_ERROR before the exception is passed on, so a caller
                 // that catches it can still tell from Parsed that this message was only partly
                 // read.
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 // The exception is thrown again after the status is set, so a truncated or
                 // malformed stream still reaches the caller as an error.
                 throw;
@@ -308,11 +308,11 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out this.brightness);
                 Globals.UnPack(reader, out this.sharpness);
                 this.whiteBalance = (WhiteBalanceType2)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<WhiteBalanceType2>(reader);
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -544,11 +544,11 @@ namespace DeviceMessages
             {
                 this.targetCamera = (CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
                 this.whiteBalance = (WhiteBalanceType2)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<WhiteBalanceType2>(reader);
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -630,11 +630,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -762,11 +762,11 @@ namespace DeviceMessages
                 // is defined.
                 this.targetCamera = (CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
                 Globals.UnPack(reader, out this.brightness);
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -847,11 +847,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -979,11 +979,11 @@ namespace DeviceMessages
                 // is defined.
                 this.targetCamera = (CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
                 Globals.UnPack(reader, out this.sharpness);
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1064,11 +1064,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.SUCCESS;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception e)
             {
-                base.Parsed = Brimeto.Types.ParsedStatus.FAIL_ERROR;
+                base.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -149,12 +149,12 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.m_BounceTimeTotal);
                 Brimeto.Types.Globals.UnPack(reader, out this.m_TimeOutsTotal);
                 // ReadyToUse is set only after every field has been read.
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
                // Parsed is marked Error before rethrowing, so callers that catch the exception can
                // still see the message is unusable.
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -143,11 +143,11 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.m_PacketSizeAverage);
                 Brimeto.Types.Globals.UnPack(reader, out this.m_TimeOutsTotal);
                 // Reached only when all seven fields were read.
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
                // Error is recorded before the exception propagates.
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -67,13 +67,13 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out percent);
                 // Set only after every field has unpacked; a short or truncated stream leaves the
                 // status at ErrorReceived instead.
-                base.Parsed = ParsedStatus.Finish;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so a caller that catches the
                 // exception can still see this event did not parse completely.
-                base.Parsed = ParsedStatus.ErrorReceived;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -301,13 +301,13 @@ namespace DeviceMessages
                 // message string.
                 Globals.UnPack(reader, out success);
                 Globals.UnPack(reader, out debugMessage);
-                base.Parsed = ParsedStatus.Finish;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On a read failure the status is recorded before the exception propagates, so the
                 // partially filled fields should not be trusted.
-                base.Parsed = ParsedStatus.ErrorReceived;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -418,11 +418,11 @@ namespace DeviceMessages
                 // The request body is a single byte, so parsing reads exactly one TU8 and ignores
                 // count.
                 Globals.UnPack(reader, out functionInterface);
-                base.Parsed = ParsedStatus.Finish;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.ErrorReceived;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -537,11 +537,11 @@ namespace DeviceMessages
                 // Only the bank byte is read; count is not checked, so any extra bytes in the
                 // stream stay unread.
                 Globals.UnPack(reader, out bank);
-                base.Parsed = ParsedStatus.Finish;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.ErrorReceived;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

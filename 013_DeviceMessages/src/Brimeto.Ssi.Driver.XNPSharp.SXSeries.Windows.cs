@@ -228,14 +228,14 @@ namespace DeviceMessages
 				Brimeto.Types.Globals.UnPack<Brimeto.Types.TU8>(reader,out this.overShoot);
 				// Parsed is set only after every field has been read. Reaching here means the
 				// whole record was read.
-				base.Parsed=Brimeto.Types.ParsedStatus.Parsed;
+				base.Parsed=Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// Fields read before the failure keep their new values, so the object may be
 				// partly overwritten. Parsed marks it as unusable and the exception still reaches
 				// the caller.
-				base.Parsed=Brimeto.Types.ParsedStatus.Exception;
+				base.Parsed=Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -360,13 +360,13 @@ namespace DeviceMessages
 			try
 			{
 				Brimeto.Types.Globals.UnPack<Brimeto.Types.TD32>(reader,out this.multiplier);
-				base.Parsed=Brimeto.Types.ParsedStatus.Parsed;
+				base.Parsed=Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
 				// The multiplier may already be overwritten when the failure is recorded. The
 				// exception is rethrown after Parsed is set.
-				base.Parsed=Brimeto.Types.ParsedStatus.Exception;
+				base.Parsed=Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -484,11 +484,11 @@ namespace DeviceMessages
 			try
 			{
 				this.mode=(OperatingMode)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<OperatingMode>(reader);
-				base.Parsed=Brimeto.Types.ParsedStatus.Parsed;
+				base.Parsed=Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
-				base.Parsed=Brimeto.Types.ParsedStatus.Exception;
+				base.Parsed=Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

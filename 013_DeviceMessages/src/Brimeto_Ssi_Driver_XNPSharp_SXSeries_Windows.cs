@@ -128,13 +128,13 @@ namespace DeviceMessages
 				// Fields:
 				Globals.UnPack<TD64>(reader, out this.prismAngle);
 				// Ok is set only after every field has been unpacked.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed read leaves Parsed as Error. The exception is rethrown unchanged, so
 				// the caller still sees the original failure.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -346,11 +346,11 @@ namespace DeviceMessages
 				Globals.UnPack<FacetDeflections>(reader, out this.facet8);
 				// Ok is set only after all eight facets have been read. A failure partway through
 				// can leave the earlier facets overwritten with new values.
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -482,11 +482,11 @@ namespace DeviceMessages
 				// Fields:
 				Globals.UnPack<TD64>(reader, out this.staticMeasurePosition);
 				Globals.UnPack<TSyncTime>(reader, out this.dynamicMeasurePosition);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -709,11 +709,11 @@ namespace DeviceMessages
 			{
 				// Fields:
 				Globals.UnPack<TD64>(reader, out this.angle);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -824,11 +824,11 @@ namespace DeviceMessages
 			{
 				// Fields:
 				Globals.UnPack<AngleReading>(reader, out this.error);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -944,12 +944,12 @@ namespace DeviceMessages
 			{
 				// Fields:
 				Globals.UnPack<TD32>(reader, out this.temperature);
-				this.Parsed = ParsedStatus.Ok;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// On failure, Parsed is marked Error before the exception leaves this method.
-				this.Parsed = ParsedStatus.Error;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

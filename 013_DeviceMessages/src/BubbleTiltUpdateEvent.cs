@@ -72,11 +72,11 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TiltReading>(reader, out this.bubbleTilt);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -99,13 +99,13 @@ namespace DeviceMessages
                 // Mirrors ToBinaryStream, so both sides must agree on the TiltReading layout.
                 Globals.UnPack<TiltReading>(reader, out this.bubbleTilt);
                 // Set only after the reading was unpacked.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

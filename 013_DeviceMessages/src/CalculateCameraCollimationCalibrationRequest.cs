@@ -164,13 +164,13 @@ namespace DeviceMessages
                 Globals.UnPack<PositionPairValue>(reader, out this.measurementF1);
                 Globals.UnPack<PositionPairValue>(reader, out this.measurementF2);
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as partly parsed before rethrowing, so callers can tell a
                 // broken frame from one never parsed.
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

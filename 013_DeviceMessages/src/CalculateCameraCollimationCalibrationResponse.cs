@@ -138,13 +138,13 @@ namespace DeviceMessages
                 Globals.UnPack<TD64>(reader, out this.horizontalAngle);
                 Globals.UnPack<TD64>(reader, out this.verticalAngle);
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Status is set before rethrow so the failure stays visible on the object after
                 // the exception is handled.
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -121,7 +121,7 @@ namespace DeviceMessages
             {
                 Globals.UnPack<PixelPosition>(reader, out this.measurementF1);
                 Globals.UnPack<PixelPosition>(reader, out this.measurementF2);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -202,11 +202,11 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.minDistance);
 				// Parsed is set to OK only after all four values were read; any read failure marks
 				// it Error and rethrows, so a partly read object is flagged.
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -382,11 +382,11 @@ namespace DeviceMessages
 				// Reads mirror ToBinaryStream: first measurement, then second.
 				Globals.UnPack<PixelPosition>(reader, out this.firstMeasurement);
 				Globals.UnPack<PixelPosition>(reader, out this.secondMeasurement);
-				base.Parsed = ParsedStatus.OK;
+				base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -520,11 +520,11 @@ namespace DeviceMessages
 			{
                         // The response carries no payload, so parsing reads nothing from the
                         // stream and always reports OK.
-                        base.Parsed = ParsedStatus.OK;
+                        base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -563,11 +563,11 @@ namespace DeviceMessages
 			try
 			{
                 // No payload to read; success is reported without touching the reader.
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -604,11 +604,11 @@ namespace DeviceMessages
 			try
 			{
                 // Empty body; parsing only sets the status.
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -677,11 +677,11 @@ namespace DeviceMessages
 			{
                 // Reads back the single enum that ToBinaryStream writes.
                 this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -718,11 +718,11 @@ namespace DeviceMessages
 			try
 			{
                 // Empty response body; count and reader are not used.
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -790,11 +790,11 @@ namespace DeviceMessages
 			{
                 // Reads back the single enum that ToBinaryStream writes.
                 this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -882,11 +882,11 @@ namespace DeviceMessages
 				// Width is read before height to match ToBinaryStream.
 				Globals.UnPack<TU16>(reader, out this.width);
 				Globals.UnPack<TU16>(reader, out this.height);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
 			}
                 catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Error;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

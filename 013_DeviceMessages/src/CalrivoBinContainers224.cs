@@ -73,13 +73,13 @@ namespace DeviceMessages
                 this._numberOfPoints = (PointCount) CalrivoSerializeRoot.ReadEnum<PointCount>(reader);
                 // Parsed is set only after every field has been read, so a partial read never
                 // reports success.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The failure status is recorded before rethrowing so callers that catch the
                 // exception can still see the message did not parse.
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -121,11 +121,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -162,11 +162,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -203,11 +203,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -283,11 +283,11 @@ namespace DeviceMessages
                 // Read order must match ToBinaryStream: horizontal speed, then vertical speed.
                 Globals.UnPack(reader, out _hSpeed);
                 Globals.UnPack(reader, out _vSpeed);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -324,11 +324,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -366,11 +366,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -436,11 +436,11 @@ namespace DeviceMessages
             {
                 // Unpacks the array in the layout written by TArray.ToBinaryStream.
                 Globals.UnPack(reader, out _imTasks);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -477,11 +477,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -568,11 +568,11 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _isActive);
                 this._outputRate = (OutputRate) CalrivoSerializeRoot.ReadEnum<OutputRate>(reader);
                 this._mode = (TrackingMode2) CalrivoSerializeRoot.ReadEnum<TrackingMode2>(reader);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -609,11 +609,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -740,11 +740,11 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _f2ScanLimit);
                 Globals.UnPack(reader, out _joystickHaSpeedLimit);
                 Globals.UnPack(reader, out _joystickVaSpeedLimit);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -781,11 +781,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -822,11 +822,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -863,11 +863,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -904,11 +904,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseFailed;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

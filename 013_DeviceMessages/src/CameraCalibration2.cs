@@ -127,12 +127,12 @@ namespace DeviceMessages
                 Globals.UnPack( reader, out _FocalLength );
                 _CameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>( reader );
                 // Parsed is set to PS_OK only after every field was read.
-                Parsed = ParsedStatus.PS_OK; // Good Parse
+                Parsed = ParsedStatus.Complete; // Good Parse
             }
             catch( System.Exception ) {
                 // A failed read leaves Parsed at PS_Error, and the exception is still passed to
                 // the caller. Fields read before the failure keep their new values.
-                Parsed = ParsedStatus.PS_Error; // Set bad parse
+                Parsed = ParsedStatus.Failed; // Set bad parse
                 throw;
             }
         }

@@ -240,7 +240,7 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.pixelSize);
                 this.lens = (LensType)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<LensType>(reader);
                 Brimeto.Types.Globals.UnPack(reader, out this.angularMagnification);
-                base.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

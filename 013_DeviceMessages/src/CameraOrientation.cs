@@ -120,12 +120,12 @@ namespace DeviceMessages
                 Globals.UnPack<TBool>(reader, out this.isUpsideDown);
                 // ReadEnum returns an object, which is cast back to CameraId.
                 this.cameraId = (CameraId) CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Fail is recorded before rethrowing, and a flag already read stays replaced.
-                this.Parsed = ParsedStatus.Fail;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -309,10 +309,10 @@ namespace DeviceMessages {
 				Globals.UnPack<TD32>(reader, out this.value7);
 				Globals.UnPack<TD32>(reader, out this.value8);
 				Globals.UnPack<TD32>(reader, out this.value9);
-				this.Parsed = Brimeto.Types.ParsedStatus.Accepted;
+				this.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				this.Parsed = Brimeto.Types.ParsedStatus.Error;
+				this.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -219,13 +219,13 @@ namespace DeviceMessages
                 // Parsed becomes OK only after all five reads succeed. If a read fails partway,
                 // the cameras read so far have already been overwritten, Parsed is marked Bad, and
                 // the exception is rethrown.
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The count argument is not used. How much is read depends only on the five
                 // SaturationGain reads.
-                base.Parsed = ParsedStatus.Bad;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -123,11 +123,11 @@ namespace DeviceMessages
             {
                 this.camera = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

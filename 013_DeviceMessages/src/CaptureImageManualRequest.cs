@@ -247,13 +247,13 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack<Brimeto.Types.TU32>(reader, out this.gain);
                 Brimeto.Types.Globals.UnPack<RgbColor>(reader, out this.whiteBalance);
                 // Set only once all five fields have been read.
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure are left as parsed. PartialError flags the mixed
                 // state before the exception is rethrown.
-                this.Parsed = Brimeto.Types.ParsedStatus.PartialError;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

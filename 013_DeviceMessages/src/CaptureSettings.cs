@@ -259,13 +259,13 @@ internal class CaptureSettings : DeviceValueType
 			Globals.UnPack<EdmAlignment>(reader, out edmProperties);
 			// The value returned by ReadEnum is cast back to ImageOrientation.
 			imageOrientation = (ImageOrientation)CalrivoSerializeRoot.ReadEnum<ImageOrientation>(reader);
-			base.Parsed = ParsedStatus.Parsed;
+			base.Parsed = ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{
 			// On any failure the object is marked Corrupt and the exception is rethrown; fields
 			// read before the failure keep their new values.
-			base.Parsed = ParsedStatus.Corrupt;
+			base.Parsed = ParsedStatus.Failed;
 			throw;
 		}
 	}

@@ -41,11 +41,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

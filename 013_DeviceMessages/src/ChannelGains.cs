@@ -122,13 +122,13 @@ internal class ChannelGains : DeviceValueType
 			Globals.UnPack<TD64>(reader, out green);
 			Globals.UnPack<TD64>(reader, out blue);
 			// Parsed is set only after all three values have been read.
-			base.Parsed = ParsedStatus.Parsed;
+			base.Parsed = ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{
 			// A failed read marks the object Corrupt before rethrowing, so fields that were
 			// already read may hold partial data.
-			base.Parsed = ParsedStatus.Corrupt;
+			base.Parsed = ParsedStatus.Failed;
 			throw;
 		}
 	}

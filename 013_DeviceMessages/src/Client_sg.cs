@@ -72,11 +72,11 @@ namespace DeviceMessages
 			try
 			{
 				Globals.UnPack(reader, out debugReason);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -112,11 +112,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -152,11 +152,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -221,11 +221,11 @@ namespace DeviceMessages
 			try
 			{
 				Globals.UnPack(reader, out status);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -358,11 +358,11 @@ namespace DeviceMessages
 			{
 				Globals.UnPack(reader, out bounceTime);
 				Globals.UnPack(reader, out packetSize);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -488,11 +488,11 @@ namespace DeviceMessages
 			{
 				Globals.UnPack(reader, out deviceType);
 				Globals.UnPack(reader, out doTest);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -593,11 +593,11 @@ namespace DeviceMessages
 			try
 			{
 				Globals.UnPack(reader, out result);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -722,11 +722,11 @@ namespace DeviceMessages
 				cause = (BounceCause)CalrivoSerializeRoot.ReadEnum<BounceCause>(reader);
 				Globals.UnPack(reader, out packetSize);
 				direction = (BounceDirection)CalrivoSerializeRoot.ReadEnum<BounceDirection>(reader);
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.ParseFailed;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

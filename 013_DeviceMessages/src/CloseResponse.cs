@@ -87,12 +87,12 @@ namespace DeviceMessages
       {
         // Reading stops after the name; the count argument does not check for trailing bytes.
         Globals.UnPack(reader, out _file);
-        Parsed = ParsedStatus.Success;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception ex)
       {
         // Failure is marked before rethrowing, so the state matches the exception.
-        Parsed = ParsedStatus.Failure;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -127,13 +127,13 @@ namespace DeviceMessages
                 Globals.UnPack<TS32>(reader, out offsetRed);
                 Globals.UnPack<TS32>(reader, out offsetGreen);
                 Globals.UnPack<TS32>(reader, out offsetBlue);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Marks the failure, then rethrows so the caller still sees the original
                 // exception; offsets read before the failure stay overwritten.
-                this.Parsed = ParsedStatus.ParsingFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -141,12 +141,12 @@ namespace DeviceMessages
                 Globals.UnPack<TS32>(reader, out offsetRed);
                 Globals.UnPack<TS32>(reader, out offsetGreen);
                 Globals.UnPack<TS32>(reader, out offsetBlue);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Records the failure and rethrows, leaving any offsets already read in place.
-                this.Parsed = ParsedStatus.ParsingFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

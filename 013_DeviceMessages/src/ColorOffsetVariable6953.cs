@@ -122,12 +122,12 @@ namespace DeviceMessages
                 Globals.UnPack<TS32>(reader, out offsetRed);
                 Globals.UnPack<TS32>(reader, out offsetGreen);
                 Globals.UnPack<TS32>(reader, out offsetBlue);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception e)
             {
                 // Flags the failed parse before rethrowing the original exception unchanged.
-                this.Parsed = ParsedStatus.ParsingFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

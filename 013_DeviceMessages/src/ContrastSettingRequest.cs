@@ -143,13 +143,13 @@ namespace DeviceMessages
 				this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
 				Globals.UnPack<TBool>(reader, out this.enable);
 				Globals.UnPack<TS32>(reader, out this.contrast);
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Marked as failed before rethrowing, so the status holds even if the caller
 				// catches the exception.
-				base.Parsed = ParsedStatus.ParsingFailed;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -129,11 +129,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out _x);
 				Globals.UnPack(reader, out _y);
 				Globals.UnPack(reader, out _z);
-				Parsed = ParsedStatus.parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.notParsed;
+				Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -221,13 +221,13 @@ namespace DeviceMessages
 				Globals.UnPack<TU64>(reader, out this.cropStartRow);
 				Globals.UnPack<TU64>(reader, out this.cropWidth);
 				Globals.UnPack<TU64>(reader, out this.cropHeight);
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Marked as failed before rethrowing, so the status holds even if the caller
 				// catches the exception.
-				base.Parsed = ParsedStatus.ParsingFailed;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -181,7 +181,7 @@ namespace DeviceMessages
                 
                 // Parsed is set only after every field has unpacked, so a short or broken stream
                 // leaves it NotParsed.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

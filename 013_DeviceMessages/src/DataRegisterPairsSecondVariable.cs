@@ -101,7 +101,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TArray<RegisterEntry>>(reader, out this.dataRegisterPairs);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

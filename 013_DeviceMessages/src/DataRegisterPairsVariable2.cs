@@ -95,12 +95,12 @@ namespace DeviceMessages
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Globals.UnPack<TArray<RegisterEntry>>(reader, out this.dataRegisterPairs);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Marks the message as partially read before rethrowing, so callers can tell a
                 // failed parse from an untouched one.
-                base.Parsed = ParsedStatus.Partial;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

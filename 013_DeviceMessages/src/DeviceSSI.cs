@@ -234,13 +234,13 @@ namespace DeviceMessages
         Globals.UnPack(reader, out this._reserved3);
         // Parsed is set only after every field has been read, so a partly read message never
         // reports Parsed.
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
         // The status is recorded before rethrowing so callers that catch the exception can still
         // see the failure on the object.
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -285,11 +285,11 @@ namespace DeviceMessages
     {
       try
       {
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -359,11 +359,11 @@ namespace DeviceMessages
         // The whole payload is a single TStringA. Its framing is defined by TStringA, not by
         // count.
         Globals.UnPack(reader, out this._linkDataTime);
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -443,11 +443,11 @@ namespace DeviceMessages
       {
         Globals.UnPack(reader, out this._fileName);
         Globals.UnPack(reader, out this._fastMode);
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -488,11 +488,11 @@ namespace DeviceMessages
     {
       try
       {
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -682,11 +682,11 @@ namespace DeviceMessages
         Globals.UnPack(reader, out this._reserved2);
         Globals.UnPack(reader, out this._reserved3);
         Globals.UnPack(reader, out this._extra);
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -727,11 +727,11 @@ namespace DeviceMessages
     {
       try
       {
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }
@@ -800,11 +800,11 @@ namespace DeviceMessages
         // This reads only the tag. Any bytes past the tag, up to count, are left unread in the
         // stream.
         Globals.UnPack(reader, out this._tag);
-        this.Parsed = ParsedStatus.Parsed;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Error;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -159,7 +159,7 @@ internal class DeviceStatusValue : Brimeto.Types.Devices.DeviceValueType
 			this.mode = (ScanMode)CalrivoSerializeRoot.ReadEnum<ScanMode>(reader);
 			this.laserStatus = (LaserState)CalrivoSerializeRoot.ReadEnum<LaserState>(reader);
 			this.measure = (MeasureKind)CalrivoSerializeRoot.ReadEnum<MeasureKind>(reader);
-			base.Parsed = Brimeto.Types.ParsedStatus.Success;
+			base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{

@@ -106,12 +106,12 @@ namespace DeviceMessages
             try {
                 Globals.UnPack<TU16>(reader, out this.column);
                 Globals.UnPack<TU16>(reader, out this.row);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // If the row read fails, column has already been overwritten, so the object holds
                 // mixed old and new data.
-                base.Parsed = ParsedStatus.Partial;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -130,11 +130,11 @@ namespace DeviceMessages
                 // Parsed becomes OK only after the read completes. A failure marks it Bad and
                 // rethrows. The count argument is not used.
                 Globals.UnPack<ValuePair>(reader, out this.distance);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Bad;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

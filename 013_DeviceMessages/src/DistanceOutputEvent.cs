@@ -168,7 +168,7 @@ internal class DistanceOutputEvent : Brimeto.Types.Devices.DeviceEventFromServer
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TU32>(reader, out gwPosition);
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TU32>(reader, out receivedAmplitude);
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TBool>(reader, out valid);
-			base.Parsed = Brimeto.Types.ParsedStatus.Success;
+			base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{

@@ -120,11 +120,11 @@ namespace DeviceMessages
 			try
 			{
 				// There is nothing to read, so parsing only records a full parse.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

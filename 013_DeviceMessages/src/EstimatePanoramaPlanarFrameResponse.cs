@@ -122,13 +122,13 @@ namespace DeviceMessages
                 Globals.UnPack<CaptureProgress>(reader, out _estimation);
 
                 // Set only when unpacking finished without throwing.
-                Parsed = ParsedStatus.ParsedSuccessfull;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception exception)
             {
                 // The failure status is recorded before rethrowing so the message can still be
                 // inspected afterwards.
-                Parsed = ParsedStatus.ParsedFailure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

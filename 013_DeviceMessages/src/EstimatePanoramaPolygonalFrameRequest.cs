@@ -97,12 +97,12 @@ namespace DeviceMessages
 			  Globals.UnPack(reader, out vertices);
 			  Globals.UnPack(reader, out overlap);
 			  // DONE_OK is set only after all three fields have been read.
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // A failed read marks the object as EXCEPTION and passes the exception on.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

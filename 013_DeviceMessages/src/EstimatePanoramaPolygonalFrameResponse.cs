@@ -95,12 +95,12 @@ namespace DeviceMessages
 		  {
 			  // The structure is unpacked in one step; the count parameter is not used.
 			  Globals.UnPack(reader, out estimation);
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // The failure is recorded on the object before it is rethrown.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

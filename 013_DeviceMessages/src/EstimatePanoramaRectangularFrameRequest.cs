@@ -132,13 +132,13 @@ namespace DeviceMessages
 			  Globals.UnPack(reader, out lowerRightCorner);
 			  // Overlap is the last field; the count parameter is not used here.
 			  Globals.UnPack(reader, out overlap);
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // Parsed is marked EXCEPTION before the rethrow, so the failure stays recorded on
 			  // the object.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

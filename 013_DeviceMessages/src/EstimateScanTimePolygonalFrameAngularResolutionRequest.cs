@@ -116,11 +116,11 @@ namespace DeviceMessages
 				Globals.UnPack<TArray<PositionPairValue>>(reader, out this.vertices);
 				// Set only once all three fields are read. On any exception the status becomes
 				// UnParsed and the exception propagates.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -95,11 +95,11 @@ namespace DeviceMessages
 				Globals.UnPack<ScanProgressValue>(reader, out this.estimation);
 				// Set only after the estimation is read. A failed read leaves the response
 				// unparsed.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

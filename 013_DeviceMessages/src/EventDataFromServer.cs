@@ -82,9 +82,9 @@ internal class TrackingEvent : DeviceEventFromServer<TrackingEvent>
             // The snapshot is replaced with the unpacked one. On failure Parsed becomes Failure
             // and the exception propagates to the caller.
             Globals.UnPack( reader, out data);
-            Parsed = ParsedStatus.Full;
+            Parsed = ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = ParsedStatus.Failed; throw; }
     }
 
 } // end of class TrackingEvent
@@ -156,9 +156,9 @@ internal class MeasureUpdateEvent : DeviceEventFromServer<MeasureUpdateEvent>
             // The reading is replaced on each parse. Parsed becomes Full only when the unpack
             // succeeds.
             Globals.UnPack( reader, out measureData);
-            Parsed = ParsedStatus.Full;
+            Parsed = ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = ParsedStatus.Failed; throw; }
     }
 
 } // end of class MeasureUpdateEvent
@@ -228,9 +228,9 @@ internal class MeasureCompleteEvent : DeviceEventFromServer<MeasureCompleteEvent
             // The payload type is the same as the update event's, so only the function id tells a
             // completed measurement from a partial one.
             Globals.UnPack( reader, out measureData);
-            Parsed = ParsedStatus.Full;
+            Parsed = ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = ParsedStatus.Failed; throw; }
     }
 
 } // end of class MeasureCompleteEvent

@@ -246,11 +246,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.gain);
 				Globals.UnPack(reader, out this.whiteBalance);
 				// Set only after all four fields were read.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -105,13 +105,13 @@ namespace DeviceMessages
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.m_ExtrinsicCamProperties);
-                this.Parsed = ParsedStatus.IS_PARSED;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The failure is recorded in Parsed before the exception is rethrown, so callers
                 // can see the record is not usable.
-                this.Parsed = ParsedStatus.PARSE_FAILED;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -142,13 +142,13 @@ namespace DeviceMessages
 
                 // Parsed is set only after both fields were read, so a short or corrupt stream
                 // leaves the status at failure.
-                Parsed = ParsedStatus.ParsedSuccessfull;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception exception)
             {
                 // The failure status is recorded before rethrowing, so callers that catch the
                 // exception can still inspect Parsed.
-                Parsed = ParsedStatus.ParsedFailure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

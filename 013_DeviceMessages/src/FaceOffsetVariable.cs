@@ -178,13 +178,13 @@ namespace DeviceMessages
                              // face order.
                              Globals.UnPack<TD64>(reader, out this.r_offset_1);
                              Globals.UnPack<TD64>(reader, out this.r_offset_2);
-                             this.Parsed = ParsedStatus.Succeeded;
+                             this.Parsed = ParsedStatus.Complete;
                      }
                      catch (Exception)
                      {
                              // If face 2 fails, face 1 keeps its newly read value while Parsed is
                              // marked Aborted.
-                             this.Parsed = ParsedStatus.Aborted;
+                             this.Parsed = ParsedStatus.Failed;
                              throw;
                      }
              }

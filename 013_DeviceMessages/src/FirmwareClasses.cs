@@ -121,7 +121,7 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out m_FirmwareVersion);
 				// Success is set only after the last field is read, so a short or truncated
 				// payload leaves Parsed at Failed.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -201,7 +201,7 @@ namespace DeviceMessages
 		{
 			try {
 				m_FlashArea = (FlashArea)CalrivoSerializeRoot.ReadEnum<FlashArea>(reader);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 				}
 			catch (System.Exception) {
 				Parsed = ParsedStatus.Failed;
@@ -255,7 +255,7 @@ namespace DeviceMessages
 
 		public override void ParseBinaryStream(System.IO.BinaryReader reader,int count) {
 			try {
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 				}
 			catch (System.Exception) {
 				Parsed = ParsedStatus.Failed;
@@ -383,7 +383,7 @@ namespace DeviceMessages
 
 		public override void ParseBinaryStream(System.IO.BinaryReader reader,int count) {
 			try {
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 				}
 			catch (System.Exception) {
 				Parsed = ParsedStatus.Failed;
@@ -436,7 +436,7 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -487,7 +487,7 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -541,7 +541,7 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -592,7 +592,7 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -673,7 +673,7 @@ namespace DeviceMessages
 			try
 			{
 				m_FlashArea = (FlashArea)CalrivoSerializeRoot.ReadEnum<FlashArea>(reader);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
@@ -764,7 +764,7 @@ namespace DeviceMessages
 			{
 				// The payload is exactly one TU32; any trailing bytes are ignored.
 				Globals.UnPack(reader, out m_CheckSum);
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{

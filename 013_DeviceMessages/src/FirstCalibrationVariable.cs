@@ -112,7 +112,7 @@ namespace DeviceMessages
                 // Reads only the offset calibration block; count is not consulted.
                 Globals.UnPack(reader, out _calibrationParams);
                 
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

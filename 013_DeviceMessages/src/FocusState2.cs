@@ -128,7 +128,7 @@ namespace DeviceMessages
                 Globals.UnPack<TD64>(reader, out focalDistance);
                 Globals.UnPack<TS16>(reader, out focalPosition);
                 // Parsed is marked only after all three fields have been read.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

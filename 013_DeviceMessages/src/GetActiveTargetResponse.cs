@@ -97,11 +97,11 @@ namespace DeviceMessages
 				// ReadEnum's result is cast to TargetKind via object. A value the enum doesn't
 				// define is not rejected here.
 				this.activeTarget = (TargetKind)((object)CalrivoSerializeRoot.ReadEnum<TargetKind>(reader));
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

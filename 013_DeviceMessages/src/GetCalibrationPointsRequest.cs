@@ -166,11 +166,11 @@ namespace DeviceMessages
 				this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>((BinaryReader)reader);
 				// Parsed is marked fully only after the read succeeded; on failure it is marked
 				// Failure and the exception is rethrown.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -119,11 +119,11 @@ namespace DeviceMessages
 			{
 				// The reply has no payload, so parsing reads nothing from the stream and always
 				// reports a full parse.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -161,11 +161,11 @@ namespace DeviceMessages
 			{
 				// Reads back the single enum; count is not used.
 				this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>((BinaryReader)reader);
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -172,11 +172,11 @@ namespace DeviceMessages
 				// parsing keep the old values.
 				Globals.UnPack(reader, out this.exposureSettings);
 				// Marked fully parsed only after the nested block was read.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -145,11 +145,11 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.f2ScanLimit);
 				// Set only after all four values are read. A short stream throws, which marks the
 				// response UnParsed.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

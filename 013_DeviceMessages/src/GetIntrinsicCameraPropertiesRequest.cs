@@ -110,7 +110,7 @@ namespace DeviceMessages
             try
             {
                 this.camera = (CameraId) CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

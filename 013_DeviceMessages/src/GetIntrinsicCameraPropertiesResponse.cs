@@ -104,7 +104,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<CameraIntrinsics>(reader, out this.intrinsicCamProperties);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -73,7 +73,7 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -126,7 +126,7 @@ namespace DeviceMessages
                 // Column is read before row, matching the write order in ToBinaryStream.
                 Globals.UnPack<TS16>(reader, out this.column);
                 Globals.UnPack<TS16>(reader, out this.row);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

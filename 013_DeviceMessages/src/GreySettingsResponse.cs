@@ -69,11 +69,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsingFailed;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

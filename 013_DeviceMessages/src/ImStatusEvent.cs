@@ -82,11 +82,11 @@ namespace DeviceMessages
                 this.status = (ImStatus)CalrivoSerializeRoot.ReadEnum<ImStatus>(reader);
                 Globals.UnPack<TS16>(reader, out this.temperature);
                 Globals.UnPack<TU16>(reader, out this.airPressure);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

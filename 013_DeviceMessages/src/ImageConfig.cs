@@ -301,7 +301,7 @@ namespace DeviceMessages
 				Globals.UnPack<FocusState2>(reader, out this.focusProperties);
 				Globals.UnPack<EdmAlignment>(reader, out this.edmProperties);
 				// Set only after every field has been read without an exception.
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
@@ -525,7 +525,7 @@ namespace DeviceMessages
 			try
 			{
 				Globals.UnPack<TD64>(reader, out this.value);
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{

@@ -146,7 +146,7 @@ namespace DeviceMessages
 			this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
 			  // Parsed becomes Ok only after every field has been read. A short or malformed
 			  // stream throws before this line and lands in the catch.
-			  Parsed = ParsedStatus.Ok;
+			  Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				  // A failed parse is recorded as Failed, and the exception is rethrown so the
 				  // caller still sees it. Fields read before the failure keep their new values.
@@ -216,7 +216,7 @@ namespace DeviceMessages
 		{
 			try {
 			 // With no body to read, parsing always succeeds and count is not consulted.
-			 Parsed = ParsedStatus.Ok;
+			 Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				Parsed = ParsedStatus.Failed;
 				throw;
@@ -380,7 +380,7 @@ namespace DeviceMessages
 		{
 			try {
 			 // With no body, parsing always succeeds.
-			 Parsed = ParsedStatus.Ok;
+			 Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				Parsed = ParsedStatus.Failed;
 				throw;
@@ -479,7 +479,7 @@ namespace DeviceMessages
 			// with.
 			this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
 			  // Parsed is set to Ok only after the camera id has been read.
-			  Parsed = ParsedStatus.Ok;
+			  Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				  // On failure the status is recorded as Failed and the exception is passed on.
 				  Parsed = ParsedStatus.Failed;
@@ -680,7 +680,7 @@ namespace DeviceMessages
 			try {
 			// The camera id is read back with the enum reader that matches the writer above.
 			this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-			  Parsed = ParsedStatus.Ok;
+			  Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				  Parsed = ParsedStatus.Failed;
 				throw;
@@ -744,7 +744,7 @@ namespace DeviceMessages
 		{
 			try {
 			 // With no body, parsing always succeeds.
-			 Parsed = ParsedStatus.Ok;
+			 Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				Parsed = ParsedStatus.Failed;
 				throw;
@@ -876,7 +876,7 @@ namespace DeviceMessages
 			this.cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
 			this.face1OrFace2 = (FaceSelector)CalrivoSerializeRoot.ReadEnum<FaceSelector>(reader);
 			  // Parsed is set to Ok only after all three fields have been read.
-			  Parsed = ParsedStatus.Ok;
+			  Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				  // On failure the status is recorded as Failed and the exception is rethrown.
 				  Parsed = ParsedStatus.Failed;
@@ -941,7 +941,7 @@ namespace DeviceMessages
 		{
 			try {
 			 // With no body, parsing always succeeds.
-			 Parsed = ParsedStatus.Ok;
+			 Parsed = ParsedStatus.Complete;
 			} catch (Exception) {
 				Parsed = ParsedStatus.Failed;
 				throw;

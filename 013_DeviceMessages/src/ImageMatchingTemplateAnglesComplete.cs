@@ -119,11 +119,11 @@ namespace DeviceMessages {
                 // If this read fails, the angle already read stays overwritten.
                 Globals.UnPack<PositionPairValue>(reader, out this._standardDeviation);
                 // Set only after both pairs have been read.
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // Any failure sets NOP and rethrows so the caller sees the original exception.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -101,7 +101,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TArray<CameraDescriptor>>(reader, out this.imageSensorConfiguration);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -140,13 +140,13 @@ namespace DeviceMessages
                 Globals.UnPack<CaptureSettings>(reader, out imgProperties);
                 Globals.UnPack<TU16>(reader, out imageNumber);
                 // The object is marked parsed only after all four fields have been read.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The object is flagged as failed before rethrowing, so a caller can see the
                 // failure. Fields read before the failure keep their new values.
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -95,11 +95,11 @@ namespace DeviceMessages
             {
                 // The element count comes from the stream, not from the count argument.
                 Globals.UnPack<TArray<ImageUpdateInfo>>(reader, out updateInfos);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -117,13 +117,13 @@ namespace DeviceMessages
                 Globals.UnPack<TS16>(reader, out this.temperature);
                 Globals.UnPack<TU16>(reader, out this.airPressure);
                 // Set only after both values were read, so a short stream never reports success.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -136,13 +136,13 @@ namespace DeviceMessages
 
 					// Parsed becomes Yes only after every field has been read; any exception
 					// leaves it No and is rethrown to the caller.
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
 					// On failure, the fields read before the exception keep their new values while
 					// the rest keep their old ones, so the object may be partly updated.
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -349,11 +349,11 @@ namespace DeviceMessages
 
 					Globals.UnPack<DeviceMessages.ImageConfig>(reader, out _ImgProperties);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -446,11 +446,11 @@ namespace DeviceMessages
 				{
 					_CameraId = (Brimeto.Sally.CameraS.CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.CameraS.CameraId>(reader);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -514,11 +514,11 @@ namespace DeviceMessages
 				{
 					// With no payload, parsing consumes nothing from the reader and always reports
 					// success.
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -675,11 +675,11 @@ namespace DeviceMessages
 			{
 				try
 				{
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -794,11 +794,11 @@ namespace DeviceMessages
 
 					_CameraId = (Brimeto.Sally.CameraS.CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.CameraS.CameraId>(reader);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -857,11 +857,11 @@ namespace DeviceMessages
 			{
 				try
 				{
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -971,11 +971,11 @@ namespace DeviceMessages
 
 					_CameraId = (Brimeto.Sally.CameraS.CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.CameraS.CameraId>(reader);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -1070,11 +1070,11 @@ namespace DeviceMessages
 					// request that asked for them.
 					Globals.UnPack<Brimeto.Types.TArray<DeviceMessages.RegisterEntry>>(reader, out _DataRegisterPairs);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}
@@ -1169,11 +1169,11 @@ namespace DeviceMessages
 				{
 					_CameraId = (Brimeto.Sally.CameraS.CameraId)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.CameraS.CameraId>(reader);
 
-					Parsed = Brimeto.Types.ParsedStatus.Yes;
+					Parsed = Brimeto.Types.ParsedStatus.Complete;
 				}
 				catch(Exception)
 				{
-					Parsed = Brimeto.Types.ParsedStatus.No;
+					Parsed = Brimeto.Types.ParsedStatus.Failed;
 					throw;
 				}
 			}

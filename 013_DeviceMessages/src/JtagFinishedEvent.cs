@@ -90,7 +90,7 @@ internal class JtagFinishedEvent : Brimeto.Types.Devices.DeviceEventFromServer<J
 		try
 		{
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TBool>(reader, out fileTransferSuccessful);
-			base.Parsed = Brimeto.Types.ParsedStatus.Success;
+			base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{

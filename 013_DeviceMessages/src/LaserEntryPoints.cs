@@ -54,11 +54,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -110,11 +110,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -162,11 +162,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -239,13 +239,13 @@ namespace DeviceMessages
                 // Must read the enum with the same serializer that wrote it so the byte layout
                 // matches.
                 targetMode_ = (TargetMode)(CalrivoSerializeRoot.ReadEnum<TargetMode>(reader));
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The status is marked as a parse error before the exception is thrown on, so
                 // callers can inspect it.
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -293,11 +293,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -370,11 +370,11 @@ namespace DeviceMessages
             {
                 // Reads back the single tracker mode value written by ToBinaryStream.
                 trackerMode_ = (TrackerMode)(CalrivoSerializeRoot.ReadEnum<TrackerMode>(reader));
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -422,11 +422,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -474,11 +474,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -526,11 +526,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -578,11 +578,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -630,11 +630,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.OK;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.PARSE_ERROR;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

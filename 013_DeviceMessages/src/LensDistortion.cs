@@ -152,7 +152,7 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.symmetric9);
                 Brimeto.Types.Globals.UnPack(reader, out this.asymmetricRow);
                 Brimeto.Types.Globals.UnPack(reader, out this.asymmetricCol);
-                base.Parsed = Brimeto.Types.ParsedStatus.Parsed;
+                base.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

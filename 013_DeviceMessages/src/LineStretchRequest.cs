@@ -199,13 +199,13 @@ namespace DeviceMessages
 				Globals.UnPack<TU32>(reader, out this.threshold1);
 				Globals.UnPack<TU32>(reader, out this.threshold2);
 				Globals.UnPack<TU32>(reader, out this.step);
-				base.Parsed = ParsedStatus.Parsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The request is marked as failed before the exception is rethrown, so callers can
 				// see the state even when they catch it.
-				base.Parsed = ParsedStatus.ParsingFailed;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -99,11 +99,11 @@ namespace DeviceMessages
 				// The parsed state is set only after the read succeeds; on failure it is marked
 				// notParsed and the exception propagates.
 				_lockMode = (LockModeEnum)CalrivoSerializeRoot.ReadEnum<LockModeEnum>(reader);
-				Parsed = ParsedStatus.parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.notParsed;
+				Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -107,13 +107,13 @@ namespace DeviceMessages
                 Globals.UnPack<CoordinateValue>(reader, out _coord);
                 Globals.UnPack<TU8>(reader, out _luminance);
                 // Marked fully parsed only after both fields were read.
-                base.Parsed = ParsedStatus.PARSED_FULL;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On any failure the point is marked unparsed and the exception is rethrown. A
                 // coordinate already read keeps its new value.
-                base.Parsed = ParsedStatus.UNPARSED;
+                base.Parsed = ParsedStatus.NotParsed;
                 throw;
             }
         }

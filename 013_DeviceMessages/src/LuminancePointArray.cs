@@ -95,13 +95,13 @@ namespace DeviceMessages
             {
                 Globals.UnPack<TArray<LuminancePoint>>(reader, out _data);
                 // Marked fully parsed only once the entire array was unpacked.
-                base.Parsed = ParsedStatus.PARSED_FULL;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A failed unpack marks the array unparsed and rethrows, so callers still see the
                 // error.
-                base.Parsed = ParsedStatus.UNPARSED;
+                base.Parsed = ParsedStatus.NotParsed;
                 throw;
             }
         }

@@ -320,7 +320,7 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _M33);
 
                 // The Parsed status is set only after all nine reads succeed.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -347,7 +347,7 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _M32);
                 Globals.UnPack(reader, out _M33);
                 // Marked Parsed only once every element has been read.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -90,11 +90,11 @@ namespace DeviceMessages
             {
                 this.mode = (MeasureMode)(object)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
                 Globals.UnPack<DistanceMeasure>(reader, out this.stdDeviation);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -96,11 +96,11 @@ namespace DeviceMessages
 			{
 				_mode = (MeasureMode)CalrivoSerializeRoot.ReadEnum<MeasureMode>(reader);
 				Globals.UnPack(reader, out _stdDev);
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -114,12 +114,12 @@ namespace DeviceMessages
             try {
                 Globals.UnPack<ValuePair>(reader, out this.horizontalPosition);
                 Globals.UnPack<ValuePair>(reader, out this.verticalPosition);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // If the vertical read fails, the horizontal position has already been replaced,
                 // leaving the object mixed.
-                base.Parsed = ParsedStatus.Partial;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

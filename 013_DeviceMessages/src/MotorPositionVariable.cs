@@ -93,11 +93,11 @@ namespace DeviceMessages
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Globals.UnPack<ValuePair>(reader, out this.motorPosition);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Marks the parse as partial before rethrowing so callers can tell it failed.
-                base.Parsed = ParsedStatus.Partial;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

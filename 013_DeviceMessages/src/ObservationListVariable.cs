@@ -165,13 +165,13 @@ namespace DeviceMessages
                              // The count argument is ignored; the array's own encoding decides how
                              // many observations are read.
                              Globals.UnPack<TArray<StepDistanceValue>>(reader, out this.observationArray);
-                             this.Parsed = ParsedStatus.Succeeded;
+                             this.Parsed = ParsedStatus.Complete;
                      }
                      catch (Exception)
                      {
                              // Aborted is set before rethrowing so a failed parse stays visible on
                              // the instance.
-                             this.Parsed = ParsedStatus.Aborted;
+                             this.Parsed = ParsedStatus.Failed;
                              throw;
                      }
              }

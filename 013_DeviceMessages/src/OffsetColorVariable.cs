@@ -185,13 +185,13 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _offsetRed);
                 Globals.UnPack(reader, out _offsetGreen);
                 Globals.UnPack(reader, out _offsetBlue);
-                Parsed = ParsedStatus.ParseSuccess;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // If reading stops part way, the offsets already read stay replaced, and the
                 // status is marked failed before rethrowing.
-                Parsed = ParsedStatus.ParseFail;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

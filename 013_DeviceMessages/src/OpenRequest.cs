@@ -150,12 +150,12 @@ namespace DeviceMessages
         _mode = (OpenMode)CalrivoSerializeRoot.ReadEnum<OpenMode>(reader);
         Globals.UnPack(reader, out _totalSizeLw);
         Globals.UnPack(reader, out _totalSizeHw);
-        Parsed = ParsedStatus.Success;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception ex)
       {
         // The parse state is set before rethrowing, so callers can see the failure.
-        Parsed = ParsedStatus.Failure;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -80,11 +80,11 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TU32>(reader, out imageNumber);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

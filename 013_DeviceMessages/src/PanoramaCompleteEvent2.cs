@@ -99,13 +99,13 @@ namespace DeviceMessages
                 // Mirrors ToBinaryStream: a single image count.
                 Globals.UnPack<TU32>(reader, out this.imageCount);
                 // Set only after the count was read.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

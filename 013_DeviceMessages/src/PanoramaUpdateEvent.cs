@@ -122,11 +122,11 @@ namespace DeviceMessages
                 fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
                 Globals.UnPack<CaptureSettings>(reader, out imgProperties);
                 Globals.UnPack<CaptureProgress>(reader, out estimation);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.ParseError;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

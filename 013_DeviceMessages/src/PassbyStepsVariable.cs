@@ -158,13 +158,13 @@ namespace DeviceMessages
                      {
                              // The count argument is ignored; exactly one TS16 is read.
                              Globals.UnPack<TS16>(reader, out this.m_r_steps);
-                             this.Parsed = ParsedStatus.Succeeded;
+                             this.Parsed = ParsedStatus.Complete;
                      }
                      catch (Exception)
                      {
                              // Aborted is recorded before rethrowing so callers that catch the
                              // exception can still see the failure.
-                             this.Parsed = ParsedStatus.Aborted;
+                             this.Parsed = ParsedStatus.Failed;
                              throw;
                      }
              }

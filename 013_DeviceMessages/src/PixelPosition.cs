@@ -105,7 +105,7 @@ namespace DeviceMessages
             {
                 Globals.UnPack(reader, out pixelX);
                 Globals.UnPack(reader, out pixelY);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -162,11 +162,11 @@ namespace DeviceMessages
                 // used.
                 Globals.UnPack<TD64>(reader, out this.horizontal);
                 Globals.UnPack<TD64>(reader, out this.vertical);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Bad;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -130,7 +130,7 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out m_Illumination);
 				Globals.UnPack(reader, out m_Distance);
 				// Success is set only after distance, the last field, has been read.
-				Parsed = ParsedStatus.Success;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{

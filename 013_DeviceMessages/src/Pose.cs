@@ -115,13 +115,13 @@ namespace DeviceMessages
                 // before.
                 Globals.UnPack<Translation>(reader, out this.translation);
                 Globals.UnPack<Rotation>(reader, out this.rotation);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Status is set to Fail and the exception still propagates; a translation already
                 // read stays replaced.
-                this.Parsed = ParsedStatus.Fail;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -123,11 +123,11 @@ namespace DeviceMessages
 				// can leave horizontal already overwritten.
 				Globals.UnPack(reader, out _horizontal);
 				Globals.UnPack(reader, out _vertical);
-				Parsed = ParsedStatus.parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.notParsed;
+				Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -143,13 +143,13 @@ namespace DeviceMessages
 				// Replaces the held setting with the one unpacked from the stream; status becomes
 				// parsed only if this succeeds, and count is not used.
 				Globals.UnPack<DoubleSetting>(reader, out this.principalDistance);
-				this.Parsed = ParsedStatus.PARSED_ALL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// The error status is recorded before the exception is rethrown so callers can
 				// inspect it after catching.
-				this.Parsed = ParsedStatus.PARSED_ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -101,7 +101,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TArray<ImageLocation>>(reader, out this.principalPoint);
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -168,12 +168,12 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.verticalCoordinate);
 				// Set only after both values unpack; count is not checked against the bytes
 				// consumed.
-				this.Parsed = ParsedStatus.PARSED_ALL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// If the vertical read fails, the horizontal value has already been replaced.
-				this.Parsed = ParsedStatus.PARSED_ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

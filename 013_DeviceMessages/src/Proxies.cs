@@ -260,11 +260,11 @@ namespace DeviceMessages {
                 // Parsed is set to SUCCESS only after all fourteen values were read; any failure
                 // part way leaves the earlier fields overwritten and the later ones at their
                 // previous values, with Parsed marked EXCEPTION.
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -343,11 +343,11 @@ namespace DeviceMessages {
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
                 Globals.UnPack(reader, out period);
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -405,11 +405,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -464,11 +464,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -522,11 +522,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -581,11 +581,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -639,11 +639,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -743,11 +743,11 @@ namespace DeviceMessages {
                 // CalrivoSerializeRoot.
                 flashArea = (FlashArea)CalrivoSerializeRoot.ReadEnum<FlashArea>(reader);
                 Globals.UnPack(reader, out direction);
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -842,11 +842,11 @@ namespace DeviceMessages {
             try {
                 Globals.UnPack(reader, out maxPacketSizeRw);
                 Globals.UnPack(reader, out maxSizeRw);
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -900,11 +900,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -963,11 +963,11 @@ namespace DeviceMessages {
         ///<param name="count"> size of the stream</param>
         public override void ParseBinaryStream(BinaryReader reader, Int32 count) {
             try {
-                Parsed = ParsedStatus.SUCCESS;
+                Parsed = ParsedStatus.Complete;
                 return;
             }
             catch (Exception e) {
-                Parsed = ParsedStatus.EXCEPTION;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

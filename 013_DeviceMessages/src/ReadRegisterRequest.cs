@@ -148,10 +148,10 @@ namespace DeviceMessages {
 			try {
 				this.targetCamera = ((Brimeto.Sally.CameraS.CameraId)(Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<Brimeto.Sally.CameraS.CameraId>(reader)));
 				Globals.UnPack<RegisterEntry>(reader, out this.dataRegisters);
-				this.Parsed = Brimeto.Types.ParsedStatus.Accepted;
+				this.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				this.Parsed = Brimeto.Types.ParsedStatus.Error;
+				this.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -134,10 +134,10 @@ namespace DeviceMessages {
 		public override void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
 				Globals.UnPack<RegisterEntry>(reader, out this.dataRegisters);
-				this.Parsed = Brimeto.Types.ParsedStatus.Accepted;
+				this.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				this.Parsed = Brimeto.Types.ParsedStatus.Error;
+				this.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -120,13 +120,13 @@ namespace DeviceMessages
         Globals.UnPack(reader, out _offsetLw);
         Globals.UnPack(reader, out _offsetHw);
         Globals.UnPack(reader, out _buffer);
-        Parsed = ParsedStatus.Success;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception ex)
       {
         // Failure is recorded before the exception is rethrown, so callers that catch it can still
         // see the parse state.
-        Parsed = ParsedStatus.Failure;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

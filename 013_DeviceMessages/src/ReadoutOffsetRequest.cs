@@ -140,11 +140,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.rowOffset);
 				// Parsed is set to success only after all three fields are read; any read failure
 				// marks it failed and rethrows.
-				base.Parsed = ParsedStatus.ParseSuccess;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParseFail;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -93,11 +93,11 @@ namespace DeviceMessages
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
                 Globals.UnPack<TArray<RegisterEntry>>(reader, out this.dataRegisterPairs);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception) {
                 // Marks the parse as partial before rethrowing so callers can see it failed.
-                base.Parsed = ParsedStatus.Partial;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -140,13 +140,13 @@ namespace DeviceMessages
             {
                 // The count argument is not used; UnPack decides how many bytes the list takes.
                 Globals.UnPack(reader, out _registerPairs);
-                Parsed = ParsedStatus.ParseSuccess;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The status is marked failed before rethrowing, so callers that catch the
                 // exception can still see it.
-                Parsed = ParsedStatus.ParseFail;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

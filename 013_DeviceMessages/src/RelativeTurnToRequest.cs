@@ -147,7 +147,7 @@ DeviceMessages
             {
                 // The failure is recorded on the message and the exception is still rethrown to
                 // the caller.
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

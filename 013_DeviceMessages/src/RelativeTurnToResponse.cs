@@ -86,7 +86,7 @@ DeviceMessages
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

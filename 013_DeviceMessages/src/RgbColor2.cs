@@ -124,13 +124,13 @@ namespace DeviceMessages
                 Globals.UnPack<TU8>(reader, out _green);
                 Globals.UnPack<TU8>(reader, out _blue);
                 // Marked fully parsed only after all three channels were read.
-                base.Parsed = ParsedStatus.PARSED_FULL;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Any read failure leaves the color marked unparsed, and the exception still
                 // reaches the caller. Channels read before the failure keep their new values.
-                base.Parsed = ParsedStatus.UNPARSED;
+                base.Parsed = ParsedStatus.NotParsed;
                 throw;
             }
         }

@@ -194,13 +194,13 @@ namespace DeviceMessages
 				Globals.UnPack<TS32>(reader, out this.blueOffset);
 				// Marked fully parsed only after all three values unpack; the count argument is
 				// not consulted, so any trailing bytes are left in the reader.
-				this.Parsed = ParsedStatus.PARSED_ALL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// On any unpack failure the status is set to error before rethrowing, and fields
 				// read before the failure keep their new values.
-				this.Parsed = ParsedStatus.PARSED_ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -123,13 +123,13 @@ namespace DeviceMessages
 
                 // Parsed is set to OK only after every field has been read, so OK means the whole
                 // body was decoded.
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // FAIL is recorded before the rethrow, so a caller that catches the exception can
                 // still see that the message was not decoded.
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -236,11 +236,11 @@ namespace DeviceMessages
                 // symmetric.
                 Brimeto.Types.Globals.UnPack(reader, out this.drTarget);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -315,11 +315,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -390,11 +390,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -494,11 +494,11 @@ namespace DeviceMessages
                 // Parsed is set to OK only after this single read succeeds.
                 Brimeto.Types.Globals.UnPack(reader, out this.drTarget);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -600,11 +600,11 @@ namespace DeviceMessages
                 // outside the defined members can still be stored here.
                 this._mode = (ky)CalrivoSerializeRoot.ReadEnum<ky>(reader);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -671,11 +671,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -743,11 +743,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -811,11 +811,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -939,11 +939,11 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.hSpeed);
                 Brimeto.Types.Globals.UnPack(reader, out this.vSpeed);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1012,11 +1012,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1159,11 +1159,11 @@ namespace DeviceMessages
                 Brimeto.Types.Globals.UnPack(reader, out this.upperLeftCorner);
                 Brimeto.Types.Globals.UnPack(reader, out this.lowerRightCorner);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1261,11 +1261,11 @@ namespace DeviceMessages
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.scanHeaderFileName);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1496,11 +1496,11 @@ namespace DeviceMessages
             {
                 Brimeto.Types.Globals.UnPack(reader, out this._estimation);
 
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1570,11 +1570,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1638,11 +1638,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1711,11 +1711,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1780,11 +1780,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                this.Parsed = Brimeto.Types.ParsedStatus.FAIL;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

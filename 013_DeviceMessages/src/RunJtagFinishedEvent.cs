@@ -150,13 +150,13 @@ namespace DeviceMessages
             // never used.
             Globals.UnPack<TStringA>(reader, out _firmwareInfo);
             
-                Parsed = ParsedStatus.ParsedSuccessfull;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception exception)
             {
                 // Failure is recorded before rethrowing, so any fields read before the error stay
                 // on the instance.
-                Parsed = ParsedStatus.ParsedFailure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -102,11 +102,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.period);
 				// Success is recorded only after the period is read; a read failure sets ParseFail
 				// and rethrows.
-				base.Parsed = ParsedStatus.ParseSuccess;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParseFail;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -72,11 +72,11 @@ namespace DeviceMessages
 			try
 			{
 				// Parsing reads nothing and always reports success.
-				base.Parsed = ParsedStatus.ParseSuccess;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParseFail;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -130,13 +130,13 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out iterations);
                 // Parsed is set only after all three fields have been read, so a request that
                 // throws part way never reports itself as parsed.
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // The failure status is recorded before the rethrow, so a caller that catches the
                 // exception can still see why this message is incomplete.
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -260,11 +260,11 @@ namespace DeviceMessages
                 // comparing the two can see whether the run was cut short, for example 3 run out
                 // of 10 requested.
                 Globals.UnPack(reader, out iterationsRun);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -348,11 +348,11 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack(reader, out enable);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -415,11 +415,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -530,11 +530,11 @@ namespace DeviceMessages
                 // ChannelGains is unpacked as one composite value, so its internal layout is fixed
                 // by that type and not by this message.
                 Globals.UnPack(reader, out whiteBalanceGain);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -591,11 +591,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -707,11 +707,11 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out saturation);
                 // The camera id is read last to mirror ToBinaryStream above.
                 cameraId = (CameraS.CameraId) CalrivoSerializeRoot.ReadEnum<CameraS.CameraId>(reader);
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -764,11 +764,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -905,11 +905,11 @@ namespace DeviceMessages
         {
             try
             {
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
-                this.Parsed = ParsedStatus.ParseFailed;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

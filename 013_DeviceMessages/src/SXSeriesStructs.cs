@@ -398,13 +398,13 @@ namespace DeviceMessages
                 Globals.UnPack<CameraConfiguration>(reader, out m_extrinsicParameters);
                 // Parsed is set only after both parts have been read. A failure in either read
                 // leaves ParseError instead.
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The status is recorded before the exception is rethrown, so a caller that
                 // catches it can still see that the object holds partial data.
-                base.Parsed = ParsedStatus.ParseError;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -562,13 +562,13 @@ namespace DeviceMessages
             {
                 // This reads exactly one Pose, the same single field that ToBinaryStream writes.
                 Globals.UnPack<Pose>(reader, out m_edmToTelescope);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The status is recorded before the rethrow so the failed state survives even if
                 // the caller handles the exception.
-                base.Parsed = ParsedStatus.ParseError;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

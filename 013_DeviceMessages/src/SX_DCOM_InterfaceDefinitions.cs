@@ -351,13 +351,13 @@ namespace DeviceMessages {
 		// The field order here must match ToBinaryStream exactly, because the stream carries no
 		// field tags. Parsed is set only after the last field has been read, so a partial read
 		// never reports success.
-		global::Brimeto.Types.Globals.UnPack(reader, out this.distData);		global::Brimeto.Types.Globals.UnPack(reader, out this.angleData);		global::Brimeto.Types.Globals.UnPack(reader, out this.tiltData);		global::Brimeto.Types.Globals.UnPack(reader, out this.stdDev);		this.Parsed = global::Brimeto.Types.ParsedStatus.Parsed;
+		global::Brimeto.Types.Globals.UnPack(reader, out this.distData);		global::Brimeto.Types.Globals.UnPack(reader, out this.angleData);		global::Brimeto.Types.Globals.UnPack(reader, out this.tiltData);		global::Brimeto.Types.Globals.UnPack(reader, out this.stdDev);		this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (global::System.Exception e) {
 				// Marks the object as FailedParsing before rethrowing. Callers can then tell a
 				// half-filled reading from a complete one, since fields read before the failure
 				// keep their new values.
-				this.Parsed = global::Brimeto.Types.ParsedStatus.FailedParsing;
+				this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -541,12 +541,12 @@ namespace DeviceMessages {
 		// The order is counter, time, lock state, distance, angles, then tilt. It must stay
 		// aligned with ToBinaryStream, because nothing in the stream marks field boundaries.
 		global::Brimeto.Types.Globals.UnPack(reader, out this.counter);		global::Brimeto.Types.Globals.UnPack(reader, out this.time);		this.lockStatus = ((global::DeviceMessages.LockState)(global::Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<global::DeviceMessages.LockState>(reader)));
-		global::Brimeto.Types.Globals.UnPack(reader, out this.distData);		global::Brimeto.Types.Globals.UnPack(reader, out this.angleData);				global::Brimeto.Types.Globals.UnPack(reader, out this.tiltData);		this.Parsed = global::Brimeto.Types.ParsedStatus.Parsed;
+		global::Brimeto.Types.Globals.UnPack(reader, out this.distData);		global::Brimeto.Types.Globals.UnPack(reader, out this.angleData);				global::Brimeto.Types.Globals.UnPack(reader, out this.tiltData);		this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (global::System.Exception e) {
 				// Flags the failed read before rethrowing, so fields already assigned from the
 				// stream are not taken as a valid snapshot.
-				this.Parsed = global::Brimeto.Types.ParsedStatus.FailedParsing;
+				this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

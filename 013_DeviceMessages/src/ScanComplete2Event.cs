@@ -121,13 +121,13 @@ namespace DeviceMessages
                 this.tiltAnglesDifferenceStatus = (TiltStatus)CalrivoSerializeRoot.ReadEnum<TiltStatus>(reader);
                 // Set only after all three fields were read, so a truncated stream never reports
                 // success.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

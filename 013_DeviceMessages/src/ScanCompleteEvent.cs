@@ -99,13 +99,13 @@ namespace DeviceMessages
                 // The layout mirrors ToBinaryStream: a single file count and nothing else.
                 Globals.UnPack<TU32>(reader, out this.fileCount);
                 // Set only after the count was read, so a short stream never reports success.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -133,7 +133,7 @@ internal class ScanDataEvent : Brimeto.Types.Devices.DeviceEventFromServer<ScanD
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TArray<PointRecord>>(reader, out scanPoints);
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TU32>(reader, out fragment);
 			Brimeto.Types.Globals.UnPack<Brimeto.Types.TBool>(reader, out last);
-			base.Parsed = Brimeto.Types.ParsedStatus.Success;
+			base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 		}
 		catch (Exception)
 		{

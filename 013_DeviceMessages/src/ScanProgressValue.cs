@@ -154,11 +154,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out _predictedNrOfPoints);
 				Globals.UnPack(reader, out _timeElapsed);
 				Globals.UnPack(reader, out _predictedDuration);
-				Parsed = ParsedStatus.parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.notParsed;
+				Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -98,11 +98,11 @@ namespace DeviceMessages
 				// The parsed state is set only after the read succeeds; on failure it is marked
 				// notParsed and the exception propagates.
 				Globals.UnPack(reader, out _scanSweep);
-				Parsed = ParsedStatus.parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.notParsed;
+				Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

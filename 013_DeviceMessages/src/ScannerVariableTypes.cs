@@ -131,11 +131,11 @@ namespace DeviceMessages
                 // Parsed is set to ConfirmdValue only after the whole unpack succeeds. Any
                 // exception leaves it as Invalid and is then rethrown to the caller.
                 Globals.UnPack(reader, out _translation);
-                Parsed = ParsedStatus.ConfirmdValue;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -254,11 +254,11 @@ namespace DeviceMessages
                 // As with the translation, the value is confirmed only after UnPack returns. A
                 // failure sets Invalid and rethrows.
                 Globals.UnPack(reader, out _delay);
-                Parsed = ParsedStatus.ConfirmdValue;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -470,13 +470,13 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out _trunnion);
                 Globals.UnPack(reader, out _sighting);
 
-                Parsed = ParsedStatus.ConfirmdValue;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // A failed read marks the sample Invalid before rethrowing, so callers that catch
                 // the exception can still tell that the fields may be only partly filled.
-                Parsed = ParsedStatus.Invalid;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -98,13 +98,13 @@ namespace DeviceMessages
                 // step.
                 this.result = (SearchResult)CalrivoSerializeRoot.ReadEnum<SearchResult>(reader);
                 // Set only after the value was read.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -113,7 +113,7 @@ namespace DeviceMessages
                 
                 // Parsed is marked only after a full unpack; on failure it is set to NotParsed and
                 // the exception is rethrown.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             
             }
              catch (Exception)

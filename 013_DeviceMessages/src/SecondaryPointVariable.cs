@@ -166,13 +166,13 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.secondaryHorizontal);
 				Globals.UnPack<TD64>(reader, out this.secondaryVertical);
 				// Marked parsed only when both reads succeed; count is ignored.
-				this.Parsed = ParsedStatus.PARSED_ALL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// Horizontal may already hold the new value when the vertical read fails and the
 				// error status is set.
-				this.Parsed = ParsedStatus.PARSED_ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -77,11 +77,11 @@ namespace DeviceMessages
 			try
 			{
 				Globals.UnPack(reader, out _prismTarget);
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

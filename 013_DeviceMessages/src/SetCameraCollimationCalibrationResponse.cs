@@ -83,12 +83,12 @@ namespace DeviceMessages
             try
             {
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Kept for symmetry with the other responses; the try body sets only the state.
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -84,12 +84,12 @@ namespace DeviceMessages {
             // The body is empty, so nothing is read from the reader and count is ignored.
             try {
                 // Marked as passed as soon as it arrives, since there is no payload to check.
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // On any failure the status returns to NOP before the exception goes on to the
                 // caller.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -84,13 +84,13 @@ namespace DeviceMessages
             try
             {
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Same failure handling as the other responses, kept so every reply reports its
                 // state the same way.
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

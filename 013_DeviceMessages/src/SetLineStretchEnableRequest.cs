@@ -128,12 +128,12 @@ namespace DeviceMessages {
                 this._cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
                 // Replaces _enable with the unpacked value.
                 Globals.UnPack<TBool>(reader, out this._enable);
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // Any read failure sets NOP and rethrows; a camera id already read stays
                 // overwritten.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

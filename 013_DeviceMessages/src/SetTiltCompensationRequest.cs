@@ -77,11 +77,11 @@ namespace DeviceMessages
             try
             {
                 this.state = (TiltCompensationState)(object)CalrivoSerializeRoot.ReadEnum<TiltCompensationState>(reader);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

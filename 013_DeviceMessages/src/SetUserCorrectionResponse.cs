@@ -71,7 +71,7 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -143,12 +143,12 @@ namespace DeviceMessages {
                 // Replaces _settings with the value unpacked from the stream.
                 Globals.UnPack<ChannelGains>(reader, out this._settings);
                 // Only reached once every field has been read without an exception.
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // Any read failure, such as a short stream, leaves the status at NOP and rethrows.
                 // Fields read before the failure stay overwritten.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

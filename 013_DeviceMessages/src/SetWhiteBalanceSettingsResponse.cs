@@ -83,11 +83,11 @@ namespace DeviceMessages {
         public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
             // Nothing to read, so the reader is not touched and count is ignored.
             try {
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // Sets NOP before rethrowing so a failed parse is never left marked as passed.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

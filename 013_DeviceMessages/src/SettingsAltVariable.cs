@@ -103,13 +103,13 @@ namespace DeviceMessages
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.m_Settings);
-                this.Parsed = ParsedStatus.IS_PARSED;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On failure the status becomes PARSE_FAILED and the original exception still
                 // propagates to the caller.
-                this.Parsed = ParsedStatus.PARSE_FAILED;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

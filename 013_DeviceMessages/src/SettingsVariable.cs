@@ -102,13 +102,13 @@ namespace DeviceMessages
             try
             {
                 Brimeto.Types.Globals.UnPack(reader, out this.m_Settings);
-                this.Parsed = ParsedStatus.IS_PARSED;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Parsed is marked as failed before the exception is rethrown, so the record is
                 // not taken as valid.
-                this.Parsed = ParsedStatus.PARSE_FAILED;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -106,10 +106,10 @@ namespace DeviceMessages
                 this.m_SizeType = (BounceSizeType)(Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<BounceSizeType>(reader));
                 Brimeto.Types.Globals.UnPack(reader, out this.m_Size);
                 // Set only after all three fields were read.
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -82,11 +82,11 @@ namespace DeviceMessages {
         public override void ParseBinaryStream(System.IO.BinaryReader reader, int count) {
             // Empty body; nothing is read and count is ignored.
             try {
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // Status is reset to NOP before the exception goes on to the caller.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

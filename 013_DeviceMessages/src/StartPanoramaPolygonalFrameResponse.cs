@@ -110,13 +110,13 @@ namespace DeviceMessages
 			  panoramaHeaderFileArea = (FileArea) ReadEnum<FileArea>(reader);
 			  // DONE_OK is set only when both reads succeed; any exception leaves EXCEPTION set
 			  // instead.
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // The status is recorded before the rethrow so that a failed parse can be told apart
 			  // from one that never ran.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

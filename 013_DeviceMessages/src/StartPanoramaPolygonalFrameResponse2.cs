@@ -73,7 +73,7 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception)
             {

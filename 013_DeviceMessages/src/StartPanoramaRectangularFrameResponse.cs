@@ -115,11 +115,11 @@ namespace DeviceMessages
 		  {
 			  // Parsed is marked EXCEPTION before the rethrow, so callers can see the failure even
 			  // if they catch the exception.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 		  // DONE_OK is set only after the try block has finished without an exception.
-		  Parsed = ParsedStatus.DONE_OK;
+		  Parsed = ParsedStatus.Complete;
 	  }
 	  
   }

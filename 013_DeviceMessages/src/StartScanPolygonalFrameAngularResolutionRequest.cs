@@ -134,11 +134,11 @@ namespace DeviceMessages
 				Globals.UnPack<TArray<PositionPairValue>>(reader, out this.vertices);
 				// Marked fully parsed only after all three fields are read. Any read failure
 				// leaves it unparsed and rethrows.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

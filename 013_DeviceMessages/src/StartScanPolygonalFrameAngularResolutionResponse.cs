@@ -96,11 +96,11 @@ namespace DeviceMessages
 				// The whole payload is this one string. Nothing else is read after it.
 				Globals.UnPack<TStringA>(reader, out this.scanHeaderFileName);
 				// Set only after the string is read. A failed read leaves the response unparsed.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -92,11 +92,11 @@ namespace DeviceMessages
             {
                 this.outputRate = (OutputRate)(object)CalrivoSerializeRoot.ReadEnum<OutputRate>(reader);
                 this.mode = (TrackingMode2)(object)CalrivoSerializeRoot.ReadEnum<TrackingMode2>(reader);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

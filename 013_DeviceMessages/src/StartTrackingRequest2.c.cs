@@ -96,11 +96,11 @@ namespace DeviceMessages
 			{
 				_outputRate = (OutputRate)CalrivoSerializeRoot.ReadEnum<OutputRate>(reader);
 				_mode = (TrackingMode2)CalrivoSerializeRoot.ReadEnum<TrackingMode2>(reader);
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -135,13 +135,13 @@ namespace DeviceMessages
                 Globals.UnPack<TBlob>(reader, out this.header);
                 Globals.UnPack<CaptureSettings>(reader, out this.imageProperties);
                 //set parsed state
-                this.Parsed = ParsedStatus.Parsed;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On any read failure the response is marked ParsedWithException and the error is
                 // rethrown.
-                this.Parsed = ParsedStatus.ParsedWithException;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         } 

@@ -101,11 +101,11 @@ namespace DeviceMessages
         {
             try {
                 Brimeto.Types.Globals.UnPack(reader, out this.m_TargetDeviceAddr);
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
                // Error is recorded before the exception propagates.
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -77,10 +77,10 @@ namespace DeviceMessages
         {
             try {
                 // Nothing here can fail, so the message is always ReadyToUse.
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -111,11 +111,11 @@ namespace DeviceMessages {
             // Reads the single camera id; count is not used.
             try {
                 this._cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
-                base.Parsed = ParsedStatus.PASSED;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (System.Exception) {
                 // On failure the status is set to NOP and the exception is rethrown.
-                base.Parsed = ParsedStatus.NOP;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -88,11 +88,11 @@ namespace DeviceMessages {
                 Globals.UnPack(reader, out this.interval);
                 // Parsed is set to Success only after every field has been read, so a short stream
                 // leaves it at Fail before the exception is rethrown.
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
                 // A failed read marks the message as Fail and still rethrows, so callers see both
                 // the status and the exception.
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -150,9 +150,9 @@ namespace DeviceMessages {
         /// </summary>
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -205,9 +205,9 @@ namespace DeviceMessages {
         
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -257,9 +257,9 @@ namespace DeviceMessages {
         
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -312,9 +312,9 @@ namespace DeviceMessages {
         
         public override void ParseBinaryStream(BinaryReader reader, int count) {
             try {
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -410,9 +410,9 @@ namespace DeviceMessages {
                 // Heating is read only after the run state; if the enum read throws, this field is
                 // never touched.
                 Globals.UnPack(reader, out this.heating);
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -582,9 +582,9 @@ namespace DeviceMessages {
                 Globals.UnPack(reader, out this.coarse);
                 Globals.UnPack(reader, out this.fine);
                 Globals.UnPack(reader, out this.angleAtZero);
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -705,9 +705,9 @@ namespace DeviceMessages {
                 Globals.UnPack(reader, out this.offsetHw);
                 Globals.UnPack(reader, out this.packetSize);
                 Globals.UnPack(reader, out this.packetsInTransfer);
-                base.Parsed = ParsedStatus.Success;
+                base.Parsed = ParsedStatus.Complete;
             } catch (Exception) {
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

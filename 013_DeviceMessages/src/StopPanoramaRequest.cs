@@ -67,12 +67,12 @@ namespace DeviceMessages
 		  // Nothing is read from the stream, so parsing always ends as DONE_OK.
 		  try 
 		  {
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // This path is never reached, because the try block only assigns a status.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

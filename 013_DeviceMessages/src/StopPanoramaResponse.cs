@@ -70,12 +70,12 @@ namespace DeviceMessages
 		  // succeeds.
 		  try 
 		  {
-			  Parsed = ParsedStatus.DONE_OK;
+			  Parsed = ParsedStatus.Complete;
 		  }
 		  catch (Exception) 
 		  {
 			  // This path is never reached, because the try block only assigns a status.
-			  Parsed = ParsedStatus.EXCEPTION;
+			  Parsed = ParsedStatus.Failed;
 			  throw;
 		  }
 	  }

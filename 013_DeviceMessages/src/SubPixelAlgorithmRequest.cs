@@ -103,11 +103,11 @@ namespace DeviceMessages
 				this.subPixelFitAlgorithm = CalrivoSerializeRoot.ReadEnum<SubPixelFitAlgorithm>(reader);
 				// Success is recorded only after the enum is read; a read failure sets ParseFail
 				// and rethrows.
-				base.Parsed = ParsedStatus.ParseSuccess;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParseFail;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -46,13 +46,13 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
                 // The status is set to Error before the bare throw, so callers see the failure and
                 // the original stack trace is kept.
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -132,11 +132,11 @@ namespace DeviceMessages
                 mode = (InstrumentStatusMode)CalrivoSerializeRoot.ReadEnum<InstrumentStatusMode>(reader);
                 // Parsed becomes Deserialized only after the mode has been read; a short stream
                 // leaves it at Error instead.
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -169,11 +169,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -266,11 +266,11 @@ namespace DeviceMessages
                 // swapped.
                 reader.UnPack(out hSpeed);
                 reader.UnPack(out vSpeed);
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -384,11 +384,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -497,11 +497,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -535,11 +535,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -614,11 +614,11 @@ namespace DeviceMessages
                 // The state is overwritten only when the read succeeds; if it throws, Parsed is
                 // set to Error and the field keeps its earlier value.
                 tiltCompSetting = (TiltCompensationState)CalrivoSerializeRoot.ReadEnum<TiltCompensationState>(reader);
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -689,11 +689,11 @@ namespace DeviceMessages
             try
             {
                 reader.UnPack(out accuracy);
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -726,11 +726,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -764,11 +764,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -841,11 +841,11 @@ namespace DeviceMessages
             try
             {
                 tiltCompSetting = (TiltCompensationState)CalrivoSerializeRoot.ReadEnum<TiltCompensationState>(reader);
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -878,11 +878,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1015,11 +1015,11 @@ namespace DeviceMessages
                 reader.UnPack(out f2PositionLimit);
                 reader.UnPack(out f1ScanLimit);
                 reader.UnPack(out f2ScanLimit);
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -1052,11 +1052,11 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.Deserialized;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (global::System.Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

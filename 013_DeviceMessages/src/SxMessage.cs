@@ -173,13 +173,13 @@ namespace DeviceMessages
 				this.Mode = tTriggerMode;
 				// The message is marked Parsed only after all three values have been read, so a
 				// short payload never reports success.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed read marks the message as mismatched and then rethrows. The caller sees
 				// both the status and the original exception.
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -316,11 +316,11 @@ namespace DeviceMessages
 				// Parsing mirrors ToBinaryStream: one PointCount value and nothing else.
 				PointCount tNumberOfPoints = (PointCount) CalrivoSerializeRoot.ReadEnum<PointCount>(reader);
 				this.NumberOfPoints = tNumberOfPoints;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -422,11 +422,11 @@ namespace DeviceMessages
 			try
 			{
 				// No bytes are consumed here, so any payload bytes are left in the reader.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -530,11 +530,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -635,11 +635,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -743,11 +743,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -848,11 +848,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -956,11 +956,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1096,11 +1096,11 @@ namespace DeviceMessages
 				TrunnionSighting tOffset = new TrunnionSighting();
 				Globals.UnPack(reader, out tOffset);
 				Offset = tOffset;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1235,11 +1235,11 @@ namespace DeviceMessages
 			{
 				DistanceMode tMode = (DistanceMode) CalrivoSerializeRoot.ReadEnum<DistanceMode>(reader);
 				this.Mode = tMode;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1340,11 +1340,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1447,11 +1447,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1584,11 +1584,11 @@ namespace DeviceMessages
 				// This one read is the whole payload. Parsed is set only after it succeeds.
 				DistanceMode tMode = (DistanceMode) CalrivoSerializeRoot.ReadEnum<DistanceMode>(reader);
 				this.Mode = tMode;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1691,11 +1691,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1796,11 +1796,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -1903,11 +1903,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2008,11 +2008,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2116,11 +2116,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2256,11 +2256,11 @@ namespace DeviceMessages
 				AngleReading tCollimationError = new AngleReading();
 				Globals.UnPack(reader, out tCollimationError);
 				Error = tCollimationError;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2399,11 +2399,11 @@ namespace DeviceMessages
 				// Parsing reads back the same single AngleReading that ToBinaryStream writes.
 				Globals.UnPack(reader, out tCollimationError);
 				Error = tCollimationError;
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2504,11 +2504,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}
@@ -2667,13 +2667,13 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out horzSpeed);
 				Globals.UnPack(reader, out vertSpeed);
 				// Parsed is set only after both speeds have been read.
-				Parsed = ParsedStatus.Parsed;
+				Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed read marks the message as mismatched and then rethrows, the same as
 				// every other message in this file.
-				Parsed = ParsedStatus.MismatchedResponse;
+				Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -210,11 +210,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.numberOfSyncPulsesToTry);
 				// Reads the nested settings block that ToBinaryStream wrote last.
 				Globals.UnPack(reader, out this.exposureSettings);
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -160,11 +160,11 @@ namespace DeviceMessages
 				// Reads the single count back; count is not used.
 				Globals.UnPack(reader, out this.numberOfSuccessfulSyncPulses);
 				// Marked fully parsed only after the read succeeded.
-				base.Parsed = ParsedStatus.Fully;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.Failure;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

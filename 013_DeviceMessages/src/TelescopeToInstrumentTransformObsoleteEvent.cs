@@ -81,12 +81,12 @@ namespace DeviceMessages
       {
         // The pose is replaced by the unpacked value, not filled in place.
         Globals.UnPack(reader, out _transformParams);
-        Parsed = ParsedStatus.Success;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception ex)
       {
         // The parse state is set before rethrowing, so a failed read is recorded.
-        Parsed = ParsedStatus.Failure;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

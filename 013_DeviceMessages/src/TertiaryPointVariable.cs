@@ -166,12 +166,12 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.tertiaryHorizontal);
 				Globals.UnPack<TD64>(reader, out this.tertiaryVertical);
 				// Set only after both values unpack; count is not used to check length.
-				this.Parsed = ParsedStatus.PARSED_ALL;
+				this.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
 				// A failed vertical read leaves the horizontal field already overwritten.
-				this.Parsed = ParsedStatus.PARSED_ERROR;
+				this.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

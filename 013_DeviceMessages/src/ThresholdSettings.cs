@@ -134,7 +134,7 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out highThresholdInner);
                 Globals.UnPack(reader, out lowThresholdInner);
                 Globals.UnPack(reader, out lowThresholdOuter);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

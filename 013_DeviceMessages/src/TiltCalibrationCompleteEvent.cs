@@ -72,11 +72,11 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TrunnionSighting>(reader, out this.tiltOffset);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -99,13 +99,13 @@ namespace DeviceMessages
                 // Mirrors ToBinaryStream, so both sides must agree on the TrunnionSighting layout.
                 Globals.UnPack<TrunnionSighting>(reader, out this.offset);
                 // Set only after the offset was unpacked.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

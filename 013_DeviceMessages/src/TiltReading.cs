@@ -200,7 +200,7 @@ DeviceMessages
             {
                 // The failure is recorded on the reading and the exception still goes to the
                 // caller, so callers can check Parsed as well as catch.
-                base.Parsed = ParsedStatus.Fail;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

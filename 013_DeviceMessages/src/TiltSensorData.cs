@@ -250,11 +250,11 @@ namespace DeviceMessages
                 Globals.UnPack<TD64>(reader, out this.sighting);
                 // Set only after every field has been read, so Success guarantees a complete
                 // record.
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

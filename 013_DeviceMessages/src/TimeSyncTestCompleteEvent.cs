@@ -90,11 +90,11 @@ namespace DeviceMessages
         {
             try {
                 Brimeto.Types.Globals.UnPack(reader, out this.m_Result);
-                this.Parsed = global::Brimeto.Types.ParsedStatus.ReadyToUse;
+                this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception) {
                // Error is set before rethrowing, so a failed read is never left marked ReadyToUse.
-               this.Parsed = Brimeto.Types.ParsedStatus.Error;
+               this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                throw;   
             }
         }

@@ -173,13 +173,13 @@ namespace DeviceMessages
                 Globals.UnPack<TBool>(reader, out this.verticalAngleOk);
                 // Set only after all six fields were read, so a truncated stream never reports
                 // success.
-                base.Parsed = ParsedStatus.SUCCESS;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marks the message as failed before rethrowing, so the caller sees both the flag
                 // and the exception.
-                base.Parsed = ParsedStatus.FAILED;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -134,13 +134,13 @@ namespace DeviceMessages
                 Globals.UnPack<TD64>(reader, out this.x);
                 Globals.UnPack<TD64>(reader, out this.y);
                 Globals.UnPack<TD64>(reader, out this.z);
-                this.Parsed = ParsedStatus.Success;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // Marked as failed before rethrowing, so callers that catch can see the failure;
                 // axes already read keep their new values.
-                this.Parsed = ParsedStatus.Fail;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

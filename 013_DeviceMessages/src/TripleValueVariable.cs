@@ -198,13 +198,13 @@ namespace DeviceMessages
                              Globals.UnPack<TD64>(reader, out this.m_i_ac_r);
                              // Parsed is set to Succeeded only after all three readings have been
                              // read.
-                             this.Parsed = ParsedStatus.Succeeded;
+                             this.Parsed = ParsedStatus.Complete;
                      }
                      catch (Exception)
                      {
                              // Aborted is recorded before the rethrow so the failed state is
                              // visible even if a caller catches the exception.
-                             this.Parsed = ParsedStatus.Aborted;
+                             this.Parsed = ParsedStatus.Failed;
                              throw;
                      }
              }

@@ -112,11 +112,11 @@ namespace DeviceMessages
 				Globals.UnPack<TD64>(reader, out this.accuracy);
 				// Set only after both values are read. A failure marks the request UnParsed and
 				// rethrows.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

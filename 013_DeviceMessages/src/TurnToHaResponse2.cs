@@ -69,11 +69,11 @@ namespace DeviceMessages
 			try
 			{
 				// There is nothing to read, so parsing always ends fully parsed.
-				base.Parsed = ParsedStatus.FullyParsed;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.UnParsed;
+				base.Parsed = ParsedStatus.NotParsed;
 				throw;
 			}
 		}

@@ -104,11 +104,11 @@ namespace DeviceMessages
                 Globals.UnPack<TD64>(reader, out this.accuracy);
                 Globals.UnPack<TD64>(reader, out this.horizontalAngle);
                 Globals.UnPack<TD64>(reader, out this.verticalAngle);
-                base.Parsed = ParsedStatus.Parsed;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                base.Parsed = ParsedStatus.Error;
+                base.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

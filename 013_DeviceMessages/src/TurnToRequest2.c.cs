@@ -96,11 +96,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out _accuracy);
 				Globals.UnPack(reader, out _hAngle);
 				Globals.UnPack(reader, out _vAngle);
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -40,11 +40,11 @@ namespace DeviceMessages
 		{
 			try
 			{
-				base.Parsed = ParsedStatus.ParsedOK;
+				base.Parsed = ParsedStatus.Complete;
 			}
 			catch (Exception)
 			{
-				base.Parsed = ParsedStatus.ParsedWithError;
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

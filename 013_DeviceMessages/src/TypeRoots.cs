@@ -81,11 +81,11 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TU8>(reader, out this.deltaTime);
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -131,11 +131,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -173,11 +173,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -216,11 +216,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -259,11 +259,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -343,11 +343,11 @@ namespace DeviceMessages
                 // The array is read after the flag; how its length is encoded is determined by
                 // TArray, not by this class.
                 Globals.UnPack<TArray<Brimeto.Core.XnpInternal.UnitSyncTime>>(reader, out this.syncTimeArray);
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -386,11 +386,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -428,11 +428,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -474,11 +474,11 @@ namespace DeviceMessages
         {
             try
             {
-                Parsed = ParsedStatus.Success;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
-                Parsed = ParsedStatus.Failure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

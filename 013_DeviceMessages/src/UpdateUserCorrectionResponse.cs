@@ -72,7 +72,7 @@ namespace DeviceMessages
         {
             try
             {
-                base.Parsed = ParsedStatus.OK;
+                base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

@@ -112,12 +112,12 @@ namespace DeviceMessages
 					// consumed.
 					Globals.UnPack<TBool>(reader, out _upgradeSuccessful);
             
-                Parsed = ParsedStatus.ParsedSuccessfull;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception exception)
             {
                 // Failure is recorded before the exception propagates.
-                Parsed = ParsedStatus.ParsedFailure;
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -182,9 +182,9 @@ class TrunnionSighting : Brimeto.Types.Devices.DeviceValueType
             // Parsed is set to Full only after both values have been read. If either read throws,
             // the catch sets Failure and rethrows, so a partly filled instance is never marked
             // Full.
-            Parsed = Brimeto.Types.ParsedStatus.Full;
+            Parsed = Brimeto.Types.ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failed; throw; }
     }
 
     #endregion [Serialization  ]
@@ -356,9 +356,9 @@ class AngleReading : Brimeto.Types.Devices.DeviceValueType
             Globals.UnPack( reader, out verticalAngle);
             // Parsed becomes Full only after both angles have been read. Any exception marks the
             // instance Failure and is rethrown to the caller.
-            Parsed = Brimeto.Types.ParsedStatus.Full;
+            Parsed = Brimeto.Types.ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failed; throw; }
     }
 
     #endregion [Serialization  ]
@@ -529,9 +529,9 @@ class FileDescriptor : Brimeto.Types.Devices.DeviceValueType
             Globals.UnPack( reader, out fileName );
             // Parsed is marked Full only when both the number and the name have been read. A
             // failure marks it Failure and rethrows.
-            Parsed = Brimeto.Types.ParsedStatus.Full;
+            Parsed = Brimeto.Types.ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failed; throw; }
     }
 
     #endregion [Serialization  ]
@@ -677,9 +677,9 @@ class FileUpdateList : Brimeto.Types.Devices.DeviceValueType
             // The whole list is replaced by a freshly unpacked array, so no earlier entries
             // survive a parse. An exception leaves Parsed set to Failure and is rethrown.
             Globals.UnPack( reader, out updateInfos );
-            Parsed = Brimeto.Types.ParsedStatus.Full;
+            Parsed = Brimeto.Types.ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failed; throw; }
     }
 
     #endregion [Serialization  ]
@@ -1004,9 +1004,9 @@ class TrunnionReading : Brimeto.Types.Devices.DeviceValueType
             Globals.UnPack( reader, out sighting );
             // Parsed is marked Full only after both values have been read. On an exception it
             // becomes Failure and the exception is rethrown.
-            Parsed = Brimeto.Types.ParsedStatus.Full;
+            Parsed = Brimeto.Types.ParsedStatus.Complete;
         }
-        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failure; throw; }
+        catch( Exception ) { Parsed = Brimeto.Types.ParsedStatus.Failed; throw; }
     }
 
     #endregion [Serialization  ]

@@ -354,14 +354,14 @@ namespace DeviceMessages
 
                 // Set only after every field has been read, so OK means the whole message was
                 // consumed.
-                this.Parsed = Brimeto.Types.ParsedStatus.OK;
+                this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }
             catch (System.Exception)
             {
                 // Fields read before the failure keep their new values, while the rest keep their
                 // earlier ones. PartialError marks that mixed state, and the exception is still
                 // rethrown to the caller.
-                this.Parsed = Brimeto.Types.ParsedStatus.PartialError;
+                this.Parsed = Brimeto.Types.ParsedStatus.Failed;
                 throw;
             }
         }

@@ -177,7 +177,7 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out exposureSettings);
                 Globals.UnPack(reader, out data);
                 eventResult = (RequestStatus)CalrivoSerializeRoot.ReadEnum<RequestStatus>(reader);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

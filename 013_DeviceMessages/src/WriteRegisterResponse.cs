@@ -104,10 +104,10 @@ namespace DeviceMessages {
 		/// </summary>
 		public override void ParseBinaryStream(BinaryReader reader, int count) {
 			try {
-				this.Parsed = Brimeto.Types.ParsedStatus.Accepted;
+				this.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (Exception) {
-				this.Parsed = Brimeto.Types.ParsedStatus.Error;
+				this.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

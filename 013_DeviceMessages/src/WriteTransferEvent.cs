@@ -116,12 +116,12 @@ namespace DeviceMessages
         Globals.UnPack(reader, out _buffer);
         Globals.UnPack(reader, out _offsetLw);
         Globals.UnPack(reader, out _offsetHw);
-        Parsed = ParsedStatus.Success;
+        Parsed = ParsedStatus.Complete;
       }
       catch (Exception ex)
       {
         // The parse state is set before rethrowing, so a half-filled message is marked as failed.
-        Parsed = ParsedStatus.Failure;
+        Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -144,11 +144,11 @@ namespace DeviceMessages
         // Okay is set only after all three components were read. On failure the status becomes
         // Undefined and the exception is rethrown, and any components already read stay
         // overwritten.
-        this.Parsed = ParsedStatus.Okay;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Undefined;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

@@ -120,11 +120,11 @@ namespace DeviceMessages
         Globals.UnPack<TStringA>(reader, out this.data);
         // Okay is set only once both strings were read. On failure the status becomes Undefined
         // and the exception is rethrown, and a register already read stays overwritten.
-        this.Parsed = ParsedStatus.Okay;
+        this.Parsed = ParsedStatus.Complete;
       }
       catch (Exception)
       {
-        this.Parsed = ParsedStatus.Undefined;
+        this.Parsed = ParsedStatus.Failed;
         throw;
       }
     }

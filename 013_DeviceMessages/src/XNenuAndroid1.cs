@@ -177,14 +177,14 @@ namespace DeviceMessages
 
                 // The status is set only after both reads succeed, so a value marked PARSED never
                 // holds a partly read pair.
-                this.Parsed = ParsedStatus.PARSED;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // On any read failure the status is marked as an error before the exception is
                 // passed on, so the caller still sees the original exception while the object
                 // records that its fields may be incomplete.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }
@@ -627,13 +627,13 @@ namespace DeviceMessages
                 Globals.UnPack(reader, out quadCorrY);
 
                 // The status becomes PARSED only when all four values have been read.
-                this.Parsed = ParsedStatus.PARSED;
+                this.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
                 // The status is marked as an error before rethrowing, so fields already read may
                 // hold new values while the rest keep their earlier ones.
-                this.Parsed = ParsedStatus.PARSE_ERROR;
+                this.Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

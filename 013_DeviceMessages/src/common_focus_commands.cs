@@ -85,7 +85,7 @@ namespace DeviceMessages
             {
                 Globals.UnPack<TD64>(reader, out position);
                 Globals.UnPack<TBool>(reader, out result);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -300,7 +300,7 @@ namespace DeviceMessages
             {
                 // Reads only the single TD64 position. The count argument is not consulted.
                 Globals.UnPack<TD64>(reader, out position);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -344,7 +344,7 @@ namespace DeviceMessages
             try
             {
                 // Parsing reads no bytes and always reports Parsed.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -426,7 +426,7 @@ namespace DeviceMessages
                 // The direction enum is decoded by the same serializer helper that wrote it, so
                 // its encoding stays consistent in both directions.
                 direction = (StepperDirection)CalrivoSerializeRoot.ReadEnum<StepperDirection>(reader);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -470,7 +470,7 @@ namespace DeviceMessages
             try
             {
                 // Parsing reads no bytes and always reports Parsed.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -538,7 +538,7 @@ namespace DeviceMessages
             {
                 // Reads only the TU16 position. The count argument is not consulted.
                 Globals.UnPack<TU16>(reader, out position);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -582,7 +582,7 @@ namespace DeviceMessages
             try
             {
                 // Parsing reads no bytes and always reports Parsed.
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -653,7 +653,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TU16>(reader, out stepperPosition);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {
@@ -721,7 +721,7 @@ namespace DeviceMessages
             try
             {
                 Globals.UnPack<TD64>(reader, out focusDistance);
-                Parsed = ParsedStatus.Parsed;
+                Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
             {

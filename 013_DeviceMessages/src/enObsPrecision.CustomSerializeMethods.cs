@@ -157,11 +157,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.vaPrecision);
 				Globals.UnPack(reader, out this.edmMeterPrecision);
 				Globals.UnPack(reader, out this.edmPpmPrecision);
-				base.Parsed = Brimeto.Types.ParsedStatus.Value;
+				base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
-				base.Parsed = Brimeto.Types.ParsedStatus.Error;
+				base.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -118,11 +118,11 @@ namespace DeviceMessages
 				// be read before the handle to match the write order.
 				this.taskId = (MeasurementTaskId)(object)Brimeto.Types.Devices.CalrivoSerializeRoot.ReadEnum<MeasurementTaskId>(reader);
 				Globals.UnPack(reader, out this.commandHandle);
-				base.Parsed = Brimeto.Types.ParsedStatus.Value;
+				base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
-				base.Parsed = Brimeto.Types.ParsedStatus.Error;
+				base.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -137,11 +137,11 @@ namespace DeviceMessages
 				Globals.UnPack(reader, out this.facetAngles);
 				Globals.UnPack(reader, out this.deflectionAlong);
 				Globals.UnPack(reader, out this.deflectionAcross);
-				base.Parsed = Brimeto.Types.ParsedStatus.Value;
+				base.Parsed = Brimeto.Types.ParsedStatus.Complete;
 			}
 			catch (System.Exception)
 			{
-				base.Parsed = Brimeto.Types.ParsedStatus.Error;
+				base.Parsed = Brimeto.Types.ParsedStatus.Failed;
 				throw;
 			}
 		}

@@ -17,11 +17,13 @@ namespace AntennaBridge
     {
         private ICorrectionDataSourceProxy m_ProxyObject;
         private readonly ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener> m_ConnectionStatusChangedEventBridge;
+        private readonly ListenerBridgeContainer<MountPointRequestedEventArgs, MountPointRequestListener> m_MountPointRequestedEventBridge;
 
         public InternetNTRIP(SensorBase proxySensor, ICorrectionDataSourceProxy proxyObject) : base(CorrectionDataFormatMap.EnumerateSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxyObject)))
         {
             ProxyObject = proxyObject;
             m_ConnectionStatusChangedEventBridge = new ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>(proxySensor, Settings.addConnectionStateListener, Settings.removeConnectionStateListener);
+            m_MountPointRequestedEventBridge = new ListenerBridgeContainer<MountPointRequestedEventArgs, MountPointRequestListener>(proxySensor, Settings.addMountPointRequestCallback, Settings.removeMountPointRequestCallback);
             UpdateFromProxy();
         }
 
@@ -79,6 +81,12 @@ namespace AntennaBridge
         {
             add { m_ConnectionStatusChangedEventBridge.Add(value); }
             remove { m_ConnectionStatusChangedEventBridge.Remove(value); }
+        }
+
+        public override event EventHandler<MountPointRequestedEventArgs> MountPointRequested
+        {
+            add { m_MountPointRequestedEventBridge.Add(value); }
+            remove { m_MountPointRequestedEventBridge.Remove(value); }
         }
 
         private ICorrectionDataSourceNTRIPSettingsProxy Settings

@@ -42,9 +42,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_AntennaTypeVector_getitem")]
     public static extern int CSharp_AntennaTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_AntennaTypeVector")]
-    public static extern IntPtr CSharp_new_AntennaTypeVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_BluetoothDevice")]
     public static extern void CSharp_delete_BluetoothDevice(HandleRef jarg1);
 
@@ -122,9 +119,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_CorrectionDataSourceTypeVector_getitem")]
     public static extern int CSharp_CorrectionDataSourceTypeVector_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_CorrectionDataSourceTypeVector")]
-    public static extern IntPtr CSharp_new_CorrectionDataSourceTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_DatumRtcmGridResiduals")]
     public static extern void CSharp_delete_DatumRtcmGridResiduals(HandleRef jarg1);
@@ -317,9 +311,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_DoubleVectorGNSS_getitem")]
     public static extern double CSharp_DoubleVectorGNSS_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_DoubleVectorGNSS")]
-    public static extern IntPtr CSharp_new_DoubleVectorGNSS();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ElectronicBubbleStateUpdateProxy")]
     public static extern void CSharp_delete_ElectronicBubbleStateUpdateProxy(HandleRef jarg1);
@@ -641,6 +632,12 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setMountPoint")]
     public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setMountPoint(HandleRef jarg1, string jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_addMountPointRequestCallback")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_addMountPointRequestCallback(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPSettingsProxy_removeMountPointRequestCallback")]
+    public static extern void CSharp_ICorrectionDataSourceNTRIPSettingsProxy_removeMountPointRequestCallback(HandleRef jarg1, HandleRef jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy_SWIGUpcast(IntPtr jarg1);
@@ -1407,9 +1404,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogInfoVector_getitem")]
     public static extern IntPtr CSharp_ILogInfoVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ILogInfoVector")]
-    public static extern IntPtr CSharp_new_ILogInfoVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ILogIntervalParameterProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_ILogIntervalParameterProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1779,6 +1773,15 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_INmeaSerialOutputSettingsProxy_setParity")]
     public static extern void CSharp_INmeaSerialOutputSettingsProxy_setParity(HandleRef jarg1, int jarg2);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IntVectorGNSS")]
+    public static extern void CSharp_delete_IntVectorGNSS(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IntVectorGNSS_size")]
+    public static extern uint CSharp_IntVectorGNSS_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IntVectorGNSS_getitem")]
+    public static extern int CSharp_IntVectorGNSS_getitem(HandleRef jarg1, int jarg2);
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_INumberOfChannelsPropertyProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_INumberOfChannelsPropertyProxy_SWIGUpcast(IntPtr jarg1);
 
@@ -1892,6 +1895,51 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IRadioChannelVector")]
     public static extern void CSharp_delete_IRadioChannelVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_IRadioConfigurationProxy")]
+    public static extern void CSharp_delete_IRadioConfigurationProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getType")]
+    public static extern int CSharp_IRadioConfigurationProxy_getType(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_listSupportedSpeedRates")]
+    public static extern IntPtr CSharp_IRadioConfigurationProxy_listSupportedSpeedRates(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getSpeed")]
+    public static extern int CSharp_IRadioConfigurationProxy_getSpeed(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_setSpeed")]
+    public static extern void CSharp_IRadioConfigurationProxy_setSpeed(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_listSupportedOutputPowerModes")]
+    public static extern IntPtr CSharp_IRadioConfigurationProxy_listSupportedOutputPowerModes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getOutputPower")]
+    public static extern double CSharp_IRadioConfigurationProxy_getOutputPower(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_setOutputPower")]
+    public static extern void CSharp_IRadioConfigurationProxy_setOutputPower(HandleRef jarg1, double jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_listSupportedSensitivityModes")]
+    public static extern IntPtr CSharp_IRadioConfigurationProxy_listSupportedSensitivityModes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getSensitivity")]
+    public static extern int CSharp_IRadioConfigurationProxy_getSensitivity(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_setSensitivity")]
+    public static extern void CSharp_IRadioConfigurationProxy_setSensitivity(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getScramblerOn")]
+    public static extern bool CSharp_IRadioConfigurationProxy_getScramblerOn(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_setScramblerOn")]
+    public static extern void CSharp_IRadioConfigurationProxy_setScramblerOn(HandleRef jarg1, bool jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_getErrorCorrectionOn")]
+    public static extern bool CSharp_IRadioConfigurationProxy_getErrorCorrectionOn(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRadioConfigurationProxy_setErrorCorrectionOn")]
+    public static extern void CSharp_IRadioConfigurationProxy_setErrorCorrectionOn(HandleRef jarg1, bool jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_IRatioAtInitializationObservationProxy_SWIGUpcast")]
     public static extern IntPtr CSharp_IRatioAtInitializationObservationProxy_SWIGUpcast(IntPtr jarg1);
@@ -2223,9 +2271,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISatelliteMaskParameterVector_getitem")]
     public static extern IntPtr CSharp_ISatelliteMaskParameterVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ISatelliteMaskParameterVector")]
-    public static extern IntPtr CSharp_new_ISatelliteMaskParameterVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISatelliteProxy")]
     public static extern void CSharp_delete_ISatelliteProxy(HandleRef jarg1);
 
@@ -2456,6 +2501,24 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiPositioningProxy_removeStreamingStateChangedListener")]
     public static extern void CSharp_ISsiPositioningProxy_removeStreamingStateChangedListener(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiRadioConfigurationGnssProxy")]
+    public static extern void CSharp_delete_ISsiRadioConfigurationGnssProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRadioConfigurationGnssProxy_getSsiRadioConfigurationGnss")]
+    public static extern IntPtr CSharp_ISsiRadioConfigurationGnssProxy_getSsiRadioConfigurationGnss(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRadioConfigurationGnssProxy_listSupportedRadioModes")]
+    public static extern IntPtr CSharp_ISsiRadioConfigurationGnssProxy_listSupportedRadioModes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRadioConfigurationGnssProxy_createRadioConfiguration")]
+    public static extern IntPtr CSharp_ISsiRadioConfigurationGnssProxy_createRadioConfiguration(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRadioConfigurationGnssProxy_getRadioConfiguration")]
+    public static extern IntPtr CSharp_ISsiRadioConfigurationGnssProxy_getRadioConfiguration(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ISsiRadioConfigurationGnssProxy_setRadioConfiguration")]
+    public static extern void CSharp_ISsiRadioConfigurationGnssProxy_setRadioConfiguration(HandleRef jarg1, HandleRef jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ISsiReceiverFilesProxy")]
     public static extern void CSharp_delete_ISsiReceiverFilesProxy(HandleRef jarg1);
@@ -2832,9 +2895,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LinkParameterTypeVector_getitem")]
     public static extern int CSharp_LinkParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LinkParameterTypeVector")]
-    public static extern IntPtr CSharp_new_LinkParameterTypeVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogInfoContainer")]
     public static extern void CSharp_delete_LogInfoContainer(HandleRef jarg1);
 
@@ -2850,9 +2910,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogInfoContainerVector_getitem")]
     public static extern IntPtr CSharp_LogInfoContainerVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LogInfoContainerVector")]
-    public static extern IntPtr CSharp_new_LogInfoContainerVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogInfoUpdateProxy")]
     public static extern void CSharp_delete_LogInfoUpdateProxy(HandleRef jarg1);
 
@@ -2867,9 +2924,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_LogParameterTypeVector_getitem")]
     public static extern int CSharp_LogParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_LogParameterTypeVector")]
-    public static extern IntPtr CSharp_new_LogParameterTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_LogSettings")]
     public static extern void CSharp_delete_LogSettings(HandleRef jarg1);
@@ -2919,9 +2973,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_NmeaDevicePortVector_getitem")]
     public static extern int CSharp_NmeaDevicePortVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_NmeaDevicePortVector")]
-    public static extern IntPtr CSharp_new_NmeaDevicePortVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_NmeaOutputProxy")]
     public static extern void CSharp_delete_NmeaOutputProxy(HandleRef jarg1);
 
@@ -2943,9 +2994,6 @@ namespace AntennaBridge {
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositioningParameterTypeVector_getitem")]
     public static extern int CSharp_PositioningParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PositioningParameterTypeVector")]
-    public static extern IntPtr CSharp_new_PositioningParameterTypeVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PositioningSettings")]
     public static extern void CSharp_delete_PositioningSettings(HandleRef jarg1);
 
@@ -2963,9 +3011,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_PositionRateVector_getitem")]
     public static extern int CSharp_PositionRateVector_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_PositionRateVector")]
-    public static extern IntPtr CSharp_new_PositionRateVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_PostProcessingBaseInfoProxy")]
     public static extern void CSharp_delete_PostProcessingBaseInfoProxy(HandleRef jarg1);
@@ -3032,9 +3077,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_ReceiverFileInfoVector_getitem")]
     public static extern IntPtr CSharp_ReceiverFileInfoVector_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_ReceiverFileInfoVector")]
-    public static extern IntPtr CSharp_new_ReceiverFileInfoVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_ReceiverFileListContainer")]
     public static extern void CSharp_delete_ReceiverFileListContainer(HandleRef jarg1);
@@ -3224,9 +3266,6 @@ namespace AntennaBridge {
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_SurveyLogSessionTypeVector_getitem")]
     public static extern int CSharp_SurveyLogSessionTypeVector_getitem(HandleRef jarg1, int jarg2);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_new_SurveyLogSessionTypeVector")]
-    public static extern IntPtr CSharp_new_SurveyLogSessionTypeVector();
 
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="CSharp_delete_SurveySettings")]
     public static extern void CSharp_delete_SurveySettings(HandleRef jarg1);

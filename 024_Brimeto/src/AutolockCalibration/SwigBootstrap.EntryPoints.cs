@@ -124,7 +124,7 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_MeasurementTypeVector_size")]
 	public static extern uint MeasurementTypeVectorSize(HandleRef jarg1);
 
-	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_MeasurementTypeVector_getItem")]
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_MeasurementTypeVector_getitem")]
 	public static extern int MeasurementTypeVectorGetItem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_MeasurementTypeVector")]
@@ -133,10 +133,10 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_PointProxy")]
 	public static extern void DeletePointProxy(HandleRef jarg1);
 
-	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_PointProxy")]
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_PointProxy__SWIG_0")]
 	public static extern IntPtr NewPointProxy();
 
-	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_PointProxy__WithCoordinates")]
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_PointProxy__SWIG_1")]
 	public static extern IntPtr NewPointProxyWithCoordinates(int jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_PointProxy_setX")]
@@ -157,7 +157,7 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_Prism360DegreeTargetLockModeVector_size")]
 	public static extern uint Prism360DegreeTargetLockModeVectorSize(HandleRef jarg1);
 
-	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_Prism360DegreeTargetLockModeVector_getItem")]
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_Prism360DegreeTargetLockModeVector_getitem")]
 	public static extern int Prism360DegreeTargetLockModeVectorGetItem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_Prism360DegreeTargetLockModeVector")]
@@ -169,7 +169,7 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_RadioModeVector_size")]
 	public static extern uint RadioModeVectorSize(HandleRef jarg1);
 
-	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_RadioModeVector_getItem")]
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_RadioModeVector_getitem")]
 	public static extern int RadioModeVectorGetItem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_RadioModeVector")]

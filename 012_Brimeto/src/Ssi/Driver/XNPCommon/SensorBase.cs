@@ -209,6 +209,20 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 		}
 
 		/// <summary>
+		/// The XNP client brings the link back by itself, and the link event above then sets
+		/// Connected. This waits for that and lets the sensor restore its state; a disconnect ends
+		/// the wait without it.
+		/// </summary>
+		private void ResumeFromRemoteStandby()
+		{
+			System.Threading.SpinWait.SpinUntil(() => ConnectionState != SsiConnection.ConnectionState.RemoteStandby);
+			if (ConnectionState == SsiConnection.ConnectionState.Connected)
+			{
+				RetryRecover(3, OnLinkReestablished);
+			}
+		}
+
+		/// <summary>
 		/// Gets new ConnectionState.
 		/// </summary>
 		/// <returns></returns>

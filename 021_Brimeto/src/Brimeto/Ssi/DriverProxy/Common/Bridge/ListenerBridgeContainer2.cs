@@ -359,6 +359,39 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     }
 
     /// <summary>
+    /// Removes the specified event handler.
+    /// </summary>
+    /// <param name="eventHandler">The event handler.</param>
+    public void Remove(EventHandler<TEventArgs1> eventHandler)
+    {
+      lock (applications)
+      {
+        if (applications.Count <= 0) return;
+
+        var handler = applications[0];
+        handler.EventHandler1 = (EventHandler<TEventArgs1>) Delegate.Remove(handler.EventHandler1, eventHandler);
+        // The listener is detached once neither handler list has subscribers left.
+        RemoveListeners();
+      }
+    }
+
+    /// <summary>
+    /// Removes the specified event handler.
+    /// </summary>
+    /// <param name="eventHandler">The event handler.</param>
+    public void Remove(EventHandler<TEventArgs2> eventHandler)
+    {
+      lock (applications)
+      {
+        if (applications.Count <= 0) return;
+
+        var handler = applications[0];
+        handler.EventHandler2 = (EventHandler<TEventArgs2>) Delegate.Remove(handler.EventHandler2, eventHandler);
+        RemoveListeners();
+      }
+    }
+
+    /// <summary>
     /// Releases unmanaged and - optionally - managed resources.
     /// </summary>
     public void Dispose()

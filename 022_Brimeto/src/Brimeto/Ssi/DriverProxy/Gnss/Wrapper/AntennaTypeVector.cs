@@ -119,9 +119,5 @@ public class AntennaTypeVector : IEnumerable<AntennaTypeProxy> {
     return (AntennaTypeProxy)cPtr;
   }
 
-  public AntennaTypeVector() : this(NativeGnss.CSharp_new_AntennaTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

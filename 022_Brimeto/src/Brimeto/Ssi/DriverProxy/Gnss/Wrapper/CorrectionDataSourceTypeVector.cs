@@ -119,9 +119,5 @@ public class CorrectionDataSourceTypeVector : IEnumerable<CorrectionDataSourceTy
     return (CorrectionDataSourceTypeProxy)cPtr;
   }
 
-  public CorrectionDataSourceTypeVector() : this(NativeGnss.CSharp_new_CorrectionDataSourceTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

@@ -118,9 +118,5 @@ public class DoubleVectorGNSS : global::System.Collections.Generic.IEnumerable<d
     return ret;
   }
 
-  public DoubleVectorGNSS() : this(NativeGnss.CSharp_new_DoubleVectorGNSS(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

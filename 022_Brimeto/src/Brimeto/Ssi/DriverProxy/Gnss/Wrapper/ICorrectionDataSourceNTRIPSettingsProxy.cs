@@ -87,6 +87,16 @@ public class ICorrectionDataSourceNTRIPSettingsProxy : ICorrectionDataSourceTCPS
     NativeGnss.CSharp_ICorrectionDataSourceNTRIPSettingsProxy_setMountPoint(swigCPtr, mountPoint);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
   }
+
+  public virtual void addMountPointRequestCallback(IMountPointRequestCallbackProxy listener) {
+    NativeGnss.CSharp_ICorrectionDataSourceNTRIPSettingsProxy_addMountPointRequestCallback(swigCPtr, IMountPointRequestCallbackProxy.GetCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
+
+  public virtual void removeMountPointRequestCallback(IMountPointRequestCallbackProxy listener) {
+    NativeGnss.CSharp_ICorrectionDataSourceNTRIPSettingsProxy_removeMountPointRequestCallback(swigCPtr, IMountPointRequestCallbackProxy.GetCPtr(listener));
+    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
+  }
 }
 
 }

@@ -50,10 +50,6 @@ public class ILogInfoVector : global::System.Collections.Generic.IEnumerable<ILo
     return ret;
   }
 
-  public ILogInfoVector() : this(NativeGnss.CSharp_new_ILogInfoVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
   public ILogInfoProxy this[int index]  {
     get {
       return getitem(index);

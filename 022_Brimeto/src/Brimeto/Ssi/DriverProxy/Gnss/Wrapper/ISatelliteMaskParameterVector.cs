@@ -50,10 +50,6 @@ public class ISatelliteMaskParameterVector : global::System.Collections.Generic.
     return ret;
   }
 
-  public ISatelliteMaskParameterVector() : this(NativeGnss.CSharp_new_ISatelliteMaskParameterVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
   public ISatelliteMaskParameterProxy this[int index]  {
     get {
       return getitem(index);

@@ -119,9 +119,5 @@ public class LinkParameterTypeVector : IEnumerable<LinkParameterTypeProxy> {
     return (LinkParameterTypeProxy)cPtr;
   }
 
-  public LinkParameterTypeVector() : this(NativeGnss.CSharp_new_LinkParameterTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

@@ -50,10 +50,6 @@ public class LogInfoContainerVector : global::System.Collections.Generic.IEnumer
     return ret;
   }
 
-  public LogInfoContainerVector() : this(NativeGnss.CSharp_new_LogInfoContainerVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
   public LogInfoContainerProxy this[int index]  {
     get {
       return getitem(index);

@@ -119,9 +119,5 @@ public class LogParameterTypeVector : IEnumerable<LogParameterTypeProxy> {
     return (LogParameterTypeProxy)cPtr;
   }
 
-  public LogParameterTypeVector() : this(NativeGnss.CSharp_new_LogParameterTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

@@ -119,9 +119,5 @@ public class NmeaDevicePortVector : IEnumerable<NmeaDevicePortProxy> {
     return (NmeaDevicePortProxy)cPtr;
   }
 
-  public NmeaDevicePortVector() : this(NativeGnss.CSharp_new_NmeaDevicePortVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

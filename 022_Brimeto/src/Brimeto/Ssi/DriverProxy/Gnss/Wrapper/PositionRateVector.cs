@@ -119,9 +119,5 @@ public class PositionRateVector : IEnumerable<PositionRateProxy> {
     return (PositionRateProxy)cPtr;
   }
 
-  public PositionRateVector() : this(NativeGnss.CSharp_new_PositionRateVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

@@ -119,9 +119,5 @@ public class PositioningParameterTypeVector : IEnumerable<PositioningParameterTy
     return (PositioningParameterTypeProxy)cPtr;
   }
 
-  public PositioningParameterTypeVector() : this(NativeGnss.CSharp_new_PositioningParameterTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }

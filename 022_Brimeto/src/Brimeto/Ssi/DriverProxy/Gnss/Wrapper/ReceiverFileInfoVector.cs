@@ -50,10 +50,6 @@ public class ReceiverFileInfoVector : global::System.Collections.Generic.IEnumer
     return ret;
   }
 
-  public ReceiverFileInfoVector() : this(NativeGnss.CSharp_new_ReceiverFileInfoVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
   public ReceiverFileInfoProxy this[int index]  {
     get {
       return getitem(index);

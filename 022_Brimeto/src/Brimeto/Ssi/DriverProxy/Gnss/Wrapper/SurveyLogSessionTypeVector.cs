@@ -119,9 +119,5 @@ public class SurveyLogSessionTypeVector : IEnumerable<SurveyLogSessionTypeProxy>
     return (SurveyLogSessionTypeProxy)cPtr;
   }
 
-  public SurveyLogSessionTypeVector() : this(NativeGnss.CSharp_new_SurveyLogSessionTypeVector(), true) {
-    if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
-  }
-
 }
 }
