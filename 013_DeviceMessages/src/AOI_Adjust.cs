@@ -324,7 +324,7 @@ namespace DeviceMessages
         {
             // By default the LED is off, so a request built with no arguments switches the
             // illumination off.
-            m_state = IlluminationState.LED_OFF;
+            m_state = IlluminationState.Off;
         }
 
         public SetTargetIlluminationRequest(IlluminationState state)

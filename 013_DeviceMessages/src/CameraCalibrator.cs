@@ -147,7 +147,7 @@ namespace DeviceMessages
 				// Only prism targets are inspected. Other target kinds, or no target, go ahead
 				// without a working mode check.
 				IPrismAdvancedTarget prismAdvancedTarget = this.sensor.GetInterfaceInternal<Brimeto.Ssi.Interfaces.TotalStation.Targets.ISsiTargets>().GetTarget() as IPrismAdvancedTarget;
-				if (prismAdvancedTarget != null && prismAdvancedTarget.WorkingMode == WorkingMode.Reflectorless)
+				if (prismAdvancedTarget != null && prismAdvancedTarget.WorkingMode == WorkingMode.DirectReflex)
 				{
 					throw new WorkingModeException();
 				}

@@ -367,7 +367,7 @@ namespace DeviceMessages
             bool flag = !IsConnected;
             if (flag)
             {
-                return new RequestInfo(RequestStatus.RequestStatusOk);
+                return new RequestInfo(RequestStatus.Ok);
             }
             StopVideoRequest request = new StopVideoRequest(cameraId);
             IResponseData response;
@@ -484,7 +484,7 @@ namespace DeviceMessages
             SetTargetIlluminationRequest request = new SetTargetIlluminationRequest(state);
             // With a lab flash, continuous blinking is driven by a local task instead of the
             // device. The request built above is never sent in that case.
-            if (isLabFlash && state == IlluminationState.BlinkContinuously)
+            if (isLabFlash && state == IlluminationState.Flashing)
             {
                 // A frequency of 0 is replaced with 1 before the flash task starts.
                 if (frequency == 0)
@@ -515,7 +515,7 @@ namespace DeviceMessages
         /// <returns>Result of the operation</returns>
         public IRequestInfo ZoomVideo(CameraId id, int zoom)
         {
-            IRequestInfo result = new RequestInfo(RequestStatus.RequestStatusOk);
+            IRequestInfo result = new RequestInfo(RequestStatus.Ok);
             ZoomVideoRequest request = new ZoomVideoRequest((TU32)zoom, id);
             // Frame requests are held while the zoom changes. They are resumed whether or not the
             // request succeeded.
@@ -649,7 +649,7 @@ namespace DeviceMessages
             // as RequestFailed and the cache is not changed.
             if (!(bool)focusToInfor.Result)
             {
-                result = new RequestInfo(RequestStatus.RequestFailed);
+                result = new RequestInfo(RequestStatus.Failed);
                 return result;
             }
 
@@ -691,7 +691,7 @@ namespace DeviceMessages
             }
             else
             {
-                result = new RequestInfo(RequestStatus.RequestFailed);
+                result = new RequestInfo(RequestStatus.Failed);
             }
             return result;
         }
@@ -914,9 +914,9 @@ namespace DeviceMessages
             }
             catch (Exception ex)
             {
-                return new RequestInfo(RequestStatus.RequestFileTransferFailed, new GenericError((TU8)0, (TStringA)ex.Message));
+                return new RequestInfo(RequestStatus.Failed, new GenericError((TU8)0, (TStringA)ex.Message));
             }
-            return new RequestInfo(RequestStatus.RequestStatusOk);
+            return new RequestInfo(RequestStatus.Ok);
         }
 
         #endregion Protected Methods

@@ -236,9 +236,9 @@ namespace DeviceMessages
 			// The list is rebuilt on every call from the still-image feature's types. If that
 			// feature already lists one of these types, it appears twice, which Contains ignores.
 			List<CaptureParameterType> list = ((ICameraFeature)instrumentCamera.FeatureImage).ListSupportedCaptureParameterTypes().ToList();
-			list.Add(CaptureParameterType.Quality);
-			list.Add(CaptureParameterType.Objective);
-			list.Add(CaptureParameterType.Resolution);
+			list.Add(CaptureParameterType.VideoQuality);
+			list.Add(CaptureParameterType.VideoDigitalZoom);
+			list.Add(CaptureParameterType.VideoResolution);
 			return list;
 		}
 
@@ -257,12 +257,12 @@ namespace DeviceMessages
 			}
 			switch (type)
 			{
-			case CaptureParameterType.Resolution:
+			case CaptureParameterType.VideoResolution:
 				return new CaptureParameterVideoResolution(new Resolution[1]
 				{
 					VisionDefaults.LowResolution
 				}, VisionDefaults.LowResolution);
-			case CaptureParameterType.Objective:
+			case CaptureParameterType.VideoDigitalZoom:
 			{
 				instrumentSensor.Instrument.dc(instrumentCamera.CameraInfo, out int minZoom, out int maxZoom);
 				// When not streaming, 1 is reported as the current zoom instead of asking the
@@ -317,7 +317,7 @@ namespace DeviceMessages
 					374.3424195009471
 				}, num);
 			}
-			case CaptureParameterType.Quality:
+			case CaptureParameterType.VideoQuality:
 				// Cirronet connections get a lower default quality.
 				return new CaptureParameterVideoQuality(instrumentSensor.XnpConnection.UsesCirronet ? 0.3 : 0.5);
 			case CaptureParameterType.ImageFormat:

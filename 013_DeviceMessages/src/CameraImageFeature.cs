@@ -27,7 +27,7 @@ namespace DeviceMessages
 		/// <summary>See <see cref="ICameraFeatureImage.ListSupportedCaptureParameterTypes"/> for details.</summary>
 		public override IEnumerable<CaptureParameterType> ListSupportedCaptureParameterTypes()
 		{
-			yield return CaptureParameterType.Resolution;
+			yield return CaptureParameterType.ImageResolution;
 			yield return CaptureParameterType.Brightness;
 			yield return CaptureParameterType.WhiteBalance;
 			yield return CaptureParameterType.BitsPerPixel;

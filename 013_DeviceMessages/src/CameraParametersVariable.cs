@@ -2,25 +2,12 @@ namespace DeviceMessages {
 	using System;
 	using System.IO;
 	using Brimeto.Ssi.Interfaces;
-	using Brimeto.Ssi.Interfaces.Portable;
-	using Brimeto.Ssi.Interfaces.Scanner.Portable;
-	using Brimeto.Ssi.Interfaces.TotalStation.Portable;
-	using Brimeto.Ssi.Interfaces.Vision.Portable;
 	using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
 	using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 	using Brimeto.Ssi.DriverCommon.Interfaces.Vision;
 	using Brimeto.Ssi.DriverCommon.Interfaces;
-	using Brimeto.Types.Base;
 	using Brimeto.Types;
 	using Brimeto.Types.Devices;
-	using Brimeto.Types.HwAcqStatus;
-	using Brimeto.Types.HwConfig;
-	using Brimeto.Types.HwTpStatus;
-	using Brimeto.Types.HwTpTask;
-	using Brimeto.Types.HwTpTaskData;
-	using Brimeto.Types.Meas;
-	using Brimeto.Types.Scan;
-	using Brimeto.Types.Sensors;
 	
 	/// <summary>
 	/// A variable of nine TD32 values with identifier 6981, category 1 and interface 27; the wire

@@ -5,12 +5,8 @@ using System.Linq;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Sally.CameraS;
-using Brimeto.Sally.ScannerS;
-using Brimeto.Sally.TotalStationS;
-using Brimeto.Sally.VisionS;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Util;
 
 namespace DeviceMessages
 {

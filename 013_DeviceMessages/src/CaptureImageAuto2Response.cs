@@ -2,12 +2,8 @@ using System.ComponentModel;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Sally.CameraS;
-using Brimeto.Sally.ScannerS;
-using Brimeto.Sally.TotalStationS;
-using Brimeto.Sally.VisionS;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Util;
 
 namespace DeviceMessages
 {

@@ -51,7 +51,7 @@ namespace DeviceMessages
 		{
 			if (e.ConnectionState == ConnectionState.Disconnected)
 			{
-				ScanningState = ScanState.ScanIdle;
+				ScanningState = ScanState.None;
 			}
 		}
 		internal void HandleScanCompletion(SsiException exception, ScanCompletionStatus scanCompletionStatus)
@@ -60,13 +60,13 @@ namespace DeviceMessages
 			switch (scanCompletionStatus)
 			{
 				case ScanCompletionStatus.a:
-					ScanningState = ScanState.ScanIdle;
+					ScanningState = ScanState.None;
 					break;
 				case ScanCompletionStatus.c:
-					ScanningState = ScanState.ScanAborted;
+					ScanningState = ScanState.Stopped;
 					break;
 				case ScanCompletionStatus.b:
-					ScanningState = ScanState.ScanException;
+					ScanningState = ScanState.Stopped;
 					break;
 			}
 			// Listeners are notified before the file is closed, so during the scan-complete event
@@ -74,7 +74,7 @@ namespace DeviceMessages
 			base.FireScanComplete();
 			// The file is closed and reported only when the scan ended in ScanIdle; after an abort
 			// or exception the writer stays open.
-			if (cloudWriter != null && ScanningState == ScanState.ScanIdle)
+			if (cloudWriter != null && ScanningState == ScanState.None)
 			{
 				CloseCloudWriter();
 			}
@@ -186,7 +186,7 @@ namespace DeviceMessages
 			{
 				throw new NotSupportedModeException("Scanning cannot be started while tracking is active");
 			}
-			if (ScanningState == ScanState.IsScanning)
+			if (ScanningState == ScanState.Scanning)
 			{
 				throw new SensorBusyException("Scanning already started!");
 			}
@@ -195,7 +195,7 @@ namespace DeviceMessages
 				// A file is prepared only for internally managed scans whose manager exposes
 				// external storage; all other cases pass an empty path.
 				string scanFilePath = "";
-				if (scanParameter.Manager.ScanManageType == ScanManageType.Internal)
+				if (scanParameter.Manager.ScanManageType == ScanManageType.InternalStorageAccess)
 				{
 					IManagementExternalStorage managementExternalStorage = scanParameter.Manager as IManagementExternalStorage;
 					if (managementExternalStorage != null)
@@ -206,7 +206,7 @@ namespace DeviceMessages
 				// The file is opened before the state changes or the command starts, so a failure
 				// here throws without the ScanIdle reset in the catch block.
 				PrepareScanFile(scanFilePath);
-				ScanningState = ScanState.ScanStarting;
+				ScanningState = ScanState.Starting;
 				sensor.CommandBegin("Start scan");
 				frame = scanParameter.Frame;
 				IFrameRectangular frameRectangular;
@@ -215,7 +215,7 @@ namespace DeviceMessages
 				IFramePlanar framePlanar;
 				IFrameDome frameDome;
 				IFrameFull frameFull;
-				if (scanParameter.Frame.FrameType == FrameType.Angular && (frameRectangular = (frame as IFrameRectangular)) != null)
+				if (scanParameter.Frame.FrameType == FrameType.Rectangular && (frameRectangular = (frame as IFrameRectangular)) != null)
 				{
 					this.sensor.Instrument.SendScanRange(frameRectangular.UpperLeftCorner.HorizontalAngle, frameRectangular.UpperLeftCorner.VerticalAngle, frameRectangular.LowerRightCorner.HorizontalAngle, frameRectangular.LowerRightCorner.VerticalAngle, scanParameter.PointFormatType, scanParameter.Resolution);
 				}
@@ -225,7 +225,7 @@ namespace DeviceMessages
 					// horizontal circle.
 					this.sensor.Instrument.SendScanRange(0.0, frameRing.StartVerticalAngle, 6.2831853071795862, frameRing.StopVerticalAngle, scanParameter.PointFormatType, scanParameter.Resolution);
 				}
-				else if (scanParameter.Frame.FrameType == FrameType.Rectangular && (frameRectangular = (frame as IFrameRectangular)) != null)
+				else if (scanParameter.Frame.FrameType == FrameType.RectangularComplementary && (frameRectangular = (frame as IFrameRectangular)) != null)
 				{
 					// If the upper-left horizontal angle is less than the lower-right one, 2π is
 					// added, so a frame that crosses zero still gives an increasing range. For
@@ -257,7 +257,7 @@ namespace DeviceMessages
 			{
 				// On any failure the state returns to ScanIdle, and the writer opened above stays
 				// open.
-				ScanningState = ScanState.ScanIdle;
+				ScanningState = ScanState.None;
 				throw;
 			}
 			finally
@@ -267,7 +267,7 @@ namespace DeviceMessages
 				this.sensor.CommandEnd();
 			}
 			// IsScanning is set only after the instrument command has returned without error.
-			ScanningState = ScanState.IsScanning;
+			ScanningState = ScanState.Scanning;
 		}
 		internal void SetScanState(ScanState state)
 		{
@@ -276,31 +276,31 @@ namespace DeviceMessages
 		private void ResumeScan()
 		{
 			this.sensor.CheckConnected();
-			if (ScanningState == ScanState.IsScanning)
+			if (ScanningState == ScanState.Scanning)
 			{
 				throw new SensorBusyException("Scan task already in progress.");
 			}
-			if (ScanningState != ScanState.ScanPaused)
+			if (ScanningState != ScanState.Suspended)
 			{
 				// Resuming is a no-op unless the scan is paused.
 				return;
 			}
 			try
 			{
-				ScanningState = ScanState.ScanResuming;
+				ScanningState = ScanState.Resuming;
 				sensor.CommandBegin("Resume scan");
 				sensor.Instrument.ApplyScanSettings();
 			}
 			catch
 			{
-				ScanningState = ScanState.ScanPaused;
+				ScanningState = ScanState.Suspended;
 				throw;
 			}
 			finally
 			{
 				sensor.CommandEnd();
 			}
-			ScanningState = ScanState.IsScanning;
+			ScanningState = ScanState.Scanning;
 		}
 		public override IScanParameter CreateScanParameter()
 		{
@@ -311,11 +311,11 @@ namespace DeviceMessages
 			this.sensor.CheckConnected();
 			// While the state is ScanIdle, the cached estimate is returned whatever the frame and
 			// resolution passed in.
-			if (LatestScanEstimate != null && ScanningState == ScanState.ScanIdle)
+			if (LatestScanEstimate != null && ScanningState == ScanState.None)
 			{
 				return LatestScanEstimate;
 			}
-			bool isRectangle = frame.FrameType == FrameType.Rectangular;
+			bool isRectangle = frame.FrameType == FrameType.RectangularComplementary;
 			return sensor.Instrument.EstimateScan(frame, resolution, isRectangle);
 		}
 	}

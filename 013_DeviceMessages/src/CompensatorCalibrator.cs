@@ -76,7 +76,7 @@ namespace DeviceMessages
 				IPrismAdvancedTarget prismTarget = target as IPrismAdvancedTarget;
 				// Only prism targets in Standard mode may go ahead; targets that are not prism
 				// targets skip this check.
-				if (prismTarget != null && prismTarget.WorkingMode != WorkingMode.Standard)
+				if (prismTarget != null && prismTarget.WorkingMode != WorkingMode.Prism)
 				{
 					throw new WorkingModeException();
 				}

@@ -44,7 +44,7 @@ namespace DeviceMessages
 		/// </summary>
 		public GetTiltCompensationResponse()
 		{
-			_state = TiltCompensationState.tiltOff;
+			_state = TiltCompensationState.Off;
 		}
 
 		public GetTiltCompensationResponse(TiltCompensationState state)

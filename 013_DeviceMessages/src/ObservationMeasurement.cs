@@ -25,8 +25,8 @@ namespace DeviceMessages
 
 		public override IEnumerable<MeasurementType> ListSupportedMeasurementTypes()
 		{
-			yield return MeasurementType.Tracking;
-			yield return MeasurementType.Measurement;
+			yield return MeasurementType.AngleMeasurement;
+			yield return MeasurementType.AngleAndDistanceMeasurement;
 		}
 
 		public override IEnumerable<MeasurementParameterType> ListSupportedMeasurementParameterTypes(
@@ -36,10 +36,10 @@ namespace DeviceMessages
 			// directional precision. Measure validates requested parameters against this list.
 			switch (measurementType)
 			{
-				case MeasurementType.Tracking:
+				case MeasurementType.AngleMeasurement:
 					yield return MeasurementParameterType.DirectionalPrecision;
 					break;
-				case MeasurementType.Measurement:
+				case MeasurementType.AngleAndDistanceMeasurement:
 					yield return MeasurementParameterType.DistancePrecision;
 					yield return MeasurementParameterType.DirectionalPrecision;
 					break;
@@ -86,8 +86,8 @@ namespace DeviceMessages
 
 			switch (measurementSettings.MeasurementType)
 			{
-				case MeasurementType.Measurement:
-				case MeasurementType.Tracking:
+				case MeasurementType.AngleAndDistanceMeasurement:
+				case MeasurementType.AngleMeasurement:
 					break;
 				default:
 					throw new ArgumentException("Invalid measurement type.", "measurementSettings");
@@ -106,7 +106,7 @@ namespace DeviceMessages
 
 			// Only a full measurement requires a configured target; tracking may run without one.
 			if (instrumentSensor.GetInterface<ISsiTargets>(InterfaceTypeTotalStation.Target).GetTarget() == null
-				&& measurementSettings.MeasurementType == MeasurementType.Measurement)
+				&& measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement)
 			{
 				throw new NoTargetConfiguredException();
 			}
@@ -132,7 +132,7 @@ namespace DeviceMessages
 			try
 			{
 				MeasurementState = MeasurementState.Measuring;
-				var result = instrumentSensor.Instrument.ce(measurementSettings.MeasurementType == MeasurementType.Measurement, num,
+				var result = instrumentSensor.Instrument.ce(measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement, num,
 					num2);
 				// The instrument call may return normally after a cancel, so the flag decides
 				// whether the result is discarded.

@@ -157,18 +157,18 @@ namespace DeviceMessages
             {
                 // Unmanaged scan states are set only when they differ, so repeated calls with the
                 // same flags do not raise duplicate state changes.
-                if (flagSet.FlagFive && cloudScanner.ScanningState != ScanState.ShuttingDownUnmanaged)
+                if (flagSet.FlagFive && cloudScanner.ScanningState != ScanState.Stopping)
                 {
-                    cloudScanner.SetScanState(ScanState.ShuttingDownUnmanaged);
+                    cloudScanner.SetScanState(ScanState.Stopping);
                 }
-                if (flagSet.FlagSix && cloudScanner.ScanningState != ScanState.FinishedUnmanaged)
+                if (flagSet.FlagSix && cloudScanner.ScanningState != ScanState.Stopped)
                 {
-                    cloudScanner.SetScanState(ScanState.FinishedUnmanaged);
+                    cloudScanner.SetScanState(ScanState.Stopped);
                 }
                 // A scan we last saw shutting down whose flag has since cleared has finished. On
                 // link down the completion is reported and the file list reread; otherwise the
                 // state is only reset to None.
-                if (!flagSet.FlagFive && cloudScanner.ScanningState == ScanState.ShuttingDownUnmanaged)
+                if (!flagSet.FlagFive && cloudScanner.ScanningState == ScanState.Stopping)
                 {
                     if (fromLinkDown)
                     {
@@ -198,7 +198,7 @@ namespace DeviceMessages
             // under CameraInformation.None to mirror it.
             if (flagSet.FlagTwelve && !flag)
             {
-                cameraSource.e(CameraInformation.None, PanoramaState.Running);
+                cameraSource.e(CameraInformation.None, PanoramaState.Busy);
             }
             // Continue only when the device shows no panorama but a local camera still has one
             // enabled.
@@ -216,7 +216,7 @@ namespace DeviceMessages
             }
             foreach (CameraInformation cameraInformation2 in cameraSource.ListAvailableCameras().Where((CameraInformation ci) => IsPanoramaEnabled(cameraSource.GetCamera(ci))))
             {
-                cameraSource.e(cameraInformation2, PanoramaState.Stopped);
+                cameraSource.e(cameraInformation2, PanoramaState.Idle);
             }
         }
 

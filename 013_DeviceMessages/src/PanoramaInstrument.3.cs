@@ -260,7 +260,7 @@ namespace DeviceMessages
             var requestInfo = deviceHandler.SendRequest(request, out response);
             // ErrorNoTarget is accepted as a completed reset, so a reset with no target in view
             // does not throw; every other non-success status is mapped to an exception.
-            if (requestInfo.Status != RequestStatus.Success && requestInfo.Status != RequestStatus.ErrorNoTarget)
+            if (requestInfo.Status != RequestStatus.Ok && requestInfo.Status != RequestStatus.ErrorNoTarget)
             {
                 throw sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
             }
@@ -446,7 +446,7 @@ namespace DeviceMessages
                     var getDrTarget = new GetDrTargetRequest();
                     GetDrTargetResponse drTargetResponse;
                     SendRequestWithResponse(getDrTarget, out drTargetResponse);
-                    var directReflexTarget = (IDirectReflexTarget) targets.CreateTarget(TargetType.DR);
+                    var directReflexTarget = (IDirectReflexTarget) targets.CreateTarget(TargetType.DirectReflex);
                     directReflexTarget.UseLaserPointer = drTargetResponse.DrTarget.LaserPointer == LaserPointerState.On;
                     target = directReflexTarget;
                     break;
@@ -460,11 +460,11 @@ namespace DeviceMessages
                     // is reported as a plain reflector.
                     if (prismTargetResponse.PrismTarget.LockMode != LockModeEnum.SearchAndLock)
                     {
-                        target = targets.CreateTarget(TargetType.Reflector);
+                        target = targets.CreateTarget(TargetType.Prism);
                     }
                     else
                     {
-                        var prismAdvancedTarget = (IPrismAdvancedTarget) targets.CreateTarget(TargetType.Prism_Adv);
+                        var prismAdvancedTarget = (IPrismAdvancedTarget) targets.CreateTarget(TargetType.PrismAdvanced);
                         prismAdvancedTarget.WorkingMode = WorkingMode.SearchAndLock;
                         target = prismAdvancedTarget;
                     }
@@ -488,7 +488,7 @@ namespace DeviceMessages
             var targetType = target.TargetType;
             switch (targetType)
             {
-                case TargetType.DR:
+                case TargetType.DirectReflex:
                     var directReflexTarget = (IDirectReflexTarget) target;
                     var request = new SetActiveTargetDrRequest(new LaserPointerValue
                     {
@@ -497,7 +497,7 @@ namespace DeviceMessages
                     SendRequest(request);
                     environment.IsDirectReflex = true;
                     break;
-                case TargetType.Reflector:
+                case TargetType.Prism:
                     var requestObject = new SetActiveTargetPrismRequest(new LockValue {LockMode = LockModeEnum.Automatic});
                     SendRequest(requestObject);
                     environment.IsDirectReflex = false;

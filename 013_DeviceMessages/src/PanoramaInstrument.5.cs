@@ -272,14 +272,14 @@ namespace DeviceMessages
 			case FrameType.Polygonal:
 				estimate = this.EstimatePolygonalScan((IFramePolygonal)frame, resolution);
 				break;
-			case FrameType.Triangular:
+			case FrameType.Planar:
 				estimate = this.CreatePolygonFrame((IFramePolygonal)frame, resolution);
 				break;
 			case FrameType.Rectangular:
-			case FrameType.Point:
-			case FrameType.Disjoint:
-			case FrameType.Circular:
-			case FrameType.Decimated:
+			case FrameType.RectangularComplementary:
+			case FrameType.Dome:
+			case FrameType.Ring:
+			case FrameType.Full:
 				estimate = this.CalculateFrameEstimate(frame, resolution, complementary);
 				break;
 			default:

@@ -198,7 +198,7 @@ namespace DeviceMessages
                 {
                     var writer = new BinaryWriter(ms);
 
-                    new FileTransferDevice(deviceHandler, null).ReadFileFromDevice(FileArea.LogHistory, (string)info.FileName, writer);
+                    new FileTransferDevice(deviceHandler, null).ReadFileFromDevice(FileArea.Scan, (string)info.FileName, writer);
                     // The stream is rewound so parsing starts at the first byte written by the
                     // transfer.
                     ms.Position = 0;
@@ -273,7 +273,7 @@ namespace DeviceMessages
             var scanner = sensor.GetInterfaceInternal<CloudScanner>();
             using (var waitHandle = new ManualResetEvent(false))
             {
-                while (scanner.ScanningState != ScanState.Idle)
+                while (scanner.ScanningState != ScanState.None)
                 {
                     waitHandle.WaitOne(500);
 
@@ -326,7 +326,7 @@ namespace DeviceMessages
 
         internal bool ReadFileEntries()
         {
-            var scanReadInfos = GetFileEntries("Xnp_0205", FileArea.LogHistory, currentFileName);
+            var scanReadInfos = GetFileEntries("Xnp_0205", FileArea.Scan, currentFileName);
             var scanner = sensor.GetInterfaceInternal<CloudScanner>();
             foreach (var info in scanReadInfos.Where(IsNotIgnoredScan))
             {

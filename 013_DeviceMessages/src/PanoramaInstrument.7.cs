@@ -63,9 +63,9 @@ namespace DeviceMessages
 				{
 					case PresetType.Standard:
 						return ScanResolution.ScanResolution_STANDARD;
-					case PresetType.High:
+					case PresetType.Fine:
 						return ScanResolution.ScanResolution_HIGH;
-					case PresetType.UltraHigh:
+					case PresetType.SuperFine:
 						return ScanResolution.ScanResolution_ULTRA;
 					case PresetType.Extreme:
 						return ScanResolution.ScanResolution_EXTREME;
@@ -138,7 +138,7 @@ namespace DeviceMessages
 
 				// The array's element type follows the format, so each stored element must match
 				// it or the store fails at run time.
-				scanPoints = scanPointFormatType == PointFormatType.Cartesian3D
+				scanPoints = scanPointFormatType == PointFormatType.CartesianCoordinates
 					             ? new Cartesian3DPoint[numberOfPoints]
 					             : new Cartesian3DPointAndLuminance[numberOfPoints];
 
@@ -159,7 +159,7 @@ namespace DeviceMessages
 					int luminance = reader.ReadByte();
 
 					var cartesian3DPoint = new Cartesian3DPoint(x, y, z);
-					scanPoints[currentPointIndex++] = (Cartesian3DPoint) (scanPointFormatType == PointFormatType.Cartesian3D
+					scanPoints[currentPointIndex++] = (Cartesian3DPoint) (scanPointFormatType == PointFormatType.CartesianCoordinates
 						                            ? (object) cartesian3DPoint
 						                            : new Cartesian3DPointAndLuminance((ICartesian3DPoint) cartesian3DPoint, (byte) luminance));
 				}
@@ -202,7 +202,7 @@ namespace DeviceMessages
 			if (sensor.ConnectionState == ConnectionState.Connected)
 			{
 				Type type = eventData.GetType();
-				if (headFi.RequestStatus == RequestStatus.Success)
+				if (headFi.RequestStatus == RequestStatus.Ok)
 				{
 					if (type == typeof(MeasureCompleteEvent))
 					{

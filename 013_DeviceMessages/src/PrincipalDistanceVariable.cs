@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.StateEventArgs;
 
 namespace DeviceMessages
 {

@@ -209,7 +209,7 @@ namespace DeviceMessages
                 var prismAdvancedTarget = _sensor.GetInterfaceInternal<ISsiTargets>().GetTarget() as IPrismAdvancedTarget;
                 if (prismAdvancedTarget != null)
                 {
-                    if (prismAdvancedTarget.WorkingMode != WorkingMode.Autolock)
+                    if (prismAdvancedTarget.WorkingMode != WorkingMode.Auto)
                     {
                         throw new WorkingModeException();
                     }

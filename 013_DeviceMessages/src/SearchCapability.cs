@@ -79,7 +79,7 @@ namespace DeviceMessages
         this.sensor.CommandEnd();
         // SearchState returns to Idle after the instrument call whether it succeeded or threw, so
         // SearchState reads Searching only while that call is running.
-        this.SearchState = SearchState.Idle;
+        this.SearchState = SearchState.SearchFinished;
       }
     }
 
@@ -97,7 +97,7 @@ namespace DeviceMessages
     {
       if (sallyStates.FlagThirteen)
       {
-        if (this.SearchState == SearchState.Idle)
+        if (this.SearchState == SearchState.SearchFinished)
           this.sensor.Instrument.bz();
       }
       else if (this.SearchState == SearchState.Searching)

@@ -45,7 +45,7 @@ namespace DeviceMessages
 		/// </summary>
 		public SetTiltCompensationRequest2()
 		{
-			_state = TiltCompensationState.tiltOff;
+			_state = TiltCompensationState.Off;
 		}
 
 		public SetTiltCompensationRequest2(TiltCompensationState state)

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Brimeto.Types;
 using Brimeto.Types;
-using Brimeto.Types.Conversion;
 using Brimeto.Types.Devices;
 
 namespace DeviceMessages

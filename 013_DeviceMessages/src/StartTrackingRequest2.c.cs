@@ -60,7 +60,7 @@ namespace DeviceMessages
 		public StartTrackingRequest2()
 		{
 			_outputRate = OutputRate.tracking20Hz;
-			_mode = TrackingMode2.trackingModeNormal;
+			_mode = TrackingMode2.Normal;
 		}
 
 		public StartTrackingRequest2(OutputRate outputRate, TrackingMode2 mode)

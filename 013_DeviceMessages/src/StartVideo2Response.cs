@@ -4,12 +4,8 @@ using System.IO;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Sally.CameraS;
-using Brimeto.Sally.ScannerS;
-using Brimeto.Sally.TotalStationS;
-using Brimeto.Sally.VisionS;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Util;
 
 namespace DeviceMessages
 {

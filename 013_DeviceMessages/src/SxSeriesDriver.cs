@@ -113,9 +113,9 @@ namespace DeviceMessages
             // A request that reports OK should not reach exception mapping at all, so it still
             // yields an exception, but one labelled as unexpected rather than a hardware or
             // function fault.
-            if (status == RequestStatus.OK) return new SsiException("Unexpected Exception, RequestStatus = OK " + tStringA, genericError.ErrorCode);
-            if (status == RequestStatus.Hardware) return TriggerHardwareException(genericError);
-            if (status == RequestStatus.Function) return TriggerFunctionException(genericError);
+            if (status == RequestStatus.Ok) return new SsiException("Unexpected Exception, RequestStatus = OK " + tStringA, genericError.ErrorCode);
+            if (status == RequestStatus.HardwareError) return TriggerHardwareException(genericError);
+            if (status == RequestStatus.FunctionError) return TriggerFunctionException(genericError);
             // Any status other than OK, Hardware or Function keeps the instrument's own text and
             // code unchanged.
             return new SsiException(genericError.ErrorString, genericError.ErrorCode);

@@ -28,8 +28,8 @@ namespace DeviceMessages
         public override IEnumerable<TargetType> ListSupportedTargetTypes()
         {
             yield return TargetType.DirectReflex;
-            yield return TargetType.RoundPrism;
-            yield return TargetType.AdvancedTarget;
+            yield return TargetType.Prism;
+            yield return TargetType.PrismAdvanced;
         }
 
         public override ITarget GetTarget()
@@ -88,12 +88,12 @@ namespace DeviceMessages
                 return new DefaultDirectReflexTarget(false);
             }
             
-            if (targetType.Equals(TargetType.RoundPrism))
+            if (targetType.Equals(TargetType.Prism))
             {
                 return new DefaultPrismTarget();
             }
             
-            if (targetType.Equals(TargetType.AdvancedTarget))
+            if (targetType.Equals(TargetType.PrismAdvanced))
             {
                 // Advanced targets offer passive and active working modes and start in passive.
                 return new DefaultPrismAdvancedTarget(new[] { WorkingMode.Passive, WorkingMode.Active }, WorkingMode.Passive);

@@ -43,7 +43,7 @@ namespace DeviceMessages
         /// </summary>
         public TiltSensorData()
         {
-            tiltCompensationState = TiltCompensationState.tiltCompensationOff;
+            tiltCompensationState = TiltCompensationState.Off;
             tiltStatusToIm = TiltStatusToIm.tspNotReady;
             tiltStateMachineState = TiltStateMachineState.tsmUnkown;
             tiltRawOutputX = new TS32();

@@ -19,14 +19,14 @@ internal class TrackingDriver : SsiTrackingBase
 
 	public override IEnumerable<TrackingMode> ListSupportedTrackingModes()
 	{
-		yield return TrackingMode.Standard;
+		yield return TrackingMode.Normal;
 		yield return TrackingMode.Fast;
 		yield return TrackingMode.Accurate;
 	}
 
 	public override bool IsTargetSupported(ITarget target)
 	{
-		return IsTargetSupported(target, TrackingMode.Standard);
+		return IsTargetSupported(target, TrackingMode.Normal);
 	}
 
 	/// <summary>
@@ -48,7 +48,7 @@ internal class TrackingDriver : SsiTrackingBase
 
 	public override void StartTracking()
 	{
-		StartTracking(TrackingMode.Standard);
+		StartTracking(TrackingMode.Normal);
 	}
 
 	public override void StartTracking(TrackingMode speed)
@@ -71,11 +71,11 @@ internal class TrackingDriver : SsiTrackingBase
 		{
 			TrackingState = TrackingState.Starting;
 			sensor.Instrument.SetTrackingRate(ToOutputRate(speed));
-			TrackingState = TrackingState.Enabled;
+			TrackingState = TrackingState.Tracking;
 		}
 		catch (Exception ex)
 		{
-			TrackingState = TrackingState.Disabled;
+			TrackingState = TrackingState.Stopped;
 			sensor.LogAndThrowException(Logger.GetMethodName("StartTracking"), ex, "", "");
 			// This return is reached only if LogAndThrowException returns without throwing.
 			return;
@@ -108,13 +108,13 @@ internal class TrackingDriver : SsiTrackingBase
 		sensor.CheckConnected();
 		try
 		{
-			TrackingState = TrackingState.Disabling;
+			TrackingState = TrackingState.Stopping;
 			sensor.Instrument.RunStopRequest();
-			TrackingState = TrackingState.Disabled;
+			TrackingState = TrackingState.Stopped;
 		}
 		catch (Exception ex)
 		{
-			TrackingState = TrackingState.Enabled;
+			TrackingState = TrackingState.Tracking;
 			sensor.LogAndThrowException(Logger.GetMethodName("StopTracking"), ex, "", "");
 		}
 		// This call runs only after the block above succeeds or its logged exception returns.
@@ -128,21 +128,21 @@ internal class TrackingDriver : SsiTrackingBase
 	{
 		if (states.FlagOne)
 		{
-			if (TrackingState == TrackingState.Disabled)
+			if (TrackingState == TrackingState.Stopped)
 			{
-				TrackingState = TrackingState.Enabled;
+				TrackingState = TrackingState.Tracking;
 			}
 		}
-		else if (TrackingState == TrackingState.Enabled)
+		else if (TrackingState == TrackingState.Tracking)
 		{
-			TrackingState = TrackingState.Disabled;
+			TrackingState = TrackingState.Stopped;
 		}
 	}
 
 	internal void RaiseNewObservations(IObservationContainer measurement, bool tiltOutOfRange)
 	{
 		// Measurements that arrive while tracking is not fully enabled are dropped, not queued.
-		if (TrackingState != TrackingState.Enabled)
+		if (TrackingState != TrackingState.Tracking)
 		{
 			return;
 		}

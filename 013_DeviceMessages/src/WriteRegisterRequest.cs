@@ -3,37 +3,14 @@ namespace DeviceMessages {
 	using System.ComponentModel;
 	using System.IO;
 	using Brimeto.Ssi.Interfaces;
-	using Brimeto.Ssi.Interfaces.Portable;
-	using Brimeto.Ssi.Interfaces.Scanner.Portable;
-	using Brimeto.Ssi.Interfaces.TotalStation.Portable;
-	using Brimeto.Ssi.Interfaces.Vision.Portable;
 	using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
 	using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 	using Brimeto.Ssi.DriverCommon.Interfaces.Vision;
 	using Brimeto.Ssi.DriverCommon.Interfaces;
-	using Brimeto.Types.Base;
 	using Brimeto.Types;
 	using Brimeto.Types.Devices;
-	using Brimeto.Types.HwAcqStatus;
-	using Brimeto.Types.HwConfig;
-	using Brimeto.Types.HwTpStatus;
-	using Brimeto.Types.HwTpTask;
-	using Brimeto.Types.HwTpTaskData;
-	using Brimeto.Types.Meas;
-	using Brimeto.Types.Scan;
-	using Brimeto.Types.Sensors;
 	using Brimeto.Sally;
 	using Brimeto.Sally.CameraS;
-	using Brimeto.Sally.Devices;
-	using Brimeto.Sally.EngineData;
-	using Brimeto.Sally.MeasurementData;
-	using Brimeto.Sally.MeasurementS;
-	using Brimeto.Sally.ProjectS;
-	using Brimeto.Sally.SallyBase;
-	using Brimeto.Sally.SensorS;
-	using Brimeto.Sally.StationS;
-	using Brimeto.Sally.StsLevelTask;
-	using Brimeto.Sally.StsProTask;
 	
 	/// <summary>
 	/// Function 1 on interface 51: the camera id is written first, then the register entry, and

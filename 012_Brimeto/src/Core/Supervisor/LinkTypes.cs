@@ -9,5 +9,7 @@ namespace Brimeto.Core.Supervisor
     Any,
     WiFi,
     Cirronet,
+    LinkXNetworked,
+    LinkUSBPaired,
   }
 }

@@ -28,6 +28,14 @@ namespace Brimeto.Core.XnpProtocol
     /// <summary>
     /// Nothing reported yet; not the same as Ok.
     /// </summary>
-    NoError
+    NoError,
+    /// <summary>
+    /// The request ended because no target was found.
+    /// </summary>
+    ErrorNoTarget,
+    /// <summary>
+    /// The instrument reported a function error.
+    /// </summary>
+    FunctionError
   }
 }
