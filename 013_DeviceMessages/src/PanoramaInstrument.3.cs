@@ -282,17 +282,17 @@ namespace DeviceMessages
         {
             switch (data.Status)
             {
-                case TiltReadingStatus.Ok:
-                case TiltReadingStatus.Stable:
+                case TiltStatus.Ok:
+                case TiltStatus.Stable:
                     // Ok and Stable both map to state 0. Unstable and OutOfRange share state 1,
                     // Disabled maps to 4, and any other status falls to 2. Trunnion and sighting
                     // are passed through unchanged in every case.
                     return new LevelTilt((TiltState) 0, (double) data.Trunnion, (double) data.Sighting);
-                case TiltReadingStatus.Unstable:
+                case TiltStatus.Unstable:
                     return new LevelTilt((TiltState) 1, (double) data.Trunnion, (double) data.Sighting);
-                case TiltReadingStatus.Disabled:
+                case TiltStatus.Disabled:
                     return new LevelTilt((TiltState) 4, (double) data.Trunnion, (double) data.Sighting);
-                case TiltReadingStatus.OutOfRange:
+                case TiltStatus.OutOfRange:
                     return new LevelTilt((TiltState) 1, (double) data.Trunnion, (double) data.Sighting);
                 default:
                     return new LevelTilt((TiltState) 2, (double) data.Trunnion, (double) data.Sighting);
@@ -447,7 +447,7 @@ namespace DeviceMessages
                     GetDrTargetResponse drTargetResponse;
                     SendRequestWithResponse(getDrTarget, out drTargetResponse);
                     var directReflexTarget = (IDirectReflexTarget) targets.CreateTarget(TargetType.DirectReflex);
-                    directReflexTarget.UseLaserPointer = drTargetResponse.DrTarget.LaserPointer == LaserPointerState.On;
+                    directReflexTarget.UseLaserPointer = drTargetResponse.DrTarget.LaserPointer == LaserPointerMode.On;
                     target = directReflexTarget;
                     break;
 
@@ -492,7 +492,7 @@ namespace DeviceMessages
                     var directReflexTarget = (IDirectReflexTarget) target;
                     var request = new SetActiveTargetDrRequest(new LaserPointerValue
                     {
-                        LaserPointer = directReflexTarget.UseLaserPointer ? LaserPointerState.On : LaserPointerState.Off
+                        LaserPointer = directReflexTarget.UseLaserPointer ? LaserPointerMode.On : LaserPointerMode.Off
                     });
                     SendRequest(request);
                     environment.IsDirectReflex = true;

@@ -37,11 +37,14 @@ namespace DeviceMessages
 	}
 	internal enum MovementStatus : uint
 	{
-		a,
 	}
 	internal enum TiltStatus : uint
 	{
-		calrivoTiltOk,
+		Ok,
+		Stable,
+		Unstable,
+		Disabled,
+		OutOfRange,
 	}
 	internal enum ScanCompletionStatus : uint
 	{
@@ -72,7 +75,9 @@ namespace DeviceMessages
 	}
 	internal enum ky : uint
 	{
-		d,
+	}
+	internal enum PointCount : uint
+	{
 	}
 	internal enum BounceCause : uint
 	{
@@ -94,6 +99,7 @@ namespace DeviceMessages
 	internal enum LaserPointerMode : uint
 	{
 		Off,
+		On,
 	}
 	internal enum OpenMode : uint
 	{

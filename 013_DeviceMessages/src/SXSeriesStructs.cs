@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.IO;
-using Brimeto.Common;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Sally.CameraS;

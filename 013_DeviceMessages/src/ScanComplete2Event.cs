@@ -28,7 +28,7 @@ namespace DeviceMessages
         {
             this.fileCount = new TU32();
             this.tiltAnglesDifference = new TrunnionReading();
-            this.tiltAnglesDifferenceStatus = TiltStatus.calrivoTiltOk;
+            this.tiltAnglesDifferenceStatus = TiltStatus.Ok;
         }
 
         public ScanComplete2Event(TU32 fileCount, TrunnionReading tiltAnglesDifference, TiltStatus tiltAnglesDifferenceStatus)

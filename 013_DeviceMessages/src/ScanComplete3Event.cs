@@ -27,7 +27,7 @@ namespace DeviceMessages
         {
             this.fileCount = new TU32();
             this.tiltAnglesDifference = new TrunnionReading();
-            this.tiltAnglesDifferenceStatus = TiltStatus.calrivoTiltOk;
+            this.tiltAnglesDifferenceStatus = TiltStatus.Ok;
             this.scanCompletionStatus = ScanCompletionStatus.calrivoScanOk;
         }
 

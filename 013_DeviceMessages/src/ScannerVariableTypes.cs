@@ -4,6 +4,7 @@ namespace DeviceMessages
     using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
+    using Brimeto.Ssi.Interfaces.Tilt;
 
     #region Variables
 

@@ -6,8 +6,6 @@ using Brimeto.Core.XnpProtocol;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Driver.XNPCommon;
-using Brimeto.Ssi.Interfaces.Options;
-using Brimeto.Ssi.Options;
 using Brimeto.Types;
 
 namespace DeviceMessages

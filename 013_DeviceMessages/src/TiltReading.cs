@@ -27,7 +27,7 @@ DeviceMessages
 
         public TiltReading()
         {
-            this.status = TiltStatus.calrivoTiltOk;
+            this.status = TiltStatus.Ok;
             this.trunnion = new TD64();
             this.sighting = new TD64();
             // The compensation state starts at the enum's zero value, unlike status, which is set
