@@ -1718,6 +1718,9 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_SphericalAnglesProxy_getVerticalAngle")]
   public static extern double SphericalAnglesProxy_getVerticalAngle(HandleRef jarg1);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_SsiExceptionProxy")]
+  public static extern void delete_SsiExceptionProxy(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_SsiInterfaceTypeVector")]
   public static extern void delete_SsiInterfaceTypeVector(HandleRef jarg1);
 
