@@ -171,5 +171,13 @@ namespace AutolockCalibration
             }
             serviceInfoProxy = ISsiServiceInfoProxy.getSsiServiceInfo(interfaceProxy);
         }
+
+        /// <summary>
+        /// The service-info values (dates, run times) are not available through the native proxy.
+        /// </summary>
+        protected override System.Collections.Generic.IEnumerable<IServiceInfo> ServiceInfos
+        {
+            get { throw new Brimeto.Ssi.OperationNotSupportedException("Service infos are not available through the native proxy."); }
+        }
     }
 }

@@ -1573,6 +1573,73 @@ internal partial class SwigBootstrap {
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiPpmCorrectionParameterProxy_getRefractiveIndex")]
 	public static extern double ISsiPpmCorrectionParameterProxy_getRefractiveIndex(HandleRef jarg1);
 
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiIdleAnglesProxy")]
+	public static extern void delete_ISsiIdleAnglesProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiIdleAnglesProxy_getSsiIdleAngles")]
+	public static extern IntPtr ISsiIdleAnglesProxy_getSsiIdleAngles(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiIdleAnglesProxy_getIdleAngles")]
+	public static extern IntPtr ISsiIdleAnglesProxy_getIdleAngles(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiIdleAnglesProxy_startStreamingIdleAngles")]
+	public static extern void ISsiIdleAnglesProxy_startStreamingIdleAngles(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiIdleAnglesProxy_stopStreamingIdleAngles")]
+	public static extern void ISsiIdleAnglesProxy_stopStreamingIdleAngles(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiJoystickProxy")]
+	public static extern void delete_ISsiJoystickProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiJoystickProxy_getSsiJoystick")]
+	public static extern IntPtr ISsiJoystickProxy_getSsiJoystick(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiJoystickProxy_stopJoystick")]
+	public static extern void ISsiJoystickProxy_stopJoystick(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiSearchProxy")]
+	public static extern void delete_ISsiSearchProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiSearchProxy_getSsiSearch")]
+	public static extern IntPtr ISsiSearchProxy_getSsiSearch(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiSearchProxy_isTargetSupported")]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool ISsiSearchProxy_isTargetSupported(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiSearchProxy_search")]
+	public static extern void ISsiSearchProxy_search(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiSearchProxy_cancelSearch")]
+	public static extern void ISsiSearchProxy_cancelSearch(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiMultiTargetSearchProxy")]
+	public static extern void delete_ISsiMultiTargetSearchProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiMultiTargetSearchProxy_getSsiMultiTargetSearch")]
+	public static extern IntPtr ISsiMultiTargetSearchProxy_getSsiMultiTargetSearch(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiMultiTargetSearchProxy_search")]
+	public static extern void ISsiMultiTargetSearchProxy_search(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiMultiTargetSearchProxy_cancelSearch")]
+	public static extern void ISsiMultiTargetSearchProxy_cancelSearch(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiTargetsProxy")]
+	public static extern void delete_ISsiTargetsProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiTargetsProxy_getSsiTargets")]
+	public static extern IntPtr ISsiTargetsProxy_getSsiTargets(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiTargetsProxy_setTarget")]
+	public static extern void ISsiTargetsProxy_setTarget(HandleRef jarg1, HandleRef jarg2);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_ISsiRadioConfigurationTSProxy")]
+	public static extern void delete_ISsiRadioConfigurationTSProxy(HandleRef jarg1);
+
+	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ISsiRadioConfigurationTSProxy_getSsiRadioConfigurationTS")]
+	public static extern IntPtr ISsiRadioConfigurationTSProxy_getSsiRadioConfigurationTS(HandleRef jarg1);
+
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAutolockAutomaticCalibrationProxy_SWIGUpcast")]
 	public static extern IntPtr IAutolockAutomaticCalibrationProxy_SWIGUpcast(IntPtr jarg1);
 

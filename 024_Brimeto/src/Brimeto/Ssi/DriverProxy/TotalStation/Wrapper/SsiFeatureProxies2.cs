@@ -261,4 +261,303 @@ public class ISsiPpmCorrectionParameterProxy : IDisposable {
   }
 }
 
+
+/// <summary>
+/// Native idle-angles interface.
+/// </summary>
+public class ISsiIdleAnglesProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiIdleAnglesProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiIdleAnglesProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiIdleAnglesProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiIdleAnglesProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiIdleAnglesProxy getSsiIdleAngles(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiIdleAnglesProxy_getSsiIdleAngles(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiIdleAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiIdleAnglesProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual SphericalAnglesProxy getIdleAngles() {
+    SphericalAnglesProxy ret = new SphericalAnglesProxy(SwigBootstrap.ISsiIdleAnglesProxy_getIdleAngles(swigCPtr), true);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void startStreamingIdleAngles() {
+    SwigBootstrap.ISsiIdleAnglesProxy_startStreamingIdleAngles(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void stopStreamingIdleAngles() {
+    SwigBootstrap.ISsiIdleAnglesProxy_stopStreamingIdleAngles(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+/// <summary>
+/// Native joystick interface.
+/// </summary>
+public class ISsiJoystickProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiJoystickProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiJoystickProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiJoystickProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiJoystickProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiJoystickProxy getSsiJoystick(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiJoystickProxy_getSsiJoystick(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiJoystickProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiJoystickProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void stopJoystick() {
+    SwigBootstrap.ISsiJoystickProxy_stopJoystick(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+/// <summary>
+/// Native search interface.
+/// </summary>
+public class ISsiSearchProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiSearchProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiSearchProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiSearchProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiSearchProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiSearchProxy getSsiSearch(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiSearchProxy_getSsiSearch(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiSearchProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiSearchProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual bool isTargetSupported(ITargetProxy target) {
+    bool ret = SwigBootstrap.ISsiSearchProxy_isTargetSupported(swigCPtr, ITargetProxy.getCPtr(target));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void search(ISearchParameterProxy parameter) {
+    SwigBootstrap.ISsiSearchProxy_search(swigCPtr, ISearchParameterProxy.getCPtr(parameter));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void cancelSearch() {
+    SwigBootstrap.ISsiSearchProxy_cancelSearch(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+/// <summary>
+/// Native multi-target search interface.
+/// </summary>
+public class ISsiMultiTargetSearchProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiMultiTargetSearchProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiMultiTargetSearchProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiMultiTargetSearchProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiMultiTargetSearchProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiMultiTargetSearchProxy getSsiMultiTargetSearch(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiMultiTargetSearchProxy_getSsiMultiTargetSearch(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiMultiTargetSearchProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiMultiTargetSearchProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void search(SearchParameterVector parameters) {
+    SwigBootstrap.ISsiMultiTargetSearchProxy_search(swigCPtr, SearchParameterVector.GetHandle(parameters));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+
+  public virtual void cancelSearch() {
+    SwigBootstrap.ISsiMultiTargetSearchProxy_cancelSearch(swigCPtr);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+/// <summary>
+/// Native targets interface.
+/// </summary>
+public class ISsiTargetsProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiTargetsProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiTargetsProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiTargetsProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiTargetsProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiTargetsProxy getSsiTargets(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiTargetsProxy_getSsiTargets(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiTargetsProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiTargetsProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public virtual void setTarget(ITargetProxy target) {
+    SwigBootstrap.ISsiTargetsProxy_setTarget(swigCPtr, ITargetProxy.getCPtr(target));
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+  }
+}
+
+/// <summary>
+/// Native total-station radio-configuration interface.
+/// </summary>
+public class ISsiRadioConfigurationTSProxy : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal ISsiRadioConfigurationTSProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISsiRadioConfigurationTSProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISsiRadioConfigurationTSProxy() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          SwigBootstrap.delete_ISsiRadioConfigurationTSProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public static ISsiRadioConfigurationTSProxy getSsiRadioConfigurationTS(ISsiInterfaceProxy ssiInterface) {
+    IntPtr cPtr = SwigBootstrap.ISsiRadioConfigurationTSProxy_getSsiRadioConfigurationTS(ISsiInterfaceProxy.getCPtr(ssiInterface));
+    ISsiRadioConfigurationTSProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiRadioConfigurationTSProxy(cPtr, false);
+    if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
+    return ret;
+  }
+}
+
 }
