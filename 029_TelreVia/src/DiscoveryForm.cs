@@ -94,7 +94,7 @@ namespace TelreVia
 
         /// <summary>
         /// The sensor may raise this from a non-UI thread. Every state re-enables or disables
-        /// btnConnect, and Opened also sets the lower label.
+        /// btnConnect, and Connected also sets the lower label.
         /// </summary>
         private void _sensor_ConnectionStateChanged(object sender, ConnectionStateChangedEventArgs e)
         {
@@ -108,7 +108,7 @@ namespace TelreVia
 
             try
             {
-                // Clears the lower label first, so Closed, Error, Connecting and Closing no longer
+                // Clears the lower label first, so Disconnected, LinkDown, Connecting and Disconnecting no longer
                 // show the earlier "connected" text.
                 StatusUpdate2("", Color.Black);
                 if (_sensor.ConnectionState == ConnectionState.Connected)
@@ -125,7 +125,7 @@ namespace TelreVia
                 else if(_sensor.ConnectionState == ConnectionState.Connecting)
                 {
                     // Disabled during the transition so a second Connect or Disconnect cannot
-                    // start until Opened, Closed or Error arrives.
+                    // start until Connected, Disconnected or LinkDown arrives.
                     btnConnect.Enabled = false;
                 }
                 else if(_sensor.ConnectionState == ConnectionState.Disconnecting)
@@ -179,7 +179,7 @@ namespace TelreVia
        
 
         /// <summary>
-        /// One button does both jobs: it disconnects when the sensor is Opened and connects
+        /// One button does both jobs: it disconnects when the sensor is Connected and connects
         /// otherwise.
         /// </summary>
         private void btnConnect_Click(object sender, EventArgs e)
