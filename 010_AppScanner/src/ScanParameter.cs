@@ -119,7 +119,7 @@ namespace App.Scanner
         /// <returns>An instance of IResolution that is supported by the sensor.</returns>
         public IScanResolution CreateScanResolution(ResolutionType resolutionType)
         {
-            // Runs before the switch, so the Spatial and Time cases are never reached while only
+            // Runs before the switch, so the Spatial and TimeBased cases are never reached while only
             // Angular is listed.
             if(!ListAllScanResolutionTypes().Contains(resolutionType))
             {
@@ -236,7 +236,7 @@ namespace App.Scanner
 
         /// <summary>
         /// Same geometry as RectangularFrame; only the reported FrameType differs, which lets it
-        /// pass the XYScanFrameRectangular check.
+        /// pass the RectangularComplementary check.
         /// </summary>
         internal class ExtendedRectangularFrame : FrameRectangular
         {

@@ -147,7 +147,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Start streaming Tilt values
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are avilable the interface will raise the TiltValuesChanged event.
         /// </remarks>
@@ -157,7 +157,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Start streaming Tilt values at a specific TiltRate
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are available the interface will raise the TiltValuesChanged event.
         /// </remarks>
@@ -217,7 +217,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Asynchronously start streaming Tilt values
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are avilable the interface will raise the TiltValuesChanged event.
         /// </remarks>
@@ -231,7 +231,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Asynchronously start streaming Tilt values
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are avilable the interface will raise the TiltValuesChanged event.
         /// </remarks>
@@ -243,7 +243,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Asynchronously start streaming Tilt values at a specific TiltRate
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are available the interface will raise the TiltValuesChanged event.
         /// </remarks>
@@ -257,7 +257,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
         /// Asynchronously start streaming Tilt values at a specific TiltRate
         /// </summary>
         /// <remarks>
-        /// This will change the StreamingState to Streaming.
+        /// This will change the StreamingState to Started.
         /// 
         /// When Tilt values are available the interface will raise the TiltValuesChanged event.
         /// </remarks>

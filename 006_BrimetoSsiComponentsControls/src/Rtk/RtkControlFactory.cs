@@ -347,7 +347,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
             out bool created) where TRtkFeature : class, IRtkFeature
         {
             // Single throws if the survey holds two features of the same type, so at most one per
-            // type is expected. For example, with features {PPP, UserId}, asking for PPP returns
+            // type is expected. For example, with features {PPP, UserIdentification}, asking for PPP returns
             // the existing one with created false.
             if (rtk.SurveySettings != null && rtk.SurveySettings.Features.Any(f => f.Type == type))
             {

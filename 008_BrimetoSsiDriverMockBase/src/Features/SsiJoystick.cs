@@ -60,8 +60,8 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
 
             _sensor.ThrowSensorErrors();
 
-            // Prepaired is set before the simulator call so observers see an in-between state; on
-            // failure the state falls back to Idle and the exception is rethrown.
+            // Starting is set before the simulator call so observers see an in-between state; on
+            // failure the state falls back to NotTurning and the exception is rethrown.
             try
             {
                 TurningState = TurningState.Starting;
@@ -81,7 +81,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
         {
             _sensor.ThrowSensorErrors();
 
-            // If the simulator fails to stop, the state returns to InProgress, assuming the turn
+            // If the simulator fails to stop, the state returns to Turning, assuming the turn
             // is still running.
             try
             {

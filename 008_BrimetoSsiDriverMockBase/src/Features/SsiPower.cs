@@ -106,7 +106,7 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
 
             protected override BatteryState GetStateInternal()
             {
-                // Below 5 is Fail, 5 to 19 is Marginal, 20 and above is Good.
+                // Below 5 is Critical, 5 to 19 is Low, 20 and above is Ok.
                 if (Level < 5)
                     return BatteryState.Critical;
                 return Level < 20 ? BatteryState.Low : BatteryState.Ok;

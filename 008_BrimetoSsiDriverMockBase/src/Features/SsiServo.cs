@@ -99,8 +99,8 @@ namespace Brimeto.Ssi.Driver.MockBase.Features
       }
       finally
       {
-        // The state returns to Idle even when the turn is cancelled or throws, so callers never
-        // see a stuck TurningToPosition.
+        // The state returns to NotTurning even when the turn is cancelled or throws, so callers never
+        // see a stuck Turning.
         this.TurnToState = TurnToState.NotTurning;
       }
     }

@@ -56,8 +56,8 @@ namespace BuildInfo
     public override void StartStreamingTiltValues()
     {
       _sensor.ThrowSensorErrors();
-      // Streaming is marked inactive while calibration runs, so observers see Inactive then
-      // Active; if BeginTiltCalibration throws, the state stays Inactive.
+      // Streaming is marked inactive while calibration runs, so observers see Stopped then
+      // Started; if BeginTiltCalibration throws, the state stays Stopped.
       StreamingState = StreamingState.Stopped;
       _sensor.Simulator.BeginTiltCalibration();
       StreamingState = StreamingState.Started;

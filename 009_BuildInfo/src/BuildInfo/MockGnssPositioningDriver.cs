@@ -35,7 +35,7 @@ namespace BuildInfo
         private void HandleNewPositioningObservations(object sender, PositioningObservationEventArgs e)
         {
             // Observations raised while starting, stopping or stopped are dropped, so consumers
-            // only see data after StartPositioning has set Streaming.
+            // only see data after StartPositioning has set Started.
             if (CurrentStreamingState == StreamingState.Started)
             {
                 OnNewPositioningObservations(sender, e);
@@ -78,7 +78,7 @@ namespace BuildInfo
             _mockSensor.ThrowSensorErrors();
 
             // Starting is set before the simulator starts so that observations raised during
-            // startup are not forwarded; Streaming is set only once StartPositioning returns.
+            // startup are not forwarded; Started is set only once StartPositioning returns.
             CurrentStreamingState = StreamingState.Starting;
 
             _mockSensor.Simulator.StartPositioning();

@@ -117,7 +117,7 @@ namespace Adapters
                 // Test to see if the result will fail because the a target must be configured.
                 if (measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement)
                 {
-                    // Only Precise needs a configured target; Direction measures without one.
+                    // Only AngleAndDistanceMeasurement needs a configured target; AngleMeasurement measures without one.
                     if (target.GetTarget() is null)
                     {
                         throw new NoTargetConfiguredException("The desired measurement type requires a target.");
@@ -137,7 +137,7 @@ namespace Adapters
             finally
             {
                 // Runs on every exit, including errors and cancels, so the state never stays
-                // Measuring; this overwrites a Canceled state with Done.
+                // Measuring; this overwrites a Canceled state with Ready.
                 MeasurementState = MeasurementState.Ready;
             }
             // Catches a cancel that came in during the simulator call; the observation is then

@@ -147,7 +147,7 @@ namespace Adapters
             catch
             {
                 // Any failure, including the target exceptions above, rolls the state back to
-                // NotTracking before rethrowing.
+                // Stopped before rethrowing.
                 this.TrackingState = TrackingState.Stopped;
 
                 throw;

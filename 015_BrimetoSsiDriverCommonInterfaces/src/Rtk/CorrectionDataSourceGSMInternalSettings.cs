@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
     {
         /// <summary>
         /// Same dial-in fields and event as the GSM base; only the reported type differs, which is
-        /// GsmInternal.
+        /// GSMInternal.
         /// </summary>
         public CorrectionDataSourceGSMInternalSettings(IEnumerable<CorrectionDataFormat> supportedCorrectionDataFormats)
             : base(supportedCorrectionDataFormats)

@@ -16,7 +16,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         }
 
         /// <summary>
-        /// Reports GsmExternal even though the class name does not say external; code that branches
+        /// Reports GSM; code that branches
         /// on Type relies on this value.
         /// </summary>
         public override CorrectionDataSourceType Type

@@ -593,7 +593,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk
         /// 
         public virtual IDatumTransformationTimeDependent CreateDatumTransformation()
         {
-            // Every call returns a new object with the defaults: source ITRF2014 at the current
+            // Every call returns a new object with the defaults: source Itrf2014 at the current
             // epoch, target WGS84 at its reference epoch, and no tectonic plate. Callers can
             // change the returned instance freely.
             return new DatumTransformationTimeDependent

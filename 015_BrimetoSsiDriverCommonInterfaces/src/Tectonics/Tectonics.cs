@@ -160,7 +160,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
         /// TectonicsPlateInfo.Plate, so reordering entries changes those indexes. Some plates, such
         /// as Kermadec, Australia, Balmoral_Reef and Pacific, have more than one outline and so
         /// more than one entry. Calculate keeps only one entry per plate. Entries with rank 1 or 2
-        /// name TectonicPlate.None in RelativeTo, while rank 3 entries name another plate there.
+        /// name TectonicPlate.None in Parent, while rank 3 entries name another plate there.
         /// </summary>
         internal static readonly List<TectonicsPlateBoundary> Plates = new List<TectonicsPlateBoundary>
         {
@@ -342,7 +342,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                     Info[plate].Inside = false;
                 }
             }
-            // A plate the position lies inside also marks its RelativeTo plate as inside. That
+            // A plate the position lies inside also marks its Parent plate as inside. That
             // plate's own parent is marked too, which covers up to two levels of nesting. An index
             // of 0 is skipped, so this step never marks the first entry in Plates.
             for (int plate = 0; plate < Tectonics.Plates.Count; plate++)
@@ -378,7 +378,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Tectonics
                             Info[plateA].Distance = Double.MaxValue;
                         else
                             Info[plateB].Distance = Double.MaxValue;
-            // Replacing an inaccurate distance with DistanceFromEuler can change the order, so the
+            // Replacing an inaccurate distance with DistanceToThisPlate2 can change the order, so the
             // loop sorts again and rechecks until the first TectonicPlateGpsResolution entries are
             // all accurate. Each pass marks at least one more entry accurate, so the number of
             // passes is bounded by the number of outlines. Info must hold at least

@@ -101,7 +101,7 @@ namespace TelreVia.Controls.Vision
                 }
 
                 var trackingInterface = _sensor.GetInterface<ISsiTracking>();
-                // This setting is overwritten by the Prism360 check below, which decides the final
+                // This setting is overwritten by the Prism360Degree check below, which decides the final
                 // state of the tracking button.
                 if (trackingInterface != null)
                     buttonTracking.Enabled = true;

@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
 			}
 
 			// A created configuration starts Off, while the defaults built at construction start
-			// DisabledOff.
+			// Off.
 			return new StatusLightConfiguration(type, 100, StatusLightState.Off, GetStatusLightState());
 		}
 

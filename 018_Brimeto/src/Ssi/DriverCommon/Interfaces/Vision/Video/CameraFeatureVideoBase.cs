@@ -34,7 +34,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
             protected set
             {
                 // Setting the same state again raises no event, so subscribers see only real
-                // transitions, for example Idle to another state.
+                // transitions, for example Stopped to another state.
                 if (value != _videoStreamingState)
                 {
                     _videoStreamingState = value;
