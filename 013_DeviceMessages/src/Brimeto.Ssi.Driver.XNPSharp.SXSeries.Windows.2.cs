@@ -17,7 +17,7 @@ namespace DeviceMessages
             // instance without a null reference.
             eraseFlag = new TBool();
             // Progress starts at 0 percent.
-            percent = new TU8(0);
+            percent = new TU8((byte)0);
         }
 
         public EvRunJtagStatus(TBool flgErase, TU8 percent)

@@ -661,7 +661,7 @@ namespace DeviceMessages
             isActive_ = new TBool();
             windowHeight_ = new TU32(10);
             windowWidth_ = new TU32(10);
-            noiseLevel_ = new TU8(10);
+            noiseLevel_ = new TU8((byte)10);
             autoSettings_ = new TBool();
         }
 
