@@ -118,14 +118,14 @@ namespace Brimeto.Tests.MockGnss
             {
                 var rtk = sensor.GetInterface<ISsiRtkSurvey>();
                 var positioning = sensor.GetInterface<ISsiPositioning>();
-                Assert.Contains(LinkParameterType.Internet, rtk.ListSupportedLinkParameterTypes());
-                Assert.Contains(CorrectionDataSourceType.NTRIP, rtk.ListSupportedCorrectionDataSourceTypes(LinkParameterType.Internet));
+                Assert.Contains(LinkParameterType.InternalInternet, rtk.ListSupportedLinkParameterTypes());
+                Assert.Contains(CorrectionDataSourceType.NTRIP, rtk.ListSupportedCorrectionDataSourceTypes(LinkParameterType.InternalInternet));
                 var source = (ICorrectionDataSourceNTRIPSettings)rtk.CreateCorrectionDataSource(CorrectionDataSourceType.NTRIP);
                 var mountPoints = new List<string>();
                 source.MountPointRequested += (s, e) => mountPoints.AddRange(e.LoadSourceTable().Select(row => row[1]));
                 var settings = new SurveySettings
                 {
-                    LinkParameter = rtk.CreateLinkParameter(LinkParameterType.Internet),
+                    LinkParameter = rtk.CreateLinkParameter(LinkParameterType.InternalInternet),
                     CorrectionDataSource = source,
                     Features = new IRtkFeature[0]
                 };

@@ -244,7 +244,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                 // An unlisted source type throws ArgumentException. Note that the link-parameter
                 // factory uses InvalidOperationException.
                 throw new ArgumentException(
-                    string.Format("No Control for CorrectionDataSourceType {0} defined", "correctionDataSourceType"));
+                    string.Format("No Control for CorrectionDataSourceType {0} defined", correctionDataSourceType));
             }
             return correctionDataSourceControl;
         }
@@ -480,7 +480,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                 // Unlisted source types throw ArgumentException, as in the type-based overload.
                 default:
                     throw new ArgumentException(
-                        string.Format("No Control for CorrectionDataSourceType {0} defined", "correctionDataSourceType"));
+                        string.Format("No Control for CorrectionDataSourceType {0} defined", correctionDataSource.Type));
             }
             return correctionDataSourceControl;
         }

@@ -72,7 +72,7 @@ namespace BuildInfo
             yield return LinkParameterType.ExternalInternet;
             yield return LinkParameterType.ExternalModem;
             yield return LinkParameterType.ExternalRadio;
-            yield return LinkParameterType.Internet;
+            yield return LinkParameterType.InternalInternet;
             yield return LinkParameterType.InternalModem;
             yield return LinkParameterType.InternalRadio;
             yield return LinkParameterType.RTXSatellite;
@@ -97,7 +97,7 @@ namespace BuildInfo
             // Any supported link type without a case yields an empty sequence.
             switch (linkParameterType)
             {
-                case LinkParameterType.Internet:
+                case LinkParameterType.InternalInternet:
                     yield return CorrectionDataSourceType.NTRIP;
                     break;
                 case LinkParameterType.ExternalInternet:
@@ -175,7 +175,7 @@ namespace BuildInfo
 
             switch (linkParameterType)
             {
-                case LinkParameterType.Internet:
+                case LinkParameterType.InternalInternet:
                     return new LinkParameterInternalInternetSettings();
 
                 case LinkParameterType.ExternalInternet:

@@ -39,12 +39,12 @@ namespace AntennaBridge
     {
       protected override void Fill()
       {
-        Add(LinkParameterType.Internet, LinkParameterTypeProxy.LinkParameterType_InternalInternet);
-        Add(LinkParameterType.Controller, LinkParameterTypeProxy.LinkParameterType_ControllerInternet);
+        Add(LinkParameterType.InternalInternet, LinkParameterTypeProxy.LinkParameterType_InternalInternet);
+        Add(LinkParameterType.ControllerInternet, LinkParameterTypeProxy.LinkParameterType_ControllerInternet);
         Add(LinkParameterType.InternalModem, LinkParameterTypeProxy.LinkParameterType_InternalModem);
         Add(LinkParameterType.ControllerModem, LinkParameterTypeProxy.LinkParameterType_ControllerModem);
         Add(LinkParameterType.BluetoothModem, LinkParameterTypeProxy.LinkParameterType_BluetoothModem);
-        Add(LinkParameterType.ControllerBluetooth, LinkParameterTypeProxy.LinkParameterType_InternalBluetooth);
+        Add(LinkParameterType.InternalBluetooth, LinkParameterTypeProxy.LinkParameterType_InternalBluetooth);
         Add(LinkParameterType.InternalRadio, LinkParameterTypeProxy.LinkParameterType_InternalRadio);
         Add(LinkParameterType.RTXSatellite, LinkParameterTypeProxy.LinkParameterType_RTXSatellite);
         Add(LinkParameterType.ExternalRadio, LinkParameterTypeProxy.LinkParameterType_ExternalRadio);
@@ -279,9 +279,9 @@ namespace AntennaBridge
       var proxyObject = mProxySurvey.createLinkParameter(LinkParameterTypeMap.Map.MapKeyToValue(linkParameterType));
       switch (linkParameterType)
       {
-        case LinkParameterType.Internet:
+        case LinkParameterType.InternalInternet:
           return new ControllerInternetConnection(proxyObject);
-        case LinkParameterType.Controller:
+        case LinkParameterType.ControllerInternet:
           return new ControllerBrimeto(mSensor, proxyObject);
         case LinkParameterType.InternalModem:
           return new InternalModemSettings(proxyObject);
@@ -293,7 +293,7 @@ namespace AntennaBridge
           return null;
         case LinkParameterType.InternalRadio:
           return new InternalRadioSetting(proxyObject);
-        case LinkParameterType.ControllerBluetooth:
+        case LinkParameterType.InternalBluetooth:
           return new BluetoothLinkParameters(proxyObject);
         case LinkParameterType.ExternalRadio:
           return new ExternalRadioSetting(proxyObject);

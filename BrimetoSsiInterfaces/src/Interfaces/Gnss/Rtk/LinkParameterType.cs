@@ -32,17 +32,8 @@ namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
         /// <summary>Controller internet</summary>
         ControllerInternet = 8,
 
-        /// <summary>Internet</summary>
-        Internet = 9,
-
-        /// <summary>Controller</summary>
-        Controller = 10,
-
         /// <summary>Internal bluetooth</summary>
         InternalBluetooth = 11,
-
-        /// <summary>Controller bluetooth</summary>
-        ControllerBluetooth = 12,
 
         /// <summary>Satellite</summary>
         Satellite = 13,

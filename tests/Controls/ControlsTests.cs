@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brimeto.Ssi;
+using Brimeto.Ssi.Components.Controls.Frame;
+using Brimeto.Ssi.Components.Controls.Rtk;
+using Brimeto.Ssi.Components.Controls.Vision;
+using Brimeto.Ssi.Interfaces.Gnss.Rtk;
+using Brimeto.Ssi.Interfaces.Utilities.Frame;
+using Brimeto.Ssi.Interfaces.Utilities.Types;
+using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
+using Xunit;
+
+namespace Brimeto.Tests.Controls
+{
+    public class ControlsTests
+    {
+        static ICorrectionDataSourceNTRIPSettings NtripSource(CorrectionDataSourceType type)
+        {
+            return new Fake(typeof(ICorrectionDataSourceNTRIPSettings)).With("Type", type).As<ICorrectionDataSourceNTRIPSettings>();
+        }
+
+        [Fact]
+        public void RtkPanelEditsTheSurveysSourceOnlyForItsOwnType()
+        {
+            var current = NtripSource(CorrectionDataSourceType.NTRIP);
+            var created = new List<CorrectionDataSourceType>();
+            var rtk = new Fake(typeof(ISsiRtkSurvey))
+                .With("SurveySettings", new SurveySettings { CorrectionDataSource = current })
+                .With("CreateCorrectionDataSource", (Func<CorrectionDataSourceType, ICorrectionDataSource>)(type =>
+                {
+                    created.Add(type);
+                    return NtripSource(type);
+                }))
+                .As<ISsiRtkSurvey>();
+
+            Assert.Same(current, RtkControlFactory.CreateCorrectionDataSourceControl(CorrectionDataSourceType.NTRIP, rtk).CorrectionDataSource);
+            Assert.Empty(created);
+
+            // NTRIPVRS shares the NTRIP settings interface, yet is another source: the survey's is left alone.
+            var vrs = RtkControlFactory.CreateCorrectionDataSourceControl(CorrectionDataSourceType.NTRIPVRS, rtk).CorrectionDataSource;
+            Assert.Equal(CorrectionDataSourceType.NTRIPVRS, vrs.Type);
+            Assert.Equal(CorrectionDataSourceType.NTRIPVRS, Assert.Single(created));
+        }
+
+        [Fact]
+        public void RtkPanelRefusalNamesTheSourceTypeWithoutPanel()
+        {
+            var rtk = new Fake(typeof(ISsiRtkSurvey)).As<ISsiRtkSurvey>();
+
+            var byType = Assert.Throws<ArgumentException>(() => RtkControlFactory.CreateCorrectionDataSourceControl(CorrectionDataSourceType.NTRIPv2, rtk));
+            Assert.Contains("NTRIPv2", byType.Message);
+            var bySource = Assert.Throws<ArgumentException>(() => RtkControlFactory.CreateCorrectionDataSourceControl(NtripSource(CorrectionDataSourceType.NTRIPv2), rtk));
+            Assert.Contains("NTRIPv2", bySource.Message);
+        }
+
+        [Fact]
+        public void FrameControlCarriesTheCornersOverWhenTheUserPicksAnotherFrameType()
+        {
+            var upperLeft = new HaVaAngles(1, 2);
+            var lowerRight = new HaVaAngles(3, 4);
+            int frames = 0;
+            Func<FrameType, IFrame> createFrame = type =>
+            {
+                var frame = new Fake(typeof(IFrameRectangular)).With("FrameType", type);
+                frame.With("SetOppositeCorners", (Action<HaVaAngles, HaVaAngles>)((ul, lr) => frame.With("UpperLeftCorner", ul).With("LowerRightCorner", lr)));
+                // The first frame is the editor's own; its corners stand for the user's input.
+                if (frames++ == 0)
+                {
+                    frame.With("UpperLeftCorner", upperLeft).With("LowerRightCorner", lowerRight);
+                }
+                return frame.As<IFrameRectangular>();
+            };
+
+            using (var control = new FrameControl(new[] { FrameType.Rectangular, FrameType.Bitmap }, createFrame))
+            {
+                Assert.Equal(FrameType.Rectangular, control.Frame.FrameType);
+                control.Controls.Find("_cbFrameType", true).OfType<ComboBox>().Single().SelectedItem = FrameType.Bitmap;
+
+                var bitmap = (IFrameRectangular)control.Frame;
+                Assert.Equal(FrameType.Bitmap, bitmap.FrameType);
+                Assert.Equal(new[] { upperLeft, lowerRight }, new[] { bitmap.UpperLeftCorner, bitmap.LowerRightCorner });
+            }
+        }
+
+        [Fact]
+        public void VideoZoomPanelShowsTheMagnificationOfANewParameter()
+        {
+            var requested = new List<CaptureParameterType>();
+            var zoom = new Fake(typeof(ICaptureParameterVideoDigitalZoom))
+                .With("Type", CaptureParameterType.VideoDigitalZoom)
+                .With("NumberOfSteps", 4)
+                .With("ZoomStep", 3)
+                .With("GetMagnification", (Func<int, double>)(step => step * 1.5))
+                .As<ICaptureParameterVideoDigitalZoom>();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var panel = ParameterControlFactory.CreateCaptureParameterControl(CaptureParameterType.VideoDigitalZoom, null, type =>
+                {
+                    requested.Add(type);
+                    return zoom;
+                }))
+                {
+                    Assert.Same(zoom, panel.CaptureParameter);
+                    Assert.Equal(CaptureParameterType.VideoDigitalZoom, Assert.Single(requested));
+                    Assert.Equal(3, panel.Controls.OfType<NumericUpDown>().Single().Value);
+                    Assert.Equal("4.5", panel.Controls.OfType<TextBox>().Single().Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
