@@ -75,6 +75,7 @@ namespace Brimeto.Zenlelix.IO.Win32
 		public void Close()
 		{
 			NetworkChange.NetworkAddressChanged -= OnAddressChangedCallback;
+			lock (_lockCurrentInterfaces) _currentInterfaces = null;
 			CloseSockets();
 		}
 

@@ -77,6 +77,7 @@ namespace Brimeto.Zenlelix.IO.Win32
             {
                 _finder.Discover -= FinderOnDiscover;
                 _finder.AdapterChanged -= FinderOnAdapterChanged;
+                _finder.Close();
             });
         }
 

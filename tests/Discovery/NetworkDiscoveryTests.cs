@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Brimeto.Tests.Discovery
 {
+    [Collection("Network discovery")]
     public class NetworkDiscoveryTests
     {
         /// <summary>
@@ -52,8 +53,8 @@ namespace Brimeto.Tests.Discovery
         }
 
         /// <summary>
-        /// One search for all cases: the finder keeps its sockets on port 1900 open after a search,
-        /// and in the same test run they would take the announcements meant for a second search.
+        /// One search for all cases: two searches side by side would take each other's
+        /// announcements on port 1900, so the plug-in's discovery test shares this collection.
         /// </summary>
         [Fact]
         public void SearchFindsEachSurveyInstrumentOnceAndNamesANamelessOneByItsAddress()

@@ -7,8 +7,8 @@ using TelreVia.Controls.DeviceControls;
 namespace TelreVia.Controls
 {
     /// <summary>
-    /// Lists the devices that discovery finds, a BluetoothControl or WifiControl row each. One row
-    /// is checked at a time; it is the selection the discovery form connects.
+    /// Lists the devices that discovery finds, a BluetoothControl, WifiControl or NetworkControl
+    /// row each. One row is checked at a time; it is the selection the discovery form connects.
     /// </summary>
     internal class DevicesControl2 : UserControl
     {
@@ -55,7 +55,7 @@ namespace TelreVia.Controls
 
         /// <summary>
         /// Raised on the thread of the provider that found the device. Devices of other links than
-        /// Bluetooth and Wi-Fi get no row.
+        /// Bluetooth, Wi-Fi and network get no row.
         /// </summary>
         private void DeviceManagerOnDeviceDiscovered(object sender, DeviceDiscoveredEventArgs e)
         {
@@ -73,6 +73,10 @@ namespace TelreVia.Controls
             else if (e.Device is IWifiDevice)
             {
                 deviceControl = new WifiControl((IWifiDevice)e.Device);
+            }
+            else if (e.Device is INetworkDevice)
+            {
+                deviceControl = new NetworkControl((INetworkDevice)e.Device);
             }
 
             if (deviceControl == null)

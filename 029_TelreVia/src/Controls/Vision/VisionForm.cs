@@ -568,6 +568,7 @@ namespace TelreVia.Controls.Vision
             {
                 components.Dispose();
             }
+            if (disposing && _angles != null) _angles.IdleAnglesChanged -= AnglesOnIdleAnglesChanged;
             base.Dispose(disposing);
         }
 
