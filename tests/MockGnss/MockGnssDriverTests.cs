@@ -149,6 +149,24 @@ namespace Brimeto.Tests.MockGnss
         }
 
         [Fact]
+        public void RtkSurveyRunsUntilEnded()
+        {
+            using (var sensor = ConnectedSensor())
+            {
+                var rtk = sensor.GetInterface<ISsiRtkSurvey>();
+                rtk.StartSurvey(new SurveySettings
+                {
+                    LinkParameter = rtk.CreateLinkParameter(LinkParameterType.InternalInternet),
+                    CorrectionDataSource = rtk.CreateCorrectionDataSource(CorrectionDataSourceType.NTRIP)
+                });
+                Assert.Equal(SurveyState.Running, rtk.SurveyState);
+
+                rtk.EndSurvey();
+                Assert.Equal(SurveyState.Idle, rtk.SurveyState);
+            }
+        }
+
+        [Fact]
         public void RtkSurveyRefusesBadCallsAndCancelsPendingStart()
         {
             using (var sensor = ConnectedSensor())
@@ -206,6 +224,18 @@ namespace Brimeto.Tests.MockGnss
 
                 satellites.StopSatelliteStreaming();
                 Assert.Equal(StreamingState.Stopped, satellites.CurrentStreamingState);
+            }
+        }
+
+        [Fact]
+        public void SatellitesLieBetweenHorizonAndZenith()
+        {
+            using (var sensor = ConnectedSensor())
+            {
+                var satellites = sensor.GetInterface<ISsiSatellites>();
+                satellites.StartSatelliteStreaming();
+                Assert.All(NextSatellites(satellites), s => Assert.InRange(s.Elevation, 0, Math.PI / 2));
+                satellites.StopSatelliteStreaming();
             }
         }
 

@@ -109,6 +109,24 @@ namespace Brimeto.Tests.MockTotalStation
         }
 
         [Fact]
+        public void HorizontalSearchKeepsTheVerticalAngle()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                var targets = ts.Get<ISsiTargets>();
+                var prism = (IPrismAdvancedTarget)targets.CreateTarget(TargetType.PrismAdvanced);
+                prism.WorkingMode = WorkingMode.DirectReflex;
+                targets.SetTarget(prism);
+                var idle = ts.Get<ISsiIdleAngles>();
+                double vertical = idle.GetIdleAngles().VerticalAngle;
+
+                var search = ts.Get<ISsiSearch>();
+                search.Search(search.CreateParameter(SearchParameterType.HorizontalAngle));
+                Assert.Equal(vertical, idle.GetIdleAngles().VerticalAngle, 3);
+            }
+        }
+
+        [Fact]
         public void FaceIsReadAndChanged()
         {
             using (var ts = new MockTotalStationSensor())

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -268,6 +269,30 @@ namespace Brimeto.Tests.Plugin
                 var angles = ts.Get<ISsiIdleAngles>().GetIdleAngles();
                 Assert.Equal(30.0, angles.HorizontalAngle * 180 / Math.PI, 3);
                 Assert.Equal(80.0, angles.VerticalAngle * 180 / Math.PI, 3);
+            }
+        }
+
+        /// <summary>The servo panel takes the right edge between the top panel and the status strip, which keep the full width.</summary>
+        [Fact]
+        public void CameraWindowKeepsTopPanelAndStatusStripAtFullWidthBesideTheServoPanel()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                IBrimetoConnect connect = PluginWith(ts.Sensor);
+                string message, idleAngles;
+
+                OnUiThread(() =>
+                {
+                    var vision = OpenCameraWindow(connect, ts.Sensor, out message, out idleAngles);
+                    var top = Find<Panel>(vision, "panel1");
+                    var status = vision.Controls.OfType<StatusStrip>().Single();
+                    var servo = vision.Controls.Cast<Control>().Single(c => c.Controls.Find("_btnTurnTo", true).Any());
+
+                    Assert.Equal(vision.ClientSize.Width, top.Width);
+                    Assert.Equal(vision.ClientSize.Width, status.Width);
+                    Assert.Equal(new Rectangle(vision.ClientSize.Width - servo.Width, top.Bottom, servo.Width, status.Top - top.Bottom), servo.Bounds);
+                    vision.Close();
+                });
             }
         }
 

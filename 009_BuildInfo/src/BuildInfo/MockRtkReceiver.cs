@@ -284,9 +284,9 @@ namespace BuildInfo
 
             mSensor.ThrowSensorErrors();
 
-            // Running lasts only for the body of this call, because the state is set back to Idle
-            // after connecting. If anything below throws, the state stays Running and the previous
-            // SurveySettings are kept, because mSurveySettings is assigned last.
+            // Running lasts while the survey runs, until EndSurvey sets the state back to Idle. If
+            // anything below throws, the state stays Running and the previous SurveySettings are
+            // kept, because mSurveySettings is assigned last.
             SurveyState = SurveyState.Running;
 
             // The result is null for any correction source that is not NTRIP settings, and then
@@ -315,7 +315,6 @@ namespace BuildInfo
             // settings object with no CorrectionDataSource fails here with a
             // NullReferenceException.
             mSensor.Simulator.ConnectReferenceStation(settings.CorrectionDataSource.Type.ToString());
-            SurveyState = SurveyState.Idle;
             // Stored only after the reference station connect returns, so the SurveySettings
             // getter reflects the last call that got this far.
             mSurveySettings = settings;
@@ -337,6 +336,7 @@ namespace BuildInfo
         {
             mSensor.ThrowSensorErrors();
             mSensor.Simulator.ResetReferenceStation();
+            SurveyState = SurveyState.Idle;
         }
 
         public override void DisconnectCorrectionSource(LinkParameterType linkParameterType)

@@ -86,9 +86,16 @@ namespace TelreVia.Controls.Vision
                 // Either a servo or a joystick interface enables the mode buttons. The joystick
                 // check below can only enable them, never disable them.
                 radioButtonJoystick.Enabled = radioButtonTurnTo.Enabled = _servo != null;
-                // The turn-to panel reports through this form's status bar.
+                // The turn-to panel reports through this form's status bar. Docking runs from the last
+                // control to the first, so the panel goes just before the fill panel: the top panel and
+                // the status strip dock first and keep the full width, the panel fills the right edge
+                // between them.
                 if (_servo != null)
-                    Controls.Add(new UCServoTotalStation(this, _servo) { Dock = DockStyle.Right });
+                {
+                    var servoPanel = new UCServoTotalStation(this, _servo) { Dock = DockStyle.Right };
+                    Controls.Add(servoPanel);
+                    Controls.SetChildIndex(servoPanel, Controls.GetChildIndex(panel2) + 1);
+                }
 
                 _face = _sensor.GetInterface<ISsiFace>();
                 buttonChangeFace.Enabled = _face != null;

@@ -973,7 +973,7 @@ namespace Brimeto.Ssi.Driver.MockGnss
                 }
             _satellites.Add(new Satellite
                 {
-                    Elevation = (Rnd.Next(0, 314))/100.0,
+                    Elevation = (Rnd.Next(0, 157))/100.0,
                     Azimuth = (Rnd.Next(0, 618))/100.0,
                     Number = Rnd.Next(1, 100),
                     Enabled = true,
@@ -1016,7 +1016,7 @@ namespace Brimeto.Ssi.Driver.MockGnss
                 }
                 _satellites.Add(new Satellite
                 {
-                    Elevation = (Rnd.Next(0, 314)) / 100.0,
+                    Elevation = (Rnd.Next(0, 157)) / 100.0,
                     Azimuth = (Rnd.Next(0, 618)) / 100.0,
                     Number = Rnd.Next(1, 100),
                     Enabled = true,

@@ -191,8 +191,8 @@ namespace Brimeto.Ssi.Driver.MockTotalStation
             stepH = Math.Max(0.01, stepH);
             
             var horizontal = minH;
-            // Only the horizontal angle is swept; the vertical angle stays at zero.
-            var vertical = 0d;
+            // Only the horizontal angle is swept; the vertical angle stays where the search started.
+            var vertical = startPos.VerticalAngle;
             while (horizontal <= maxH)
             {
                 IdleAngles = new SphericalAngles(horizontal, vertical);
