@@ -8,6 +8,7 @@ using Brimeto.Ssi;
 using Brimeto.Ssi.Components.Controls.Frame;
 using Brimeto.Ssi.Components.Controls.Rtk;
 using Brimeto.Ssi.Components.Controls.Vision;
+using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Gnss.Rtk;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
@@ -83,6 +84,25 @@ namespace Brimeto.Tests.Controls
                 var bitmap = (IFrameRectangular)control.Frame;
                 Assert.Equal(FrameType.Bitmap, bitmap.FrameType);
                 Assert.Equal(new[] { upperLeft, lowerRight }, new[] { bitmap.UpperLeftCorner, bitmap.LowerRightCorner });
+            }
+        }
+
+        [Fact]
+        public void FrameControlCarriesOverAnAngleTypedIntoTheRectangularPanel()
+        {
+            Func<FrameType, IFrame> createFrame = type => type == FrameType.Dome ? (IFrame)new FrameDome(0, Math.PI) : new FrameRectangular(0, Math.PI);
+
+            using (var control = new FrameControl(new[] { FrameType.Rectangular, FrameType.Dome }, createFrame))
+            {
+                control.Controls.Find("numericUpDownUpperLeftVa", true).OfType<NumericUpDown>().Single().Value = 0.5M;
+                var frameType = control.Controls.Find("_cbFrameType", true).OfType<ComboBox>().Single();
+                frameType.SelectedItem = FrameType.Dome;
+                frameType.SelectedItem = FrameType.Rectangular;
+
+                // The new rectangle takes the typed angle; the untouched corner keeps its exact 2Pi.
+                var frame = (IFrameRectangular)control.Frame;
+                Assert.Equal(new HaVaAngles(0, 0.5), frame.UpperLeftCorner);
+                Assert.Equal(new HaVaAngles(2 * Math.PI, Math.PI), frame.LowerRightCorner);
             }
         }
 
