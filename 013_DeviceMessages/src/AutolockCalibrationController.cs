@@ -33,7 +33,7 @@ namespace DeviceMessages
             this.sensor = sensor;
             // The single automatic step ignores the parameters passed to it and only calls the
             // instrument's reset; runner and Steps both expose this one step.
-            Step1ResetCalibration = new CalibrationStepAutomatic(AutomaticAction.ResetCalibration, calibrationParameters => this.sensor.Instrument.ae());
+            Step1ResetCalibration = new CalibrationStepAutomatic(AutomaticAction.ResetCalibration, calibrationParameters => this.sensor.Instrument.ClearError());
             // The runner is built after the step exists because it takes that step as its only
             // entry.
             this.calibrationRunner = new CalibrationRunner(OnCalibrationStepChanged, Step1ResetCalibration);

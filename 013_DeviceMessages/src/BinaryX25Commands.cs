@@ -194,9 +194,9 @@ namespace DeviceMessages
             this.timeStamp = new TSyncTime();
             this.brightness = new TS16(0);
             this.sharpness = new TU16(0);
-            // The white balance starts at member a of WhiteBalanceType2 until it is given another
+            // The white balance starts at the first member of WhiteBalanceType2 until it is given another
             // value.
-            this.whiteBalance = WhiteBalanceType2.a;
+            this.whiteBalance = WhiteBalanceType2.Value0;
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace DeviceMessages
         public ChangeVideoWhiteBalanceRequest() : base()
         {
             this.targetCamera = CameraId.IllegalCameraId;
-            this.whiteBalance = WhiteBalanceType2.a;
+            this.whiteBalance = WhiteBalanceType2.Value0;
         }
 
         /// <summary>

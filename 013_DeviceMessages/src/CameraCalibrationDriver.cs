@@ -43,22 +43,22 @@ namespace DeviceMessages
 
             availableCameras = new List<CameraInformation>();
 
-            if (instrumentSensor.Instrument.supports(InstrumentFeature.ConradForwardLookingImage))
+            if (instrumentSensor.Instrument.SupportsCapability(InstrumentFeature.ConradForwardLookingImage))
             {
                 availableCameras.Add(CameraInformation.InstrumentFrontImageStream);
             }
 
-            if (instrumentSensor.Instrument.supports(InstrumentFeature.ConradDownLookingImage))
+            if (instrumentSensor.Instrument.SupportsCapability(InstrumentFeature.ConradDownLookingImage))
             {
                 availableCameras.Add(CameraInformation.InstrumentBackImageStream);
             }
 
-            if (instrumentSensor.Instrument.supports(InstrumentFeature.ConradLeftLookingImage))
+            if (instrumentSensor.Instrument.SupportsCapability(InstrumentFeature.ConradLeftLookingImage))
             {
                 availableCameras.Add(CameraInformation.InstrumentLeftImageStream);
             }
 
-            if (instrumentSensor.Instrument.supports(InstrumentFeature.ConradRightLookingImage))
+            if (instrumentSensor.Instrument.SupportsCapability(InstrumentFeature.ConradRightLookingImage))
             {
                 availableCameras.Add(CameraInformation.InstrumentRightImageStream);
             }
@@ -74,7 +74,7 @@ namespace DeviceMessages
             calibrationStepAutomatic = new CalibrationStepAutomatic(AutomaticAction.Measure, Step2MeasureRun);
 
             // Cancelling the measure step cancels the instrument's running operation.
-            calibrationStepAutomatic.SetCancelAction(instrumentSensor.Instrument.cancel);
+            calibrationStepAutomatic.SetCancelAction(instrumentSensor.Instrument.SendYlCommand);
 
             Step2Measure = (ICalibrationStepAutomatic)calibrationStepAutomatic;
 
@@ -95,7 +95,7 @@ namespace DeviceMessages
             // The four orientation values are held in fields so the result and apply steps use the
             // same measurement; running those steps without this one first uses whatever the
             // fields already hold, zero on a fresh instance.
-            instrumentSensor.Instrument.getCameraOrientationInformation(activeCamera, out orientationValue1, out orientationValue2, out orientationValue3, out orientationValue4, ignoreWarning, slopeDistanceMin);
+            instrumentSensor.Instrument.ValidateCalibrationMeasurements(activeCamera, out orientationValue1, out orientationValue2, out orientationValue3, out orientationValue4, ignoreWarning, slopeDistanceMin);
         }
 
         private void OnCalibrationParameters(IEnumerable<ICalibrationParameter> calibrationParameters)
@@ -135,7 +135,7 @@ namespace DeviceMessages
             // measure step computes errors for the new camera from the other camera's values.
             OnCalibrationParameters(calibrationParameters);
 
-            instrumentSensor.Instrument.getCalculatedOrientationError(activeCamera, orientationValue1, orientationValue2, orientationValue3, orientationValue4, out double horizontal, out double vertical);
+            instrumentSensor.Instrument.ComputeAngles(activeCamera, orientationValue1, orientationValue2, orientationValue3, orientationValue4, out double horizontal, out double vertical);
 
             // Iterator method: the instrument is queried only when the caller enumerates the
             // result, not when the method is called.
@@ -146,7 +146,7 @@ namespace DeviceMessages
         {
             OnCalibrationParameters(calibrationParameters);
 
-            instrumentSensor.Instrument.setCameraOrientationInformation(activeCamera, orientationValue1, orientationValue2, orientationValue3, orientationValue4);
+            instrumentSensor.Instrument.ApplyMeasurement(activeCamera, orientationValue1, orientationValue2, orientationValue3, orientationValue4);
         }
 
         public override IEnumerable<CalibrationParameterType> ListSupportedParameterTypes()

@@ -30,13 +30,13 @@ namespace DeviceMessages
             _cameras = new List<CameraInformation>();
             // Cameras are listed in this fixed order, so the first feature present becomes both
             // the default selection and the default in CreateParameter.
-            if(_sensor.Instrument.HasFeature(InstrumentFeature.WideXsCamera))
+            if(_sensor.Instrument.SupportsCapability(InstrumentFeature.WideXsCamera))
                 _cameras.Add(CameraInformation.WideXs);
-            if(_sensor.Instrument.HasFeature(InstrumentFeature.WideCamera))
+            if(_sensor.Instrument.SupportsCapability(InstrumentFeature.WideCamera))
                 _cameras.Add(CameraInformation.Wide);
-            if(_sensor.Instrument.HasFeature(InstrumentFeature.TeleCamera))
+            if(_sensor.Instrument.SupportsCapability(InstrumentFeature.TeleCamera))
                 _cameras.Add(CameraInformation.Tele);
-            if(_sensor.Instrument.HasFeature(InstrumentFeature.ZoomImageCamera))
+            if(_sensor.Instrument.SupportsCapability(InstrumentFeature.ZoomImageCamera))
                 _cameras.Add(CameraInformation.ZoomImage);
             // Null when the instrument has none of these camera features; a reset then needs a
             // camera parameter to be passed in.
@@ -55,7 +55,7 @@ namespace DeviceMessages
             // Validation runs before the reset command, so a bad parameter leaves the instrument
             // untouched.
             SetParameters(calibrationParameters);
-            _sensor.Instrument.ResetCameraCalibration(_selectedCamera);
+            _sensor.Instrument.ClearOffsets(_selectedCamera);
         }
 
         private void SetParameters(IEnumerable<ICalibrationParameter> calibrationParameters)

@@ -7,6 +7,7 @@ using Brimeto.Ssi.DriverCommon.Interfaces.Calibration;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Calibration;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Calibration;
 using Brimeto.Ssi.Interfaces.Calibration;
+using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Ssi.Interfaces.Vision.Calibration;
 using Brimeto.Ssi.Interfaces.Vision.Camera;
@@ -24,7 +25,7 @@ namespace DeviceMessages
 			this.ValidateMeasurements(calibrationParameters);
 			double horizontalAngle;
 			double distance;
-			this.sensor.Instrument.am(this.cameraInformation, this.face1Angles.HorizontalAngle, this.face1Angles.VerticalAngle, this.face2Angles.HorizontalAngle, this.face2Angles.VerticalAngle, out horizontalAngle, out distance);
+			this.sensor.Instrument.ComputeAngles(this.cameraInformation, this.face1Angles.HorizontalAngle, this.face1Angles.VerticalAngle, this.face2Angles.HorizontalAngle, this.face2Angles.VerticalAngle, out horizontalAngle, out distance);
 			yield return new CalibrationResultCollimationError(horizontalAngle, distance);
 			yield break;
 		}
@@ -79,7 +80,7 @@ namespace DeviceMessages
 		private void ApplyResults(System.Collections.Generic.IEnumerable<ICalibrationParameter> calibrationParameters)
 		{
 			this.ValidateMeasurements(calibrationParameters);
-			this.sensor.Instrument.ap(this.cameraInformation, this.face1Angles.HorizontalAngle, this.face1Angles.VerticalAngle, this.face2Angles.HorizontalAngle, this.face2Angles.VerticalAngle);
+			this.sensor.Instrument.ApplyMeasurement(this.cameraInformation, this.face1Angles.HorizontalAngle, this.face1Angles.VerticalAngle, this.face2Angles.HorizontalAngle, this.face2Angles.VerticalAngle);
 		}
 
 		private void MeasureFace1(System.Collections.Generic.IEnumerable<ICalibrationParameter> p)
@@ -87,9 +88,19 @@ namespace DeviceMessages
 			this.a(out this.face1Angles, out this.face1Distance);
 		}
 
+		/// <summary>
+		/// Measures angles and distance to the target the camera is aimed at.
+		/// </summary>
+		private void a(out SphericalAngles angles, out double distance)
+		{
+			IObservationContainer observations = this.sensor.Instrument.MeasureObservations(true, this.sensor.Instrument.GetStdDevDistance(), this.sensor.Instrument.GetStdDevDirection());
+			angles = observations.GetObservation<IAngleObservation>().Angles;
+			distance = observations.GetObservation<IDistanceObservation>().SlopeDistance;
+		}
+
 		private void ChangeFace(System.Collections.Generic.IEnumerable<ICalibrationParameter> p)
 		{
-			this.sensor.Instrument.bf();
+			this.sensor.Instrument.WaitForReady();
 		}
 
 		private void MeasureFace2(System.Collections.Generic.IEnumerable<ICalibrationParameter> p)
@@ -201,8 +212,8 @@ namespace DeviceMessages
 			base.Step7ApplyResults = new CalibrationStepAutomatic(AutomaticAction.ApplyResults, new Action<IEnumerable<ICalibrationParameter>>(this.ApplyResults));
 			// Only the two measuring steps get a cancel action. The aim and face change steps have
 			// none set here.
-			measureFace1Step.SetCancelAction(new Action(sensor.Instrument.k));
-			measureFace2Step.SetCancelAction(new Action(sensor.Instrument.k));
+			measureFace1Step.SetCancelAction(new Action(sensor.Instrument.SendRoCommand));
+			measureFace2Step.SetCancelAction(new Action(sensor.Instrument.SendRoCommand));
 			this.runner = new CalibrationRunner(new CalibrationRunner.OnCalibrationChangedDelegate(base.OnCalibrationStepChanged), new ICalibrationStep[]
 			{
 				base.Step1AimToTarget,

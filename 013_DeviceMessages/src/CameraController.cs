@@ -357,6 +357,32 @@ namespace DeviceMessages
         }
 
         /// <summary>
+        /// Starts the video stream of the camera and the worker that collects its frames.
+        /// </summary>
+        /// <param name="cameraId">Which camera to stream</param>
+        /// <param name="zoom">zoom value the stream starts with</param>
+        /// <returns>Result of operation</returns>
+        public IRequestInfo StartStreaming(CameraId cameraId, int zoom)
+        {
+            StartVideo2Request request = new StartVideo2Request(cameraId, (TU32)zoom);
+            StartVideo2Response response;
+            IRequestInfo requestInfo = mDeviceHandler.SendRequest(request, out response);
+            if (!requestInfo.IsOk)
+            {
+                log.LogString = new LogMessage("StartVideo2_Request in Camera.StartStreaming failed: " + requestInfo, LogFormat.Normal);
+                return requestInfo;
+            }
+            mLiveCam = cameraId;
+            cameraSettings[cameraId].Zoom = zoom;
+            IsConnected = true;
+            StartTaskWorker();
+            // The first frame is asked as an intra frame; from then on each completed frame asks
+            // for the next one.
+            IssueFrame(cameraId, true);
+            return requestInfo;
+        }
+
+        /// <summary>
         /// Stops the video stream of the camera.
         /// </summary>
         /// <param name="cameraId">Which camera to configure</param>
@@ -1121,6 +1147,26 @@ namespace DeviceMessages
             if (this.FrameCaptured != null)
             {
                 this.FrameCaptured(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Flashes the target illumination from this side until SetTargetIllumination clears
+        /// mIsFlashing. Each period is spent half on and half off, so 2 flashes a second give
+        /// 250 ms on and 250 ms off.
+        /// </summary>
+        /// <param name="frequency">flashes per second</param>
+        private void FlashTargetIllumination(int frequency)
+        {
+            mIsFlashing = true;
+            int halfPeriod = 500 / frequency;
+            IlluminationState state = IlluminationState.On;
+            while (mIsFlashing)
+            {
+                IResponseData responseData;
+                mDeviceHandler.SendRequest(new SetTargetIlluminationRequest(state), out responseData);
+                state = (state == IlluminationState.On) ? IlluminationState.Off : IlluminationState.On;
+                Thread.Sleep(halfPeriod);
             }
         }
 

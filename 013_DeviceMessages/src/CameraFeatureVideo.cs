@@ -85,7 +85,7 @@ namespace DeviceMessages
 				}
 				// The zoom passed on is the value read at the last start or change, not a value
 				// queried per frame.
-				ImageCapture imageBuffer = new ImageCapture(format, stream, whiteBalance, imageProperties, instrumentCamera.Properties, instrumentSensor.Instrument.ct(), currentZoom, 0);
+				ImageCapture imageBuffer = new ImageCapture(format, stream, whiteBalance, imageProperties, instrumentCamera.Properties, instrumentSensor.Instrument.GetSphericalAngles(), currentZoom, 0);
 				base.OnVideoUpdate(new VideoStreamingUpdateEventArgs(imageBuffer));
 			}
 		}

@@ -26,7 +26,7 @@ namespace DeviceMessages
 			var maxPosition = default(int);
 			// The instrument reports the stepper range once at construction; SetFocus checks
 			// against these cached bounds, so both ends are inclusive.
-			this.sensor.Instrument.bl(out minPosition, out maxPosition);
+			this.sensor.Instrument.GetStepperRange(out minPosition, out maxPosition);
 			base.MinimalStepperPosition = minPosition;
 			base.MaximalStepperPosition = maxPosition;
 		}
@@ -57,7 +57,7 @@ namespace DeviceMessages
 				{
 					throw new ArgumentOutOfRangeException("value", string.Format("Value ({0}) must not be smaller than minimum ({1}).", stepperPosition, base.MinimalStepperPosition));
 				}
-				sensor.Instrument.bk(stepperPosition);
+				sensor.Instrument.SetStepperPosition(stepperPosition);
 			}
 			catch (Exception e)
 			{
@@ -76,7 +76,7 @@ namespace DeviceMessages
 		{
 			var position = default(int);
 			sensor.CheckConnected();
-			sensor.Instrument.bm(out position);
+			sensor.Instrument.GetStepperPosition(out position);
 			return position;
 		}
 
@@ -132,7 +132,7 @@ namespace DeviceMessages
 			try
 			{
 				var distance = default(double);
-				sensor.Instrument.bn(out distance);
+				sensor.Instrument.GetDistance(out distance);
 				return distance;
 			}
 			catch (Exception e)

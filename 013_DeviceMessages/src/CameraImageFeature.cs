@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Brimeto.Ssi.DriverCommon;
+using Brimeto.Ssi.DriverCommon.Interfaces.Vision;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Image;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Image;
@@ -34,6 +35,35 @@ namespace DeviceMessages
 			yield return CaptureParameterType.Gamma;
 		}
 
+		/// <summary>See <see cref="ICameraFeatureImage.CreateCaptureParameter"/> for details.</summary>
+		public override ICaptureParameter CreateCaptureParameter(CaptureParameterType type)
+		{
+			if (!IsSupported(type))
+			{
+				throw new ArgumentException("Unsupported capture parameter type.", "type");
+			}
+			switch (type)
+			{
+			case CaptureParameterType.ImageResolution:
+				// Images are captured at the full resolution of the camera only.
+				return new CaptureParameterImageResolution(new Resolution[1]
+				{
+					VisionDefaults.HighResolution
+				}, VisionDefaults.HighResolution);
+			case CaptureParameterType.Brightness:
+				// The instrument takes brightness from -10 to 10, 0 leaving the picture as it is.
+				return new CaptureParameterBrightness(-10, 10, 0);
+			case CaptureParameterType.WhiteBalance:
+				return new CaptureParameterWhiteBalance(new WhiteBalanceType[1]
+				{
+					VisionDefaults.DefaultWhiteBalance
+				}, VisionDefaults.DefaultWhiteBalance);
+			default:
+				// Bits per pixel and gamma are listed but have no capture parameter to hold them.
+				throw new NotSupportedException("Capture parameter type has no parameter to create.");
+			}
+		}
+
 		/// <summary>See <see cref="ICameraFeatureImage.CaptureImageInternal"/> for details.</summary>
 		protected override ICapture CaptureImageInternal()
 		{
@@ -59,7 +89,7 @@ namespace DeviceMessages
 				// Without a white balance parameter the capture is tagged as Auto.
 				WhiteBalanceType whiteBalanceType = whiteBalanceParameter != null ? whiteBalanceParameter.WhiteBalanceType : WhiteBalanceType.Auto;
 				int cameraSetting = sensor.Instrument.dd(this.camera.CameraInfo);
-				return new ImageCapture(ImageFormatType.Jpeg, imageStream, whiteBalanceType, captureSettings, this.camera.Properties, sensor.Instrument.ct(), cameraSetting, 0);
+				return new ImageCapture(ImageFormatType.Jpeg, imageStream, whiteBalanceType, captureSettings, this.camera.Properties, sensor.Instrument.GetSphericalAngles(), cameraSetting, 0);
 			}
 			catch (Exception e)
 			{

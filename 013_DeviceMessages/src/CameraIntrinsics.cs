@@ -35,7 +35,7 @@ namespace DeviceMessages
             this.principalDistanceInPixels = new Brimeto.Types.TD64();
             this.distortion = new LensDistortion();
             this.pixelSize = new Brimeto.Types.TD64(1.4e-06);
-            this.lens = LensType.a;
+            this.lens = LensType.Value0;
             this.angularMagnification = new Brimeto.Types.TD64(1d);
         }
 

@@ -81,7 +81,7 @@ namespace DeviceMessages
             Balance.Red = (TD32)1.0f;
             Balance.Green = (TD32)1.0f;
             Balance.Blue = (TD32)1.0f;
-            Filter = WhiteBalanceType2.Auto;
+            Filter = WhiteBalanceType2.Value0;
         }
     }
 }

@@ -159,8 +159,8 @@ internal class CaptureSettings : DeviceValueType
 		distortionData = new SlopeDistanceResult();
 		focusProperties = new FocusState2();
 		edmProperties = new EdmAlignment();
-		// The default orientation is enum member a.
-		imageOrientation = DeviceMessages.ImageOrientation.a;
+		// The default orientation is the first enum member.
+		imageOrientation = DeviceMessages.ImageOrientation.Value0;
 	}
 	public CaptureSettings(TU16 imageHeight, TU16 imageWidth, TS16 sourceColumn, TS16 sourceRow, TU16 sourceHeight, TU16 sourceWidth, CameraCalibration3 cameraProperties, SlopeDistanceResult distData, FocusState2 focusProperties, EdmAlignment edmProperties, ImageOrientation imageOrientation)
 	{

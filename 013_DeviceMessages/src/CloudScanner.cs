@@ -59,13 +59,13 @@ namespace DeviceMessages
 			scanException = exception;
 			switch (scanCompletionStatus)
 			{
-				case ScanCompletionStatus.a:
+				case ScanCompletionStatus.Completed:
 					ScanningState = ScanState.None;
 					break;
-				case ScanCompletionStatus.c:
+				case ScanCompletionStatus.StorageDeviceWriteError:
 					ScanningState = ScanState.Stopped;
 					break;
-				case ScanCompletionStatus.b:
+				case ScanCompletionStatus.Error:
 					ScanningState = ScanState.Stopped;
 					break;
 			}
@@ -170,7 +170,7 @@ namespace DeviceMessages
 			}
 			((RWCXCloudWriter)cloudWriter).AddPointToCloud(pointList);
 		}
-		private void StartScan(IScanParameter scanParameter)
+		public override void StartScan(IScanParameter scanParameter)
 		{
 			IFrame frame = default(IFrame);
 			this.sensor.CheckConnected();
@@ -273,7 +273,64 @@ namespace DeviceMessages
 		{
 			ScanningState = state;
 		}
-		private void ResumeScan()
+		/// <summary>
+		/// Asks the instrument to stop the running or paused scan. The state stays Stopping until
+		/// the instrument reports the scan complete.
+		/// </summary>
+		public override void StopScan()
+		{
+			this.sensor.CheckConnected();
+			ScanState previousState = ScanningState;
+			if (previousState != ScanState.Scanning && previousState != ScanState.Suspended)
+			{
+				// Stopping is a no-op unless a scan runs or is paused.
+				return;
+			}
+			try
+			{
+				ScanningState = ScanState.Stopping;
+				sensor.CommandBegin("Stop scan");
+				sensor.Instrument.StopScan();
+			}
+			catch
+			{
+				ScanningState = previousState;
+				throw;
+			}
+			finally
+			{
+				sensor.CommandEnd();
+			}
+		}
+		/// <summary>
+		/// Pauses the running scan; ResumeScan continues it.
+		/// </summary>
+		public override void SuspendScan()
+		{
+			this.sensor.CheckConnected();
+			if (ScanningState != ScanState.Scanning)
+			{
+				// Suspending is a no-op unless a scan runs.
+				return;
+			}
+			try
+			{
+				ScanningState = ScanState.Suspending;
+				sensor.CommandBegin("Suspend scan");
+				sensor.Instrument.CancelScan();
+			}
+			catch
+			{
+				ScanningState = ScanState.Scanning;
+				throw;
+			}
+			finally
+			{
+				sensor.CommandEnd();
+			}
+			ScanningState = ScanState.Suspended;
+		}
+		public override void ResumeScan()
 		{
 			this.sensor.CheckConnected();
 			if (ScanningState == ScanState.Scanning)

@@ -20,75 +20,76 @@ namespace DeviceMessages
 		/// <summary>
 		/// Twenty-five doubles come first, so the text fields start at byte offset 200 (25 x 8).
 		/// </summary>
-		public double Value1;
-		public double Value2;
-		public double Value3;
-		public double Value4;
-		public double Value5;
-		public double Value6;
-		public double Value7;
-		public double Value8;
-		public double Value9;
-		public double Value10;
-		public double Value11;
-		public double Value12;
-		public double Value13;
-		public double Value14;
-		public double Value15;
-		public double Value16;
-		public double Value17;
-		public double Value18;
-		public double Value19;
-		public double Value20;
-		public double Value21;
-		public double Value22;
-		public double Value23;
-		public double Value24;
-		public double Value25;
+		public double a;
+		public double b;
+		public double c;
+		public double d;
+		public double e;
+		public double f;
+		public double g;
+		public double h;
+		public double i;
+		public double j;
+		public double k;
+		public double l;
+		public double m;
+		public double n;
+		public double o;
+		public double p;
+		public double q;
+		public double r;
+		public double s;
+		public double t;
+		public double u;
+		public double v;
+		public double w;
+		public double x;
+		public double y;
 		/// <summary>
 		/// With LPStr each string crosses as a pointer to a null-terminated ANSI buffer; SizeConst
 		/// does not make it an inline fixed-size array.
 		/// </summary>
 		[MarshalAs(UnmanagedType.LPStr, SizeConst = 64)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public string Text1;
+		public string z;
 		[MarshalAs(UnmanagedType.LPStr, SizeConst = 32)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public string Text2;
+		public string aa;
 		[MarshalAs(UnmanagedType.LPStr, SizeConst = 64)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public string Text3;
+		public string ab;
 		[MarshalAs(UnmanagedType.LPStr, SizeConst = 32)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public string Text4;
+		public string ac;
 		[MarshalAs(UnmanagedType.LPStr, SizeConst = 32)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public string Text5;
+		public string ad;
 		/// <summary>
 		/// UnmanagedType.Bool marshals as a 4-byte integer, not as a single byte.
 		/// </summary>
 		[MarshalAs(UnmanagedType.Bool)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public bool Flag;
+		public bool ae;
 	}
 	/// <summary>
-	/// The validity flag leads the layout and is a 4-byte Bool, so on the native side the doubles
-	/// that follow may sit after padding.
+	/// The direct-reflex flag leads the layout and is a 4-byte Bool, so on the native side the
+	/// doubles that follow may sit after padding.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	internal struct EnvironmentData
 	{
 		/// <summary>
-		/// Read the values only when this is true.
+		/// True while the active target is direct reflex, false for a prism; it picks the accuracy
+		/// fields of DeviceState.
 		/// </summary>
 		[MarshalAs(UnmanagedType.Bool)]
-		public bool IsValid;
-		public double Value1;
-		public double Value2;
-		public double Value3;
-		public double Value4;
-		public double Value5;
-		public double Value6;
+		public bool IsDirectReflex;
+		public double b;
+		public double c;
+		public double d;
+		public double VerticalAngle;
+		public double f;
+		public double g;
 	}
 	/// <summary>
 	/// The underlying type sets the wire width of each enum, so changing it alters how messages are
@@ -98,6 +99,10 @@ namespace DeviceMessages
 	{
 		Value0,
 		Value1,
+		// The two kinds CameraController asks frames in. No file of the tree gives their values,
+		// so they take the next free ones.
+		SequentialCompression = 2,
+		IntraFrameCompression = 3,
 	}
 	internal enum ImageSizeKind : uint
 	{
@@ -229,6 +234,11 @@ namespace DeviceMessages
 		Value3,
 		Value4,
 		Value5,
+		// The status DataOutputEvent starts with. No file of the tree gives its value, so it takes
+		// the next free one.
+		Reserved = 6,
+		// The raw output status TiltSensorData starts with; its value is not known either.
+		trsInvalidInput = 7,
 	}
 	internal enum TrackingKind : uint
 	{
@@ -251,18 +261,27 @@ namespace DeviceMessages
 		Value0,
 		Value1,
 		Value2,
+		// The task DebugRequest starts with. No file of the tree gives its value, so it takes the
+		// next free one.
+		IllegalDebugTask = 3u,
 	}
 	internal enum StabilityTestKind : uint
 	{
 		Value0,
 		Value1,
 		Value2,
+		// The test RunStabilityTestRequest starts with. No file of the tree gives its value, so it
+		// takes the next free one.
+		kMotorXY = 3u,
 	}
 	internal enum WhiteBalanceMode : uint
 	{
 		Value0,
 		Value1,
 		Value2,
+		// The mode SetWhiteBalanceSettingRequest starts with. No file of the tree gives its value,
+		// so it takes the next free one.
+		kWBAuto = 3u,
 	}
 	internal enum DebugOptionKind : uint
 	{
@@ -308,11 +327,23 @@ namespace DeviceMessages
 		Value1,
 		Value2,
 		Value3,
+		// The lock state StationReading and StationSnapshot start with. No file of the tree gives
+		// its value, so it takes the next free one.
+		Unknown = 4,
+		// The state PanoramaInstrument counts as locked onto the target; its value is not known
+		// either.
+		Locked = 5,
 	}
 	internal enum LockModeEnum : uint
 	{
 		Value0,
 		Value1,
+		// The lock mode LockValue starts with, the automatic lock of a plain prism and the
+		// search-and-lock mode. No file of the tree gives their values, so they take the next
+		// free ones.
+		None = 2,
+		Automatic = 3,
+		SearchAndLock = 4,
 	}
 	/// <summary>
 	/// Single-bit members, meant to be combined.
@@ -337,6 +368,11 @@ namespace DeviceMessages
 		Value2,
 		Value3,
 		Value4,
+		// The areas the firmware requests start with: every area (Delete, Write, GetCheckSum) and
+		// the boot area (GetRevision). No file of the tree gives their values, so they take the
+		// next free ones.
+		fAll = 5u,
+		Boot = 6u,
 	}
 	/// <summary>
 	/// Text from native code arrives as an ANSI string; the delegate has to stay referenced while
@@ -393,6 +429,8 @@ namespace DeviceMessages
 	}
 	internal enum PanoramaResolution2 : uint
 	{
+		// Grade 0 of the estimate requests' resolution list.
+		Default = 0u,
 		Value1 = 1u,
 		Value2,
 		Value3,
@@ -401,6 +439,10 @@ namespace DeviceMessages
 	{
 		Value0,
 		Value1,
+		// The panorama exposure modes SensorPanorama maps to. No file of the tree gives their
+		// values, so they take the next free ones.
+		Image = 2u,
+		Time = 3u,
 	}
 	internal enum FocusMoveKind : uint
 	{
@@ -516,15 +558,15 @@ namespace DeviceMessages
 	internal enum HardwareErrorCode : byte
 	{
 		Value0,
-		Value1,
-		Value2,
-		Value3,
-		Value4,
-		Value5,
-		Value31 = 0x1F,
-		Value32,
-		Value33,
-		Value34,
+		NoConnectionToMotor,
+		FlashError,
+		RamError,
+		FailedReadingI2C,
+		SmsbError,
+		SmsbLightIntensityLow = 0x1F,
+		FrameCaptureFailed,
+		FileSystemError,
+		MissingOneWireBoard,
 	}
 	/// <summary>
 	/// Values are grouped in numbered blocks (1, 1001, 5001, 7001, 10000, 50000); an unmarked
@@ -750,6 +792,31 @@ namespace DeviceMessages
 		Value50005,
 		Value50006,
 		Value50007,
+		// The capabilities PanoramaInstrument.LoadCapabilities reads. No file of the tree gives
+		// their ids, so they take the next free values.
+		r = 0xC358,
+		ai = 0xC359,
+		aj = 0xC35A,
+		ak = 0xC35B,
+		al = 0xC35C,
+		bw = 0xC35D,
+		// The camera features the camera calibration drivers test. No file of the tree gives their
+		// ids, so they take the next free values.
+		ConradForwardLookingImage = 0xC35E,
+		ConradDownLookingImage = 0xC35F,
+		ConradLeftLookingImage = 0xC360,
+		ConradRightLookingImage = 0xC361,
+		WideXsCamera = 0xC362,
+		WideCamera = 0xC363,
+		TeleCamera = 0xC364,
+		ZoomImageCamera = 0xC365,
+		// The camera calibration features CalibrationSet tests before it builds the camera
+		// calibration drivers. No file of the tree gives their ids, so they take the next free
+		// values.
+		SetZAxisErrorCorrection = 0xC366,
+		SetZAxisErrorCorrection2 = 0xC367,
+		CalibrateLongitudinalErrorAndTransversalError = 0xC368,
+		SetAlpha = 0xC369,
 	}
 	internal enum FunctionErrorCode : uint
 	{
@@ -792,6 +859,45 @@ namespace DeviceMessages
 		Value36,
 		Value37,
 		Value38,
+		// The function errors SxSeriesDriver maps to messages. No file of the tree gives their
+		// codes, so they take the next free values, in the order the driver lists them.
+		EncoderPositionLost = 39u,
+		TCPconnectionFailed,
+		TimeSyncError,
+		FPGAError,
+		MissingCalibration,
+		TmcEventTimeout,
+		FrictionMode,
+		InvalidSlopeDistance,
+		PllNotLocked,
+		ServoOnEndStop,
+		TiltNotOk,
+		TrackingEventTimeout,
+		PositioningCompleteTimeout,
+		CorruptedVA,
+		CheckSumError,
+		FlagMismatch,
+		FlagTransfer,
+		GWSlip,
+		AppInvalid,
+		MissingReferencePulse,
+		PrfLost,
+		EdmSafetyAlarm,
+		DafneIntrErr,
+		NoOfBrokenAPD,
+		TempHighWarn,
+		TempHighError,
+		BadCoeffs,
+		SeedLaserTempTimeout,
+		FatStatusInvalid,
+		BadTemp,
+		RfeStatusInvalid,
+		DafneDataError,
+		TooManyOutliers,
+		TooLargeFrame,
+		TooLargeExtFrame,
+		MatchingResultTooLow,
+		BestMatchingInEdge,
 	}
 	/// <summary>
 	/// Value34 and Value35 follow 0x21 as 0x22 and 0x23.

@@ -14,8 +14,8 @@ namespace DeviceMessages
 	{
 		public GetActiveTargetResponse()
 		{
-			// Defaults to TargetKind.a until a value is parsed or set.
-			this.activeTarget = TargetKind.a;
+			// Defaults to TargetKind.DirectReflex, the zero value, until a value is parsed or set.
+			this.activeTarget = TargetKind.DirectReflex;
 		}
 
 		public GetActiveTargetResponse(TargetKind activeTarget)

@@ -59,6 +59,7 @@ namespace DeviceMessages
                 Interfaces.Add(new TiltCompensatorDriver(this));
                 Interfaces.Add(new TotalStationRadioConfig(this));
                 Interfaces.Add(new TrackingDriver(this));
+                Interfaces.Add(new VisionInterface(this));
             }
         }
 

@@ -52,8 +52,8 @@ namespace DeviceMessages
             // Defaults are placeholders for a message that is filled in through the properties
             // afterwards.
             this.quality = new TU8();
-            // Uses the enum member named a as the default compression.
-            this.compressionType = CompressionType.a;
+            // Uses the first enum member as the default compression.
+            this.compressionType = CompressionType.Value0;
             this.cameraId = CameraId.IllegalCameraId;
             this.issueFrameId = new TU32();
         }

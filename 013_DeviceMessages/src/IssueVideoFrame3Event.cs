@@ -49,8 +49,8 @@ namespace DeviceMessages
             // Same defaults as IssueVideoFrame2Event. This version differs only in its Func_Id,
             // which is 5.
             this.quality = new TU8();
-            // Uses the enum member named a as the default compression.
-            this.compressionType = CompressionType.a;
+            // Uses the first enum member as the default compression.
+            this.compressionType = CompressionType.Value0;
             this.cameraId = CameraId.IllegalCameraId;
             this.issueFrameId = new TU32();
         }

@@ -26,7 +26,7 @@ namespace DeviceMessages
         public IssueVideoFrameEvent()
         {
             quality = new TU8();
-            compressionType = CompressionType.None;
+            compressionType = CompressionType.Value0;
             // A new request defaults to no compression and the illegal camera id, so a camera has
             // to be chosen before sending.
             cameraId = CameraId.IllegalCameraId;

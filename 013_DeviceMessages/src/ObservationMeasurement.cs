@@ -55,12 +55,12 @@ namespace DeviceMessages
 			{
 				// Distance precision is bounded between 0.0001 and 0.1; the first argument comes
 				// from the instrument.
-				return new MeasurementParameterDistancePrecision(instrumentSensor.Instrument.cb(), 0.0001, 0.1);
+				return new MeasurementParameterDistancePrecision(instrumentSensor.Instrument.GetStdDevDistance(), 0.0001, 0.1);
 			}
 
 			if (measurementParameterType == MeasurementParameterType.DirectionalPrecision)
 			{
-				return new MeasurementParameterDirectionalPrecision(instrumentSensor.Instrument.cc(), 0.0, 0.1);
+				return new MeasurementParameterDirectionalPrecision(instrumentSensor.Instrument.GetStdDevDirection(), 0.0, 0.1);
 			}
 
 			throw new ArgumentException("Unsupported measurement parameter type.", "measurementParameterType");
@@ -74,7 +74,7 @@ namespace DeviceMessages
 		{
 			instrumentSensor.CheckConnected();
 			MeasurementState = MeasurementState.Canceled;
-			instrumentSensor.Instrument.k();
+			instrumentSensor.Instrument.SendRoCommand();
 		}
 
 		public override IObservationContainer Measure(MeasurementSettings measurementSettings)
@@ -132,7 +132,7 @@ namespace DeviceMessages
 			try
 			{
 				MeasurementState = MeasurementState.Measuring;
-				var result = instrumentSensor.Instrument.ce(measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement, num,
+				var result = instrumentSensor.Instrument.MeasureObservations(measurementSettings.MeasurementType == MeasurementType.AngleAndDistanceMeasurement, num,
 					num2);
 				// The instrument call may return normally after a cancel, so the flag decides
 				// whether the result is discarded.

@@ -16,6 +16,9 @@ namespace DeviceMessages
 {
     internal partial class PanoramaInstrument : Brimeto.Ssi.Driver.XNPCommon.WelvotroInstrument
     {
+        // These twelve properties stand again, fuller, in PanoramaInstrument.cs; this copy stays
+        // out of the build.
+#if SX_DUPLICATE_MEMBERS
         public double HorizontalOffset
         {
             get;
@@ -75,6 +78,7 @@ namespace DeviceMessages
         {
             get;
         }
+#endif
 
         internal void ApplyLinkState(bool fromLinkDown)
         {
@@ -88,7 +92,9 @@ namespace DeviceMessages
                     this.RequestStatusUpdate();
                 }
                 ObservationMeasurement observationMeasurement = this.sensor.GetInterfaceInternal<ObservationMeasurement>();
-                if (observationMeasurement != null && !flagSet.FlagSeven && observationMeasurement.MeasurementState == MeasurementState.Unknown)
+                // A measurement still awaited here that the device no longer runs has its last
+                // result sent again, which completes it.
+                if (observationMeasurement != null && !flagSet.FlagSeven && observationMeasurement.MeasurementState == MeasurementState.Measuring)
                 {
                     this.RunConfigRequest();
                 }
@@ -183,22 +189,22 @@ namespace DeviceMessages
             }
             // Everything below concerns panorama, so a sensor without this camera source stops
             // here.
-            akb cameraSource = this.sensor.GetInterfaceInternal<akb>();
+            VisionInterface cameraSource = this.sensor.GetInterfaceInternal<VisionInterface>();
             if (cameraSource == null)
             {
                 return;
             }
-            // True when any listed camera has the panorama feature and it is enabled.
+            // True when any listed camera has the panorama feature and a panorama is running on it.
             bool flag = cameraSource.ListAvailableCameras()
                 .Select((CameraInformation cameraInformation) => cameraSource.GetCamera(cameraInformation))
                 .Where((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic) != null)
                 .Select((ICamera camera) => camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic))
-                .Any((ICameraFeaturePanorama cfp) => cfp.Enabled);
+                .Any((ICameraFeaturePanorama cfp) => cfp.State == PanoramaState.Busy);
             // The device reports a panorama running that no local camera shows, so one is started
             // under CameraInformation.None to mirror it.
             if (flagSet.FlagTwelve && !flag)
             {
-                cameraSource.e(CameraInformation.None, PanoramaState.Busy);
+                cameraSource.SetPanoramaState(CameraInformation.None, PanoramaState.Busy);
             }
             // Continue only when the device shows no panorama but a local camera still has one
             // enabled.
@@ -216,14 +222,14 @@ namespace DeviceMessages
             }
             foreach (CameraInformation cameraInformation2 in cameraSource.ListAvailableCameras().Where((CameraInformation ci) => IsPanoramaEnabled(cameraSource.GetCamera(ci))))
             {
-                cameraSource.e(cameraInformation2, PanoramaState.Idle);
+                cameraSource.SetPanoramaState(cameraInformation2, PanoramaState.Idle);
             }
         }
 
         private static bool IsPanoramaEnabled(ICamera camera)
         {
             ICameraFeaturePanorama panorama = camera.GetFeature<ICameraFeaturePanorama>(CameraFeatureType.Panoramic);
-            return panorama != null && panorama.Enabled;
+            return panorama != null && panorama.State == PanoramaState.Busy;
         }
 
         internal void RequestStatusUpdate()
@@ -253,7 +259,7 @@ namespace DeviceMessages
 
         internal void SendRqCommand()
         {
-            rq request = new rq();
+            StopPositioningRequest request = new StopPositioningRequest();
             this.SendRequest(request);
         }
 
@@ -343,9 +349,9 @@ namespace DeviceMessages
         {
             GetTiltCalibrationOffsetRequest request = new GetTiltCalibrationOffsetRequest();
             this.SendRequestWithResponse<GetTiltCalibrationOffsetResponse>(request, out var response);
-            // The device's horizontal offset maps to trunnion and the vertical offset to sighting.
-            trunnion = response.Offset.HorizontalAngle;
-            sighting = response.Offset.VerticalAngle;
+            // The offset's trunnion and sighting values go to the out parameters of the same names.
+            trunnion = response.Offset.Trunnion;
+            sighting = response.Offset.Sighting;
         }
 
         internal void WaitForResetResult()
@@ -408,8 +414,8 @@ namespace DeviceMessages
             {
                 throw new CalibrationException("Video is not running.");
             }
-            CameraId cameraId2 = activeSettings.CameraProperties.e.f;
-            CameraId cameraId3 = this.dp(cameraId);
+            CameraId cameraId2 = activeSettings.CameraProperties.Extrinsic.CameraId;
+            CameraId cameraId3 = this.GetCameraId(cameraId);
             if (cameraId2 != cameraId3)
             {
                 throw new CalibrationException("Video is running with differend camera.");
@@ -418,12 +424,12 @@ namespace DeviceMessages
             // ignored.
             if (requiredDistance.HasValue && !ignorWarning)
             {
-                if (activeSettings.DistortionData.d != 0)
+                if (activeSettings.DistortionData.Status != 0)
                 {
                     throw new CalibrationException("Video distance measurement is required.");
                 }
                 // Stored distance is in units of 1/100000, so 250000 gives 2.5.
-                double num = (double)activeSettings.DistortionData.e / 100000.0;
+                double num = (double)(uint)activeSettings.DistortionData.SlopeDistance / 100000.0;
                 if (requiredDistance.HasValue && num < requiredDistance.Value)
                 {
                     throw new InvalidCalibrationPositionException(0.0, num, false, true, false, false, false);
@@ -434,7 +440,7 @@ namespace DeviceMessages
                 this.GetPanoramaPixelCoordinates(out measurementFace1Value1, out measurementFace1Value2, out measurementFace2Value1, out measurementFace2Value2);
                 return;
             }
-            this.GetPixelCoordinates(cameraId, out measurementFace1Value1, out measurementFace1Value2, out measurementFace2Value1, out measurementFace2Value2);
+            this.GetCameraPixelCoordinates(cameraId, out measurementFace1Value1, out measurementFace1Value2, out measurementFace2Value1, out measurementFace2Value2);
         }
 
         private void GetPanoramaPixelCoordinates(out double pixelXF1, out double pixelYF1, out double pixelXF2, out double pixelYF2)
@@ -449,11 +455,32 @@ namespace DeviceMessages
             // Rotation centre points are always taken from the plummet camera, waiting up to 90000
             // ms.
             this.SendRequestAndWaitForEvent<RotationCenterCalibrationComplete>(request, 90000, out var rsp);
-            // d holds the X pixel and e the Y pixel of each face measurement.
-            pixelYF1 = rsp.FirstMeasurement.e;
-            pixelXF2 = rsp.SecondMeasurement.d;
-            pixelXF1 = rsp.FirstMeasurement.d;
-            pixelYF2 = rsp.SecondMeasurement.e;
+            // PixelX holds the X pixel and PixelY the Y pixel of each face measurement.
+            pixelYF1 = rsp.FirstMeasurement.PixelY;
+            pixelXF2 = rsp.SecondMeasurement.PixelX;
+            pixelXF1 = rsp.FirstMeasurement.PixelX;
+            pixelYF2 = rsp.SecondMeasurement.PixelY;
+        }
+
+        /// <summary>
+        /// The collimation points of the other cameras, measured on both faces like the rotation
+        /// centre points: the horizontal and vertical value of face 1, then those of face 2.
+        /// </summary>
+        private void GetCameraPixelCoordinates(CameraInformation cameraId, out double haF1, out double vaF1, out double haF2, out double vaF2)
+        {
+            if (!this.IsInverted())
+            {
+                this.WaitForReady();
+            }
+            GetCameraCollimationPointsRequest request = new GetCameraCollimationPointsRequest();
+            request.CameraId = this.GetCameraId(cameraId);
+            // SendYlCommand stops this measurement; it waits up to 90000 ms, as the rotation
+            // centre points do.
+            this.SendRequestAndWaitForEvent<CollimationCalibrationComplete>(request, 90000, out var rsp);
+            haF1 = rsp.FirstMeasurement.Horizontal;
+            vaF1 = rsp.FirstMeasurement.Vertical;
+            haF2 = rsp.SecondMeasurement.Horizontal;
+            vaF2 = rsp.SecondMeasurement.Vertical;
         }
 
         internal void SendYlCommand()
@@ -496,7 +523,7 @@ namespace DeviceMessages
         private void GetCameraAngleRequest(CameraInformation cameraId, out double ha, out double va)
         {
             GetCameraCollimationCalibrationRequest request = new GetCameraCollimationCalibrationRequest();
-            request.CameraId = this.dp(cameraId);
+            request.CameraId = this.GetCameraId(cameraId);
             IRequestInfo requestInfo = angleRequestHandler.SendRequest<GetCameraCollimationCalibrationResponse>(request, out var rsp);
             if (!requestInfo.IsOk)
             {
@@ -518,7 +545,7 @@ namespace DeviceMessages
             // The Calibration camera converts the grid result to angles with the same atan(offset
             // / |distance|) rule as GetCameraAngles, using the principal distance from the active
             // settings.
-            double num = activeSettings.CameraProperties.d.q.Value;
+            double num = activeSettings.CameraProperties.Intrinsic.PrincipalDistanceInPixels.Value;
             result1 = Math.Atan(result3 / Math.Abs(num));
             result2 = Math.Atan(result4 / Math.Abs(num));
         }

@@ -552,6 +552,18 @@ namespace DeviceMessages
             return 5.0;
         }
 
+        /// <summary>
+        /// Reads the delay back from the instrument, where it is kept in milliseconds, and returns
+        /// it in seconds.
+        /// </summary>
+        public double bw()
+        {
+            var request = new GetDelayRequest();
+            GetDelayResponse response;
+            SendRequestWithResponse(request, out response);
+            return (uint) response.Delay / 1000.0;
+        }
+
         public void SetDelayMilliseconds(double time)
         {
             // Seconds are converted to milliseconds and rounded to the nearest integer, with ties

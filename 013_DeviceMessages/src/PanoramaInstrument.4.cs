@@ -21,11 +21,11 @@ namespace DeviceMessages
             this.SendRequestAndWaitForEvent<SearchCompleteEvent>(request, 120000, out searchComplete);
             // Result c is reported as a working-mode failure and result b as no target; any other
             // result returns normally.
-            if (searchComplete.Result == ll.c)
+            if (searchComplete.Result == SearchResult.c)
             {
                 throw new WorkingModeException();
             }
-            if (searchComplete.Result == ll.b)
+            if (searchComplete.Result == SearchResult.b)
             {
                 throw new NoTargetException("Target not found.");
             }
@@ -49,7 +49,7 @@ namespace DeviceMessages
 
         internal void StopTracking()
         {
-            this.SendTrackingRequest(OutputRate.b, TrackingMode2.a);
+            this.SendTrackingRequest(OutputRate.b, TrackingMode2.Normal);
         }
 
         internal void SetTrackingRate(OutputRate rate)
@@ -61,7 +61,7 @@ namespace DeviceMessages
             {
                 throw new NoTargetConfiguredException("No current target set.");
             }
-            this.SendTrackingRequest(rate, TrackingMode2.c);
+            this.SendTrackingRequest(rate, TrackingMode2.EXTENDED);
         }
 
         private void SendTrackingRequest(OutputRate rate, TrackingMode2 mode)
@@ -157,7 +157,7 @@ namespace DeviceMessages
             };
             // This waits at most 12000 ms for the measurement event.
             this.SendRequestAndWaitForEvent<MeasureCompleteEvent>(request, 12000, out measureComplete);
-            IEnumerable<IObservation> observations = this.BuildObservations(measureComplete.MeasureData, mode == MeasureMode.b, this.environment.a);
+            IEnumerable<IObservation> observations = this.BuildObservations(measureComplete.MeasureData, mode == MeasureMode.b, this.environment.IsDirectReflex);
             // The deviations are stored only after BuildObservations returns. A measurement that
             // throws leaves the previous values in place for the next zero-deviation fallback.
             this.environment.f = stdDevDist;
@@ -172,9 +172,9 @@ namespace DeviceMessages
             // Distance is read only when angles and distances were requested and the distance
             // status is zero; otherwise no distance observations are added and the divisor stays
             // at 100.
-            if (anglesAndDistance && (data.DistData.d == 0))
+            if (anglesAndDistance && (data.DistData.Status == 0))
             {
-                double distance = FromScaled((uint)data.DistData.e);
+                double distance = FromScaled((uint)data.DistData.SlopeDistance);
                 // The measured distance becomes the divisor for the angular precision below,
                 // turning a cross-track standard deviation into an angle. Example: 0.002 across at
                 // 50.0 gives 0.00004 for both angles.
@@ -209,32 +209,32 @@ namespace DeviceMessages
                     list.Add(new DirectionalPrecisionObservation(stdDevDirection));
                 }
             }
-            // This accepts tilt status 0 or kq.b only; the tracking path also accepts kq.c.
-            if ((data.TiltData.f == 0) || (data.TiltData.f == kq.b))
+            // This accepts tilt status 0 or Stable only; the tracking path also accepts Unstable.
+            if ((data.TiltData.Status == 0) || (data.TiltData.Status == TiltStatus.Stable))
             {
-                list.Add(new TiltObservation((double)data.TiltData.g, (double)data.TiltData.h));
+                list.Add(new TiltObservation((double)data.TiltData.Trunnion, (double)data.TiltData.Sighting));
             }
-            // The status is checked only after the list is built, so statuses e and b can carry
-            // the partial observations inside InvalidMeasurementException. Only status a returns
-            // normally.
+            // The status is checked only after the list is built, so statuses NoMeasurement and
+            // UncorrectedFocus can carry the partial observations inside
+            // InvalidMeasurementException. Only NoError returns normally.
             switch (data.Status)
             {
-                case SurveyStatus.c:
+                case SurveyStatus.NoTarget:
                     throw new NoTargetException("No Target");
 
-                case SurveyStatus.d:
+                case SurveyStatus.TargetLost:
                     throw new TargetLostException("Target lost");
 
-                case SurveyStatus.f:
+                case SurveyStatus.NoDistance:
                     throw new NoTargetException("No distance could be retrieved");
 
-                case SurveyStatus.e:
+                case SurveyStatus.NoMeasurement:
                     throw new InvalidMeasurementException(new ObservationContainer(list), true, false, false);
 
-                case SurveyStatus.b:
+                case SurveyStatus.UncorrectedFocus:
                     throw new InvalidMeasurementException(new ObservationContainer(list), false, true, false);
 
-                case SurveyStatus.a:
+                case SurveyStatus.NoError:
                     return list;
 
                 default:
@@ -347,21 +347,21 @@ namespace DeviceMessages
                 list.Add(new AngleObservation(ha, va));
                 double haAccuracy;
                 double vaAccuracy;
-                this.ReadAccuracyValues(this.environment.a, true, out haAccuracy, out vaAccuracy);
+                this.ReadAccuracyValues(this.environment.IsDirectReflex, true, out haAccuracy, out vaAccuracy);
                 list.Add(new AngleAccuracyObservation(haAccuracy, vaAccuracy));
             }
-            if (data.DistData.d == 0)
+            if (data.DistData.Status == 0)
             {
-                double distance = FromScaled((uint)data.DistData.e);
+                double distance = FromScaled((uint)data.DistData.SlopeDistance);
                 list.Add(new DistanceObservation(distance));
-                list.Add(new DistanceAccuracyObservation(this.ComputeDistanceAccuracy(this.environment.a, true, distance)));
+                list.Add(new DistanceAccuracyObservation(this.ComputeDistanceAccuracy(this.environment.IsDirectReflex, true, distance)));
             }
-            if ((data.TiltData.f == 0) || (data.TiltData.f == kq.b) || (data.TiltData.f == kq.c))
+            if ((data.TiltData.Status == 0) || (data.TiltData.Status == TiltStatus.Stable) || (data.TiltData.Status == TiltStatus.Unstable))
             {
-                list.Add(new TiltObservation((double)data.TiltData.g, (double)data.TiltData.h));
+                list.Add(new TiltObservation((double)data.TiltData.Trunnion, (double)data.TiltData.Sighting));
             }
-            // Compensation is flagged only for tilt status kq.c with compensation state a.
-            bool tiltCompensated = (data.TiltData.f == kq.c) && (data.TiltData.i == TiltCompensationState.a);
+            // Compensation is flagged only for tilt status Unstable with compensation Off.
+            bool tiltCompensated = (data.TiltData.Status == TiltStatus.Unstable) && (data.TiltData.TiltCompensation == TiltCompensationState.Off);
             IObservationContainer container = new ObservationContainer(list);
             this.sensor.GetInterfaceInternal<TrackingDriver>().RaiseNewObservations(container, tiltCompensated);
             // The latest angles are stored and published after observers have received the
@@ -380,12 +380,12 @@ namespace DeviceMessages
                 // The raw angles are stored unnormalized; only the notification receives
                 // normalized values.
                 this.environment.d = (double)angleData.HorizontalAngle;
-                this.environment.e = (double)angleData.VerticalAngle;
+                this.environment.VerticalAngle = (double)angleData.VerticalAngle;
                 interfaceInternal.NotifyIdleAngles(AngleAndTimeConversions.NormalizeAngle((double)angleData.HorizontalAngle), AngleAndTimeConversions.NormalizeAngle((double)angleData.VerticalAngle));
             }
         }
 
         public SphericalAngles GetSphericalAngles() => 
-            new SphericalAngles(this.environment.d, this.environment.e);
+            new SphericalAngles(this.environment.d, this.environment.VerticalAngle);
     }
 }

@@ -4,21 +4,26 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Brimeto.Core.FileTransfer;
+using Brimeto.Core.XnpProtocol;
+using Brimeto.Sally.CameraS;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Driver.XNPCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Panorama;
+using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Property;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Time;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 using Brimeto.Ssi.Interfaces.Vision.Camera;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
+using Brimeto.Ssi.Interfaces.Vision.Property;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Xnp.Common.HelpClasses;
 using Brimeto.Xnp.Common.Models;
+using Brimeto.Xnp.Wrapper;
 
 namespace DeviceMessages
 {
@@ -46,7 +51,7 @@ namespace DeviceMessages
 			CameraInformation cameraInformation = this.GetCameraInformation(args.Work.Camera);
 			// The camera information is passed on only when this instrument has no camera flag
 			// set; otherwise clients receive null.
-			CameraInformation x = (this.hasCamera) ? null : cameraInformation;
+			CameraInformation? x = (this.hasCamera) ? null : (CameraInformation?)cameraInformation;
 			this.activeSettings = args.Work.ImageProperties;
 			this.sensor.GetInterfaceInternal<VisionInterface>().RaiseFrameReceived(x, args.Work.Frame, args.Work.ImageProperties);
 		}
@@ -93,7 +98,7 @@ namespace DeviceMessages
 
 		public void SetState(IlluminationState state)
 		{
-			this.PrimaryReader.SetIllumination(state, false, 1);
+			this.PrimaryReader.SetTargetIllumination(state, false, 1);
 			this.currentMode = state;
 		}
 
@@ -314,7 +319,7 @@ namespace DeviceMessages
 
 			EstimateScanTimeRequest os = new EstimateScanTimeRequest
 			{
-				Resolution = this.GetResolutionLevel(resolution),
+				Resolution = GetResolutionLevel(resolution),
 				PointFormat = PointFormat.Default
 			};
 			// For the complementary frame the corners swap, so the scan covers the horizontal
@@ -342,6 +347,222 @@ namespace DeviceMessages
 			}
 			this.SendRequestWithResponse<EstimateScanTimeResponse>(os, out EstimateScanTimeResponse ot);
 			return ot.Estimation;
+		}
+
+		private ScanProgressValue EstimatePolygonalScan(IFramePolygonal frame, IScanResolution resolution)
+		{
+			// The estimate covers the polygon itself, with its vertices in list order.
+			EstimateScanTimePolygonalFrameAngularResolutionRequest request = new EstimateScanTimePolygonalFrameAngularResolutionRequest(GetResolutionLevel(resolution), PointFormat.Default, (TArray<PositionPairValue>)frame.VertexList.Select((HaVaAngles vertex) => new PositionPairValue((TD64)vertex.HorizontalAngle, (TD64)vertex.VerticalAngle)).ToArray<PositionPairValue>());
+			this.SendRequestWithResponse<EstimateScanTimePolygonalFrameAngularResolutionResponse>(request, out EstimateScanTimePolygonalFrameAngularResolutionResponse response);
+			return response.Estimation;
+		}
+
+		private Stream DownloadFile(FileArea area, string fileName)
+		{
+			MemoryStream memoryStream = new MemoryStream();
+			new FileTransferDevice(this.deviceHandler, (ILogModel)null).ReadFileFromDevice(area, fileName, new BinaryWriter(memoryStream));
+			// Rewinds so the receiver reads the file from its first byte.
+			memoryStream.Position = 0L;
+			return memoryStream;
+		}
+
+		internal void StopPanoramaCapture()
+		{
+			// The end of the panorama is reported by the panorama complete event, not here.
+			this.SendRequestWithResponse<StopPanoramaResponse>(new StopPanoramaRequest(), out StopPanoramaResponse response);
+		}
+
+		internal int GetCameraExposureTime(CameraInformation cameraInformation)
+		{
+			this.SendRequestWithResponse<GetExposureResponse>(new GetExposureRequest(this.GetCameraId(cameraInformation)), out GetExposureResponse response);
+			return (int)(float)response.ExposureSettings.ExposureTime;
+		}
+
+		/// <summary>
+		/// Maps a camera of the vision interface to the instrument's camera id. The numbered
+		/// cameras and the wide, tele and zoom images name the same cameras: the overview camera,
+		/// the telescope camera and the plummet camera that the calibration camera measures with.
+		/// </summary>
+		internal CameraId GetCameraId(CameraInformation cameraInformation)
+		{
+			switch (cameraInformation)
+			{
+			case CameraInformation.OverviewCamera:
+			case CameraInformation.Camera0:
+			case CameraInformation.Wide:
+			case CameraInformation.WideXs:
+				return CameraId.OverviewCamera;
+			case CameraInformation.TelescopeCamera:
+			case CameraInformation.Camera1:
+			case CameraInformation.Tele:
+			case CameraInformation.ZoomImage:
+				return CameraId.TeleCamera;
+			case CameraInformation.Camera2:
+			case CameraInformation.Calibration:
+				return CameraId.PlummetCamera;
+			default:
+				throw new ArgumentOutOfRangeException("cameraInformation");
+			}
+		}
+
+		/// <summary>
+		/// Maps an instrument camera id back to the camera of the vision interface; an id the
+		/// vision interface has no camera for gives None.
+		/// </summary>
+		private CameraInformation GetCameraInformation(CameraId cameraId)
+		{
+			switch (cameraId)
+			{
+			case CameraId.OverviewCamera:
+				return CameraInformation.OverviewCamera;
+			case CameraId.TeleCamera:
+				return CameraInformation.TelescopeCamera;
+			case CameraId.PlummetCamera:
+				return CameraInformation.Calibration;
+			default:
+				return CameraInformation.None;
+			}
+		}
+
+		/// <summary>
+		/// Reads the imaging properties of a camera: its id, its intrinsic calibration and pixel
+		/// size, and its collimation against the telescope.
+		/// </summary>
+		internal IEnumerable<IImagingProperty> GetCameraProperties(CameraInformation cameraInformation)
+		{
+			CameraId cameraId = this.GetCameraId(cameraInformation);
+			IRequestInfo requestInfo = this.PrimaryReader.GetIntrinsicProperties(cameraId, out CameraIntrinsics intrinsics);
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
+			this.GetCameraAngles(cameraInformation, (double)intrinsics.PrincipalDistanceInPixels, out double ha, out double va);
+			return new List<IImagingProperty>
+			{
+				new CameraImagePropertyCameraId((int)cameraId),
+				new ImagePropertyIntrinsic((int)(uint)intrinsics.WidthPixels, (int)(uint)intrinsics.HeightPixels, (double)intrinsics.PrincipalDistanceInPixels, (double)intrinsics.PrincipalPointColumnInPixels, (double)intrinsics.PrincipalPointRowInPixels),
+				new ImagePropertyCameraSpecs((double)intrinsics.PixelSize),
+				new CameraImagePropertyCalibration(ha, va)
+			};
+		}
+
+		/// <summary>
+		/// Captures one image with the camera and downloads it. Brightness and white balance
+		/// parameters are not sent with the capture itself: the capture uses the camera's settings,
+		/// with the brightness given, if any.
+		/// </summary>
+		internal Stream da(ICaptureParameter[] captureParameters, CameraInformation cameraInformation, out CaptureSettings captureSettings)
+		{
+			CameraSettings cameraSettings = new CameraSettings(this.GetCameraId(cameraInformation));
+			ICaptureParameterBrightness brightness = captureParameters.OfType<ICaptureParameterBrightness>().SingleOrDefault();
+			if (brightness != null)
+			{
+				cameraSettings.Brightness = (TS16)(short)brightness.Brightness;
+			}
+			MemoryStream memoryStream = new MemoryStream();
+			BinaryWriter writer = new BinaryWriter(memoryStream);
+			IRequestInfo requestInfo = this.PrimaryReader.CaptureImage(cameraSettings, out captureSettings, out string fileName, ref writer);
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
+			memoryStream.Position = 0L;
+			return memoryStream;
+		}
+
+		/// <summary>
+		/// Changes the running video: the zoom step and the picture quality given. The result of
+		/// the zoom request is returned; without a zoom parameter the result is Ok.
+		/// </summary>
+		internal IRequestInfo db(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
+		{
+			IRequestInfo requestInfo = new RequestInfo(RequestStatus.Ok);
+			ICaptureParameterVideoDigitalZoom zoom = captureParameters.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
+			if (zoom != null)
+			{
+				requestInfo = this.PrimaryReader.ZoomVideo(this.GetCameraId(cameraInformation), (int)GetZoomStep(zoom));
+			}
+			ICaptureParameterVideoQuality quality = captureParameters.OfType<ICaptureParameterVideoQuality>().SingleOrDefault();
+			if (quality != null)
+			{
+				// The quality from 0 to 1 is sent as a JPEG quality from 0 to 100.
+				this.PrimaryReader.SetJpegQuality((int)(quality.Quality * 100.0));
+			}
+			return requestInfo;
+		}
+
+		internal void dc(CameraInformation cameraInformation, out int minZoom, out int maxZoom)
+		{
+			this.PrimaryReader.GetZoomLimits(this.GetCameraId(cameraInformation), out minZoom, out maxZoom);
+		}
+
+		/// <summary>
+		/// The zoom step the camera streams with, as last accepted by the instrument.
+		/// </summary>
+		internal int dd(CameraInformation cameraInformation)
+		{
+			return this.PrimaryReader.cameraSettings[this.GetCameraId(cameraInformation)].Zoom;
+		}
+
+		/// <summary>
+		/// Starts the video of the camera at the zoom step given, 1 without a zoom parameter, and
+		/// sets the picture quality given once the stream runs.
+		/// </summary>
+		internal void dg(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
+		{
+			ICaptureParameterVideoDigitalZoom zoom = captureParameters.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
+			IRequestInfo requestInfo = this.PrimaryReader.StartStreaming(this.GetCameraId(cameraInformation), (int)GetZoomStep(zoom));
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
+			ICaptureParameterVideoQuality quality = captureParameters.OfType<ICaptureParameterVideoQuality>().SingleOrDefault();
+			if (quality != null)
+			{
+				this.PrimaryReader.SetJpegQuality((int)(quality.Quality * 100.0));
+			}
+		}
+
+		/// <summary>
+		/// The instrument streams one camera at a time, so a running stream is stopped before
+		/// another one starts.
+		/// </summary>
+		internal void dj()
+		{
+			if (this.PrimaryReader.IsConnected)
+			{
+				this.dk(this.sensor.ActiveCamera);
+			}
+		}
+
+		internal void dk(CameraInformation cameraInformation)
+		{
+			IRequestInfo requestInfo = this.PrimaryReader.StopStreaming(this.GetCameraId(cameraInformation));
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
+		}
+
+		/// <summary>
+		/// Sets how the focus moves. The focus belongs to the telescope, so the camera is not sent.
+		/// </summary>
+		internal void dl(FocusMoveKind moveKind, CameraInformation cameraInformation)
+		{
+			IRequestInfo requestInfo = this.PrimaryReader.SetOperatingMode(moveKind);
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
+		}
+
+		internal void dm(double distance, CameraInformation cameraInformation)
+		{
+			IRequestInfo requestInfo = this.PrimaryReader.FocusAbsolute((TD64)distance);
+			if (!requestInfo.IsOk)
+			{
+				throw this.sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
+			}
 		}
 	}
 }

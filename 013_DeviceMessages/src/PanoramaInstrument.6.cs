@@ -159,6 +159,13 @@ namespace DeviceMessages
             SendRequestWithResponse(request, out ret);
         }
 
+        internal void StopScan()
+        {
+            var request = new StopScanRequest();
+            StopScanResponse ret;
+            SendRequestWithResponse(request, out ret);
+        }
+
         internal void ApplyScanSettings()
         {
             var request = new ScanErrorRequest();

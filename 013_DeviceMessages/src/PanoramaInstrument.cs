@@ -44,7 +44,7 @@ namespace DeviceMessages
         private CaptureSettings activeSettings;
         private readonly List<int> ignoredScanIds = new List<int>();
         private readonly List<int> completedIds = new List<int>();
-        private IlluminationState currentMode = IlluminationState.b;
+        private IlluminationState currentMode = IlluminationState.Off;
 
         public PanoramaInstrument(InstrumentSensor sensor) : base(sensor.XnpConnection)
         {
@@ -180,7 +180,7 @@ namespace DeviceMessages
             this.currentMeasurement.e = (double)limits.JoystickVaSpeedLimit;
 
             pn status;
-            this.SendRequestWithResponse<pn>(new pm(), out status);
+            this.SendRequestWithResponse<pn>(new SurveyInstrumentDataRequest(), out status);
             // The f and g fields are both derived from status.q with fixed factors, so these two
             // readings stay proportional to one value. Example: q = 100 gives f ≈ 26.96 and g ≈
             // 93.18. Before this call, ApplyDefaults leaves both at -1.0.
@@ -189,24 +189,24 @@ namespace DeviceMessages
             // h and i replace the defaults 2.0 and 5000.0 with the instrument status values.
             this.currentMeasurement.h = (double)status.n;
             this.currentMeasurement.i = (double)status.o;
-            // Each of the groups j, l, k and m supplies four values in the order h, i, f, g,
-            // filling consecutive fields from j through y.
-            this.currentMeasurement.j = (double)status.j.h;
-            this.currentMeasurement.k = (double)status.j.i;
-            this.currentMeasurement.l = (double)status.j.f;
-            this.currentMeasurement.m = (double)status.j.g;
-            this.currentMeasurement.n = (double)status.l.h;
-            this.currentMeasurement.o = (double)status.l.i;
-            this.currentMeasurement.p = (double)status.l.f;
-            this.currentMeasurement.q = (double)status.l.g;
-            this.currentMeasurement.r = (double)status.k.h;
-            this.currentMeasurement.s = (double)status.k.i;
-            this.currentMeasurement.t = (double)status.k.f;
-            this.currentMeasurement.u = (double)status.k.g;
-            this.currentMeasurement.v = (double)status.m.h;
-            this.currentMeasurement.w = (double)status.m.i;
-            this.currentMeasurement.x = (double)status.m.f;
-            this.currentMeasurement.y = (double)status.m.g;
+            // Each of the groups j, l, k and m supplies four values in the order EdmMeterPrecision,
+            // EdmPpmPrecision, HaPrecision, VaPrecision, filling consecutive fields from j through y.
+            this.currentMeasurement.j = (double)status.j.EdmMeterPrecision;
+            this.currentMeasurement.k = (double)status.j.EdmPpmPrecision;
+            this.currentMeasurement.l = (double)status.j.HaPrecision;
+            this.currentMeasurement.m = (double)status.j.VaPrecision;
+            this.currentMeasurement.n = (double)status.l.EdmMeterPrecision;
+            this.currentMeasurement.o = (double)status.l.EdmPpmPrecision;
+            this.currentMeasurement.p = (double)status.l.HaPrecision;
+            this.currentMeasurement.q = (double)status.l.VaPrecision;
+            this.currentMeasurement.r = (double)status.k.EdmMeterPrecision;
+            this.currentMeasurement.s = (double)status.k.EdmPpmPrecision;
+            this.currentMeasurement.t = (double)status.k.HaPrecision;
+            this.currentMeasurement.u = (double)status.k.VaPrecision;
+            this.currentMeasurement.v = (double)status.m.EdmMeterPrecision;
+            this.currentMeasurement.w = (double)status.m.EdmPpmPrecision;
+            this.currentMeasurement.x = (double)status.m.HaPrecision;
+            this.currentMeasurement.y = (double)status.m.VaPrecision;
 
             CapabilityV2[] capabilities = this.Connection.ActualCapabilities;
             // If a feature appears more than once, the last entry wins because each match
@@ -275,7 +275,7 @@ namespace DeviceMessages
 
         public bool SupportsCapability(InstrumentFeature capability)
         {
-            return base.Supports(capability);
+            return base.Supports((Brimeto.Core.CoreCommon.CapabilityId)capability);
         }
 
         public double HorizontalOffset
@@ -385,10 +385,10 @@ namespace DeviceMessages
 
         private FlagSet BuildStatusFlags()
         {
-            pz commandList;
-            this.SendRequestWithResponse<pz>(new py(), out commandList);
+            GetRunningTasksResponse commandList;
+            this.SendRequestWithResponse<GetRunningTasksResponse>(new GetRunningTasksRequest(), out commandList);
             FlagSet result = new FlagSet();
-            TaskCommand[] commands = commandList.c;
+            TaskCommand[] commands = commandList.RunningTasks;
             // Each predicate is created once on first use and cached in PredicateCache, so later
             // calls reuse the same delegate instead of allocating new ones.
             result.FlagFour = commands.Any(PredicateCache.KindEPredicate ?? (PredicateCache.KindEPredicate = PredicateCache.Instance.IsKindE));
@@ -417,8 +417,8 @@ namespace DeviceMessages
                 this.SendRequestWithResponse<ActiveTrackingResponse>(new qa(), out tracking);
                 // FlagTwo and FlagOne can only be true while tracking is inactive, and at most one
                 // of them is set because they test different modes.
-                result.FlagTwo = (!(bool)tracking.IsActive && tracking.Mode == TrackingMode2.a);
-                result.FlagOne = (!(bool)tracking.IsActive && tracking.Mode == TrackingMode2.c);
+                result.FlagTwo = (!(bool)tracking.IsActive && tracking.Mode == TrackingMode2.Normal);
+                result.FlagOne = (!(bool)tracking.IsActive && tracking.Mode == TrackingMode2.EXTENDED);
             }
             else
             {

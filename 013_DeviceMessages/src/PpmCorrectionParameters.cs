@@ -21,7 +21,7 @@ namespace DeviceMessages
 				// Each read fails when the instrument is disconnected, not returning a stale
 				// value.
 				instrumentSensor.CheckConnected();
-				return instrumentSensor.Instrument.a_;
+				return instrumentSensor.Instrument.ElevationMin;
 			}
 		}
 
@@ -30,7 +30,7 @@ namespace DeviceMessages
 			get
 			{
 				instrumentSensor.CheckConnected();
-				return instrumentSensor.Instrument.b_;
+				return instrumentSensor.Instrument.ElevationMax;
 			}
 		}
 	}

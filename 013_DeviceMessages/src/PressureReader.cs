@@ -17,7 +17,7 @@ namespace DeviceMessages
 		public override double GetPressure()
 		{
 			instrumentSensor.CheckConnected();
-			return instrumentSensor.Instrument.s();
+			return instrumentSensor.Instrument.GetInclinationX();
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace DeviceMessages
             // The autolock work happens in this silent step, so its cancel action is the
             // instrument's autolock cancel.
             var step2 = new CalibrationStepAutomatic(AutomaticAction.Silent, OnChangeYieldErrorIgnoreWarning);
-            step2.SetCancelAction(_sensor.Instrument.CancelAutolockCalibration);
+            step2.SetCancelAction(_sensor.Instrument.SendQqCommand);
 
             // The first step does nothing with its parameters; it only holds the sequence until
             // the caller moves on from aiming at the target.
@@ -65,7 +65,7 @@ namespace DeviceMessages
                 ignore = calibrationParameterIgnoreWarning.Ignore;
             }
 
-            var autlockStatus = _sensor.Instrument.GetAutolockStatus();
+            var autlockStatus = _sensor.Instrument.GetNeResult();
             // Kept for GetResults and for the angles saved after the runner finishes, so both read
             // the status fetched in this step. It is only set when this step runs; if the runner
             // never reaches it, those readers would see null.
@@ -232,7 +232,7 @@ namespace DeviceMessages
                 // without saving and without throwing.
                 if (calibrationState == CalibrationState.CalibrationFinished)
                 {
-                    internalInstrument.Instrument.SaveHvCalibrationAngles(new AngleReading(_actualStatus.Error.HorizontalAngle, _actualStatus.Error.VerticalAngle));
+                    internalInstrument.Instrument.SetError(new AngleReading(_actualStatus.Error.HorizontalAngle, _actualStatus.Error.VerticalAngle));
                 }
             }
             finally

@@ -685,9 +685,9 @@ namespace DeviceMessages {
         /// Constructor
         /// </summary>
         public StartFlashRwRequest() {
-            // The default constructor starts with FlashArea.a and a fresh TBool, so a request
-            // built without arguments still serializes.
-            flashArea = FlashArea.a;
+            // The default constructor starts with the first FlashArea and a fresh TBool, so a
+            // request built without arguments still serializes.
+            flashArea = FlashArea.Value0;
             direction = new TBool();
         }
 

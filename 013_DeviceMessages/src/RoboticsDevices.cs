@@ -1146,6 +1146,20 @@ namespace DeviceMessages
             }
         }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                CalrivoSerializeRoot.WriteEnum<ScanResolution>(this._resolution, writer);
+                CalrivoSerializeRoot.WriteEnum<PointFormat>(this._pointFormat, writer);
+                this.upperLeftCorner.ToBinaryStream(writer);
+                this.lowerRightCorner.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try

@@ -777,7 +777,7 @@ namespace DeviceMessages
 
     #region SetImageRotation
     /// <summary>
-    /// This request sets image rotation for one camera. Its default rotation is k0.
+    /// This request sets image rotation for one camera. Its default rotation is 0 (Value0).
     /// </summary>
     [Request]
     class SetImageRotationRequest : DeviceRequest<SetImageRotationRequest>
@@ -789,7 +789,7 @@ namespace DeviceMessages
         public SetImageRotationRequest()
         {
             cameraId = CameraS.CameraId.IllegalCameraId;
-            rotation = ImageRotation.k0;
+            rotation = ImageRotation.Value0;
         }
 
         public SetImageRotationRequest(

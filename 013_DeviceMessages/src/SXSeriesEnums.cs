@@ -13,6 +13,9 @@ namespace DeviceMessages
 	internal enum OutputRate : uint
 	{
 		tracking20Hz,
+		b,
+		c,
+		d,
 	}
 	internal enum ScanResolution : uint
 	{
@@ -34,9 +37,13 @@ namespace DeviceMessages
 	internal enum MeasureMode : uint
 	{
 		tacDoublePrecisionDistance,
+		a,
+		b,
 	}
 	internal enum MovementStatus : uint
 	{
+		// The default the video frame events start with; no file of the tree gives the other states.
+		a,
 	}
 	internal enum TiltStatus : uint
 	{
@@ -75,9 +82,15 @@ namespace DeviceMessages
 	}
 	internal enum ky : uint
 	{
+		// The mode PanoramaInstrument.RequestStatusUpdate starts the instrument status with; no
+		// file of the tree gives its value, so it takes the first free one.
+		d,
 	}
 	internal enum PointCount : uint
 	{
+		// The point count PanoramaInstrument.WaitForResetResult calibrates the tilt offset with;
+		// no file of the tree gives its value, so it takes the first free one.
+		c,
 	}
 	internal enum BounceCause : uint
 	{
@@ -85,8 +98,23 @@ namespace DeviceMessages
 	internal enum BounceDirection : uint
 	{
 	}
+	/// <summary>
+	/// The task kinds PanoramaInstrument tests the running-task list for (PredicateCache). No file
+	/// of the tree gives their wire values, so they are numbered in letter order from zero.
+	/// </summary>
 	internal enum MeasurementTaskId : uint
 	{
+		KindA,
+		KindB,
+		KindC,
+		KindD,
+		KindE,
+		KindF,
+		KindG,
+		KindH,
+		KindI,
+		KindJ,
+		KindK,
 	}
 	internal enum TargetMode : uint
 	{
@@ -108,6 +136,8 @@ namespace DeviceMessages
 	internal enum SearchResult : uint
 	{
 		calrivoSearchPositionSuccess,
+		b,
+		c,
 	}
 	internal enum SlopeDistanceStatus : uint
 	{

@@ -8,8 +8,8 @@ using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 namespace DeviceMessages
 {
   /// <summary>
-  /// Search driver that accepts only prism targets in tracking working mode and sends relative or
-  /// horizontal angle searches to the instrument.
+  /// Search driver that accepts only prism targets in search-and-lock working mode and sends
+  /// relative or horizontal angle searches to the instrument.
   /// </summary>
   internal class SearchCapability : SsiSearchBase
   {
@@ -41,7 +41,7 @@ namespace DeviceMessages
     {
       if (target == null)
         throw new ArgumentNullException(nameof (target));
-      return target is IPrismAdvancedTarget && ((IPrismAdvancedTarget) target).WorkingMode == WorkingMode.Tracking;
+      return target is IPrismAdvancedTarget && ((IPrismAdvancedTarget) target).WorkingMode == WorkingMode.SearchAndLock;
     }
 
     public override void Search(ISearchParameter parameter)
@@ -68,7 +68,7 @@ namespace DeviceMessages
       {
         this.sensor.CommandBegin(nameof (Search));
         this.SearchState = SearchState.Searching;
-        this.sensor.Instrument.by(horizontal, vertical);
+        this.sensor.Instrument.WaitForTarget(horizontal, vertical);
       }
       catch (Exception ex)
       {
@@ -86,22 +86,23 @@ namespace DeviceMessages
     public override void CancelSearch()
     {
       this.sensor.CheckConnected();
-      this.sensor.Instrument.bz();
+      this.sensor.Instrument.RunInitialRequest();
     }
 
     /// <summary>
     /// When FlagThirteen is set while SearchState is Idle, the instrument is sent the cancel
-    /// command. When FlagThirteen is clear while SearchState is Searching, ca is sent instead.
+    /// command. When FlagThirteen is clear while SearchState is Searching, the waiters are resumed
+    /// instead.
     /// </summary>
     public void ProcessSensorState(FlagSet sallyStates)
     {
       if (sallyStates.FlagThirteen)
       {
         if (this.SearchState == SearchState.SearchFinished)
-          this.sensor.Instrument.bz();
+          this.sensor.Instrument.RunInitialRequest();
       }
       else if (this.SearchState == SearchState.Searching)
-        this.sensor.Instrument.ca();
+        this.sensor.Instrument.ResumeWaiters();
     }
   }
 }

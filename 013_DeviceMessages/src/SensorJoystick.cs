@@ -34,9 +34,9 @@ namespace DeviceMessages
             switch (turnType)
             {
                 case JoystickTurnType.VariableDirection:
-                    return new JoystickTurnVariableDirection(_sensor.Instrument.Frame);
+                    return new JoystickTurnVariableDirection(_sensor.Instrument.PrimaryDistance);
                 case JoystickTurnType.PresetDirection:
-                    return new JoystickTurnPresetDirection(_sensor.Instrument.Frame);
+                    return new JoystickTurnPresetDirection(_sensor.Instrument.PrimaryDistance);
             }
 
             // Reached only if IsSupported accepts a type that the switch does not handle.
@@ -60,16 +60,16 @@ namespace DeviceMessages
                 double rightTurn, upTurn;
                 // The vertical angle sense is passed so the up component follows the instrument's
                 // angle convention.
-                MapJoystickTurnToDirection(turn, _sensor.Instrument.VerticalAngleSense, out rightTurn, out upTurn);
+                MapJoystickTurnToDirection(turn, _sensor.Instrument.IsInverted(), out rightTurn, out upTurn);
 
                 // set joystick topturning state:
                 // "Joystick topturning in progress." in case when enters "+Joy/" TPS_Turn() 
                 TurningState = TurningState.Turning;
 
-                _sensor.Instrument.StartJoystick(rightTurn, upTurn);
+                _sensor.Instrument.SetSpeed(rightTurn, upTurn);
 
                 // After a successful start the state is NotAllowed, which StopJoystick later
-                // treats as not Ready and so sends StopJoystick to the instrument.
+                // treats as not Ready and so sends the full joystick stop to the instrument.
                 TurningState = TurningState.NotAllowed;
             }
             catch (NotConnectedException ex)
@@ -114,14 +114,14 @@ namespace DeviceMessages
                 TurningState = TurningState.Turning;
 
                 // Any state other than Ready (TopTurning, NotAllowed, InProgress) sends a full
-                // joystick stop; only Ready sends StopPositionOnly.
+                // joystick stop; only Ready sends the stop without waiting for it to complete.
                 if (wasNotReadyState)
                 {
-                    _sensor.Instrument.StopJoystick();
+                    _sensor.Instrument.QueryStatus();
                 }
                 else
                 {
-                    _sensor.Instrument.StopPositionOnly();
+                    _sensor.Instrument.CancelRequest();
                 }
 
                 TurningState = TurningState.NotTurning;

@@ -95,7 +95,7 @@ namespace DeviceMessages
         public void ReportEstimateStatus(PanoramaUpdateEvent update)
         {
             // The counts are cast to ushort, so image counts above 65535 wrap.
-            PanoramaEstimate estimation = PanoramaInstrument.CreatePanoramaEstimate((ushort)update.Estimation.CurrentImage, (ushort)update.Estimation.OverallImages, _panoramaStartTime, (int)update.Estimation.AdaptExposureType, _sensor.XnpConnection.UsesCirronet);
+            PanoramaEstimate estimation = PanoramaInstrument.CreatePanoramaEstimate((ushort)update.Estimation.ImagesCaptured, (ushort)update.Estimation.ImagesTotal, _panoramaStartTime, (int)update.Estimation.TimePredicted, _sensor.XnpConnection.UsesCirronet);
             FirePanoramaStatusUpdate(new PanoramaStatusUpdateEventArgs(estimation));
         }
 
@@ -107,7 +107,7 @@ namespace DeviceMessages
             int timeAdaptExposure = _sensor.Instrument.GetCameraExposureTime(_camera.CameraInfo);
             IImageCapture image = new ImageCapture(ImageFormatType.Jpeg, stream, _whiteBalanceType, update.ImgProperties, properties, _sensor.Instrument.GetSphericalAngles(), timeAdaptExposure, 0);
             // The image index is cast to ushort, so values above 65535 wrap.
-            FirePanoramaImageUpdate(new PanoramaUpdateEventArgs(image, (ushort)update.Estimation.CurrentImage));
+            FirePanoramaImageUpdate(new PanoramaUpdateEventArgs(image, (ushort)update.Estimation.ImagesCaptured));
         }
 
         /// <inheritdoc />
@@ -373,7 +373,7 @@ namespace DeviceMessages
             // The default resolution is LoRes when any supported resolution maps to it, otherwise
             // the first supported one. With an empty list, FirstOrDefault gives the enum default,
             // and the mapping throws unless that value is LoRes, MidRes or HiRes.
-            resolution = _supportedPanoramaResolutions.Any(r => PanoramaResolutionToXnpResolution(r) == PanoramaResolution2.LoRes) ? PanoramaResolution2.LoRes : PanoramaResolutionToXnpResolution(_supportedPanoramaResolutions.FirstOrDefault());
+            resolution = _supportedPanoramaResolutions.Any(r => PanoramaResolutionToXnpResolution(r) == PanoramaResolution2.Value1) ? PanoramaResolution2.Value1 : PanoramaResolutionToXnpResolution(_supportedPanoramaResolutions.FirstOrDefault());
             frame = new FrameFull(0, _sensor.Instrument.HorizontalSpeed);
             exposureMode = PanoramaExposureModeToXnpExposureMode(PanoramaExposureMode.Image);
 
@@ -407,11 +407,11 @@ namespace DeviceMessages
             switch (resolution)
             {
                 case PanoramaResolution.LoRes:
-                    return PanoramaResolution2.LoRes;
+                    return PanoramaResolution2.Value1;
                 case PanoramaResolution.MidRes:
-                    return PanoramaResolution2.MidRes;
+                    return PanoramaResolution2.Value2;
                 case PanoramaResolution.HiRes:
-                    return PanoramaResolution2.HiRes;
+                    return PanoramaResolution2.Value3;
                 default:
                     throw new ArgumentOutOfRangeException("resolution");
             }

@@ -62,12 +62,11 @@ namespace DeviceMessages
 		    // connection check, happens until the caller iterates the result.
 		    sensor.CheckConnected();
 		    sensor.CommandBegin("GetStatusLightConfiguration");
-		    // Starts as b (mapped to Off) so the variable is definitely assigned even if the read
-		    // fails.
-		    IlluminationState state = IlluminationState.b;
+		    // Starts as Off so the variable is definitely assigned even if the read fails.
+		    IlluminationState state = IlluminationState.Off;
 		    try
 			{
-				state = sensor.Instrument.ea();
+				state = sensor.Instrument.GetState();
 			}
 			catch (Exception ex)
 			{
@@ -106,7 +105,7 @@ namespace DeviceMessages
                         throw new NotSupportedException($"Status light type {lightConfig.LightType} is not Supported");
                     }
 
-                    sensor.Instrument.dz(ToIlluminationState(lightConfig.LightState));
+                    sensor.Instrument.SetState(ToIlluminationState(lightConfig.LightState));
                 }
 			}
 			catch (Exception ex)
@@ -120,18 +119,18 @@ namespace DeviceMessages
 		}
 
 		/// <summary>
-		/// Off, On and Blinking map to b, a and c; ToStatusLightState is the exact inverse.
+		/// Off, On and Slow map to Off, On and Flashing; ToStatusLightState is the exact inverse.
 		/// </summary>
 		private static IlluminationState ToIlluminationState(StatusLightState state)
 		{
 			switch (state)
 			{
 			case StatusLightState.Off:
-				return IlluminationState.b;
+				return IlluminationState.Off;
 			case StatusLightState.On:
-				return IlluminationState.a;
+				return IlluminationState.On;
 			case StatusLightState.Slow:
-				return IlluminationState.c;
+				return IlluminationState.Flashing;
 			default:
 				throw new ArgumentOutOfRangeException("Unsupported status light state.");
 			}
@@ -141,11 +140,11 @@ namespace DeviceMessages
 		{
 			switch (state)
 			{
-			case IlluminationState.a:
+			case IlluminationState.On:
 				return StatusLightState.On;
-			case IlluminationState.b:
+			case IlluminationState.Off:
 				return StatusLightState.Off;
-			case IlluminationState.c:
+			case IlluminationState.Flashing:
 				return StatusLightState.Slow;
 			default:
 				throw new ArgumentOutOfRangeException("Unsupported illumination state");

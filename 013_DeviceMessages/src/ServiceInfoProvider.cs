@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Brimeto.Core.CoreCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.ServiceInfo;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
 
@@ -18,16 +19,16 @@ namespace DeviceMessages
         sensor.CheckConnected();
         // The next service date is yielded only when the instrument reports this feature. The
         // service-required entry is always yielded.
-        if (sensor.Instrument.e(InstrumentFeature.fd))
+        if (sensor.Instrument.Supports(CapabilityId.MainMaintenanceServiceDate))
         {
           yield return new NextServiceDateInfo()
           {
-            Value = sensor.Instrument.l()
+            Value = sensor.Instrument.GetSensorServiceDate()
           };
         }
         yield return new ServiceRequiredInfo()
         {
-          Value = sensor.Instrument.m()
+          Value = sensor.Instrument.IsDeviceReady()
         };
       }
     }

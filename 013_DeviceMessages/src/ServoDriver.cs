@@ -33,13 +33,13 @@ namespace DeviceMessages
                 case TurnToParameterType.Angle:
                     // Angle and vertical-angle parameters take the same four instrument values;
                     // the horizontal-angle parameter takes none.
-                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterAngle(this.sensor.Instrument.ac, this.sensor.Instrument.ab, this.sensor.Instrument.ae, this.sensor.Instrument.ad);
+                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.HorizontalSpeed, this.sensor.Instrument.HeadingAngle, this.sensor.Instrument.FullCircle);
 
                 case TurnToParameterType.HorizontalAngle:
                     return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterHorizontalAngle();
 
                 case TurnToParameterType.VerticalAngle:
-                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterVerticalAngle(this.sensor.Instrument.ac, this.sensor.Instrument.ab, this.sensor.Instrument.ae, this.sensor.Instrument.ad);
+                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterVerticalAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.HorizontalSpeed, this.sensor.Instrument.HeadingAngle, this.sensor.Instrument.FullCircle);
             }
             // Reached for any type outside the three returned by
             // ListSupportedTurnToParameterTypes.
@@ -59,15 +59,15 @@ namespace DeviceMessages
                 switch (turnToParameterType)
                 {
                     case TurnToParameterType.Angle:
-                        this.sensor.Instrument.bh(((ITurnToParameterAngle)parameter).Angles);
+                        this.sensor.Instrument.MoveToAngles(((ITurnToParameterAngle)parameter).Angles);
                         break;
 
                     case TurnToParameterType.HorizontalAngle:
-                        this.sensor.Instrument.bj(((ITurnToParameterHorizontalAngle)parameter).HorizontalAngle);
+                        this.sensor.Instrument.SetHorizontalAngle(((ITurnToParameterHorizontalAngle)parameter).HorizontalAngle);
                         break;
 
                     case TurnToParameterType.VerticalAngle:
-                        this.sensor.Instrument.bi(((ITurnToParameterVerticalAngle)parameter).VerticalAngle);
+                        this.sensor.Instrument.SetVerticalAngle(((ITurnToParameterVerticalAngle)parameter).VerticalAngle);
                         break;
 
                     default:
@@ -92,7 +92,7 @@ namespace DeviceMessages
             this.sensor.CheckConnected();
             // Sent without CommandBegin, so a cancel does not wait behind the turn it is meant to
             // stop.
-            this.sensor.Instrument.j();
+            this.sensor.Instrument.SendRqCommand();
         }
 
         public override IEnumerable<TurnToFeatureType> ListSupportedTurnToFeatureTypes(TurnToParameterType turnToParameterType)

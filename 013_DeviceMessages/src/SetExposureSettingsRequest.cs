@@ -31,7 +31,7 @@ namespace DeviceMessages {
             // Starts out naming no valid camera, so a request sent without setting CameraId names
             // the illegal id rather than a real camera.
             _cameraId = CameraId.IllegalCameraId;
-            _mode = ExposureMode.a;
+            _mode = ExposureMode.Value0;
             _exposureTime = new TD32();
             _gain = new TU32();
         }

@@ -29,7 +29,7 @@ namespace DeviceMessages {
             : base() {
             // Defaults to the illegal camera id, so no real camera is named until one is set.
             _cameraId = CameraId.IllegalCameraId;
-            _mode = WhiteBalanceMode.a;
+            _mode = WhiteBalanceMode.Value0;
             _settings = new ChannelGains();
         }
 

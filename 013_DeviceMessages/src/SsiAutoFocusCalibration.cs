@@ -43,7 +43,7 @@ namespace DeviceMessages
 
         private void ReadAutoFocusOffset(out double offset)
         {
-            this.sensor.Instrument.aw(out offset);
+            this.sensor.Instrument.GetOffset(out offset);
         }
 
         private IEnumerable<ICalibrationResult> ComputeResults(IEnumerable<ICalibrationParameter> calibrationParameters)
@@ -55,7 +55,7 @@ namespace DeviceMessages
         private void ApplyResults(IEnumerable<ICalibrationParameter> calibrationParameters)
         {
             // Writes the two offsets in face order, first then second.
-            sensor.Instrument.ax(face1Offset, face2Offset);
+            sensor.Instrument.SetFaceOffsets(face1Offset, face2Offset);
         }
 
         public override IEnumerable<CalibrationParameterType> ListSupportedParameterTypes()
@@ -128,7 +128,7 @@ namespace DeviceMessages
         /// </summary>
         private void ChangeFace(IEnumerable<ICalibrationParameter> p)
         {
-            sensor.Instrument.bf();
+            sensor.Instrument.WaitForReady();
         }
 
         private void MeasureFace2(IEnumerable<ICalibrationParameter> p)

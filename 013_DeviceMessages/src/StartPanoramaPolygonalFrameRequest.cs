@@ -53,7 +53,7 @@ namespace DeviceMessages
       vertices = new TArray<PositionPairValue>();
       overlap = new TU8();
       // Exposure defaults to Auto when the request is built without arguments.
-      exposureMode = ExposureMode.Auto;
+      exposureMode = ExposureMode.Value0;
     }
 
     /// <summary>

@@ -62,7 +62,7 @@ namespace DeviceMessages
       overlap = new TU8();
       // Exposure defaults to Auto, so a request built without arguments still sends a defined
       // exposure mode.
-      exposureMode = ExposureMode.Auto;
+      exposureMode = ExposureMode.Value0;
     }
 
     /// <summary>

@@ -129,7 +129,7 @@ namespace DeviceMessages
             var tStringA = genericError.ErrorString;
             // The cast to HardwareErrorCode never fails; a number with no named member simply goes
             // to the default branch.
-            switch ((HardwareErrorCode) genericError.ErrorCode)
+            switch ((HardwareErrorCode) (byte) genericError.ErrorCode)
             {
                 case HardwareErrorCode.NoConnectionToMotor:
                     // The instrument's text is appended with no separator, so the message reads
@@ -167,7 +167,7 @@ namespace DeviceMessages
             var tStringA = genericError.ErrorString;
             // As with hardware codes, an unnamed number takes the default branch rather than
             // throwing on the cast.
-            switch ((FunctionErrorCode) genericError.ErrorCode)
+            switch ((FunctionErrorCode) (byte) genericError.ErrorCode)
             {
                 case FunctionErrorCode.EncoderPositionLost:
                     return new SensorException("The absolut angle position is lost." + tStringA);

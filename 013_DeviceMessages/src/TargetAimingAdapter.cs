@@ -47,7 +47,7 @@ namespace DeviceMessages
             {
                 throw new ArgumentException("Unsupported parameter type. Use ListSupportedParameterTypes to see which are supported.");
             }
-            // CreateParameter fills in the current and minimum values, and the follow time is then
+            // CreateParameter fills in the minimum and maximum, and the follow time is then
             // overwritten with a fresh instrument read inside its own command bracket.
             ITargetAimingParameterLostTargetFollowTime lostTargetFollowTimeParameter = (ITargetAimingParameterLostTargetFollowTime)this.CreateParameter(parameter);
             lostTargetFollowTimeParameter.LostTargetFollowTime = this.DoGetTargetAiming();
@@ -63,10 +63,10 @@ namespace DeviceMessages
                 throw new ArgumentException("Unsupported parameter type. Use ListSupportedParameterTypes to see which are supported.");
             }
 
-            // A new parameter always carries the instrument's current value and minimum, so
-            // callers start from live values rather than defaults.
-            double lostTargetFollowTime = this.sensor.Instrument.bu();
-            double minimumLostTargetFollowTime = this.sensor.Instrument.bv();
+            // A new parameter carries the instrument's lower and upper follow-time limits as its
+            // minimum and maximum.
+            double lostTargetFollowTime = this.sensor.Instrument.GetLowerLimit();
+            double minimumLostTargetFollowTime = this.sensor.Instrument.GetUpperLimit();
             retVal = new TargetAimingParameterLostTargetFollowTime(lostTargetFollowTime, minimumLostTargetFollowTime);
             return (ITargetAimingParameter)retVal;
         }
@@ -94,7 +94,7 @@ namespace DeviceMessages
             this.sensor.CommandBegin("SetTargetLostScanTime");
             try
             {
-                this.sensor.Instrument.bx(lostTargetScanTime);
+                this.sensor.Instrument.SetDelayMilliseconds(lostTargetScanTime);
                 return;
             }
             catch (Exception ex)

@@ -45,16 +45,16 @@ namespace DeviceMessages
             }
             // Unsupported or null targets are rejected before the command bracket opens, so no
             // command is started for them.
-            if (this.IsTargetSupported(target) == false)
+            if (this.IsTargetTypeSupported(target.TargetType) == false)
             {
                 throw new ArgumentException("Target not supported.", "target");
             }
             this.sensor.CommandBegin("SetTarget");
             try
             {
-                (this.sensor.Instrument).bs(target);
-                // The cached target changes only after the instrument accepts it; if bs throws,
-                // the previous target is kept.
+                (this.sensor.Instrument).ApplyTarget(target);
+                // The cached target changes only after the instrument accepts it; if ApplyTarget
+                // throws, the previous target is kept.
                 this.currentTarget = target;
                 if (this.currentTarget is DefaultPrismAdvancedTarget defaultPrismAdvancedTarget)
                 {
@@ -95,8 +95,9 @@ namespace DeviceMessages
             
             if (targetType.Equals(TargetType.PrismAdvanced))
             {
-                // Advanced targets offer passive and active working modes and start in passive.
-                return new DefaultPrismAdvancedTarget(new[] { WorkingMode.Passive, WorkingMode.Active }, WorkingMode.Passive);
+                // Advanced targets offer the automatic and search-and-lock working modes and start
+                // in automatic.
+                return new DefaultPrismAdvancedTarget(new[] { WorkingMode.Auto, WorkingMode.SearchAndLock }, WorkingMode.Auto);
             }
             // Reached only when a supported type is none of the three handled above.
             throw new ArgumentException("Given target type is not supported.", "targetType");

@@ -49,7 +49,7 @@ namespace DeviceMessages
       {
         int channel;
         int instrumentId;
-        this.sensor.Instrument.n(out channel, out instrumentId);
+        this.sensor.Instrument.GetCirronetConfig(out channel, out instrumentId);
         // The instrument reports no mode, so the result is always built as a Base configuration.
         IRadioConfigurationTS configurationTs = TotalStationRadioConfig.CreateConfiguration(RadioMode.Base);
         configurationTs.Channel = channel;
@@ -86,7 +86,7 @@ namespace DeviceMessages
       {
         // Only the lower bounds are checked before this call; upper limits are left to the
         // instrument, whose failures surface as SensorException.
-        this.sensor.Instrument.o(radioConfiguration.Channel, radioConfiguration.NetworkId);
+        this.sensor.Instrument.SetCirronetConfig(radioConfiguration.Channel, radioConfiguration.NetworkId);
       }
       catch (Exception ex)
       {

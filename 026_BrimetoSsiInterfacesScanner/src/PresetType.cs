@@ -23,6 +23,11 @@ namespace Brimeto.Ssi.Interfaces.Scanner
         /// <summary>
         /// Scan resolution is of superfine type.
         /// </summary>
-        SuperFine
+        SuperFine,
+
+        /// <summary>
+        /// Scan resolution is of extreme type.
+        /// </summary>
+        Extreme
     }
 }

@@ -18,6 +18,11 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
         /// <summary>
         /// Very fast tracking rate.
         /// </summary>
-        VeryFast
+        VeryFast,
+
+        /// <summary>
+        /// Accurate tracking.
+        /// </summary>
+        Accurate
     }
 }

@@ -18,6 +18,11 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
         /// <summary>
         /// Switches between prism and direct reflex.
         /// </summary>
-        Auto
+        Auto,
+
+        /// <summary>
+        /// Searches for the prism and locks onto it.
+        /// </summary>
+        SearchAndLock
     }
 }

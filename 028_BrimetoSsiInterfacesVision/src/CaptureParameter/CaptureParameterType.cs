@@ -68,6 +68,14 @@ namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
         /// <summary>
         /// White balance of the capture.
         /// </summary>
-        WhiteBalance
+        WhiteBalance,
+        /// <summary>
+        /// Bits per pixel of the image.
+        /// </summary>
+        BitsPerPixel,
+        /// <summary>
+        /// Gamma correction of the image.
+        /// </summary>
+        Gamma
     }
 }

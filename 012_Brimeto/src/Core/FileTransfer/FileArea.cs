@@ -15,6 +15,7 @@ namespace Brimeto.Core.FileTransfer
     ThumbDrive                   = 0x07,      //!< The thumb drive file area.
     Memory                       = 0x08,
     Panorama                     = 0x09,
+    SD_CARD                      = 0x0A,      //!< The SD card file area; its id is not known, so it takes the next free one.
     /// <summary>
     /// 0xFF is outside the areas numbered 0x01 to 0x09.
     /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Brimeto.Ssi.Interfaces.Calibration
@@ -38,6 +39,16 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         public abstract ICalibrationParameter CreateParameter(CalibrationParameterType type);
 
         /// <summary>
+        /// Checks whether the calibration supports a parameter type.
+        /// </summary>
+        /// <param name="type">The parameter type.</param>
+        /// <returns>True if <see cref="ListSupportedParameterTypes"/> lists the type.</returns>
+        public bool IsSupported(CalibrationParameterType type)
+        {
+            return ListSupportedParameterTypes().Contains(type);
+        }
+
+        /// <summary>
         /// Lists the requirement types of the calibration.
         /// </summary>
         /// <returns>The supported requirement types.</returns>
@@ -60,6 +71,18 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         /// <param name="parameters">The parameters collected so far.</param>
         /// <returns>The requirement.</returns>
         public abstract ICalibrationRequirement GetCalibrationRequirement(CalibrationRequirementType type, IEnumerable<ICalibrationParameter> parameters);
+
+        /// <summary>
+        /// Gets the requirement of the given type as its specific type, given the parameters collected so far.
+        /// </summary>
+        /// <typeparam name="TCalibrationRequirement">Type of the requirement.</typeparam>
+        /// <param name="type">The requirement type.</param>
+        /// <param name="parameters">The parameters collected so far.</param>
+        /// <returns>The requirement.</returns>
+        public TCalibrationRequirement GetCalibrationRequirement<TCalibrationRequirement>(CalibrationRequirementType<TCalibrationRequirement> type, IEnumerable<ICalibrationParameter> parameters) where TCalibrationRequirement : ICalibrationRequirement
+        {
+            return (TCalibrationRequirement)GetCalibrationRequirement((CalibrationRequirementType)type, parameters);
+        }
 
         /// <summary>
         /// Runs the calibration and blocks until it has finished.

@@ -297,7 +297,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
         public CapabilityV2[] ActualCapabilities { get; private set; }
 
-        public CapabilityV2[] ValidCapabilities { get; private set; }
+        public CapabilityV2[] ValidCapabilities { get; private set; } = new CapabilityV2[0];
 
         public CapabilityV2[] BrokenCapabilities { get; private set; }
 
@@ -888,8 +888,8 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
         internal bool IsSimulator()
         {
-            // ValidCapabilities must already be loaded by LoadCapabilitiesEx. Before that, this
-            // call fails on a null array.
+            // ValidCapabilities is loaded by LoadCapabilitiesEx. Before that it is empty, so a
+            // connect that fails earlier is not taken for a simulator.
             return this.ValidCapabilities.Any(c => (ushort)c.Id == 5031);
         }
 

@@ -538,6 +538,16 @@ namespace Brimeto.Ssi.DriverCommon {
         }
 
         /// <summary>
+        /// Uses the logger to create a error entry with no message text, does nothing if the logger is null.
+        /// Will always throw the exception.
+        /// </summary>
+        /// <param name="tag">The tag.</param>
+        /// <param name="ex">Log exception.</param>
+        public void LogAndThrowException(string tag, Exception ex) {
+            LogAndThrowException(tag, ex, string.Empty);
+        }
+
+        /// <summary>
         /// Uses the logger to create a error entry, does nothing if the logger is null
         /// </summary>
         /// <param name="tag">The tag.</param>

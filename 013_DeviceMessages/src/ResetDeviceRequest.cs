@@ -1,0 +1,84 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace DeviceMessages
+{
+	/// <summary>
+	/// Resets the device; it carries no payload. The function id is not known: 26 is the first
+	/// free id of interface 14.
+	/// </summary>
+	[RequestAttribute]
+	internal class ResetDeviceRequest : DeviceRequest<ResetDeviceRequest>
+	{
+		public ResetDeviceRequest()
+		{
+		}
+
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public override byte Func_Id
+		{
+			get
+			{
+				return 26;
+			}
+		}
+
+		public override string Func_Name
+		{
+			get
+			{
+				return "ResetDevice";
+			}
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get
+			{
+				return 14;
+			}
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		/// <summary>
+		/// No payload, so nothing is written.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				// There is nothing to read, so parsing always ends fully parsed.
+				base.Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				base.Parsed = ParsedStatus.NotParsed;
+				throw;
+			}
+		}
+
+		public const byte ResetDeviceRequestCode = 26;
+	}
+}

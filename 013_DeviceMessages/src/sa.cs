@@ -1,0 +1,124 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace DeviceMessages
+{
+    /// <summary>
+    /// Asks for the scanner's state; the reply is sb. PanoramaInstrument.BuildStatusFlags sends it
+    /// only while no scan or panorama task runs. No file of the tree gives this function's id, so
+    /// it takes a free id of the scan interface, 14.
+    /// </summary>
+    [Request]
+    internal class sa : DeviceRequest<sa>
+    {
+        /// <summary>
+        /// Keep this equal to Func_Id and to sb.GetScanStateId.
+        /// </summary>
+        public const byte GetScanStateId = 33;
+
+        [DefaultValue(false)]
+        public override bool IsInternal => false;
+
+        public override byte Func_Id => GetScanStateId;
+
+        public override string Func_Name => "GetScanState";
+
+        public override byte Func_InterfaceId => 14;
+
+        public override TU16 DefaultTimeOut => 0;
+
+        /// <summary>
+        /// The request body is empty.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+        }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reply to sa: the scanner's state as one ln value.
+    /// </summary>
+    [Response]
+    internal class sb : DeviceResponse<sb>
+    {
+        private ln _c;
+
+        public const byte GetScanStateId = 33;
+
+        public sb()
+        {
+            this._c = default(ln);
+        }
+
+        /// <summary>
+        /// The scanner's state; ln.b is a stopped scan.
+        /// </summary>
+        public ln c
+        {
+            get => this._c;
+            set => this._c = value;
+        }
+
+        [DefaultValue(false)]
+        public override bool IsInternal => false;
+
+        public override byte Func_Id => GetScanStateId;
+
+        public override string Func_Name => "GetScanState";
+
+        public override byte Func_InterfaceId => 14;
+
+        public override TU16 DefaultTimeOut => 0;
+
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                CalrivoSerializeRoot.WriteEnum<ln>(this._c, writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                this._c = (ln)CalrivoSerializeRoot.ReadEnum<ln>(reader);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Scanner state carried by sb. No file of the tree gives its wire values; b is the second
+    /// value, so zero is not a stopped scan.
+    /// </summary>
+    internal enum ln : uint
+    {
+        b = 1,
+    }
+}
