@@ -386,9 +386,9 @@ namespace App.Scanner
 
         private void DoStartScan(bool newScan)
         {
-            ScanningState = ScanState.Scanning;
             _stopNow = false;
             _suspend = false;
+            ScanningState = ScanState.Scanning;
 
             // Only a new scan resets the point counter and draws a new distance; a resumed scan
             // keeps both so progress continues from where it stopped.

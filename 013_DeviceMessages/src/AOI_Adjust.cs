@@ -252,6 +252,24 @@ namespace DeviceMessages
         public override Byte Func_InterfaceId { get { return 27; } }
         public override TU16 DefaultTimeOut { get { return new TU16(2); } }
         #endregion // DeviceFunction overrides
+
+        #region ToBinaryStream
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                // Camera id, column, row, then zoom factor, as the fields are declared.
+                CalrivoSerializeRoot.WriteEnum<CameraId>(m_cameraId, writer);
+                m_vgaColumn.ToBinaryStream(writer);
+                m_vgaRow.ToBinaryStream(writer);
+                m_zoomFactor.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
     }
 
 
@@ -734,6 +752,22 @@ namespace DeviceMessages
             }
         }
         #endregion
+        #region ParseBinaryStream
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out m_ha);
+                Globals.UnPack(reader, out m_va);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+        #endregion
 
     } // GetCameraCollimationCalibrationResponse
 
@@ -795,6 +829,22 @@ namespace DeviceMessages
         public override Byte Func_InterfaceId { get { return 27; } }
         public override TU16 DefaultTimeOut { get { return new TU16(0); } }
         #endregion // DeviceFunction overrides
+
+        #region ToBinaryStream
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                CalrivoSerializeRoot.WriteEnum<CameraId>(m_cameraId, writer);
+                m_measurementF1.ToBinaryStream(writer);
+                m_measurementF2.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
 
         #region ParseBinaryStream
         public override void ParseBinaryStream(BinaryReader reader, int count)

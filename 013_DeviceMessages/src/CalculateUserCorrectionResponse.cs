@@ -115,5 +115,20 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TS16>(reader, out this.column);
+                Globals.UnPack<TS16>(reader, out this.row);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

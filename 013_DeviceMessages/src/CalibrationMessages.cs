@@ -286,13 +286,26 @@ namespace DeviceMessages
 		{
 			try
 			{
-				// Writes the first measurement, then the second; there is no ParseBinaryStream
-				// override here, so reading relies on the base class.
+				// Writes the first measurement, then the second.
 				this.firstMeasurement.ToBinaryStream(writer);
 				this.secondMeasurement.ToBinaryStream(writer);
 			}
 			catch (Exception)
 			{
+				throw;
+			}
+		}
+            public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				Globals.UnPack<PositionPairValue>(reader, out this.firstMeasurement);
+				Globals.UnPack<PositionPairValue>(reader, out this.secondMeasurement);
+				base.Parsed = ParsedStatus.Complete;
+			}
+                catch (Exception)
+			{
+				base.Parsed = ParsedStatus.Failed;
 				throw;
 			}
 		}

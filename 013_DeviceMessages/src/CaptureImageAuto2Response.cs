@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.IO;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Sally.CameraS;
@@ -136,6 +138,27 @@ namespace DeviceMessages
             get
             {
                 return 10;
+            }
+        }
+
+        /// <param name="reader">
+        /// Read the data of the response from this BinaryReader.</param>
+        /// <param name="count"> The length of data. This parameter is not used in this function.</param>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            // The layout of CaptureImageAuto: file name, file area, image properties, exposure.
+            try
+            {
+                Globals.UnPack(reader, out this.imageFileName);
+                this.fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
+                Globals.UnPack(reader, out this.imageProperties);
+                Globals.UnPack(reader, out this.exposureSettings);
+                this.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Failed;
+                throw;
             }
         }
     }

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
@@ -158,6 +160,24 @@ namespace DeviceMessages
             get
             {
                 return 10;
+            }
+        }
+
+        /// <param name="writer"> Write the data to this BinaryWriter.</param>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                // The layout of CaptureImageManual: camera, time stamp, exposure, gain, white balance.
+                CalrivoSerializeRoot.WriteEnum<CameraId>(this.camera, writer);
+                this.timeStamp.ToBinaryStream(writer);
+                this.exposure.ToBinaryStream(writer);
+                this.gain.ToBinaryStream(writer);
+                this.whiteBalance.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
             }
         }
     }

@@ -138,5 +138,24 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        /// <param name="reader">
+        /// Read the data of the response from this BinaryReader.</param>
+        /// <param name="count"> The length of data. This parameter is not used in this function.</param>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out this.imageFileName);
+                this.fileArea = (FileArea)CalrivoSerializeRoot.ReadEnum<FileArea>(reader);
+                Globals.UnPack(reader, out this.imageProperties);
+                this.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

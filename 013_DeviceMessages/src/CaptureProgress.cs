@@ -132,5 +132,22 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TU16>(reader, out imagesCaptured);
+                Globals.UnPack<TU16>(reader, out imagesTotal);
+                Globals.UnPack<TU32>(reader, out timeElapsed);
+                Globals.UnPack<TU32>(reader, out timePredicted);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

@@ -82,6 +82,26 @@ namespace DeviceMessages
 
 
     /// <summary>
+    /// ToBinaryStream() is calling elementary ToBinaryStream methods for all variables in the same order as declared here.
+    /// </summary>
+    /// <param name="writer">Data will be written down in correct order to the Binary Stream</param>
+    public override void ToBinaryStream(BinaryWriter writer) 
+    {
+      try 
+      {
+		      WriteEnum<PanoramaResolution2>(resolution,writer);
+		      vertices.ToBinaryStream(writer);
+		      overlap.ToBinaryStream(writer);
+      } 
+      catch (Exception) 
+      {
+        throw;
+      }
+      
+    }
+
+
+    /// <summary>
     /// ParseBinaryStream() reads the data from a data buffer.
     /// </summary>
     /// <param name="reader">Data will be read from this Binary Stream.</param>

@@ -105,6 +105,21 @@ namespace DeviceMessages
 			}
 		}
 
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+				// Writes resolution, point format, then vertices, as the start request does.
+				CalrivoSerializeRoot.WriteEnum<ScanResolution>(this.resolution, writer);
+				CalrivoSerializeRoot.WriteEnum<PointFormat>(this.pointFormat, writer);
+				this.vertices.ToBinaryStream(writer);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
 		public override void ParseBinaryStream(BinaryReader reader, int count)
 		{
 			try

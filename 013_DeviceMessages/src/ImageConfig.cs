@@ -432,6 +432,21 @@ namespace DeviceMessages
 				throw;
 			}
 		}
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				Globals.UnPack<TD32>(reader, out this.exposureTime);
+				Globals.UnPack<TU32>(reader, out this.gain);
+				Globals.UnPack<RgbColor>(reader, out this.whiteBalance);
+				base.Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				base.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
 	}
 	/// <summary>
 	/// A single 64-bit numeric value sent to or read from the device.

@@ -2,6 +2,7 @@ namespace DeviceMessages
 {
     using Brimeto.Types;
     using Brimeto.Types.Devices;
+    using System.IO;
     using System.ComponentModel;
 
     /// <summary>
@@ -166,6 +167,28 @@ namespace DeviceMessages
             get
             {
                 return 0;
+            }
+        }
+
+        /// <summary>
+        /// The six limits are read in field order, the four of GetInstrumentLimits first.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TD64>(reader, out this.f1PositionLimit);
+                Globals.UnPack<TD64>(reader, out this.f2PositionLimit);
+                Globals.UnPack<TD64>(reader, out this.f1ScanLimit);
+                Globals.UnPack<TD64>(reader, out this.f2ScanLimit);
+                Globals.UnPack<TD64>(reader, out this.joystickHaSpeedLimit);
+                Globals.UnPack<TD64>(reader, out this.joystickVaSpeedLimit);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
             }
         }
     }

@@ -16,6 +16,7 @@ namespace DeviceMessages
             XnpConnection = new Connection(typeof(InstrumentSensor).Assembly, driver);
             InitXnpConnection();
             Instrument = new PanoramaInstrument(this);
+            Instrument.ApplyDefaults();
         }
 
         /// <summary>

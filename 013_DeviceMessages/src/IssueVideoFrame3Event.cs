@@ -165,5 +165,27 @@ namespace DeviceMessages
                 return 27;
             }
         }
+
+        // Auto-generated code to write message data to BinaryStream ======================================
+        /// <summary>
+        /// Write Objects to Binary
+        /// </summary>
+        /// <param name="writer">Target Writer</param>
+        public override void ToBinaryStream(System.IO.BinaryWriter writer)
+        {
+            // The layout of IssueVideoFrame2: quality, compression type, camera id, issue frame id.
+            try
+            {
+                // Specified Variables ======================================
+                this.quality.ToBinaryStream(writer);
+                CalrivoSerializeRoot.WriteEnum<CompressionType>(this.compressionType, writer);
+                CalrivoSerializeRoot.WriteEnum<CameraId>(this.cameraId, writer);
+                this.issueFrameId.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
     }
 }

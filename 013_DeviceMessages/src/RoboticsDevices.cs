@@ -1160,6 +1160,7 @@ namespace DeviceMessages
                 throw;
             }
         }
+
         public override void ParseBinaryStream(BinaryReader reader, int count)
         {
             try

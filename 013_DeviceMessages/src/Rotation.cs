@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 
@@ -104,6 +105,39 @@ namespace DeviceMessages
         public static bool operator !=(Rotation a, Rotation b)
         {
             return !(a == b);
+        }
+
+        /// <summary>
+        /// The axes go out X, Y, Z, as Translation writes its own.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                this.x.ToBinaryStream(writer);
+                this.y.ToBinaryStream(writer);
+                this.z.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TD64>(reader, out this.x);
+                Globals.UnPack<TD64>(reader, out this.y);
+                Globals.UnPack<TD64>(reader, out this.z);
+                this.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Failed;
+                throw;
+            }
         }
     }
 }

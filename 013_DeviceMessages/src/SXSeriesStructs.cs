@@ -212,6 +212,28 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        /// <summary>
+        /// Parse from a binary stream using BinaryReader
+        /// </summary>
+        /// <param name="reader">Binary Reader used for reading the objects</param>
+        /// <param name="count">Number of bytes available</param>
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                m_cameraId = (CameraId)CalrivoSerializeRoot.ReadEnum<CameraId>(reader);
+                Globals.UnPack<TU8>(reader, out m_zoomFactor);
+                Globals.UnPack<Pose>(reader, out m_cameraToTelescope);
+                Globals.UnPack<Pose>(reader, out m_telescopeToAlidade);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 
     //——————————————————————————————————————————————–

@@ -120,6 +120,16 @@ namespace DeviceMessages {
 				throw;
 			}
 		}
+        
+        public override void ParseBinaryStream(global::System.IO.BinaryReader reader, int count) {
+            try {
+		global::Brimeto.Types.Globals.UnPack(reader, out this.distance);		global::Brimeto.Types.Globals.UnPack(reader, out this.across);		this.Parsed = global::Brimeto.Types.ParsedStatus.Complete;
+			}
+			catch (global::System.Exception e) {
+				this.Parsed = global::Brimeto.Types.ParsedStatus.Failed;
+				throw;
+			}
+		}
     }
     
     /// <summary>

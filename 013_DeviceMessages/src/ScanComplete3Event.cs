@@ -1,6 +1,8 @@
 namespace DeviceMessages
 {
+    using System;
     using System.ComponentModel;
+    using System.IO;
     using Brimeto.Types;
     using Brimeto.Types.Devices;
 
@@ -121,6 +123,26 @@ namespace DeviceMessages
             get
             {
                 return 14;
+            }
+        }
+
+        /// <summary>
+        /// Read order: the three ScanComplete2 fields, then the scan completion status.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TU32>(reader, out this.fileCount);
+                Globals.UnPack<TrunnionReading>(reader, out this.tiltAnglesDifference);
+                this.tiltAnglesDifferenceStatus = (TiltStatus)CalrivoSerializeRoot.ReadEnum<TiltStatus>(reader);
+                this.scanCompletionStatus = (ScanCompletionStatus)CalrivoSerializeRoot.ReadEnum<ScanCompletionStatus>(reader);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
             }
         }
     }

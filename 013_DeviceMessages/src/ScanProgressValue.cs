@@ -8,7 +8,7 @@ namespace DeviceMessages
 {
 	/// <summary>
 	/// Scan progress: points scanned against points predicted, and time elapsed against predicted
-	/// duration. It only reads from a stream; it has no ToBinaryStream override here.
+	/// duration.
 	/// </summary>
 	[DataAttribute]
 	internal class ScanProgressValue : DeviceValueType
@@ -142,6 +142,21 @@ namespace DeviceMessages
 			return !(left == right);
 		}
 
+
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+				_nrOfPointsScanned.ToBinaryStream(writer);
+				_predictedNrOfPoints.ToBinaryStream(writer);
+				_timeElapsed.ToBinaryStream(writer);
+				_predictedDuration.ToBinaryStream(writer);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
 
 		public override void ParseBinaryStream(BinaryReader reader, int count)
 		{

@@ -126,5 +126,21 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TU32>(reader, out this.fileNr);
+                Globals.UnPack<ScanProgressValue>(reader, out this.estimation);
+                Globals.UnPack<TStringA>(reader, out this.fileName);
+                base.Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                base.Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

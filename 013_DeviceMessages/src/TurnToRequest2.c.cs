@@ -85,6 +85,20 @@ namespace DeviceMessages
 			_vAngle = vAngle;
 		}
 
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+				_accuracy.ToBinaryStream(writer);
+				_hAngle.ToBinaryStream(writer);
+				_vAngle.ToBinaryStream(writer);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
 		/// <summary>
 		/// Wire order is accuracy, horizontal angle, then vertical angle; it differs from the
 		/// property order, so keep it as written.

@@ -233,6 +233,22 @@ namespace DeviceMessages
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack<TU32>(reader, out position);
+                Globals.UnPack<TD64>(reader, out focusDistance);
+                Globals.UnPack<TBool>(reader, out result);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 
     /// <summary>

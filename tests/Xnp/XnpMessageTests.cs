@@ -20,6 +20,7 @@ namespace Brimeto.Tests.Xnp
     /// callback is looked up by (interface id, function id) and parsed into its message class.
     /// The native library itself is not there, so the callback is called the way it would call it.
     /// </summary>
+    [Collection("XNP client")]
     public class XnpMessageTests
     {
         private const uint DeviceAddress = 0x0010;
