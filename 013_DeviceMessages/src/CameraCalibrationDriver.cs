@@ -161,6 +161,18 @@ namespace DeviceMessages
             yield return CalibrationRequirementTypeTotalstation.SlopeDistance;
         }
 
+        public override ICalibrationRequirement GetCalibrationRequirement(CalibrationRequirementType type)
+        {
+            if (CalibrationRequirementTypeTotalstation.SlopeDistance.Equals(type))
+            {
+                // The distance range of the instrument's calibration measurements, as MeasurementLimits
+                // gives it by default.
+                var measurementLimits = new MeasurementLimits();
+                return new CalibrationRequirementSlopeDistance(measurementLimits.MinDistance, measurementLimits.MaxDistance);
+            }
+            throw new NotSupportedException("Calibration Requirement type is not supported");
+        }
+
         public override ICalibrationRequirement GetCalibrationRequirement(CalibrationRequirementType type, IEnumerable<ICalibrationParameter> parameters)
         {
             // Validates the parameters and updates the active camera and warning flag as a side

@@ -60,22 +60,17 @@ namespace DeviceMessages
             switch (connectionType)
             {
                 case ConnectionType.BluetoothSocket:
-                    yield return ConnectionParameterType.Address;
-                    yield return ConnectionParameterType.Port;
-                    yield return ConnectionParameterType.Password;
+                    yield return ConnectionParameterType.ClassicBluetoothSettings;
+                    yield return ConnectionParameterType.Pin;
                     break;
                 case ConnectionType.TcpIp:
-                    yield return ConnectionParameterType.Address;
-                    yield return ConnectionParameterType.Port;
-                    yield return ConnectionParameterType.Password;
+                    yield return ConnectionParameterType.IPSettings;
+                    yield return ConnectionParameterType.Pin;
                     break;
-                // USB asks for UserName and Timeout where Bluetooth and Ethernet ask for Password,
-                // so callers must not assume the same set for every type.
+                // USB asks for no PIN where Bluetooth and Ethernet ask for one, so callers must not
+                // assume the same set for every type.
                 case ConnectionType.Usb:
-                    yield return ConnectionParameterType.Address;
-                    yield return ConnectionParameterType.Port;
-                    yield return ConnectionParameterType.UserName;
-                    yield return ConnectionParameterType.Timeout;
+                    yield return ConnectionParameterType.USBSettings;
                     break;
                 default:
                     throw new NotSupportedException("Unsupported connection type.");

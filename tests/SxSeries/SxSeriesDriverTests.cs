@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using App.Licensing;
+using Brimeto.Core.CommonTypes;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Connection;
@@ -11,9 +12,11 @@ using Brimeto.Ssi.DriverManagement;
 using Brimeto.Ssi.Interfaces.Files;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.Scanner.Points;
+using Brimeto.Ssi.Interfaces.TotalStation.Calibration;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Ssi.Interfaces.Utilities.Point;
+using Brimeto.Ssi.Interfaces.Vision.Calibration;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Xnp.Wrapper;
@@ -81,19 +84,19 @@ namespace Brimeto.Tests.SxSeries
         }
 
         [Fact]
-        public void TheDriverListsItsConnectionsAndItsSensorsConnectEndsAtTheXnpClientLibrary()
+        public void TheSensorCreatesTheParametersItListsAndATcpIpConnectFromThemEndsAtTheXnpClientLibrary()
         {
             using (var sensor = NewSensor())
             {
                 Assert.Equal(new[] { ConnectionType.BluetoothSocket, ConnectionType.TcpIp, ConnectionType.Usb }, sensor.ListSupportedConnectionTypes().ToArray());
-                Assert.Equal(new[] { ConnectionParameterType.Address, ConnectionParameterType.Port, ConnectionParameterType.Password },
-                    sensor.ListSupportedConnectionParameterTypes(ConnectionType.TcpIp));
-                Assert.Equal(new[] { ConnectionParameterType.Address, ConnectionParameterType.Port, ConnectionParameterType.UserName, ConnectionParameterType.Timeout },
-                    sensor.ListSupportedConnectionParameterTypes(ConnectionType.Usb));
+                // As the manual connection dialog does: each listed parameter type, created by the sensor.
+                foreach (var connectionType in sensor.ListSupportedConnectionTypes())
+                    foreach (var parameterType in sensor.ListSupportedConnectionParameterTypes(connectionType))
+                        Assert.Equal(parameterType, sensor.CreateConnectionParameter(parameterType).Type);
 
-                var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.IPSettings);
-                ip.Host = "127.0.0.1";
-                var settings = new ConnectionSettings(ConnectionType.TcpIp, new IConnectionParameter[] { ip });
+                var parameters = sensor.ListSupportedConnectionParameterTypes(ConnectionType.TcpIp).Select(sensor.CreateConnectionParameter).ToArray();
+                parameters.OfType<IConnectionParameterIPSettings>().Single().Host = "127.0.0.1";
+                var settings = new ConnectionSettings(ConnectionType.TcpIp, parameters);
                 for (int attempt = 0; attempt < 2; attempt++)
                 {
                     // The transport is not there: the client reports the failure, the driver maps
@@ -122,6 +125,22 @@ namespace Brimeto.Tests.SxSeries
             Assert.IsType<SsiException>(unnamed);
             Assert.Equal("Function error (odd) ", unnamed.Message);
             Assert.Equal(250, unnamed.ErrorCode);
+        }
+
+        [Fact]
+        public void TheCameraCalibrationAnswersItsSlopeDistanceRequirement()
+        {
+            using (var sensor = NewSensor())
+            {
+                // The instrument reports its forward-looking camera (Connection.LoadCapabilitiesEx).
+                typeof(XnpConnection).GetProperty("ValidCapabilities").SetValue(sensor.XnpConnection, new[] { new CapabilityV2
+                    { Id = (TU16)(ushort)Sx.InstrumentFeature.ConradForwardLookingImage, Valid = CapabilityStatus.Ok } });
+                var calibration = new Sx.CameraCalibrationDriver(sensor, null);
+                var camera = calibration.CreateParameter(CalibrationParameterTypeVision.CameraInformation);
+
+                var requirement = calibration.GetCalibrationRequirement(CalibrationRequirementTypeTotalstation.SlopeDistance, new[] { camera });
+                Assert.Equal(new[] { 1.0, 100.0 }, new[] { requirement.SlopeDistanceMin, requirement.SlopeDistanceMax });
+            }
         }
 
         #endregion

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.InstrumentConnect;
 using Brimeto.Core.Supervisor;
+using Brimeto.Core.SupervisorManagement;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Ssi.Driver.XNPCommon;
 using Brimeto.Types;
@@ -159,6 +161,69 @@ namespace Brimeto.Tests.Xnp
             Assert.Equal(RequestStatus.Failed, failed.EventFiHeader.RequestStatus);
             Assert.Equal(9, (byte)failed.ErrorInfo.ErrorCode);
             Assert.Equal("busy", (string)failed.ErrorInfo.ErrorString);
+        }
+
+        [Fact]
+        public void MessagesWithoutAReaderOfTheirOwnReadTheirFieldsThroughTheBase()
+        {
+            byte[] bytes =
+            {
+                3, 0, 0, 0, 0x31, 0x2E, 0x32,                       // firmware version "1.2"
+                4, 0, 0, 0, 0x53, 0, 0x58, 0,                       // instrument name "SX"
+                4, 0, 0, 0, 0x53, 0, 0x37, 0,                       // model name "S7"
+                7, 0,                                               // model number
+                0x67, 0x12, 0, 0                                    // serial number 4711
+            };
+            var reader = new BinaryReader(new MemoryStream(bytes));
+            var info = new GetInstrumentInfo_Response();
+            info.ParseBinaryStream(reader, 1);
+            Assert.Equal(ParsedStatus.Complete, info.Parsed);
+            Assert.Equal("1.2", (string)info.FirmwareVersion);
+            Assert.Equal("SX", (string)info.InstrumentName);
+            Assert.Equal("S7", (string)info.ModelName);
+            Assert.Equal(7, (ushort)info.ModelNumber);
+            Assert.Equal(4711u, (uint)info.SerialNumber);
+            Assert.Equal(bytes.Length, reader.BaseStream.Position);
+
+            // What the response's own ToBinaryStream writes reads back whole.
+            var stream = new MemoryStream();
+            using (var writer = new BinaryWriter(stream))
+            {
+                new RegisterClientToDevice_Response((TU16)(ushort)7, (TU32)4711u, (TStringA)"SX-7").ToBinaryStream(writer);
+            }
+            reader = new BinaryReader(new MemoryStream(stream.ToArray()));
+            var registered = new RegisterClientToDevice_Response();
+            registered.ParseBinaryStream(reader, 1);
+            Assert.Equal(7, (ushort)registered.TargetDeviceAddress);
+            Assert.Equal(4711u, (uint)registered.TargetDeviceSerial);
+            Assert.Equal("SX-7", (string)registered.TargetDeviceName);
+            Assert.Equal(14, reader.BaseStream.Position);
+        }
+
+        [Fact]
+        public void ARequestWithoutAWriterOfItsOwnWritesItsFieldsInOrder()
+        {
+            var stream = new MemoryStream();
+            using (var writer = new BinaryWriter(stream))
+            {
+                new Subscribe_Request(SubscriptionCommand.Start, (TU8)(byte)2, (TU8)(byte)3, (TU16)(ushort)0x0504, (TU32)0x09080706u).ToBinaryStream(writer);
+            }
+
+            // Command (a byte enum), subscription, device type, address, serial.
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, stream.ToArray());
+        }
+
+        [Fact]
+        public void ThePinPukCallbackAnswersTheLinksPinAndPukOnceEach()
+        {
+            var connection = (Connection)FormatterServices.GetUninitializedObject(typeof(Connection));
+            typeof(Connection).GetField("_linkInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(connection, new LinkInfo(null, "1234", "87654321"));
+            var callback = (PinPukCallback)typeof(Connection).GetMethod("OnPinPukCounterActive", BindingFlags.Instance | BindingFlags.NonPublic).CreateDelegate(typeof(PinPukCallback), connection);
+
+            Assert.Equal("1234", callback(PinPukStatus.PinLocked, 3));
+            // Asked again after the instrument refused it: no second try with the same PIN.
+            Assert.Null(callback(PinPukStatus.PinLocked, 2));
+            Assert.Equal("87654321", callback(PinPukStatus.PukLocked, 10));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.IO;
 
@@ -20,17 +21,29 @@ namespace Brimeto.Types.Devices
         public ParsedStatus Parsed { get; protected set; }
 
         /// <summary>
-        /// Writes the value to the stream; the base writes nothing, a type with fields overrides it.
+        /// Writes the value to the stream: its own fields, in the order its classes declare them.
         /// </summary>
         public virtual void ToBinaryStream(BinaryWriter writer)
         {
+            DeviceFuncBase.WriteFields(this, typeof(DeviceValueType), writer);
         }
 
         /// <summary>
-        /// Reads the value from the stream; the base reads nothing, a type with fields overrides it.
+        /// Reads the value from the stream into its own fields, in the order ToBinaryStream writes
+        /// them.
         /// </summary>
         public virtual void ParseBinaryStream(BinaryReader reader, int count)
         {
+            try
+            {
+                DeviceFuncBase.ReadFields(this, typeof(DeviceValueType), reader);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
         }
     }
 }

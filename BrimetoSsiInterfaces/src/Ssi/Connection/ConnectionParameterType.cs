@@ -36,21 +36,6 @@ namespace Brimeto.Ssi.Connection
         DiagnosticSettings,
 
         /// <summary>Android service settings, <see cref="IConnectionParameterAndroidServiceSettings"/>.</summary>
-        AndroidServiceSettings,
-
-        /// <summary>Address.</summary>
-        Address,
-
-        /// <summary>Port.</summary>
-        Port,
-
-        /// <summary>Password.</summary>
-        Password,
-
-        /// <summary>User name.</summary>
-        UserName,
-
-        /// <summary>Timeout.</summary>
-        Timeout
+        AndroidServiceSettings
     }
 }

@@ -24,13 +24,24 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
         /// <summary>
         /// Keeps the PIN/PUK state and remaining tries the supervisor reports, for
-        /// ThrowAuthorizationException. No code is given here, so a locked instrument is reported
-        /// back as error 28.
+        /// ThrowAuthorizationException, and answers the link's PIN when PIN-locked and its PUK
+        /// when PUK-locked, each once in a connect. Asked again after the instrument refused the
+        /// code, it answers null, so the locked instrument is reported back as error 28.
         /// </summary>
         private string OnPinPukCounterActive(PinPukStatus status, byte triesRemaining)
         {
             this._pinPukStatus = status;
             this._pinPukCounter = triesRemaining;
+            if (status == PinPukStatus.PinLocked && !this._pinGiven)
+            {
+                this._pinGiven = true;
+                return this._linkInfo.Pin;
+            }
+            if (status == PinPukStatus.PukLocked && !this._pukGiven)
+            {
+                this._pukGiven = true;
+                return this._linkInfo.Puk;
+            }
             return null;
         }
 

@@ -47,6 +47,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
         LinkInfo _linkInfo;
         private PinPukStatus _pinPukStatus;
         private int _pinPukCounter;
+        private bool _pinGiven, _pukGiven;
 
         private XnpConnectionEventHandler innerConnectionEvent;
         private XnpServerEventHandler innerServerEvent;
@@ -353,6 +354,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
                 _isConnecting = true;
                 UsesCirronet = linkInfo.XnpLinkInfo is XnpCirronetLinkInfo;
                 _linkInfo = linkInfo;
+                _pinGiven = _pukGiven = false;
                 try
                 {
                     // A restarted connection only switches the existing client to the new link.

@@ -394,6 +394,12 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 				case ConnectionParameterType.WifiSettings:
 					return new ConnectionParameterWifiSettings();
 				
+				case ConnectionParameterType.ClassicBluetoothSettings:
+					return new ConnectionParameterBluetoothSocketSettings();
+				
+				case ConnectionParameterType.USBSettings:
+					return new ConnectionParameterUSBSettings();
+				
 				default:
 					throw new ArgumentException("Unsupported connection parameter type", "connectionParameterType");
 			}
