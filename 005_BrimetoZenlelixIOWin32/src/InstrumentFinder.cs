@@ -131,16 +131,16 @@ namespace Brimeto.Zenlelix.IO.Win32
 
 			// FilterNetworkInferfaces returns null when no adapters exist at all, so ifs may be
 			// null here as well as empty.
-			if (ifs.Length == 0)
+			if (ifs == null || ifs.Length == 0)
 				return;
 
 			foreach (NetworkInterface netIf in ifs)
 				Config(netIf);
 
 			// Runs on the caller's thread: six rounds with 4000 ms sleeps block Init and the
-			// network change callback for about 24 seconds.
+			// network change callback for about 24 seconds per search target.
 			if (_autoSearch)
-				Search(true, 6, 4000, null);
+				Search(true, 6, 4000);
 		}
 		#endregion
 
@@ -546,12 +546,12 @@ namespace Brimeto.Zenlelix.IO.Win32
 				sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, 1);
 				// A TTL of 2 keeps discovery traffic within one router hop.
 				sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 2);
-				sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, new MulticastOption(_ssdpBroadcastIp));
 				// Forces outgoing multicast onto this adapter, so each adapter gets its own
 				// M-SEARCH.
 				sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, ipAddress.GetAddressBytes());
 
 				sock.Bind(new IPEndPoint(ipAddress, port));
+				sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, new MulticastOption(_ssdpBroadcastIp));
 
 				var myState = new MyState() { Sock = sock, IpV4Index = ipV4Index};
 
