@@ -299,7 +299,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
         /// </summary>
         public bool IsDisconnected
         {
-            get { return Interface.InterfaceState != Wlan.WlanInterfaceState.Disconnected || (Interface.CurrentConnection.profileName == Network.profileName); }
+            get { return Interface.InterfaceState == Wlan.WlanInterfaceState.Disconnected || (Interface.CurrentConnection.profileName != Network.profileName); }
         }
 
         /// <summary>
