@@ -21,7 +21,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
                     var matchWepKey40 = password.Length == 40;
 
                     // Checking valid WEP. Accepts only hex
-                    var isMatchAscii = new Regex("^[0-9A-F]+$").IsMatch(password);
+                    var isMatchAscii = new Regex("^[0-9A-Fa-f]+$").IsMatch(password);
 
                     return (matchWepKey10 | matchWepKey26 | matchWepKey40) & isMatchAscii;
                 case Wlan.Dot11CipherAlgorithm.TKIP:
