@@ -12,7 +12,7 @@ namespace Brimeto.Ssi.Components.Controls.Frame
     public partial class FrameControl : UserControl
     {
         /// <summary>
-        /// Each editor exists only if its type was in supportedFrameTypes; the others stay null.
+        /// Each editor exists only if a type it serves was in supportedFrameTypes; the others stay null.
         /// Each one also holds the last geometry that is copied into a new frame when the type
         /// changes.
         /// </summary>
@@ -45,9 +45,17 @@ namespace Brimeto.Ssi.Components.Controls.Frame
             {
                 _rect = new FrameControlRectangular((IFrameRectangular)_frameCreator(FrameType.Rectangular));
             }
+            else if (frameTypes.Contains(FrameType.Bitmap))
+            {
+                _rect = new FrameControlRectangular((IFrameRectangular)_frameCreator(FrameType.Bitmap));
+            }
             if (frameTypes.Contains(FrameType.Polygonal))
             {
                 _poly = new FrameControlPolygonal((IFramePolygonal)_frameCreator(FrameType.Polygonal));
+            }
+            else if (frameTypes.Contains(FrameType.Sector))
+            {
+                _poly = new FrameControlPolygonal((IFramePolygonal)_frameCreator(FrameType.Sector));
             }
             if (frameTypes.Contains(FrameType.Dome))
             {
