@@ -42,7 +42,8 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                     comboBoxDataStream.SelectedItem = CorrectionDataSourceRtxViaIp.Stream;
 
                     // Status text updates only for sources assigned through this setter. OnLoad
-                    // does not subscribe.
+                    // assigns through this setter too, so any earlier subscription is removed first.
+                    CorrectionDataSourceRtxViaIp.ConnectionStatusChanged -= CorrectionDataSourceRtxViaIp_ConnectionStatusChanged;
                     CorrectionDataSourceRtxViaIp.ConnectionStatusChanged += CorrectionDataSourceRtxViaIp_ConnectionStatusChanged;
                 }
             }
@@ -141,11 +142,8 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
             if (rtk == null)
                 return;
 
-            CorrectionDataSourceRtxViaIp = rtk;
-            
-            // The combo box is not filled here. The stream shows as selected only if the setter
-            // has already added the matching item.
-            comboBoxDataStream.SelectedItem = CorrectionDataSourceRtxViaIp.Stream;
+            // The setter fills the combo box, selects the stored stream and subscribes to status.
+            CorrectionDataSource = rtk;
         }
         #endregion
     }
