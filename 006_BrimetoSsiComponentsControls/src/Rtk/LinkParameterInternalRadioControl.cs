@@ -53,18 +53,23 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
         {
             get
             {
-                // Every read builds a fresh settings object from the survey. Only the selected
-                // channel is copied into it.
+                // Every read builds a fresh settings object from the survey. Only the channel is
+                // copied into it: the selected one, or the stored one while the list is empty.
                 var setting = (ILinkParameterInternalRadioSettings)Rtk.CreateLinkParameter(LinkParameterType.InternalRadio);
                 
-                // -1 means no channel. That happens when nothing is selected, and also when the
-                // selected item is the "scanning ..." text, which is not an IRadioChannel.
+                // -1 means no channel. That happens when nothing is selected and no channel is
+                // stored, and also when the selected item is the "scanning ..." text, which is not
+                // an IRadioChannel.
                 var id = -1;
                 var selectedChannel = comboBoxChannel.SelectedItem as IRadioChannel;
 
                 if (selectedChannel != null)
                 {
                     id = selectedChannel.Id;
+                }
+                else if (comboBoxChannel.Items.Count == 0 && _internalRadioSettings != null)
+                {
+                    id = _internalRadioSettings.ChannelId;
                 }
                 setting.ChannelId = id;
                 
