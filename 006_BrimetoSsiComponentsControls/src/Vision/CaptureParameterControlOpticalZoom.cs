@@ -30,6 +30,7 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 		{
 			base.OnAfterParameterAssigned();
 			ICaptureParameterOpticalZoom captureParameterOpticalZoom = (ICaptureParameterOpticalZoom)base.CaptureParameter;
+			comboBoxZoomSteps.Items.Clear();
 			for (int i = 0; i < captureParameterOpticalZoom.NumberOfSteps; i++)
 			{
 				comboBoxZoomSteps.Items.Add(string.Format("Step {0} (Mag: {1:0.00} X)", i + 1, captureParameterOpticalZoom.GetMagnification(i + 1)));
