@@ -35,8 +35,12 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 		{
 			base.OnBeforeParameterReturned();
 			ICaptureParameterVideoResolution captureParameterVideoResolution = (ICaptureParameterVideoResolution)base.CaptureParameter;
-			// The selected entry is one of the supported resolutions listed above.
-			captureParameterVideoResolution.Resolution = (Brimeto.Ssi.Interfaces.Vision.Image.Resolution)comboBoxResolutions.SelectedItem;
+			// When an entry is selected, it is one of the supported resolutions listed above;
+			// otherwise the current resolution is kept.
+			if (comboBoxResolutions.SelectedItem is Brimeto.Ssi.Interfaces.Vision.Image.Resolution)
+			{
+				captureParameterVideoResolution.Resolution = (Brimeto.Ssi.Interfaces.Vision.Image.Resolution)comboBoxResolutions.SelectedItem;
+			}
 		}
 
 		protected override void Dispose(bool disposing)
