@@ -35,8 +35,11 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 		{
 			base.OnBeforeParameterReturned();
 			ICaptureParameterWhiteBalance captureParameterWhiteBalance = (ICaptureParameterWhiteBalance)base.CaptureParameter;
-			// Writes back the chosen entry from the supported types.
-			captureParameterWhiteBalance.WhiteBalanceType = (Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType)comboBoxWhiteBalanceType.SelectedItem;
+			// Writes back the chosen entry from the supported types; with no entry chosen the current type is kept.
+			if (comboBoxWhiteBalanceType.SelectedItem is Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType)
+			{
+				captureParameterWhiteBalance.WhiteBalanceType = (Brimeto.Ssi.Interfaces.Vision.Image.WhiteBalanceType)comboBoxWhiteBalanceType.SelectedItem;
+			}
 		}
 
 		protected override void Dispose(bool disposing)
