@@ -94,6 +94,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
                 else
                 {
                     // Consider that means the battery
+                    _externalPower.State = ExternalPowerState.Unknown;
                     _internalBattery.Level = batteryLevel;
                     _internalBattery.State = MapLevelToBatteryState(batteryLevel);
                     CurrentPowerSource = _internalBattery;
