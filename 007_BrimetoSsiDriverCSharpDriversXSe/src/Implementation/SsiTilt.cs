@@ -62,7 +62,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
       {
         // If the start fails, the state is rolled back to Stopped. Stopping mirrors this by
         // rolling back to Started.
-        StreamingState = StreamingState.Stopped;
+        if (StreamingState == StreamingState.Starting)
+        {
+          StreamingState = StreamingState.Stopped;
+        }
         throw;
       }
     }
@@ -84,7 +87,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
       }
       catch
       {
-        StreamingState = StreamingState.Started;
+        if (StreamingState == StreamingState.Stopping)
+        {
+          StreamingState = StreamingState.Started;
+        }
         throw;
       }
     }
