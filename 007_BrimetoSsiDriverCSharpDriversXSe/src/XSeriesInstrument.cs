@@ -677,7 +677,8 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 
                 // After the task stops being current, allows 10 more rounds for the result before
                 // giving up.
-                if (_webServiceConsumer.GetStatusInfo().CurrentTaskID != taskId)
+                var statusInfo = _webServiceConsumer.GetStatusInfo();
+                if (statusInfo != null && statusInfo.CurrentTaskID != taskId)
                 {
                     notFoundCounter++;
                     if (notFoundCounter > 10) // 10s timeout
