@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
         private SsiCalibration _ssiCalibration;
         private SsiTiltCompensator _ssiTiltCompensator;
         private Task _cmdThread;
-        private bool _cmdThreadRunning;
+        private volatile bool _cmdThreadRunning;
         private readonly AutoResetEvent _areCmdThreadTerminated = new AutoResetEvent(false);
         private ScanTaskInfo _lastTask;
 
@@ -65,10 +65,11 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 
         private void StartCmdThread()
         {
-            // The flag is set inside CmdWorkThread, not here, so two quick calls can both see
-            // false and start two loops.
+            // The flag is set here, before the loop starts, so a second call sees true and a
+            // stop made before the loop starts still waits for it.
             if (!_cmdThreadRunning)
             {
+                _cmdThreadRunning = true;
                 // LongRunning gives the polling loop its own thread instead of a pool thread,
                 // since it blocks in waits and runs until StopCmdThread.
                 _cmdThread = Task.Factory.StartNew(CmdWorkThread, TaskCreationOptions.LongRunning);
@@ -90,9 +91,6 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 
         private void CmdWorkThread()
         {
-            // The flag is set here, so a StopCmdThread call made before the task starts sees false
-            // and returns without waiting.
-            _cmdThreadRunning = true;
             var waitEvent = new ManualResetEvent(false);
             while (_cmdThreadRunning)
             {
@@ -596,10 +594,17 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
             {
                 scanFileName = scanFileName.Substring(0, index);
             }
-            // This is a substring match, and the last matching entry wins, so "scan1" also matches
-            // "scan10".
-            var scanListFilter = Instrument.ReadFileList().FindLast(si => si.Tzf.File.Contains(scanFileName));
+            // The name must match the entry's name without extension, and the last matching entry
+            // wins.
+            var scanListFilter = Instrument.ReadFileList().FindLast(si => IsScanFileName(si.Tzf.File, scanFileName));
             return scanListFilter;
+        }
+
+        private static bool IsScanFileName(string tzfFile, string scanFileName)
+        {
+            var index = tzfFile.LastIndexOf(".", StringComparison.Ordinal);
+            var baseName = index != -1 ? tzfFile.Substring(0, index) : tzfFile;
+            return baseName == scanFileName || baseName.EndsWith("/" + scanFileName, StringComparison.Ordinal);
         }
 
         private XSeriesFileInfo XSeriesFileInfoFromImageInfo(ImageInfo panoramaFileInfo)
