@@ -395,6 +395,7 @@ namespace App.Scanner
             if (newScan)
             {
                 _index = 0;
+                _scanWatch.Reset();
                 UpdateScanDistance();
             }
 
