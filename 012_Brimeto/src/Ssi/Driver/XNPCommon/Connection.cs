@@ -1109,12 +1109,19 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
             if (!requestInfo.IsOk)
             {
+                deviceHandler.FiEvent -= eventHandler;
+                this._client.ConnectionEvent -= connectionEventHandler;
                 throw _welvotroInstrument.MapToException(requestInfo.Status, requestInfo.ErrorInfo, this.RootCauses);
             }
 
             // On timeout the checks run in order: a recorded link-down, then a dropped connection,
             // and only then a plain OperationTimeoutException naming the expected event type.
-            if (!this.EventResetEvent.WaitOne(timeOutMs))
+            bool eventReceived = this.EventResetEvent.WaitOne(timeOutMs);
+
+            deviceHandler.FiEvent -= eventHandler;
+            this._client.ConnectionEvent -= connectionEventHandler;
+
+            if (!eventReceived)
             {
                 if (encounteredLinkDown)
                 {
@@ -1128,9 +1135,6 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 
                 throw new OperationTimeoutException(string.Format("Timeout while waiting for {0}.", typeof(TEventData)));
             }
-
-            deviceHandler.FiEvent -= eventHandler;
-            this._client.ConnectionEvent -= connectionEventHandler;
 
             // The wait can succeed while the delivered event data is null. If a link-down was also
             // seen, that case is reported as a lost connection.
