@@ -56,7 +56,8 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
             if (status.AcLine != Ac.Offline)
             {
                 _externalPower.State = GetExternalPower(status.AcLine);
-                CurrentPowerSource = _externalPower;
+                if (status.AcLine == Ac.Online)
+                    CurrentPowerSource = _externalPower;
             }
             // Raised after every report, even when the source did not change.
             OnCurrentPowerSourceChanged(_sensor, new PowerSourceEventArgs(CurrentPowerSource));
