@@ -149,7 +149,7 @@ namespace Brimeto.Ssi.Driver.XNPCommon
 					// Capabilities are reloaded and broken ones reported only while connected.
 					// Failures are raised as sensor errors, not thrown, because nothing above an
 					// event handler would catch them.
-					if (GetNewConnectionState() == SsiConnection.ConnectionState.Connected)
+					if (ConnectionState == SsiConnection.ConnectionState.Connected)
 					{
 						XnpConnection.LoadCapabilitiesEx();
 						WriteErrorLog();
