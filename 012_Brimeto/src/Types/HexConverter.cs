@@ -128,17 +128,18 @@ namespace Brimeto.Types
 				return null;
 			}
 			// When the first token is longer than two chars the input is read as packed pairs,
-			// e.g. "0A0B" gives 0x0A, 0x0B. The original input string is used here, so it must
-			// contain no separators.
+			// e.g. "0A0B" gives 0x0A, 0x0B. The tokens are joined first, so a "0x" prefix or
+			// separators between packed groups are skipped.
 			if (array2[0].Length > 2)
 			{
-				int num = input.Length / 2;
+				string packed = string.Concat(array2);
+				int num = packed.Length / 2;
 				byte[] array3 = new byte[num];
 				string text = null;
 				int i = 0;
 				while (i < num)
 				{
-					text = input.Substring(i * 2, 2);
+					text = packed.Substring(i * 2, 2);
 					array3[i] = Convert.ToByte(text, 16);
 					i++;
 				}
