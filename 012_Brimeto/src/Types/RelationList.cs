@@ -262,7 +262,9 @@ namespace Brimeto.Types
 
 		public void Clear()
 		{
-			// Clear empties the list without clearing the Parent of the removed items.
+			// Clear empties the list and clears the Parent of the removed items.
+			foreach (T item in theList)
+				ClearParent(item);
 			theList.Clear();
 		}
 
