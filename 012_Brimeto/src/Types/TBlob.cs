@@ -175,7 +175,10 @@ namespace Brimeto.Types
             if ((obj is TBlob)
                 || System.Reflection.IntrospectionExtensions.GetTypeInfo(obj.GetType()).IsSubclassOf(typeof(TBlob))
                 ||( obj is byte[] ))
-                return data.SequenceEqual<byte>((obj is byte[]) ? (byte[])obj : ((TBlob)obj).data);
+            {
+                byte[] other = (obj is byte[]) ? (byte[])obj : ((TBlob)obj).data;
+                return (data == null || other == null) ? data == other : data.SequenceEqual<byte>(other);
+            }
             else
                 return base.Equals(obj);
             
@@ -183,7 +186,16 @@ namespace Brimeto.Types
 
         public override int GetHashCode()
         {
-            return data.GetHashCode();
+            if (data == null) return 0;
+            int hash = 17;
+            unchecked
+            {
+                foreach (byte b in data)
+                {
+                    hash = hash * 31 + b;
+                }
+            }
+            return hash;
         }
 
         public static bool operator ==(TBlob a, TBlob b)
