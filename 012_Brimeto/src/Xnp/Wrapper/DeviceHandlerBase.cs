@@ -294,65 +294,70 @@ namespace Brimeto.Xnp.Wrapper
             // Before we hold a lock, mark the hande being used, so other calls can start before we enter waiting mode
             MarkActiveHandle(handleId);
 
-            while (true)
+            try
             {
-                lock (_receivedEventsByHandle)
+                while (true)
                 {
-                    if (_receivedEventsByHandle.ContainsKey(handleId))
+                    lock (_receivedEventsByHandle)
                     {
-                        var eventHolder = _receivedEventsByHandle[handleId];
-                        // Counts only grow between sends. A smaller count means the holder was
-                        // removed and recreated by a send on this handle during the wait.
-                        if (eventHolder.Count < currentEventCount)
+                        if (_receivedEventsByHandle.ContainsKey(handleId))
                         {
-                            requestInfo = new RequestInfo(RequestStatus.InternalError,
-                                                          new GenericError(0, "eventHolder.Count is corrupt"));
-                            break;
-                        }
-                        currentEventCount = eventHolder.Count;
-
-                        // The callback runs under the dictionary lock, so it must not send on this
-                        // handler or block on incoming events.
-                        if (eventReceivedCallback != null && (eventHolder.Count < count))
-                        {
-                            eventReceivedCallback(eventHolder.Count, eventHolder.Data, out continueWaiting);
-                            if (continueWaiting)
+                            var eventHolder = _receivedEventsByHandle[handleId];
+                            // Counts only grow between sends. A smaller count means the holder was
+                            // removed and recreated by a send on this handle during the wait.
+                            if (eventHolder.Count < currentEventCount)
                             {
-                                // Each time the callback asks to continue, the timeout restarts.
-                                // So timeout limits the gap between events, not the total wait.
-                                stopWatch.Reset();
-                                stopWatch.Start();
+                                requestInfo = new RequestInfo(RequestStatus.InternalError,
+                                                              new GenericError(0, "eventHolder.Count is corrupt"));
+                                break;
+                            }
+                            currentEventCount = eventHolder.Count;
+
+                            // The callback runs under the dictionary lock, so it must not send on this
+                            // handler or block on incoming events.
+                            if (eventReceivedCallback != null && (eventHolder.Count < count))
+                            {
+                                eventReceivedCallback(eventHolder.Count, eventHolder.Data, out continueWaiting);
+                                if (continueWaiting)
+                                {
+                                    // Each time the callback asks to continue, the timeout restarts.
+                                    // So timeout limits the gap between events, not the total wait.
+                                    stopWatch.Reset();
+                                    stopWatch.Start();
+                                }
+                            }
+
+                            // When the callback returns false, the wait ends with OK and the latest
+                            // data even if fewer than count events arrived.
+                            if ((!continueWaiting) || (eventHolder.Count >= count))
+                            {
+                                eventData = eventHolder.Data;
+                                requestInfo = new RequestInfo(RequestStatus.Ok, null, handleId);
+                                break;
                             }
                         }
-
-                        // When the callback returns false, the wait ends with OK and the latest
-                        // data even if fewer than count events arrived.
-                        if ((!continueWaiting) || (eventHolder.Count >= count))
-                        {
-                            eventData = eventHolder.Data;
-                            requestInfo = new RequestInfo(RequestStatus.Ok, null, handleId);
-                            break;
-                        }
                     }
-                }
 
-                // Wait for some time
-                maxSingleWaitTime = Math.Max(0, timeout - (int)stopWatch.ElapsedMilliseconds);
-                // Wait only for the time still left. Example: with timeout 1000 and 400 ms
-                // elapsed, the wait is 600. At 0 left, the wait ends with a timeout without
-                // waiting.
-                if (maxSingleWaitTime == 0 || (!_receivedEvent.WaitOne(maxSingleWaitTime)))
-                {
-                    requestInfo = new RequestInfo(RequestStatus.XnpClientError,
-                                                  new GenericError(0x02, "Timeout waiting for event"), handleId);
-                    break;
+                    // Wait for some time
+                    maxSingleWaitTime = Math.Max(0, timeout - (int)stopWatch.ElapsedMilliseconds);
+                    // Wait only for the time still left. Example: with timeout 1000 and 400 ms
+                    // elapsed, the wait is 600. At 0 left, the wait ends with a timeout without
+                    // waiting.
+                    if (maxSingleWaitTime == 0 || (!_receivedEvent.WaitOne(maxSingleWaitTime)))
+                    {
+                        requestInfo = new RequestInfo(RequestStatus.XnpClientError,
+                                                      new GenericError(0x02, "Timeout waiting for event"), handleId);
+                        break;
+                    }
+                    // Clears any Set raised while the lock was being retaken; the loop rechecks the
+                    // dictionary anyway.
+                    _receivedEvent.Reset();
                 }
-                // Clears any Set raised while the lock was being retaken; the loop rechecks the
-                // dictionary anyway.
-                _receivedEvent.Reset();
             }
-
-            FreeHandleId(handleId);
+            finally
+            {
+                FreeHandleId(handleId);
+            }
 
             return requestInfo;
         }
