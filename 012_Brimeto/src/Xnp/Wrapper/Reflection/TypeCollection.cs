@@ -17,9 +17,10 @@ namespace Brimeto.Xnp.Wrapper.Reflection
             _name = name;
         }
 
-        public TypeCollection(string name, IEnumerable<DeviceValueType> collection) : base(collection)
+        public TypeCollection(string name, IEnumerable<DeviceValueType> collection)
         {
             _name = name;
+            AddRange(collection);
         }
 
         public TypeCollection(string name, int capacity) : base(capacity)
