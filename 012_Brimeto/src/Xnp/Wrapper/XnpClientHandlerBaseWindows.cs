@@ -343,7 +343,7 @@ namespace Brimeto.Xnp.Wrapper
             ThrowIfCanceled();
 
             // no big changes in the device? go on
-            if (ri.IsOk && reconnect &&
+            if (ri.IsOk && reconnect && resRegister2 != null &&
                 (resRegister2.Result & (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess)) !=
                 (ClientRegisterErrorFlags.AlreadyRegistered | ClientRegisterErrorFlags.SameName | ClientRegisterErrorFlags.SameAddess))
             {
@@ -629,7 +629,7 @@ namespace Brimeto.Xnp.Wrapper
             // We now got a response, parse it and return
             if (responseBufferLength > 0)
             {
-                using (var responseStream = new MemoryStream(responseBuffer))
+                using (var responseStream = new MemoryStream(responseBuffer, 0, responseBufferLength))
                 {
                     using (var responseReader = new BinaryReader(responseStream))
                     {
