@@ -58,13 +58,14 @@ namespace Brimeto.Xnp.Wrapper
 
         /// <summary>
         /// On disconnect the device list is emptied, so devices added earlier must be added again
-        /// after reconnecting. The handler list is left as is.
+        /// after reconnecting. The handler list is emptied as well.
         /// </summary>
         protected override void OnConnectionStateChanged()
         {
             if (ConnectionState == XnpConnectionState.Disconnected)
             {
                 _registeredDevices.Clear();
+                _registeredDeviceHandlers.Clear();
             }
 
             base.OnConnectionStateChanged();
