@@ -53,7 +53,7 @@ namespace Brimeto.Xnp.XnpClient.Interop
         [DllImport(LibName, CallingConvention=CallingConvention.Cdecl, EntryPoint="XnpSendEvent")]
         public static extern int XnpSendEvent
         ( [In] IntPtr linkHandle, uint deviceAddress, int eventLength,
-          [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] byte[] eventBuffer, int useXnpCounter);
+          [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=2)] byte[] eventBuffer, int useXnpCounter);
 
 		[DllImport(LibName, CallingConvention = CallingConvention.Cdecl, EntryPoint="SetRawCallbacks")]
 		public static extern int SetRawCallbacks(IntPtr linkHandle, IntPtr rawReceiveCallback, IntPtr rawSendCallback);
