@@ -35,6 +35,7 @@ namespace DeviceMessages
         private AutoResetEvent mWorkerTaskStoped;
         private AutoResetEvent mWaitForIntraFrameEvent;
         private bool mSendIntraFrameOnNextEvent;
+        private bool mIntraFrameRequested;
         protected int KeyFrameInterval;
         internal readonly Dictionary<CameraId, CameraSettings> cameraSettings;
         protected ILogModel log;
@@ -1081,9 +1082,14 @@ namespace DeviceMessages
             // 30, frame numbers 0, 30 and 60 give a remainder of 0.
             int num = (int)frameNumber % KeyFrameInterval;
             // A pending ResetCapture request or an explicit request also forces an intra frame.
-            if (num == 0 || mSendIntraFrameOnNextEvent || intraFrame)
+            bool resetPending = mSendIntraFrameOnNextEvent;
+            if (num == 0 || resetPending || intraFrame)
             {
                 data.CompressionType = CompressionType.IntraFrameCompression;
+            }
+            if (resetPending)
+            {
+                mIntraFrameRequested = true;
             }
 
             // Send failures are ignored. The stream then recovers through the 10 s timeout in the
@@ -1126,10 +1132,11 @@ namespace DeviceMessages
             if (length != 0)
             {
                 CaptureSettings imgProp2 = imgProp;
-                // The first non-empty frame after ResetCapture clears the flag and wakes the
-                // waiting caller. The flag has already made IssueFrame request an intra frame.
-                if (mSendIntraFrameOnNextEvent)
+                // The first non-empty frame after IssueFrame has requested an intra frame for
+                // ResetCapture clears the flag and wakes the waiting caller.
+                if (mSendIntraFrameOnNextEvent && mIntraFrameRequested)
                 {
+                    mIntraFrameRequested = false;
                     mSendIntraFrameOnNextEvent = false;
                     mWaitForIntraFrameEvent.Set();
                 }
