@@ -242,13 +242,16 @@ namespace DeviceMessages
             // Waits up to 5000 ms for both the response and the status event.
             requestInfo = this.deviceHandler.SendRequestAndWaitForFiEvent(startRequest, 5000, out startResponse, out statusEvent);
 
-            // A timeout is tolerated and falls through to ApplyStatusEvent; any other failure is
-            // mapped and thrown.
+            // A timeout is tolerated and a status event is applied only if one arrived; any other
+            // failure is mapped and thrown.
             if (!requestInfo.IsOk && requestInfo.Status != RequestStatus.Timeout)
             {
                 throw sensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, Connection.RootCauses);
             }
-            this.ApplyStatusEvent(statusEvent);
+            if (statusEvent != null)
+            {
+                this.ApplyStatusEvent(statusEvent);
+            }
         }
 
         internal void SendOmCommand()
