@@ -339,9 +339,9 @@ namespace DeviceMessages
             {
                 ReadScanHeader(scanner, info);
             }
-            // This always returns true; missing files are retried again only through the outer
-            // retry count.
-            return true;
+            // This returns true only when every listed file has been received, so the outer
+            // retry count re-reads any that are still missing.
+            return !scanReadInfos.Any(IsNotIgnoredScan);
         }
 
         private void VerifyReceivedCount(int expectedCount)
