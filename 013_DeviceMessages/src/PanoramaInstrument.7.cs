@@ -323,13 +323,20 @@ namespace DeviceMessages
 			}
 		}
 
+		private readonly object receivedEventOrderLock = new object();
+
+		private Task lastReceivedEventTask = Task.FromResult(0);
+
 		/// <summary>
-		/// Each event is handled on a thread-pool task, so handlers may run concurrently and out of
-		/// arrival order.
+		/// Each event is handled on a thread-pool task, chained so that handlers run one at a time
+		/// in arrival order.
 		/// </summary>
 		private void OnEventReceived(object sender, FiHeader headFi, IEventData eventData)
 		{
-			Task.Run(() => HandleEvent(headFi, eventData));
+			lock (receivedEventOrderLock)
+			{
+				lastReceivedEventTask = lastReceivedEventTask.ContinueWith(t => HandleEvent(headFi, eventData), TaskScheduler.Default);
+			}
 		}
 
 		/// <summary>
