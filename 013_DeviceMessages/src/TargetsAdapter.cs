@@ -66,9 +66,9 @@ namespace DeviceMessages
             }
             catch (Exception ex)
             {
-                // Only the inner exception is passed on, and that is null when the caught
-                // exception has no inner one.
-                this.sensor.LogAndThrowException(Logger.GetMethodName("SetTarget"), ex.InnerException, "", new object[] { "" });
+                // The inner exception is passed on, or the caught exception itself when it has
+                // no inner one.
+                this.sensor.LogAndThrowException(Logger.GetMethodName("SetTarget"), ex.InnerException ?? ex, "", new object[] { "" });
             }
             finally
             {
