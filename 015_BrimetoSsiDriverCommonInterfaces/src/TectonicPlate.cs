@@ -261,12 +261,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
             // edge when the longitude lies between the corners.
             if (whereFor.Lat < minLatitude)
             {
-                if (IsBetweenBounderMinor180(whereFor.Long, minLongitude))
+                if (IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, minLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = minLatitude;
                     nextPoint.Long = minLongitude;
                 }
-                else if (!IsBetweenBounderMinor180(whereFor.Long, maxLongitude))
+                else if (!IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, maxLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = minLatitude;
                     nextPoint.Long = maxLongitude;
@@ -282,12 +282,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
             }
             else if (whereFor.Lat > maxLatitude)
             {
-                if (IsBetweenBounderMinor180(whereFor.Long, minLongitude))
+                if (IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, minLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = maxLatitude;
                     nextPoint.Long = minLongitude;
                 }
-                else if (!IsBetweenBounderMinor180(whereFor.Long, maxLongitude))
+                else if (!IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, maxLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = maxLatitude;
                     nextPoint.Long = maxLongitude;
@@ -306,7 +306,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
                 // Within the latitude band: either inside the box, or nearest to the western or
                 // eastern box edge.
                 pointBetween = true;
-                if (IsBetweenBounderMinor180(whereFor.Long, minLongitude))
+                if (IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, minLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = minLatitude;
                     nextPoint.Long = minLongitude;
@@ -314,7 +314,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
                     otherPoint.Long = minLongitude;
                     pointIn = true;
                 }
-                else if (!IsBetweenBounderMinor180(whereFor.Long, maxLongitude))
+                else if (!IsBetweenBounderMinor180(whereFor.Long / Converters.RadiansToDegreeFactor, maxLongitude / Converters.RadiansToDegreeFactor))
                 {
                     nextPoint.Lat = minLatitude;
                     nextPoint.Long = maxLongitude;
@@ -333,7 +333,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
             // above or below the box, a pure latitude difference.
             if (!pointIn)
             {
-                dist = this.DistanceBetween(whereFor.Lat, whereFor.Long, nextPoint.Lat, nextPoint.Long) * Converters.DistanceFactor;
+                dist = this.DistanceBetween(whereFor.Lat / Converters.RadiansToDegreeFactor, whereFor.Long / Converters.RadiansToDegreeFactor,
+                                            nextPoint.Lat / Converters.RadiansToDegreeFactor, nextPoint.Long / Converters.RadiansToDegreeFactor) * Converters.DistanceFactor;
             }
             else if (pointBetween)
             {
@@ -345,8 +346,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Gnss
             else
             {
                 // The point faces a horizontal box edge directly, so only the latitude gap counts,
-                // scaled like a great-circle angle.
-                dist = Math.Abs(whereFor.Lat - nextPoint.Lat) * Converters.DistanceFactor;
+                // turned into radians and scaled like a great-circle angle.
+                dist = Math.Abs(whereFor.Lat - nextPoint.Lat) / Converters.RadiansToDegreeFactor * Converters.DistanceFactor;
             }
 
             return dist;
