@@ -19,6 +19,11 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         private ManualResetEvent _synchronization;
 
         /// <summary>
+        /// Guards every read and change of <see cref="_synchronization"/>.
+        /// </summary>
+        private readonly object _syncRoot = new object();
+
+        /// <summary>
         /// Synchronized get idle angles.
         /// </summary>        
         protected abstract SphericalAngles GetIdleAnglesSynchronized();
@@ -130,14 +135,17 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         /// <remarks>The data gets signalled via the <see cref="SynchronizedSsiIdleAnglesBase.IdleAnglesChanged"/> event</remarks>        
         public sealed override IAsyncResult BeginStartStreamingIdleAngles(AsyncCallback asyncCallback, object state)            
         {
-            // A new start replaces any earlier event. The old one is closed first so its handle is
-            // released. A stop already waiting on the old event is not woken by this.
-            if (_synchronization != null) _synchronization.Close();
+            // A new start replaces any earlier event. The old one is set rather than closed, so a
+            // stop already waiting on the old event is woken and closes it itself.
+            lock (_syncRoot)
+            {
+                if (_synchronization != null) _synchronization.Set();
 
-            // Created unsignalled before the asynchronous start is queued. A stop issued in that
-            // gap therefore waits for the start to finish instead of finding no event and stopping
-            // at once.
-            _synchronization = new ManualResetEvent(false);            
+                // Created unsignalled before the asynchronous start is queued. A stop issued in that
+                // gap therefore waits for the start to finish instead of finding no event and stopping
+                // at once.
+                _synchronization = new ManualResetEvent(false);
+            }
 
             return base.BeginStartStreamingIdleAngles(asyncCallback, state);
         }
@@ -172,7 +180,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         {
             // A direct synchronous call arrives without going through the Begin path, so the event
             // may not exist yet.
-            if (_synchronization == null) _synchronization = new ManualResetEvent(false);
+            ManualResetEvent synchronization;
+            lock (_syncRoot)
+            {
+                if (_synchronization == null) _synchronization = new ManualResetEvent(false);
+                synchronization = _synchronization;
+            }
 
             try
             {
@@ -181,8 +194,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
             finally
             {
                 // Set in finally, so a start that throws still releases a waiting stop. Without
-                // this, StopStreamingIdleAngles would block forever.
-                _synchronization.Set();
+                // this, StopStreamingIdleAngles would block forever. An event already replaced has
+                // been set, and one already closed by a stop needs no setting.
+                lock (_syncRoot)
+                {
+                    if (_synchronization == synchronization) synchronization.Set();
+                }
             }
         }
 
@@ -199,14 +216,19 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         {
             // Skipped when no start has been made, and the stop is then sent straight to the
             // instrument.
-            if (_synchronization != null)
+            ManualResetEvent synchronization;
+            lock (_syncRoot) synchronization = _synchronization;
+            if (synchronization != null)
             {
                 // Blocks until the matching start has completed, so the stop is not sent to the
                 // instrument before the start.
-                _synchronization.WaitOne();
-                _synchronization.Close();
-                // Cleared so a later stop without a new start does not wait on a closed handle.
-                _synchronization = null;
+                synchronization.WaitOne();
+                lock (_syncRoot)
+                {
+                    synchronization.Close();
+                    // Cleared so a later stop without a new start does not wait on a closed handle.
+                    if (_synchronization == synchronization) _synchronization = null;
+                }
             }
 
             StopStreamingIdleAnglesSynchronized();
