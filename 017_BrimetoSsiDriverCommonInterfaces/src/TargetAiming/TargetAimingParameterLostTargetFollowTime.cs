@@ -37,8 +37,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.TargetAiming
         /// <param name="lostTargetFollowTime">Maximum 'Lost Target' follow time (s)</param>
         public TargetAimingParameterLostTargetFollowTime(double lostTargetFollowTime)
         {
-            // With this constructor the minimum and maximum keep their default of 0 before the
-            // value is checked against them.
+            // With this constructor the minimum keeps its default of 0 and the maximum is the
+            // given value before the value is checked against them.
+            LostTargetFollowTimeMaximum = lostTargetFollowTime;
             LostTargetFollowTime = lostTargetFollowTime;
         }
 
