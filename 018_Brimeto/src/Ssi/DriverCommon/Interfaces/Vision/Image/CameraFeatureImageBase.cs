@@ -18,6 +18,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Image
         /// </summary>
         private bool _captureImageRunning;
 
+        private readonly object _captureImageLock = new object();
+
         public CameraFeatureType FeatureType { get { return CameraFeatureType.Image; } }
 
         public abstract bool IsSupported(CaptureParameterType captureParameterType);
@@ -30,12 +32,15 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Image
         /// </summary>
         public ICapture CaptureImage()
         {
-            // The check and the set are separate steps without a lock, so two threads entering
-            // together can both pass.
-            if (_captureImageRunning) throw new SensorBusyException("Capture image already running");
+            // The check and the set are made together under a lock, so only one of two threads
+            // entering together can pass.
+            lock (_captureImageLock)
+            {
+                if (_captureImageRunning) throw new SensorBusyException("Capture image already running");
+                _captureImageRunning = true;
+            }
             try
             {
-                _captureImageRunning = true;
                 return CaptureImageInternal();
             }
             finally
@@ -46,10 +51,13 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Image
 
         public ICapture CaptureImage(IEnumerable<IImageCaptureParameter> captureParameters)
         {
-            if (_captureImageRunning) throw new SensorBusyException("Capture image already running");
+            lock (_captureImageLock)
+            {
+                if (_captureImageRunning) throw new SensorBusyException("Capture image already running");
+                _captureImageRunning = true;
+            }
             try
             {
-                _captureImageRunning = true;
                 return CaptureImageInternal(captureParameters);
             }
             finally
