@@ -267,9 +267,17 @@ namespace Brimeto.Vce.Geometry
 
         public override int GetHashCode()
         {
-            // The hash includes the object identity and array reference, so lenses that Equals
-            // treats as equal usually hash differently.
-            return base.GetHashCode() + this.angularMagnification.GetHashCode() + this.decenteringAngle.GetHashCode() + this.lensDistortion.GetHashCode() + this.lensType.GetHashCode();
+            // The hash combines only the values that Equals compares exactly, so equal lenses hash
+            // alike; the decentering angle is compared with a tolerance and so is left out.
+            unchecked
+            {
+                int hash = this.lensType.GetHashCode();
+                for (int i = 0; i < this.lensDistortion.Length; i++)
+                {
+                    hash = (hash * 31) + (this.lensDistortion[i] + 0.0).GetHashCode();
+                }
+                return hash;
+            }
         }
 
         public enum LensType
