@@ -105,9 +105,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.StatusLight
             get { return this.brightness; }
             set
             {
-                // The range 0 to 100 is tested against the current stored value, not the incoming
-                // one.
-                if (this.Brightness < 0 || this.Brightness > 100)
+                // The range 0 to 100 is tested against the incoming value before it is stored.
+                if (value < 0 || value > 100)
                     throw new ArgumentOutOfRangeException("value", "Only values between 0 and 100 allowed for Brightness");
 
                 this.brightness = value;
