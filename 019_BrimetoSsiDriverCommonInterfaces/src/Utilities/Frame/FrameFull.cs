@@ -53,9 +53,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         }
         public double VerticalSpan
         {
-            // Returns the maximum limit rather than max minus min, so with limits 0.5 and 2.0 this
-            // gives 2.0, not 1.5.
-            get { return VerticalLimitMax; }
+            // Returns max minus min, so with limits 0.5 and 2.0 this
+            // gives 1.5.
+            get { return VerticalLimitMax - VerticalLimitMin; }
         }
     }
 }
