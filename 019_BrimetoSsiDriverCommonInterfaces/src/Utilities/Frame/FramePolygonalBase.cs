@@ -23,9 +23,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         protected FramePolygonalBase(double verticalLimitMin, double verticalLimitMax)
             : base(verticalLimitMin, verticalLimitMax)
         {
-            // A new frame holds three default vertices until VertexList is assigned, so the
-            // length-zero branch in BoundingFrame is never reached through the shown code.
-            _frameVertices = new HaVaAngles[3];
+            // A new frame holds no vertices until VertexList is assigned, so BoundingFrame
+            // returns null for it.
+            _frameVertices = new HaVaAngles[0];
         }
 
         /// <summary>
