@@ -23,12 +23,14 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         {
             get
             {
-                if (_eventArgsQueue == null)
+                var queue = _eventArgsQueue;
+                if (queue == null)
                 {
-                    _eventArgsQueue =
+                    var created =
                         new BlockingCollection<TEventArgs>(new ConcurrentQueue<TEventArgs>());
+                    queue = Interlocked.CompareExchange(ref _eventArgsQueue, created, null) ?? created;
                 }
-                return _eventArgsQueue;
+                return queue;
             }
             set { _eventArgsQueue = value; }
         }
@@ -53,10 +55,10 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         {
             try
             {
-                eventArgsQueue.Add(item);
                 // The queue reference is captured so the work item keeps using this instance even
                 // if RemoveListeners later sets the field to null and a fresh queue is created.
                 var queue = eventArgsQueue;
+                queue.Add(item);
                 ThreadPool.QueueUserWorkItem(state =>
                 {
                     if (queue.IsCompleted)
