@@ -80,7 +80,7 @@ public class ICalibrationProgressListenerProxy : IDisposable {
     }
     // The static delegate field keeps the callback reachable; a delegate created here could be
     // collected while native code still holds it.
-    BrimetoSsiCommonPINVOKE.ICalibrationProgressListenerProxy_director_connect(swigCPtr, swigDelegateICalibrationProgressListenerProxy_0);
+    BrimetoSsiCommonPINVOKE.ICalibrationProgressListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onCalibrationProgressUpdate", swigMethodTypes0) ? swigDelegateICalibrationProgressListenerProxy_0 : null);
   }
 
   private void swigReleaseProxy() {
@@ -112,9 +112,9 @@ public class ICalibrationProgressListenerProxy : IDisposable {
         }
       }
     }
-    // Matching a base-class declaration also passes, since any method found on this type is
-    // assignable; name and exact parameter types decide.
-    return (methodInfo != null) && (typeof(ICalibrationProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    // Only a declaration in a derived class passes; the base-class declaration does not count as an
+    // override. Name and exact parameter types decide which method is found.
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationProgressListenerProxy));
   }
 
   /// <summary>
@@ -124,8 +124,7 @@ public class ICalibrationProgressListenerProxy : IDisposable {
   private static void SwigDirectorupdate(IntPtr intPtr, IntPtr calibrationProgress) {
     GCHandle swigDelegate;
     lock(swigDelegateobjectRefMap) {
-      // Throws KeyNotFoundException when the native pointer was never registered, for example
-      // without an override.
+      // Throws KeyNotFoundException when the native pointer is not registered.
       swigDelegate = swigDelegateobjectRefMap[intPtr];
       ((ICalibrationProgressListenerProxy)swigDelegate.Target).onCalibrationProgressUpdate(new CalibrationProgressProxy(calibrationProgress, false));
     }
