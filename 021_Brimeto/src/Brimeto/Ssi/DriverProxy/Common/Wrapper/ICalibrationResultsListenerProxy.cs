@@ -148,7 +148,9 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
           // Throws KeyNotFoundException if the pointer was never registered or was already removed
           // by Dispose.
           gCHandle = directorHandles[intPtr];
-          ((ICalibrationResultsListenerProxy) gCHandle.Target).calibrationResults(new CalibrationResultsEventProxy(arg0, false));
+          ICalibrationResultsListenerProxy target = (ICalibrationResultsListenerProxy) gCHandle.Target;
+          if (target != null)
+            target.calibrationResults(new CalibrationResultsEventProxy(arg0, false));
         }
       }
     }
