@@ -154,8 +154,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       // Weak handle, so the routing tables do not keep this object alive on their own. The same
       // handle goes into every table below, keyed by the native pointer.
       swigDirectorHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-      // An entry is added only when the runtime type has a method with this name and exactly these
-      // parameter types. Callbacks for other methods will not find this pointer in their table.
+      // An entry is added, and the method's delegate connected below, only when the runtime type
+      // overrides a method with this name and exactly these parameter types.
       if (SwigDerivedClassHasMethod("connect", connectMethodTypes)) {
         lock (connectHandles) {
           connectHandles.Add(swigCPtr.Handle, swigDirectorHandle);
@@ -204,7 +204,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       // Runs after the tables are filled, so a call from native code routed through any of these
       // delegates can find this instance by its pointer. The delegates are passed in a fixed order
       // that the native connect call expects.
-      BrimetoSsiCommonPINVOKE.ICommunicatorProxy_director_connect(swigCPtr, connectDelegate, cancelConnectDelegate, disconnectDelegate, addConnectionStateChangedListenerDelegate, removeConnectionStateChangedListenerDelegate, getConnectionStateDelegate, pushMessageDelegate, setMessageReceivedListenerDelegate, onNewMessageReceivedDelegate);
+      BrimetoSsiCommonPINVOKE.ICommunicatorProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("connect", connectMethodTypes) ? connectDelegate : null, SwigDerivedClassHasMethod("cancelConnect", cancelConnectMethodTypes) ? cancelConnectDelegate : null, SwigDerivedClassHasMethod("disconnect", disconnectMethodTypes) ? disconnectDelegate : null, SwigDerivedClassHasMethod("addConnectionStateChangedListener", addConnectionStateChangedListenerMethodTypes) ? addConnectionStateChangedListenerDelegate : null, SwigDerivedClassHasMethod("removeConnectionStateChangedListener", removeConnectionStateChangedListenerMethodTypes) ? removeConnectionStateChangedListenerDelegate : null, SwigDerivedClassHasMethod("getConnectionState", getConnectionStateMethodTypes) ? getConnectionStateDelegate : null, SwigDerivedClassHasMethod("pushMessage", pushMessageMethodTypes) ? pushMessageDelegate : null, SwigDerivedClassHasMethod("setMessageReceivedListener", setMessageReceivedListenerMethodTypes) ? setMessageReceivedListenerDelegate : null, SwigDerivedClassHasMethod("onNewMessageReceived", onNewMessageReceivedMethodTypes) ? onNewMessageReceivedDelegate : null);
     }
 
     private void SwigDirectorRelease() {
@@ -265,7 +265,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
           }
         }
       }
-      return methodInfo != null && typeof(ICommunicatorProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICommunicatorProxy));
     }
 
     private static bool SwigDirectorConnectCallback(IntPtr intPtr) {
