@@ -154,9 +154,16 @@ public partial class IRawMessageListenerProxy : IDisposable {
       Marshal.Copy(data._array, dataArray, 0, (int) data._size);
 
       // Native code calls back with its own pointer; an entry exists only for instances whose type
-      // overrides onRawMessageUpdate, so a pointer with no entry throws KeyNotFoundException here.
-      swigGCHandle = swigInstances[intPtr];
-      ((IRawMessageListenerProxy)swigGCHandle.Target).onRawMessageUpdate(type, dataArray);
+      // overrides onRawMessageUpdate, so a pointer with no entry is ignored here.
+      if (!swigInstances.TryGetValue(intPtr, out swigGCHandle))
+      {
+        return;
+      }
+      IRawMessageListenerProxy listener = (IRawMessageListenerProxy)swigGCHandle.Target;
+      if (listener != null)
+      {
+        listener.onRawMessageUpdate(type, dataArray);
+      }
     }
   }
 }
