@@ -253,9 +253,8 @@ public class ISerialCommunicatorProxy : ICommunicatorProxy {
       SwigRegisterHandle(swigHandles14, swigCPtr.Handle, swigGCHandle);
     if(SwigDerivedClassHasMethod("setEventReceivedListener", swigMethodTypes15))
       SwigRegisterHandle(swigHandles15, swigCPtr.Handle, swigGCHandle);
-    // All sixteen delegates are always passed. The choice of which calls reach managed code rests
-    // on the tables filled above.
-    BrimetoSsiCommonPINVOKE.ISerialCommunicatorProxy_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9, swigDelegate10, swigDelegate11, swigDelegate12, swigDelegate13, swigDelegate14, swigDelegate15);
+    // A delegate is passed only for a method that passes the same check; the others get null.
+    BrimetoSsiCommonPINVOKE.ISerialCommunicatorProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("connect", swigMethodTypes0) ? swigDelegate0 : null, SwigDerivedClassHasMethod("cancelConnect", swigMethodTypes1) ? swigDelegate1 : null, SwigDerivedClassHasMethod("disconnect", swigMethodTypes2) ? swigDelegate2 : null, SwigDerivedClassHasMethod("addConnectionStateChangedListener", swigMethodTypes3) ? swigDelegate3 : null, SwigDerivedClassHasMethod("removeConnectionStateChangedListener", swigMethodTypes4) ? swigDelegate4 : null, SwigDerivedClassHasMethod("getConnectionState", swigMethodTypes5) ? swigDelegate5 : null, SwigDerivedClassHasMethod("pushMessage", swigMethodTypes6) ? swigDelegate6 : null, SwigDerivedClassHasMethod("setMessageReceivedListener", swigMethodTypes7) ? swigDelegate7 : null, SwigDerivedClassHasMethod("onNewMessageReceived", swigMethodTypes8) ? swigDelegate8 : null, SwigDerivedClassHasMethod("setPort", swigMethodTypes9) ? swigDelegate9 : null, SwigDerivedClassHasMethod("getPort", swigMethodTypes10) ? swigDelegate10 : null, SwigDerivedClassHasMethod("setSerialParameter", swigMethodTypes11) ? swigDelegate11 : null, SwigDerivedClassHasMethod("setBreak", swigMethodTypes12) ? swigDelegate12 : null, SwigDerivedClassHasMethod("setDTR", swigMethodTypes13) ? swigDelegate13 : null, SwigDerivedClassHasMethod("setRTS", swigMethodTypes14) ? swigDelegate14 : null, SwigDerivedClassHasMethod("setEventReceivedListener", swigMethodTypes15) ? swigDelegate15 : null);
   }
 
   private void SwigDirectorDisconnect() {
@@ -279,8 +278,8 @@ public class ISerialCommunicatorProxy : ICommunicatorProxy {
 
   /// <summary>
   /// Finds a public or non-public instance method on the runtime type with this exact name and
-  /// exact parameter type sequence. It counts only when the most-derived declaration is in this
-  /// class or a subclass. A method declared only in the base communicator type, and not overridden
+  /// exact parameter type sequence. It counts only when the most-derived declaration is in a
+  /// subclass of this class. A method declared only in the base communicator type, and not overridden
   /// below this class, returns false.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -289,8 +288,8 @@ public class ISerialCommunicatorProxy : ICommunicatorProxy {
     .Where(miWithParams => miWithParams.Params != null && miWithParams.Params.Length == methodTypes.Length && miWithParams.Params.Select(pi => pi.ParameterType).SequenceEqual(methodTypes))
     .Select(miWithParams => miWithParams.Method)
     .FirstOrDefault();
-    // IsAssignableFrom is also true for this class itself, not just for subclasses.
-    return methodInfo != null && typeof(ISerialCommunicatorProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // IsSubclassOf is false for this class itself, so only real overrides count.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISerialCommunicatorProxy));
   }
 
   /// <summary>
