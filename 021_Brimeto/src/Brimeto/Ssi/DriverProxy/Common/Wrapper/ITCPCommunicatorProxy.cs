@@ -139,9 +139,8 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
       lock(swigMethodTypes8_instances){ swigMethodTypes8_instances.Add((IntPtr)swigCPtr.Handle, thisHandle);}
     if (SwigDerivedClassHasMethod("setTarget", swigMethodTypes9))
       lock(swigMethodTypes9_instances){ swigMethodTypes9_instances.Add((IntPtr)swigCPtr.Handle, thisHandle);}
-    // All ten delegates are passed, whichever methods are overridden; native code decides which of
-    // them to call.
-    BrimetoSsiCommonPINVOKE.ITCPCommunicatorProxy_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9);
+    // A delegate is passed only for a method that passes the same check; the others get null.
+    BrimetoSsiCommonPINVOKE.ITCPCommunicatorProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("connect", swigMethodTypes0) ? swigDelegate0 : null, SwigDerivedClassHasMethod("cancelConnect", swigMethodTypes1) ? swigDelegate1 : null, SwigDerivedClassHasMethod("disconnect", swigMethodTypes2) ? swigDelegate2 : null, SwigDerivedClassHasMethod("addConnectionStateChangedListener", swigMethodTypes3) ? swigDelegate3 : null, SwigDerivedClassHasMethod("removeConnectionStateChangedListener", swigMethodTypes4) ? swigDelegate4 : null, SwigDerivedClassHasMethod("getConnectionState", swigMethodTypes5) ? swigDelegate5 : null, SwigDerivedClassHasMethod("pushMessage", swigMethodTypes6) ? swigDelegate6 : null, SwigDerivedClassHasMethod("setMessageReceivedListener", swigMethodTypes7) ? swigDelegate7 : null, SwigDerivedClassHasMethod("onNewMessageReceived", swigMethodTypes8) ? swigDelegate8 : null, SwigDerivedClassHasMethod("setTarget", swigMethodTypes9) ? swigDelegate9 : null);
   }
 
   /// <summary>
@@ -164,7 +163,7 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
   /// <summary>
   /// Reflection check that decides whether an override gets registered. It matches by name and by
   /// exact parameter types from methodTypes. The first match wins, and it counts only if its
-  /// declaring type is this class or a subclass of it. For example, a subclass declaring connect()
+  /// declaring type is a subclass of this class, not this class itself. For example, a subclass declaring connect()
   /// passes, but a method with the same name and different parameters does not.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
@@ -191,7 +190,7 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
       }
     }
     if(methodInfoGeneric != null) {
-      return typeof(ITCPCommunicatorProxy).IsAssignableFrom(methodInfoGeneric.DeclaringType);
+      return methodInfoGeneric.DeclaringType.IsSubclassOf(typeof(ITCPCommunicatorProxy));
     } else {
       return false;
     }
