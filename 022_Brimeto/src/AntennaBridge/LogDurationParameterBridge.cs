@@ -6,8 +6,8 @@ using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
 namespace AntennaBridge
 {
     /// <summary>
-    /// Duration log parameter backed by a native proxy; it does not read the proxy at construction,
-    /// so Duration holds the base default until UpdateFromProxy is called.
+    /// Duration log parameter backed by a native proxy; it reads the proxy at construction
+    /// and again whenever UpdateFromProxy is called.
     /// </summary>
     internal class LogDurationParameterBridge : LogDurationParameter, IProxyObjectHolder<ILogParameterProxy>
     {
@@ -16,6 +16,7 @@ namespace AntennaBridge
         public LogDurationParameterBridge(ILogParameterProxy proxyObject)
         {
             ProxyObject = proxyObject;
+            UpdateFromProxy();
         }
 
         #endregion
