@@ -60,8 +60,9 @@ namespace AntennaBridge
             base.VTGOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getVTGOutputRate());
             base.GSTOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGSTOutputRate());
             base.GSVOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGSVOutputRate());
-            // GLL, GNS and GSA rates are not read here, so after a refresh they keep their earlier
-            // values while the other rates follow the driver.
+            base.GLLOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGLLOutputRate());
+            base.GNSOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGNSOutputRate());
+            base.GSAOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGSAOutputRate());
             base.RMCOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getRMCOutputRate());
             base.GGKOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getGGKOutputRate());
             base.ZDAOutputRate = MappingTable<NmeaOutputSettingsBridge.OutputRateMap, OutputRate, OutputRateProxy>.Map.MapValueToKey(this.ProxyObject.getZDAOutputRate());
