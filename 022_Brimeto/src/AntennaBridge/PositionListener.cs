@@ -35,7 +35,7 @@ namespace AntennaBridge
 			{
 				// The survey interface is optional on the sensor. When it is absent, the
 				// observations are queued as received.
-				ISsiRtkSurvey ssiRtkSurvey = EventInvokeQueue.Sensor.GetInterface<ISsiRtkSurvey>();
+				ISsiRtkSurvey ssiRtkSurvey = EventInvokeQueue?.Sensor.GetInterface<ISsiRtkSurvey>();
 				if (ssiRtkSurvey != null)
 				{
 					// Null SurveySettings or a null transformation both leave datumTransformation
@@ -49,7 +49,7 @@ namespace AntennaBridge
 				// A failure while reading the survey settings is logged and reported, not
 				// rethrown. datumTransformation stays null, so the update is still queued, just
 				// without a transformation.
-				EventInvokeQueue.Sensor.ErrorLog("IPositionListenerProxy", ex, "Get DatumTransformation");
+				EventInvokeQueue?.Sensor.ErrorLog("IPositionListenerProxy", ex, "Get DatumTransformation");
 				EventHandlerExceptionNotifier.Instance.OnExceptionOccured(this, ex);
 			}
 			// The queue property is read once into a local, so the null check and the Enqueue call
