@@ -122,6 +122,10 @@ namespace AntennaBridge
                     EventInvokeQueue.Sensor.ErrorLog("EventHandler<MountPointRequestedEventArgs>", ex, "MountPointRequest handler");
                     EventHandlerExceptionNotifier.Instance.OnExceptionOccured(this, ex);
                 }
+                finally
+                {
+                    mre.Set();
+                }
             });
 
             // Blocks the driver thread until the handler has finished, so the selection can be
