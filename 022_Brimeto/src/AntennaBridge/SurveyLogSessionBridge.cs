@@ -24,8 +24,8 @@ namespace AntennaBridge
             _logInfoUpdateListenerContainer;
 
         /// <summary>
-        /// Guards the measurement settings while StartMeasurement or StoreMeasurement rebuild and
-        /// send them.
+        /// Guards the measurement settings while StartMeasurement, CancelMeasurement or
+        /// StoreMeasurement rebuild and send them, and while CurrentLogSettings refreshes them.
         /// </summary>
         private readonly object _syncRoot = new object();
 
@@ -74,15 +74,18 @@ namespace AntennaBridge
         {
             get
             {
-                // The native settings are fetched on every read; only a null reply clears the
-                // managed copy, otherwise the value last set here is returned unchanged.
-                var proxyCurrentLogSettings = ProxyObject.getCurrentLogSettings();
-                _proxyMeasureLogSettings = proxyCurrentLogSettings;
-                if (_proxyMeasureLogSettings == null)
+                lock (_syncRoot)
                 {
-                    base.CurrentLogSettings = null;
+                    // The native settings are fetched on every read; only a null reply clears the
+                    // managed copy, otherwise the value last set here is returned unchanged.
+                    var proxyCurrentLogSettings = ProxyObject.getCurrentLogSettings();
+                    _proxyMeasureLogSettings = proxyCurrentLogSettings;
+                    if (_proxyMeasureLogSettings == null)
+                    {
+                        base.CurrentLogSettings = null;
+                    }
+                    return base.CurrentLogSettings;
                 }
-                return base.CurrentLogSettings;
             }
             protected set { base.CurrentLogSettings = value; }
         }
@@ -121,27 +124,30 @@ namespace AntennaBridge
 
         public override void CancelMeasurement(LogSettings measureLogSettings)
         {
-            // Builds the same native settings as StartMeasurement from the given parameters, but
-            // this method runs without taking _syncRoot.
-            _proxyMeasureLogSettings = new LogSettingsProxy(SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
+            lock (_syncRoot)
             {
-                foreach (var logParameter in measureLogSettings.GetLogParameters())
+                // Builds the same native settings as StartMeasurement from the given parameters,
+                // under _syncRoot.
+                _proxyMeasureLogSettings = new LogSettingsProxy(SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
                 {
-                    if (logParameter is IProxyObjectHolder<ILogParameterProxy> proxyObjectHolder)
+                    foreach (var logParameter in measureLogSettings.GetLogParameters())
                     {
-                        _proxyMeasureLogSettings.add(proxyObjectHolder.ProxyObject);
-                    }
-                    else
-                    {
-                        throw new ArgumentException("Unknown parameter subclass", "measureLogSettings");
+                        if (logParameter is IProxyObjectHolder<ILogParameterProxy> proxyObjectHolder)
+                        {
+                            _proxyMeasureLogSettings.add(proxyObjectHolder.ProxyObject);
+                        }
+                        else
+                        {
+                            throw new ArgumentException("Unknown parameter subclass", "measureLogSettings");
+                        }
                     }
                 }
+                InternalFastStatic.cancelMeasurement(_proxyMeasureLogSettings);
+                // Both copies of the settings are cleared only after the native cancel returns; if it
+                // throws, they keep their previous values.
+                CurrentLogSettings = null;
+                _proxyMeasureLogSettings = null;
             }
-            InternalFastStatic.cancelMeasurement(_proxyMeasureLogSettings);
-            // Both copies of the settings are cleared only after the native cancel returns; if it
-            // throws, they keep their previous values.
-            CurrentLogSettings = null;
-            _proxyMeasureLogSettings = null;
         }
 
         public override void StoreMeasurement(LogSettings measureLogSettings)
