@@ -80,15 +80,15 @@ public partial class IFileImportProgressListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // A weak handle, so the map does not keep this wrapper alive by itself.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registers only when a subclass overrides onFileImportProgressUpdate; native calls otherwise
-    // find no map entry.
+    // Registers, and connects the callback, only when a subclass overrides
+    // onFileImportProgressUpdate.
     if (SwigDerivedClassHasMethod("onFileImportProgressUpdate", swigMethodTypes0)) {
       lock(swigGCHandleMap)
       {
         swigGCHandleMap.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    NativeGnss.CSharp_IFileImportProgressListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IFileImportProgressListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onFileImportProgressUpdate", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
@@ -115,7 +115,9 @@ public partial class IFileImportProgressListenerProxy : IDisposable {
     lock(swigGCHandleMap)
     {
       swigGCHandleMapEntryTarget = swigGCHandleMap[intPtr];
-      ((IFileImportProgressListenerProxy)swigGCHandleMapEntryTarget.Target).onFileImportProgressUpdate(new FileImportProgressProxy(fileImportProgress, false));
+      IFileImportProgressListenerProxy swigTarget = (IFileImportProgressListenerProxy)swigGCHandleMapEntryTarget.Target;
+      if (swigTarget == null) return;
+      swigTarget.onFileImportProgressUpdate(new FileImportProgressProxy(fileImportProgress, false));
     }
   }
 
