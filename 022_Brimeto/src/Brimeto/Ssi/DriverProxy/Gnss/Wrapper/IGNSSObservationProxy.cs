@@ -85,11 +85,10 @@ public class IGNSSObservationProxy : IDisposable {
   }
 
   /// <summary>
-  /// The copy is wrapped without ownership, so disposing the returned proxy never deletes the
-  /// native copy.
+  /// The copy is wrapped with ownership, so disposing the returned proxy deletes the native copy.
   /// </summary>
   public virtual IGNSSObservationProxy clone() {
-    IGNSSObservationProxy ret = new IGNSSObservationProxy(NativeGnss.CSharp_IGNSSObservationProxy_clone(swigCPtr), false);
+    IGNSSObservationProxy ret = new IGNSSObservationProxy(NativeGnss.CSharp_IGNSSObservationProxy_clone(swigCPtr), true);
     if (NativeGnss.PendingExceptionState.CanThrow) throw NativeGnss.PendingExceptionState.TakePendingException();
     return ret;
   }
