@@ -89,8 +89,7 @@ public class ILinkErrorListenerProxy : IDisposable {
     bool methodSetOnThis = this.TryGetMethod("onConnectionLost",
       SwigDelegateILinkErrorListenerProxy_0_types);
 
-    // Only registered when a subclass overrides the method; otherwise the map has no entry and a
-    // native callback would fail the lookup.
+    // Only registered and connected when a subclass overrides the method.
     if(methodSetOnThis)
     {
       var thisDictionary = IntPtrMap;
@@ -101,7 +100,7 @@ public class ILinkErrorListenerProxy : IDisposable {
         IntPtrMap.Add(swigCPtr.Handle, this.swigObjectRef);
       }
     }
-    NativeGnss.CSharp_ILinkErrorListenerProxy_director_connect(swigCPtr, SwigDelegateILinkErrorListenerProxy_0Callback);
+    NativeGnss.CSharp_ILinkErrorListenerProxy_director_connect(swigCPtr, methodSetOnThis ? SwigDelegateILinkErrorListenerProxy_0Callback : null);
   }
 
   private void swigReleaseObjectRef()
@@ -151,10 +150,10 @@ public class ILinkErrorListenerProxy : IDisposable {
 
     bool bInDerived = (
       bInClass &&
-      typeof(ILinkErrorListenerProxy).IsAssignableFrom(methodInfo.DeclaringType)
+      methodInfo.DeclaringType.IsSubclassOf(typeof(ILinkErrorListenerProxy))
     );
 
-    // True only when a matching method exists on a type that is, or derives from, this class.
+    // True only when a matching method is declared on a type that derives from this class.
     return bInDerived;
   }
 
