@@ -92,10 +92,10 @@ public partial class ILogInfoListenerProxy : IDisposable {
   private static void SwigDirectorMethodonLogInfoUpdate(IntPtr intPtr, IntPtr logInfoUpdate) {
     GCHandle swigCDelegate0;
     lock (swigDelegateMapping) {
-      // The indexer throws KeyNotFoundException if the address was never mapped or has already
-      // been removed. The lock is held during the user callback, so that callback must not create
-      // or dispose listeners on another thread that waits on it.
-      swigCDelegate0 = (GCHandle)swigDelegateMapping[intPtr];
+      // An address that was never mapped or has already been removed is ignored. The lock is
+      // held during the user callback, so that callback must not create or dispose listeners on
+      // another thread that waits on it.
+      if (!swigDelegateMapping.TryGetValue(intPtr, out swigCDelegate0)) return;
       ((ILogInfoListenerProxy)swigCDelegate0.Target).onLogInfoUpdate(new LogInfoUpdateProxy(logInfoUpdate, false));
     }
   }
