@@ -88,7 +88,7 @@ public class IMountPointRequestCallbackProxy : IDisposable {
     }
     // The static delegate is passed to native code, and its static field keeps it from being
     // collected while native code holds it.
-    NativeGnss.CSharp_IMountPointRequestCallbackProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IMountPointRequestCallbackProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("selectMountPointList", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void Destroy() {
@@ -116,9 +116,9 @@ public class IMountPointRequestCallbackProxy : IDisposable {
         break;
       }
     }
-    // The declaring type must be this class or a subclass; otherwise matching methods are not
+    // The declaring type must be a subclass of this class; otherwise matching methods are not
     // treated as overrides.
-    bool hasDerivedMethod = methodInfo != null && typeof(IMountPointRequestCallbackProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IMountPointRequestCallbackProxy));
     return hasDerivedMethod;
   }
 
@@ -128,16 +128,14 @@ public class IMountPointRequestCallbackProxy : IDisposable {
   /// </summary>
   private static string SwigDirectorSelectMountPointList(IntPtr intPtr, IntPtr mountPointList) {
     GCHandle thisHandle;
-    string result;
     lock(swigDelegatesMap) {
       // If the pointer was never registered or has been removed, the indexer throws
       // KeyNotFoundException.
       thisHandle = swigDelegatesMap[intPtr];
-      // The list wrapper does not own its pointer, so the native list is never freed from managed
-      // code. The call runs while the map lock is held.
-      result = ((IMountPointRequestCallbackProxy)thisHandle.Target).selectMountPointList(new MountPointListProxy(mountPointList, false));
     }
-    return result;
+    // The list wrapper does not own its pointer, so the native list is never freed from managed
+    // code. The call runs after the map lock is released.
+    return ((IMountPointRequestCallbackProxy)thisHandle.Target).selectMountPointList(new MountPointListProxy(mountPointList, false));
   }
 
   public delegate string SwigDelegateIMountPointRequestCallbackProxy_0(IntPtr intPtr, IntPtr mountPointList);
