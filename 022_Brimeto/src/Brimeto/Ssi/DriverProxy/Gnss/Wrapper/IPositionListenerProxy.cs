@@ -93,7 +93,7 @@ public class IPositionListenerProxy : IDisposable {
         weakGCHandles.Add(swigCPtr.Handle, gchandle);
       }
     }
-    NativeGnss.CSharp_IPositionListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IPositionListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onPositionUpdate", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void removeFromNativeRefHolder_IPositionListenerProxy() {
@@ -125,9 +125,9 @@ public class IPositionListenerProxy : IDisposable {
         }
       }
     }
-    // The matching method must be declared on this class or a subclass, not on some unrelated
+    // The matching method must be declared on a subclass, not on this class or some unrelated
     // type.
-    return (methodInfo != null) && typeof(IPositionListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IPositionListenerProxy));
   }
 
   private static  Type[] swigMethodTypes0 = new Type[] { typeof(PositioningObservationUpdateProxy) };
