@@ -77,7 +77,7 @@ public class IRTKConnectionStatusListenerProxy : IDisposable {
     if (SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes0))
       lock(swigInstances0)
         swigInstances0.Add(swigCPtr.Handle, swigDelegateSelfRef);
-    NativeGnss.CSharp_IRTKConnectionStatusListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IRTKConnectionStatusListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void SwigDestroy() {
@@ -111,8 +111,8 @@ public class IRTKConnectionStatusListenerProxy : IDisposable {
         break;
       }
     }
-    // The match must be declared on this class or a subclass of it.
-    return methodInfo != null && typeof(IRTKConnectionStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must be declared on a subclass of this class.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IRTKConnectionStatusListenerProxy));
   }
 
        private static void SwigDirectorOnConnectionStateChanged(IntPtr intPtr, IntPtr ntripConnectionStatusUpdate) {
