@@ -76,7 +76,7 @@ public partial class ISatelliteUpdateListenerProxy : IDisposable {
       lock (directorHandles)
         directorHandles.Add(swigCPtr.Handle, selfHandle);
     }
-    AntennaBridge.NativeGnss.CSharp_ISatelliteUpdateListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    AntennaBridge.NativeGnss.CSharp_ISatelliteUpdateListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onSatelliteUpdate", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
