@@ -94,13 +94,12 @@ public class ITiltValuesListenerProxy : IDisposable {
     // a null Target after collection.
     GCHandle gch = GCHandle.Alloc(this, GCHandleType.Weak);
     this.swigGCHandle = gch;
-    // Only listeners whose type declares a matching override are added to the map; native calls
-    // for any other instance fail the dictionary lookup.
+    // Only listeners whose type declares a matching override are added to the map and connected.
     if (SwigDerivedClassHasMethod("onTiltValuesUpdate", onTiltValuesUpdateParamTypes)) {
       lock(swigDelegates)
         swigDelegates.Add(swigCPtr.Handle, swigGCHandle);
     }
-    NativeGnss.CSharp_ITiltValuesListenerProxy_director_connect(swigCPtr, onTiltValuesUpdateDelegate);
+    NativeGnss.CSharp_ITiltValuesListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onTiltValuesUpdate", onTiltValuesUpdateParamTypes) ? onTiltValuesUpdateDelegate : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -129,9 +128,9 @@ public class ITiltValuesListenerProxy : IDisposable {
         break;
       }
     }
-    // A base-class method also passes this check, so the result is true whenever the type has a
-    // public instance onTiltValuesUpdate taking TiltValuesUpdateProxy.
-    bool hasDerivedMethod = methodInfo != null && typeof(ITiltValuesListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a method declared by a derived class passes this check; the base-class method does
+    // not count.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltValuesListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -140,12 +139,13 @@ public class ITiltValuesListenerProxy : IDisposable {
   /// update as a non-owning wrapper, so the native side keeps ownership of the update.
   /// </summary>
   private static void SwigDirectorMethodonTiltValuesUpdate(IntPtr intPtr, IntPtr tiltValueUpdate) {
+    GCHandle gch;
     lock(swigDelegates) {
       // Throws KeyNotFoundException when the pointer was never registered or has already been
       // disconnected.
-      GCHandle gch = swigDelegates[intPtr];
-      ((ITiltValuesListenerProxy)gch.Target).onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false));
+      gch = swigDelegates[intPtr];
     }
+    ((ITiltValuesListenerProxy)gch.Target).onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false));
   }
 }
 }
