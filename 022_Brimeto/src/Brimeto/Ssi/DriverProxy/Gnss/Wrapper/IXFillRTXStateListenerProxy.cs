@@ -79,7 +79,7 @@ public class IXFillRTXStateListenerProxy : IDisposable {
         instanceMap.Add(swigCPtr.Handle, proxyGCHandle);
       }
     }
-    AntennaBridge.NativeGnss.CSharp_IXFillRTXStateListenerProxy_register(swigCPtr, methodCallBack1);
+    AntennaBridge.NativeGnss.CSharp_IXFillRTXStateListenerProxy_register(swigCPtr, HasOverrideMethod("onXFillRTXStateChanged", methodSignature1) ? methodCallBack1 : null);
   }
   private void DetachReverseDirector() {
     lock (instanceMap) {
@@ -112,9 +112,9 @@ public class IXFillRTXStateListenerProxy : IDisposable {
       }
     }
 
-    // GetMethods returns the most derived declaration first, so this is true for the base method
-    // as well as overrides.
-    return (targetMethod != null) && typeof(IXFillRTXStateListenerProxy).IsAssignableFrom(targetMethod.DeclaringType);
+    // GetMethods returns the most derived declaration first, so this is true only for overrides
+    // declared in a subclass.
+    return (targetMethod != null) && targetMethod.DeclaringType.IsSubclassOf(typeof(IXFillRTXStateListenerProxy));
   }
 
   /// <summary>
@@ -127,8 +127,7 @@ public class IXFillRTXStateListenerProxy : IDisposable {
   };
   private static Dictionary<IntPtr, GCHandle> instanceMap = new Dictionary<IntPtr, GCHandle>();
   /// <summary>
-  /// Throws KeyNotFoundException if native code calls back for an instance that never registered an
-  /// override or was already disposed.
+  /// Throws KeyNotFoundException if native code calls back for an instance that was already disposed.
   /// </summary>
   private static void SwigDirectorMethod1(IntPtr intPtr, IntPtr xfillStateUpdate) {
     GCHandle proxyGCHandle;
