@@ -79,7 +79,7 @@ public class IXFillStateListenerProxy : IDisposable {
         instanceMap.Add(swigCPtr.Handle, proxyGCHandle);
       }
     }
-    AntennaBridge.NativeGnss.CSharp_IXFillStateListenerProxy_register(swigCPtr, methodCallBack1);
+    AntennaBridge.NativeGnss.CSharp_IXFillStateListenerProxy_register(swigCPtr, HasOverrideMethod("onXFillStateChanged", methodSignature1) ? methodCallBack1 : null);
   }
   private void DetachReverseDirector() {
     lock (instanceMap) {
@@ -112,7 +112,7 @@ public class IXFillStateListenerProxy : IDisposable {
       }
     }
 
-    return (targetMethod != null) && typeof(IXFillStateListenerProxy).IsAssignableFrom(targetMethod.DeclaringType);
+    return (targetMethod != null) && targetMethod.DeclaringType.IsSubclassOf(typeof(IXFillStateListenerProxy));
   }
 
   /// <summary>
