@@ -78,14 +78,14 @@ public class IScanDataListenerProxy : IDisposable {
     // A weak handle lets the wrapper be collected; callbacks look it up through the cache instead
     // of holding it alive.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // The handle is cached only when the runtime type declares a matching onScanDataUpdate, so the
-    // lookup in the callback relies on it.
+    // The handle is cached and the callback connected only when a subclass overrides
+    // onScanDataUpdate, so the lookup in the callback relies on it.
     if (SwigDerivedClassHasMethod("onScanDataUpdate", swigMethodTypes0)) {
       lock (swigDerivedClassHasMethodCache) {
         swigDerivedClassHasMethodCache.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    NativeBindings.CSharp_IScanDataListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeBindings.CSharp_IScanDataListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onScanDataUpdate", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
@@ -117,7 +117,7 @@ public class IScanDataListenerProxy : IDisposable {
     }
     // Returns true only if a method with this name and exact parameter types exists on a type
     // derived from this class.
-    return ((methodInfoBase == null) ? false : typeof(IScanDataListenerProxy).IsAssignableFrom(methodInfoBase.DeclaringType));
+    return ((methodInfoBase == null) ? false : methodInfoBase.DeclaringType.IsSubclassOf(typeof(IScanDataListenerProxy)));
   }
 
   public delegate void SwigDelegateIScanDataListenerProxy_0(IntPtr intPtr, IntPtr scanDataUpdate);
