@@ -35,10 +35,10 @@ public partial class IScanProgressListenerProxy : global::System.IDisposable {
           // The owner flag is cleared before the native delete, so a second Dispose, or the
           // finalizer after an explicit Dispose, never deletes twice.
           swigCMemOwn = false;
-          NativeBindings.CSharp_delete_IScanProgressListenerProxy(swigCPtr);
           // Removing the dictionary entry takes the same lock as the callback path, so it waits
           // for any callback that is running.
           swigDirectorDisconnect();
+          NativeBindings.CSharp_delete_IScanProgressListenerProxy(swigCPtr);
         }
         // Non-owning wrappers only drop the pointer and never free native memory. After this the
         // handle is zero and further Dispose calls do nothing.
@@ -91,9 +91,8 @@ if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.P
     // A weak handle lets the listener be collected and finalized even while it is registered. The
     // dictionary alone never keeps it alive.
     this.swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registration happens only when a derived type overrides onScanProgress. Native code still
-    // gets the delegate either way, and the dictionary is keyed by the native pointer passed back
-    // as intPtr.
+    // Registration and connection happen only when a derived type overrides onScanProgress. The
+    // dictionary is keyed by the native pointer passed back as intPtr.
     if (swigIsSelfDerived("onScanProgress", SwigmethodTypes0)) {
       lock (swigObjDict) {
         swigObjDict.Add(this.swigCPtr.Handle, this.swigGCHandle);
@@ -101,7 +100,7 @@ if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.P
     }
     // Connect runs after the pending-exception check in the constructor, so a failed native
     // construction never registers the director.
-    NativeBindings.CSharp_IScanProgressListenerProxy_director_connect(swigCPtr, SwigDirectorOnScanProgress);
+    NativeBindings.CSharp_IScanProgressListenerProxy_director_connect(swigCPtr, swigIsSelfDerived("onScanProgress", SwigmethodTypes0) ? SwigDirectorOnScanProgress : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -264,8 +263,8 @@ public class IScanStateListenerProxy : global::System.IDisposable {
           swigCMemOwn = false;
           // Clearing the owner flag before the delete makes repeated Dispose calls, or the
           // finalizer, skip the native delete.
-          NativeBindings.CSharp_delete_IScanStateListenerProxy(swigCPtr);
           swigDirectorDisconnect();
+          NativeBindings.CSharp_delete_IScanStateListenerProxy(swigCPtr);
         }
         swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
@@ -307,14 +306,14 @@ if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.P
 
   private void SwigDirectorConnect() {
     // The weak handle does not keep the listener alive. Only overriding subclasses are added to
-    // the dictionary.
+    // the dictionary and connected.
     this.swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     if (swigIsSelfDerived("onScanStateChange", SwigmethodTypes0)) {
       lock (swigObjDict) {
         swigObjDict.Add(this.swigCPtr.Handle, this.swigGCHandle);
       }
     }
-    NativeBindings.CSharp_IScanStateListenerProxy_director_connect(swigCPtr, SwigDirectorOnScanStateChange);
+    NativeBindings.CSharp_IScanStateListenerProxy_director_connect(swigCPtr, swigIsSelfDerived("onScanStateChange", SwigmethodTypes0) ? SwigDirectorOnScanStateChange : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -356,7 +355,7 @@ if (NativeBindings.PendingExceptions.HasPendingException) throw NativeBindings.P
     }
     // The answer depends on the declaring type of the first method that matches by name and
     // signature.
-    return(found == null) ? false : typeof(IScanStateListenerProxy).IsAssignableFrom(found.DeclaringType);
+    return(found == null) ? false : found.DeclaringType.IsSubclassOf(typeof(IScanStateListenerProxy));
   }
 
 
