@@ -219,9 +219,10 @@ namespace AutolockCalibration
             GetProxy(proxyObject).getVerticalAngleMaximum(), GetProxy(proxyObject).getHorizontalAngleMinimum(),
             GetProxy(proxyObject).getHorizontalAngleMaximum())
         {
-            // Only the limits are read here; HorizontalAngle and VerticalAngle keep base defaults
-            // until UpdateFromProxy runs.
+            // The base receives only the limits; HorizontalAngle and VerticalAngle are loaded by
+            // UpdateFromProxy below.
             ProxyObject = proxyObject;
+            this.UpdateFromProxy();
         }
         public override double HorizontalAngle
         {
