@@ -83,13 +83,14 @@ public class ITiltStateChangedListenerProxy : IDisposable {
     // A weak handle lets the wrapper itself still be collected and finalized; the mapping never
     // keeps it alive.
     gch = GCHandle.Alloc(this,GCHandleType.Weak);
-    // Only subclasses that actually override the callback are entered in the lookup map.
+    // Only subclasses that actually override the callback are entered in the lookup map and
+    // connected.
     if(isMethodOverridden("tiltStateChanged", SwigMethodTypesITiltStateChangedListenerProxy_0)) {
       lock ((System.Collections.IDictionary)swigDelegateMapping) {
         swigDelegateMapping.Add(swigCPtr.Handle,gch);
       }
     }
-    SwigBootstrap.SwigDirectorregister_director_type_ITiltStateChangedListenerProxy(swigCPtr, SwigDelegateITiltStateChangedListenerProxy_0Instance);
+    SwigBootstrap.SwigDirectorregister_director_type_ITiltStateChangedListenerProxy(swigCPtr, isMethodOverridden("tiltStateChanged", SwigMethodTypesITiltStateChangedListenerProxy_0) ? SwigDelegateITiltStateChangedListenerProxy_0Instance : null);
   }
 
   private void dispose(){
@@ -121,9 +122,9 @@ public class ITiltStateChangedListenerProxy : IDisposable {
       }
     }
   
-    // True when a method with this name and exact parameter types exists and is declared on this
-    // class or a subclass.
-    return  (methodInfo != null) && typeof(ITiltStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // True when a method with this name and exact parameter types exists and is declared on a
+    // subclass.
+    return  (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
   }
   
   private static Dictionary<IntPtr, GCHandle> swigDelegateMapping = new Dictionary<IntPtr, GCHandle>();
