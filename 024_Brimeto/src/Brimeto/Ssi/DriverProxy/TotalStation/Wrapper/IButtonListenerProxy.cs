@@ -147,8 +147,8 @@ public class IButtonListenerProxy : IDisposable {
     }
   }
   /// <summary>
-  /// Looks for a method with this name and these exact parameter types declared by this class or a
-  /// subclass.
+  /// Looks for a method with this name and these exact parameter types declared by a subclass of
+  /// this class.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     var methodInfo = GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -172,7 +172,7 @@ public class IButtonListenerProxy : IDisposable {
     }
     // The declaring type must derive from this class, so a same-named method on an unrelated base
     // does not count.
-    return methodInfoFound != null && typeof(IButtonListenerProxy).IsAssignableFrom(methodInfoFound.DeclaringType);
+    return methodInfoFound != null && methodInfoFound.DeclaringType.IsSubclassOf(typeof(IButtonListenerProxy));
   }
 
   private static void _onButtonDownDispatcher(IntPtr intPtr, int type) {
