@@ -78,9 +78,8 @@ public class ITSObservationProxy : IDisposable {
   }
 
   public virtual ITSObservationProxy clone() {
-    // The returned proxy is created with ownership false, so disposing it never deletes the native
-    // copy.
-    ITSObservationProxy ret = new ITSObservationProxy(SwigBootstrap.ITSObservationProxy_clone(swigCPtr), false);
+    // The returned proxy is created with ownership true, so disposing it deletes the native copy.
+    ITSObservationProxy ret = new ITSObservationProxy(SwigBootstrap.ITSObservationProxy_clone(swigCPtr), true);
     if (SwigBootstrap.PendingException.IsSafe) throw SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
