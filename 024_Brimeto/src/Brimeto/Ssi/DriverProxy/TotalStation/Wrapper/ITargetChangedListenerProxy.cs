@@ -73,14 +73,14 @@ public class ITargetChangedListenerProxy : IDisposable {
     // A weak handle lets the listener still be collected, so the caller must keep a reference
     // while it should receive events.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registers only when a subclass overrides targetChanged; otherwise no mapping is added for
-    // this object.
+    // Registers and connects only when a subclass overrides targetChanged; otherwise no mapping
+    // is added for this object.
     if (SwigDerivedClassHasMethod("targetChanged", swigMethodTypes0)) {
       lock (swigDirectorHandles) {
         swigDirectorHandles.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    SwigBootstrap.ITargetChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    SwigBootstrap.ITargetChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("targetChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -90,8 +90,7 @@ public class ITargetChangedListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// Finds a targetChanged taking exactly one TargetChangedEventProxy, declared on this class or a
-  /// subclass.
+  /// Finds a targetChanged taking exactly one TargetChangedEventProxy, declared on a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = null;
@@ -113,7 +112,7 @@ public class ITargetChangedListenerProxy : IDisposable {
         break;
       }
     }
-    return (methodInfo != null) && typeof(ITargetChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITargetChangedListenerProxy));
   }
 
   private static void SwigDirectorTargetChanged(IntPtr intPtr, IntPtr arg0) {
