@@ -74,8 +74,8 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
     // finalized.
     gch = GCHandle.Alloc(this, GCHandleType.Weak);
 
-    // Only a runtime type with a trackingStateChanged method taking exactly one
-    // TrackingStateChangedEventProxy is added to the callback dictionary.
+    // Only a subclass overriding the trackingStateChanged method taking exactly one
+    // TrackingStateChangedEventProxy is added to the callback dictionary and connected.
     if (HasMethod("trackingStateChanged", trackingStateChangedSignature))
     {
         lock (_intPtrToGCHandleDict)
@@ -83,7 +83,7 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
             _intPtrToGCHandleDict.Add(swigCPtr.Handle, gch);
         }
     }
-    SwigBootstrap.ITrackingStateChangedListenerProxy_TrackingStateChangedSetDirectorEventHandler(swigCPtr, trackingStateChangedDelegate);
+    SwigBootstrap.ITrackingStateChangedListenerProxy_TrackingStateChangedSetDirectorEventHandler(swigCPtr, HasMethod("trackingStateChanged", trackingStateChangedSignature) ? trackingStateChangedDelegate : null);
   }
 
   private void DeInitMethodListener()
@@ -122,7 +122,7 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
               }
           }
       }
-      return (method != null) && typeof(ITrackingStateChangedListenerProxy).IsAssignableFrom(method.DeclaringType);
+      return (method != null) && method.DeclaringType.IsSubclassOf(typeof(ITrackingStateChangedListenerProxy));
   }
 
   public delegate void SwigDelegateITrackingStateChangedListenerProxy_0(IntPtr intPtr, IntPtr arg0);
