@@ -72,14 +72,14 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
      // A weak handle, so the table entry does not keep the listener alive; it must be disposed
      // before it is collected.
      swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-     // Registers only when a derived class overrides turnToStateChanged; the base version is found
-     // by the same name but declared on this class.
+     // Registers and connects only when a derived class overrides turnToStateChanged; the base
+     // version is found by the same name but declared on this class.
      if(SwigDerivedClassHasMethod("turnToStateChanged", swigMethodTypes0)) {
        lock (swigDirectorRefs) {
          swigDirectorRefs.Add(swigCPtr.Handle, swigGCHandle);
        }
      }
-     SwigBootstrap.ITurnToStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+     SwigBootstrap.ITurnToStateChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("turnToStateChanged", swigMethodTypes0) ? swigDelegate0 : null);
    }
 
   private void swigReleaseGCHandle() {
@@ -106,9 +106,9 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
           }
         }
       }
-    // The declaring type must be this class or a subclass, which excludes unrelated methods that
-    // share the name.
-    return (methodInfo != null) && typeof(ITurnToStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The declaring type must be a subclass of this class, which excludes the base version and
+    // unrelated methods that share the name.
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurnToStateChangedListenerProxy));
   }
 
   public delegate void TurnToStateChangedNativeCallback(IntPtr intPtr, IntPtr turnToStateChangedEvent);
