@@ -79,14 +79,13 @@ public class ITurningStateChangedListenerProxy : IDisposable {
     // A weak handle lets the listener be collected even while it is in the map. After collection,
     // Target is null.
     dataPinner = GCHandle.Alloc(this, GCHandleType.Weak);
-    // The listener is added to the map only when a subclass overrides the method. A callback for
-    // an address missing from the map makes the dictionary lookup throw KeyNotFoundException.
+    // The listener is added to the map and connected only when a subclass overrides the method.
     if (SwigDerivedClassHasMethod("onTurningStateChanged", swigMethodTypes0)) {
       lock (directorMap) {
       directorMap.Add(swigCPtr.Handle, dataPinner);
       }
     }
-    SwigBootstrap.ITurningStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    SwigBootstrap.ITurningStateChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onTurningStateChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   /// <summary>
@@ -100,8 +99,8 @@ public class ITurningStateChangedListenerProxy : IDisposable {
   }
 /// <summary>
 /// Looks for an instance method, public or not, whose name matches and whose parameter types match
-/// exactly and in order. It returns true only if that method is declared by this class or a class
-/// derived from it.
+/// exactly and in order. It returns true only if that method is declared by a class derived from
+/// this class.
 /// </summary>
 private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     MethodInfo methodInfo = null;
@@ -123,7 +122,7 @@ private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
         }
       }
     }
-    if (methodInfo != null && typeof(ITurningStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType))
+    if (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurningStateChangedListenerProxy)))
       return true;
     else return false;
 }
