@@ -22,10 +22,10 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
         private readonly ISsiVisionProxy _ssiVisionProxy;
         private readonly IFrameDecoderProxy _decoderProxy;
 	    /// <summary>
-	    /// Reused output buffer for every decoded frame; 4 MiB holds 4 bytes per pixel for up to
-	    /// 1,048,576 pixels, e.g. 1024 x 1024.
+	    /// Reused output buffer for every decoded frame; 64 MiB holds 4 bytes per pixel for up to
+	    /// 4096 x 4096, the size the decoder is initialized for.
 	    /// </summary>
-	    private readonly byte[] _buffer = new byte[4*1024*1024];
+	    private readonly byte[] _buffer = new byte[4096*4096*4];
 	    internal class CameraInformationMap : MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>
 	    {
 	        protected override void Fill()
