@@ -273,8 +273,9 @@ namespace Camera.Features
                 if (HasFeature(camFeature))
                 {
                     // A feature that HasFeature reports but that GetFeature cannot wrap (Focus has
-                    // no branch there) comes back null, and this call would then throw.
-                    if (GetFeature(camFeature).IsSupported(captureParameterType))
+                    // no branch there) comes back null and is skipped.
+                    var feature = GetFeature(camFeature);
+                    if (feature != null && feature.IsSupported(captureParameterType))
                         return true;
                 }
             }
@@ -293,9 +294,10 @@ namespace Camera.Features
             for (int i = 0; i < fields.Length; ++i)
             {
                 var camFeature = (CameraFeatureType)fields[i].GetValue(null);
-                if (HasFeature(camFeature))
+                var feature = HasFeature(camFeature) ? GetFeature(camFeature) : null;
+                if (feature != null)
                 {
-                    foreach (var captureParameterType in GetFeature(camFeature).ListSupportedCaptureParameterTypes())
+                    foreach (var captureParameterType in feature.ListSupportedCaptureParameterTypes())
                     {
                         if (!availableParameterTypes.Contains(captureParameterType))
                             availableParameterTypes.Add(captureParameterType);
