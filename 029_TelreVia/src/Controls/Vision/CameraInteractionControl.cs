@@ -69,12 +69,23 @@ namespace TelreVia.Controls.Vision
             // Joystick and a drag exists.
             StartJoystickThread();
             var camera = _vision.GetCamera(cameraInfo);
-            InitCamera(camera);
-            SetUpZoomBar();
+            try
+            {
+                InitCamera(camera);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _cameraFeature != null)
+            {
+                StopVideo();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -191,8 +202,12 @@ namespace TelreVia.Controls.Vision
                         var p2 = _currentPixel;
 
                         // pixel 2 normalized
-                        var normP1 = new PointF((float)p1.X / pictureBox.Width, (float)p1.Y / pictureBox.Height);
-                        var normP2 = new PointF((float)p2.X / pictureBox.Width, (float)p2.Y / pictureBox.Height);
+                        double p1x = (double)p1.X / pictureBox.Width, p1y = (double)p1.Y / pictureBox.Height;
+                        double p2x = (double)p2.X / pictureBox.Width, p2y = (double)p2.Y / pictureBox.Height;
+                        CheckAndCorrectionImageFlip(ref p1x, ref p1y);
+                        CheckAndCorrectionImageFlip(ref p2x, ref p2y);
+                        var normP1 = new PointF((float)p1x, (float)p1y);
+                        var normP2 = new PointF((float)p2x, (float)p2y);
 
                         // calc angles
                         if (_calibration != null)
@@ -286,6 +301,9 @@ namespace TelreVia.Controls.Vision
 
             _cameraFeature.VideoUpdate += CameraVideoOnVideoUpdate;
             _cameraFeature.StartVideo(Enumerable.Empty<IVideoCaptureParameter>());
+            _captureParameters.Clear();
+            DisableZoomBars();
+            SetUpZoomBar();
         }
 
         /// <summary>
@@ -351,7 +369,12 @@ namespace TelreVia.Controls.Vision
                         }
                     }
                 }
+                var oldImage = pictureBox.Image;
                 pictureBox.Image = img;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -376,7 +399,7 @@ namespace TelreVia.Controls.Vision
 
         private void DrawJoystickPath(Image img)
         {
-            var g = Graphics.FromImage(img);
+            using var g = Graphics.FromImage(img);
 
             // The picture box stretches the image, so control pixels are rescaled to image pixels.
             // For example, x = 517 in a 1035-wide box on a 1920-wide image gives 959.
@@ -390,7 +413,7 @@ namespace TelreVia.Controls.Vision
 
         private void DrawCrosshair(Image img)
         {
-            var g = Graphics.FromImage(img);
+            using var g = Graphics.FromImage(img);
 
             double hor, ver;
             // Without a measured distance, the overload with no distance argument is used for the
