@@ -53,12 +53,9 @@ namespace Brimeto.Ssi.Driver.XNPCommon.Implementation
                 if ((float)status.BatteryCurrent < 0 || (float)status.BatteryAverageCurrent < 0)
                     CurrentPowerSource = _internalBattery;
             }
-            if (status.AcLine != Ac.Offline)
-            {
-                _externalPower.State = GetExternalPower(status.AcLine);
-                if (status.AcLine == Ac.Online)
-                    CurrentPowerSource = _externalPower;
-            }
+            _externalPower.State = GetExternalPower(status.AcLine);
+            if (status.AcLine == Ac.Online)
+                CurrentPowerSource = _externalPower;
             // Raised after every report, even when the source did not change.
             OnCurrentPowerSourceChanged(_sensor, new PowerSourceEventArgs(CurrentPowerSource));
         }
