@@ -28,7 +28,7 @@ namespace DeviceMessages
         private int mIssueFrameId;
         private CameraId mLiveCam;
         private Task mProcessEevntsTask;
-        private bool mIsAlive;
+        private volatile bool mIsAlive;
         private MemoryStream mMemoryStream;
         private AutoResetEvent mDataAvailable;
         private ManualResetEvent mDisposeWorker;
@@ -871,7 +871,7 @@ namespace DeviceMessages
 
             if (type == typeof(VideoFrame3Event))
             {
-                // Frames that arrive while no worker is running are dropped, not queued.
+                // Frames that arrive while the worker is stopped are dropped, not queued.
                 if (!mIsAlive)
                 {
                     return;
@@ -899,10 +899,11 @@ namespace DeviceMessages
         /// </summary>
         void StartTaskWorker()
         {
-            // mIsAlive is set by the worker when it starts, not here. Two quick calls before it
-            // runs could therefore each start a task.
+            // mIsAlive is set here, before the worker starts, so a second call sees true and a
+            // stop made before the worker runs still waits for it.
             if (!mIsAlive)
             {
+                mIsAlive = true;
                 mProcessEevntsTask = Task.Factory.StartNew(RunWorker, TaskCreationOptions.LongRunning);
             }
         }
@@ -952,7 +953,6 @@ namespace DeviceMessages
 
         private void ProcessorTaskMethod()
         {
-            mIsAlive = true;
             do
             {
                 // A 10 s wait lets the loop notice a stopped flag or a stalled stream even when no
@@ -1007,7 +1007,6 @@ namespace DeviceMessages
 
         void ProcessorTaskMethod2()
         {
-            mIsAlive = true;
             do
             {
                 bool signaled = mDataAvailable.WaitOne(10000);
