@@ -95,8 +95,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       // The handle is weak, so registering a listener does not keep it alive; once it is
       // collected, a native callback for its pointer would find no live target.
       this.swigGCHandle = GCHandle.Alloc((object) this, GCHandleType.Weak);
-      // Only types that override calibrationResults are registered; for others the native side is
-      // still connected but no dictionary entry exists for its pointer.
+      // Only types that override calibrationResults are registered and connected.
       if (SwigDerivedClassHasMethod("calibrationResults", swigMethodTypes0)) {
         checked {
           lock (directorHandles) {
@@ -104,7 +103,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
           }
         }
       }
-      BrimetoSsiCommonPINVOKE.ICalibrationResultsListenerProxy_director_connect(this.swigCPtr, swigDelegate0);
+      BrimetoSsiCommonPINVOKE.ICalibrationResultsListenerProxy_director_connect(this.swigCPtr, SwigDerivedClassHasMethod("calibrationResults", swigMethodTypes0) ? swigDelegate0 : null);
     }
 
     private void SwigRemoveDirector() {
@@ -136,9 +135,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
           break;
         }
       }
-      // The match must be declared on this class or a subclass, so the base virtual itself also
-      // satisfies this test.
-      return methodInfo != null && typeof(ICalibrationResultsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      // The match must be declared on a subclass; the base virtual itself does not count.
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationResultsListenerProxy));
     }
 
     private static void SwigDirectorCalibrationResults(IntPtr intPtr, IntPtr arg0) {
