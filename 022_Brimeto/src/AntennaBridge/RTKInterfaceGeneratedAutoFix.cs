@@ -75,7 +75,7 @@ namespace AntennaBridge
                 }
                 catch (NullReferenceException )
                 {
-                    EventInvokeQueue.Sensor.ErrorLog("MountPointRequestListener", "Unable to convert native mountpoint string on index {0}.", n);
+                    EventInvokeQueue?.Sensor.ErrorLog("MountPointRequestListener", "Unable to convert native mountpoint string on index {0}.", n);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace AntennaBridge
                 }
                 catch (Exception ex)
                 {
-                    EventInvokeQueue.Sensor.ErrorLog("EventHandler<MountPointRequestedEventArgs>", ex, "MountPointRequest handler");
+                    EventInvokeQueue?.Sensor.ErrorLog("EventHandler<MountPointRequestedEventArgs>", ex, "MountPointRequest handler");
                     EventHandlerExceptionNotifier.Instance.OnExceptionOccured(this, ex);
                 }
                 finally
