@@ -35,8 +35,11 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 		{
 			base.OnBeforeParameterReturned();
 			ICaptureParameterPanoramaExposureMode captureParameterPanoramaExposureMode = (ICaptureParameterPanoramaExposureMode)base.CaptureParameter;
-			// Writes back one of the items listed above.
-			captureParameterPanoramaExposureMode.ExposureMode = (Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaExposureMode)comboBoxExposureModes.SelectedItem;
+			// Writes back one of the items listed above; with no item chosen the current mode is kept.
+			if (comboBoxExposureModes.SelectedItem is Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaExposureMode)
+			{
+				captureParameterPanoramaExposureMode.ExposureMode = (Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaExposureMode)comboBoxExposureModes.SelectedItem;
+			}
 		}
 
 		protected override void Dispose(bool disposing)

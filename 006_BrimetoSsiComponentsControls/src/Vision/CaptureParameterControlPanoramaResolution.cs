@@ -35,8 +35,11 @@ namespace Brimeto.Ssi.Components.Controls.Vision
 		{
 			base.OnBeforeParameterReturned();
 			ICaptureParameterPanoramaResolution captureParameterPanoramaResolution = (ICaptureParameterPanoramaResolution)base.CaptureParameter;
-			// The value written is one of the list entries added above.
-			captureParameterPanoramaResolution.Resolution = (Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaResolution)comboBoxResolutions.SelectedItem;
+			// The value written is one of the list entries added above; with no entry chosen the current resolution is kept.
+			if (comboBoxResolutions.SelectedItem is Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaResolution)
+			{
+				captureParameterPanoramaResolution.Resolution = (Brimeto.Ssi.Interfaces.Vision.Panorama.PanoramaResolution)comboBoxResolutions.SelectedItem;
+			}
 		}
 
 		protected override void Dispose(bool disposing)
