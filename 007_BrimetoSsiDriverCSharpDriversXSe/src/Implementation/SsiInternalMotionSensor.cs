@@ -36,7 +36,7 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             try
             {
                 // Checked before the state changes, so a missing connection leaves the state as it
-                // was and the catch resets it to Inactive.
+                // was.
                 _sensor.CheckConnection();
                 // Calling start while already Starting or Active does nothing, so the handler is
                 // never subscribed twice.
@@ -49,7 +49,10 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             }
             catch
             {
-                StreamingState = StreamingState.Stopped;
+                if (StreamingState == StreamingState.Starting)
+                {
+                    StreamingState = StreamingState.Stopped;
+                }
                 throw;
             }
         }
@@ -72,9 +75,11 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries.Implementation
             }
             catch
             {
-                // Any failure leaves the stream marked Active, even if it was not Active before
-                // the call.
-                StreamingState = StreamingState.Started;
+                // A failure while stopping leaves the stream marked Started.
+                if (StreamingState == StreamingState.Stopping)
+                {
+                    StreamingState = StreamingState.Started;
+                }
                 throw;
             }
         }
