@@ -74,9 +74,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         /// <value>The vertical span.</value>
         public double VerticalSpan
         {
-            // Returns the upper vertical limit itself, not the difference between the two limits
-            // and not the start-to-stop range.
-            get { return VerticalLimitMax; }
+            // The start-to-stop range, the same as the vertical span of BoundingFrame.
+            get { return Math.Abs(StopVerticalAngle - StartVerticalAngle); }
         }
 
         /// <summary>
