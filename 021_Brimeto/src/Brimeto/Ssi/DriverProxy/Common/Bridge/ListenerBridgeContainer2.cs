@@ -84,14 +84,38 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     /// </summary>
     /// <value>The last event args queue1.</value>
     private BlockingCollection<TEventArgs1> LastEventArgsQueue1
-    { get { return lastEventArgsQueue1 ?? (lastEventArgsQueue1 = new BlockingCollection<TEventArgs1>(new ConcurrentQueue<TEventArgs1>())); } set { lastEventArgsQueue1 = value; } }
+    {
+      get
+      {
+        var queue = lastEventArgsQueue1;
+        if (queue == null)
+        {
+          var created = new BlockingCollection<TEventArgs1>(new ConcurrentQueue<TEventArgs1>());
+          queue = Interlocked.CompareExchange(ref lastEventArgsQueue1, created, null) ?? created;
+        }
+        return queue;
+      }
+      set { lastEventArgsQueue1 = value; }
+    }
 
     /// <summary>
     /// Gets the last event args queue2.
     /// </summary>
     /// <value>The last event args queue2.</value>
     private BlockingCollection<TEventArgs2> LastEventArgsQueue2
-    { get { return lastEventArgsQueue2 ?? (lastEventArgsQueue2 = new BlockingCollection<TEventArgs2>(new ConcurrentQueue<TEventArgs2>())); } set { lastEventArgsQueue2 = value; } }
+    {
+      get
+      {
+        var queue = lastEventArgsQueue2;
+        if (queue == null)
+        {
+          var created = new BlockingCollection<TEventArgs2>(new ConcurrentQueue<TEventArgs2>());
+          queue = Interlocked.CompareExchange(ref lastEventArgsQueue2, created, null) ?? created;
+        }
+        return queue;
+      }
+      set { lastEventArgsQueue2 = value; }
+    }
 
     /// <summary>
     /// Enqueues the specified item.
@@ -101,8 +125,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     {
       try
       {
-        LastEventArgsQueue1.Add(item);
         var tmpLastEventArgsQueue1 = LastEventArgsQueue1;
+        tmpLastEventArgsQueue1.Add(item);
         // Each Add schedules exactly one work item, and that item takes one element, so the number
         // of deliveries matches the number of enqueued items. The queue reference is captured so
         // that a later reset to null cannot redirect this work item to a fresh queue.
@@ -180,8 +204,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     {
       try
       {
-        LastEventArgsQueue2.Add(item);
         var tmpLastEventArgsQueue2 = LastEventArgsQueue2;
+        tmpLastEventArgsQueue2.Add(item);
         // This mirrors the first-type path: one pool work item per added item, serialized by its
         // own lock. The two notification kinds therefore do not block each other.
         ThreadPool.QueueUserWorkItem(state =>
