@@ -8,8 +8,8 @@ using Brimeto.Ssi.Interfaces.Gnss.Antenna;
 namespace AntennaBridge
 {
     /// <summary>
-    /// Antenna height log parameter backed by a native parameter proxy; unlike the other parameter
-    /// bridges, the constructor does not load values from the proxy.
+    /// Antenna height log parameter backed by a native parameter proxy; it reads the proxy at
+    /// construction and again whenever UpdateFromProxy is called.
     /// </summary>
     internal class AntennaHeightParameterBridge : LogAntennaHeightParameter, IProxyObjectHolder<ILogParameterProxy>
     {
@@ -18,6 +18,7 @@ namespace AntennaBridge
         public AntennaHeightParameterBridge(ILogParameterProxy proxyObject)
         {
             ProxyObject = proxyObject;
+            UpdateFromProxy();
         }
 
         #endregion
