@@ -115,6 +115,8 @@ namespace ControlsExample
             if (!camera.HasFeature(type))
                 return;
             TFeature feature = camera.GetFeature(type);
+            if (feature == null)
+                return;
             foreach (var parameterType in feature.ListSupportedCaptureParameterTypes())
                 panel.Controls.Add(ParameterControlFactory.CreateCaptureParameterControl(parameterType, null, feature.CreateCaptureParameter));
         }
@@ -138,7 +140,7 @@ namespace ControlsExample
                 case FrameType.Rectangular:
                     return new FrameRectangular(0, Math.PI);
                 case FrameType.Polygonal:
-                    // A new polygon holds empty vertices, which the control cannot carry over.
+                    // A new polygon holds no vertices, which the control cannot carry over.
                     return new FramePolygonal(0, Math.PI)
                     {
                         VertexList = new[] { new HaVaAngles(0, Math.PI / 4), new HaVaAngles(Math.PI / 2, Math.PI / 4), new HaVaAngles(Math.PI / 4, Math.PI / 2) }
