@@ -72,14 +72,13 @@ public class IActiveCalibrationChangedListenerProxy : IDisposable {
     // The weak handle keeps the map from holding the wrapper alive; while the native side still
     // exists, the caller must keep a strong reference.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Only subclasses that override the callback are added to the map, which saves a round trip
-    // when nothing is overridden.
+    // Only subclasses that override the callback are added to the map and connected.
     if (SwigDerivedClassHasMethod("activeCalibrationTypeChanged", swigMethodTypes)) {
       lock(swigDerivedReferenceMap) {
         swigDerivedReferenceMap.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    BrimetoSsiCommonPINVOKE.IActiveCalibrationChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.IActiveCalibrationChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("activeCalibrationTypeChanged", swigMethodTypes) ? swigDelegate0 : null);
   }
 
   private void SwigReleaseReference() {
@@ -113,9 +112,9 @@ public class IActiveCalibrationChangedListenerProxy : IDisposable {
       }
       ++methodIndex;
     }
-    // The declaring type must be this class or a subclass, so a same-named method on an unrelated
-    // type is ignored.
-    return (bestMethodInfo != null) && typeof(IActiveCalibrationChangedListenerProxy).IsAssignableFrom(bestMethodInfo.DeclaringType);
+    // The declaring type must be a subclass of this class, so the base method and a same-named
+    // method on an unrelated type are ignored.
+    return (bestMethodInfo != null) && bestMethodInfo.DeclaringType.IsSubclassOf(typeof(IActiveCalibrationChangedListenerProxy));
   }
 
   public delegate void SwigDelegateIActiveCalibrationChangedListenerProxy_0(IntPtr intPtr, IntPtr calibrationTypeEvent);

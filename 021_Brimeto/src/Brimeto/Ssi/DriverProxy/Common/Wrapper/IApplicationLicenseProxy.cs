@@ -203,8 +203,8 @@ public partial class IApplicationLicenseProxy : IDisposable {
       }
 
     // The handles are added before connecting, so a callback arriving right after connect finds
-    // its instance.
-    BrimetoSsiCommonPINVOKE.IApplicationLicenseProxy_director_connect(swigCPtr, applicationIdDelegate, hostSerialNumberDelegate, sensorDriverAllowedDelegate, gnssAdvancedAllowedDelegate, totalStationAdvancedAllowedDelegate);
+    // its instance. Only the delegates of methods that pass the check are connected.
+    BrimetoSsiCommonPINVOKE.IApplicationLicenseProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("getApplicationId", applicationIdTypes) ? applicationIdDelegate : null, SwigDerivedClassHasMethod("getHostSerialNumber", hostSerialNumberTypes) ? hostSerialNumberDelegate : null, SwigDerivedClassHasMethod("isSensorDriverAllowed", sensorDriverAllowedTypes) ? sensorDriverAllowedDelegate : null, SwigDerivedClassHasMethod("isGNSSAdvancedAllowed", gnssAdvancedAllowedTypes) ? gnssAdvancedAllowedDelegate : null, SwigDerivedClassHasMethod("isTotalStationAdvancedAllowed", totalStationAdvancedAllowedTypes) ? totalStationAdvancedAllowedDelegate : null);
   }
 
   private static string SwigDirectorGetApplicationId(IntPtr intPtr) {

@@ -85,7 +85,7 @@ public partial class ICalibrationStateChangedListenerProxy : IDisposable {
       }
     }
     // The delegate is static, so it stays reachable for as long as native code may call it.
-    BrimetoSsiCommonPINVOKE.ICalibrationStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.ICalibrationStateChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("calibrationStateChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
   
   // Callback for ICalibrationStateChangedListenerProxy.calibrationStateChanged

@@ -75,14 +75,14 @@ public partial class IConnectionStateChangedListenerProxy : IDisposable {
     // A weak handle lets this wrapper be collected while the native side still holds its pointer;
     // the finalizer then deletes the native object.
     gch = GCHandle.Alloc(this, GCHandleType.Weak);
-    // The native pointer is registered only when a derived class overrides
-    // onConnectionStateChanged, so callbacks for a plain instance fail the dictionary lookup.
+    // The native pointer is registered, and the callback connected, only when a derived class
+    // overrides onConnectionStateChanged.
     if (SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes17)) {
       lock (swigDelegateToOriginalCallback) {
         swigDelegateToOriginalCallback.Add(swigCPtr.Handle, gch);
       }
     }
-    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes17) ? swigDelegate0 : null);
   }
 
   private void swigDecrementDirectorReferenceCount() {

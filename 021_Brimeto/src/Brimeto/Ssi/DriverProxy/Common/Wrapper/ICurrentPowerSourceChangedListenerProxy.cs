@@ -73,14 +73,14 @@ public partial class ICurrentPowerSourceChangedListenerProxy : IDisposable {
     // The weak handle does not keep this wrapper alive, so the native object lives only as long as
     // the managed wrapper is referenced.
     gch = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registration happens only when a derived class overrides onCurrentPowerSourceChanged;
-    // otherwise a native callback finds no dictionary entry and throws.
+    // Registration and the callback connection happen only when a derived class overrides
+    // onCurrentPowerSourceChanged.
     if (SwigDerivedClassHasMethod("onCurrentPowerSourceChanged", swigMethodTypes19)) {
       lock (swigDelegateToOriginalCallback) {
         swigDelegateToOriginalCallback.Add(swigCPtr.Handle, gch);
       }
     }
-    BrimetoSsiCommonPINVOKE.ICurrentPowerSourceChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.ICurrentPowerSourceChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onCurrentPowerSourceChanged", swigMethodTypes19) ? swigDelegate0 : null);
   }
 
   private void swigDecrementDirectorReferenceCount() {

@@ -80,14 +80,14 @@ public class IStreamingStateChangedListenerProxy : IDisposable {
         swigCSharpDelegateHandles.Add(swigCPtr.Handle, swigSelfHandle);
       }
     }
-    BrimetoSsiCommonPINVOKE.IStreamingStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.IStreamingStateChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("streamingStateChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     // Matches by name and exact parameter types, including non-public overrides.
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Select(k => k.ParameterType).SequenceEqual(methodTypes));
-    // True also when the match is this class's own method, since it is assignable to itself.
-    return methodInfo != null && typeof(IStreamingStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // True only when the match is declared by a subclass, not by this class itself.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IStreamingStateChangedListenerProxy));
   }
   
   // Callback for IStreamingStateChangedListenerProxy.streamingStateChanged

@@ -69,13 +69,13 @@ public partial class ICorrectionDataReceivedListenerProxy : IDisposable {
     // reference for as long as callbacks are expected.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 
-    // The object is registered only when a derived class overrides the callback; otherwise a
-    // native callback would find no entry for this pointer.
+    // The object is registered, and the callback connected, only when a derived class overrides
+    // the callback.
     if(SwigDerivedClassHasMethod("onCorrectionDataReceivedUpdate", swigMethodTypes0))
       lock(des) {
         des.Add(swigCPtr.Handle, swigGCHandle);
       }
-    NativeGnss.CSharp_ICorrectionDataReceivedListenerProxy_director_connect(swigCPtr, swigDelegateICorrectionDataReceivedListenerProxy_0);
+    NativeGnss.CSharp_ICorrectionDataReceivedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onCorrectionDataReceivedUpdate", swigMethodTypes0) ? swigDelegateICorrectionDataReceivedListenerProxy_0 : null);
   }
 
   void SwigUnDirectorConnect() {

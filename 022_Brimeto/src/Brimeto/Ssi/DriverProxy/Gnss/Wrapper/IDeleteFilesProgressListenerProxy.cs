@@ -103,7 +103,7 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
         swigDelegates0.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    global::AntennaBridge.NativeGnss.CSharp_IDeleteFilesProgressListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    global::AntennaBridge.NativeGnss.CSharp_IDeleteFilesProgressListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onDeleteProgressUpdate", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -132,7 +132,7 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
         break;
       }
     }
-    return (methodInfo != null) && typeof(IDeleteFilesProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IDeleteFilesProgressListenerProxy));
   }
 
   public delegate void SwigDelegateIDeleteFilesProgressListenerProxy_0(global::System.IntPtr self, global::System.IntPtr deleteProgress);

@@ -97,7 +97,7 @@ public class IDialInStatusListenerProxy : global::System.IDisposable {
         swigDelegates0.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    global::AntennaBridge.NativeGnss.CSharp_IDialInStatusListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    global::AntennaBridge.NativeGnss.CSharp_IDialInStatusListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onDialInStatusChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void swigDirectorDisconnect() {
@@ -126,7 +126,7 @@ public class IDialInStatusListenerProxy : global::System.IDisposable {
         break;
       }
     }
-    return (methodInfo != null) && typeof(IDialInStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IDialInStatusListenerProxy));
   }
 
   public delegate void SwigDelegateIDialInStatusListenerProxy_0(global::System.IntPtr self, global::System.IntPtr dialInStatusUpdate);

@@ -74,16 +74,14 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
     // Weak handle so the dispatch table does not keep the listener alive; once it is collected,
     // Target becomes null and a late callback would fail on the cast.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Only a method with the exact ElectronicBubbleStateUpdateProxy signature, declared on this
-    // class or a subclass, gets registered for dispatch.
+    // Only a method with the exact ElectronicBubbleStateUpdateProxy signature, declared on a
+    // subclass, gets registered for dispatch and connected.
     if (FindBaseClassMethod("onElectronicBubbleStateUpdate", eventMethodParmTypes0)) {
       lock (swigDelegateEventMethodDispatchPair) {
         swigDelegateEventMethodDispatchPair.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    // The delegate is connected even without a registered override; the native side is handed the
-    // static delegate.
-    NativeGnss.CSharp_IElectronicBubbleStateListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IElectronicBubbleStateListenerProxy_director_connect(swigCPtr, FindBaseClassMethod("onElectronicBubbleStateUpdate", eventMethodParmTypes0) ? swigDelegate0 : null);
   }
 
   private void NullOutCallbacks() {
@@ -116,9 +114,9 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
             break;
           }
         }
-    // Also requires the match to be declared in this hierarchy, so an unrelated method with the
-    // same name and parameters does not count.
-    return foundMethod && typeof(IElectronicBubbleStateListenerProxy).IsAssignableFrom(currentMethodInfo.DeclaringType);
+    // Also requires the match to be declared on a subclass, so neither the base method nor an
+    // unrelated method with the same name and parameters counts.
+    return foundMethod && currentMethodInfo.DeclaringType.IsSubclassOf(typeof(IElectronicBubbleStateListenerProxy));
   }
 
   static private void SwigDirectorOnElectronicBubbleStateUpdate(IntPtr intPtr, IntPtr electronicBubbleStateUpdate) {

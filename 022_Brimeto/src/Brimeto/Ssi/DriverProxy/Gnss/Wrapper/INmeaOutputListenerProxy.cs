@@ -98,8 +98,8 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper
         private void SwigDirectorConnect()
         {
             swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-            // Registering only when a subclass overrides onNmeaOutput keeps plain instances out of
-            // the map; the native side still gets the delegate either way.
+            // Registering and connecting only when a subclass overrides onNmeaOutput keeps plain
+            // instances out of the map and away from callbacks.
             if (SwigDerivedClassHasMethod("onNmeaOutput", swigMethodTypes0))
             {
                 lock (directorHandles)
@@ -107,7 +107,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper
                     directorHandles.Add(swigCPtr.Handle, swigGCHandle);
                 }
             }
-            NativeGnss.CSharp_INmeaOutputListenerProxy_director_connect(swigCPtr, swigDelegate0);
+            NativeGnss.CSharp_INmeaOutputListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onNmeaOutput", swigMethodTypes0) ? swigDelegate0 : null);
         }
 
         private void RemoveFromDirectorMap()
@@ -151,9 +151,9 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper
                     }
                 }
             }
-            // The match must be declared on this class or a subclass, so a method with the same
-            // signature on an unrelated type is not counted.
-            return methodInfo != null && typeof(INmeaOutputListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+            // The match must be declared on a subclass, so neither the base method nor a method with
+            // the same signature on an unrelated type is counted.
+            return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(INmeaOutputListenerProxy));
         }
 
         /// <summary>

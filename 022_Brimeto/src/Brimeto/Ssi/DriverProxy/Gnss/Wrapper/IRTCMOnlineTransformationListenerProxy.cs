@@ -101,17 +101,16 @@ public partial class IRTCMOnlineTransformationListenerProxy : IDisposable {
 
   private void SwigInit() {
     swigDelegateSelfRef = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registers only for methods the listener's type has, so a native call for anything else finds
-    // no entry.
+    // Registers, and connects the delegate below, only for methods the listener's type overrides.
     if (SwigDerivedClassHasMethod("onDatumRtcmParametersUpdate", swigMethodTypes0))
       lock(swigInstances0)
         swigInstances0.Add(swigCPtr.Handle, swigDelegateSelfRef);
     if (SwigDerivedClassHasMethod("onDatumRtcmGridResidualsUpdate", swigMethodTypes1))
       lock(swigInstances1)
         swigInstances1.Add(swigCPtr.Handle, swigDelegateSelfRef);
-    // Hands both delegates to native code, which from now on calls back with this object's
-    // pointer.
-    NativeGnss.CSharp_IRTCMOnlineTransformationListenerProxy_director_connect(swigCPtr, swigDelegate0, swigDelegate1);
+    // Hands the delegates of the overridden methods to native code, which from now on calls back
+    // with this object's pointer.
+    NativeGnss.CSharp_IRTCMOnlineTransformationListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onDatumRtcmParametersUpdate", swigMethodTypes0) ? swigDelegate0 : null, SwigDerivedClassHasMethod("onDatumRtcmGridResidualsUpdate", swigMethodTypes1) ? swigDelegate1 : null);
   }
 
               private void SwigDestroy() {

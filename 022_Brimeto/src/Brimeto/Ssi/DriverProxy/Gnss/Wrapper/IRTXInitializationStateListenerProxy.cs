@@ -88,7 +88,7 @@ public partial class IRTXInitializationStateListenerProxy : IDisposable {
         swigCMap.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
-    NativeGnss.CSharp_IRTXInitializationStateListenerProxy_director_connect(swigCPtr, swigDelegateIRTXInitializationStateListenerProxy_0);
+    NativeGnss.CSharp_IRTXInitializationStateListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onRTXInitializationStateUpdate", swigMethodTypes0) ? swigDelegateIRTXInitializationStateListenerProxy_0 : null);
   }
 
   private void SwigDirectorDisconnect() {

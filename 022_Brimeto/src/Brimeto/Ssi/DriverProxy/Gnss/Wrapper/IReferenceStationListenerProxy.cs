@@ -68,7 +68,7 @@ public class IReferenceStationListenerProxy : IDisposable {
         swigGCHandleMapping.Add(swigCPtr.Handle, gcHandle);
       }
     }
-    NativeGnss.CSharp_IReferenceStationListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_IReferenceStationListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onRefereceStationUpdate", swigMethodTypes1) ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {

@@ -79,7 +79,7 @@ public class ISurveyStateListenerProxy : IDisposable {
         swigGCHandleMapping.Add(swigCPtr.Handle, gcHandle);
       }
     }
-    NativeGnss.CSharp_ISurveyStateListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    NativeGnss.CSharp_ISurveyStateListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onSurveyStateChanged", swigMethodTypes1) ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
@@ -107,9 +107,8 @@ public class ISurveyStateListenerProxy : IDisposable {
       if (methodIsGood)
         methodInfo = methodInfos[i];
     }
-    // The match must be declared in this class or a subclass; otherwise it counts as not
-    // overridden.
-    return methodInfo != null && typeof(ISurveyStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must be declared in a subclass; otherwise it counts as not overridden.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISurveyStateListenerProxy));
   }
 
   public delegate void SwigDelegateISurveyStateListenerProxy_0(IntPtr intPtr, IntPtr surveyStateUpdate);

@@ -6,7 +6,7 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 public partial class IScanProgressListenerProxy {
   /// <summary>
   /// True when the first method found with this name and exactly these parameter types is declared
-  /// on this class or a class derived from it; SwigDirectorConnect registers only such instances.
+  /// on a class derived from this class; SwigDirectorConnect registers only such instances.
   /// </summary>
   private bool swigIsSelfDerived(string methodName, Type[] methodTypes) {
     MethodInfo[] mInfo = this.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -28,7 +28,7 @@ public partial class IScanProgressListenerProxy {
         }
       }
     }
-    return (found == null) ? false : typeof(IScanProgressListenerProxy).IsAssignableFrom(found.DeclaringType);
+    return (found == null) ? false : found.DeclaringType.IsSubclassOf(typeof(IScanProgressListenerProxy));
   }
 }
 

@@ -74,11 +74,11 @@ public class ITiltChangedListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // A weak handle, so the registry does not keep the listener alive.
     swigDelegateGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registers only when a tiltChanged with exactly these parameter types is found.
+    // Registers only when a subclass declares a tiltChanged with exactly these parameter types.
     if (SwigDerivedClassHasMethod("tiltChanged", swigMethodTypes0))
       AddHandleToStaticRegistry();
-    // Hands the static delegate to native code so it can call back into managed code.
-    SwigBootstrap.ITiltChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    // Hands the static delegate to native code only for a registered listener.
+    SwigBootstrap.ITiltChangedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("tiltChanged", swigMethodTypes0) ? swigDelegate0 : null);
   }
 
   private void AddHandleToStaticRegistry() {
@@ -117,7 +117,7 @@ public class ITiltChangedListenerProxy : IDisposable {
     }
     
     if ((methodInfo != null)) {
-      return typeof(ITiltChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType) ;
+      return methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltChangedListenerProxy));
     }
     return false;
   }

@@ -80,7 +80,7 @@ public class ITrackingObservationsListenerProxy : IDisposable {
     // be finalized and disposed.
     gch = GCHandle.Alloc(this, GCHandleType.Weak);
 
-    // Registered for callbacks only when the runtime type has an observationTracked method taking
+    // Registered and connected only when a subclass overrides the observationTracked method taking
     // one TrackingObservationsEventProxy.
     if (HasMethod("observationTracked", observationTrackedSignature))
     {
@@ -89,7 +89,7 @@ public class ITrackingObservationsListenerProxy : IDisposable {
             _intPtrToGCHandleDict.Add(swigCPtr.Handle, gch);
         }
     }
-    SwigBootstrap.ITrackingObservationsListenerProxy_ObservationTrackedSetDirectorEventHandler(swigCPtr, observationTrackedDelegate);
+    SwigBootstrap.ITrackingObservationsListenerProxy_ObservationTrackedSetDirectorEventHandler(swigCPtr, HasMethod("observationTracked", observationTrackedSignature) ? observationTrackedDelegate : null);
   }
 
   private void DeInitMethodListener()
@@ -128,9 +128,9 @@ public class ITrackingObservationsListenerProxy : IDisposable {
               }
           }
       }
-      // The matched method must be declared on this class or a subclass; a same-named method from
-      // elsewhere is rejected.
-      return (method != null) && typeof(ITrackingObservationsListenerProxy).IsAssignableFrom(method.DeclaringType);
+      // The matched method must be declared on a subclass; the base version and a same-named method
+      // from elsewhere are rejected.
+      return (method != null) && method.DeclaringType.IsSubclassOf(typeof(ITrackingObservationsListenerProxy));
   }
 
   public delegate void SwigDelegateITrackingObservationsListenerProxy_0(IntPtr intPtr, IntPtr arg0);

@@ -86,7 +86,7 @@ public class IPanoramaImageListenerProxy : global::System.IDisposable {
 	    swigDelegateDictionary.Add(swigCPtr.Handle,gcHandle);
 	  }
 	}
-    VisionNative.IPanoramaImageListenerProxyDirectorConnect(swigCPtr, swigDelegate0);
+    VisionNative.IPanoramaImageListenerProxyDirectorConnect(swigCPtr, SwigDerivedClassHasMethod("onPanoramaUpdate", onPanoramaUpdateSwigDelegateTypes) ? swigDelegate0 : null);
   }
   
   private void SwigDeregisterWeakGCHandle() {
@@ -126,9 +126,9 @@ public class IPanoramaImageListenerProxy : global::System.IDisposable {
 			}
 		}
 
-    // Any match declared on this class or a subclass counts, so the handle is registered whether
-    // or not the method is overridden.
-    return methodInfo == null ? false : typeof(IPanoramaImageListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a match declared on a subclass counts, so the handle is registered only when the method
+    // is overridden.
+    return methodInfo == null ? false : methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaImageListenerProxy));
   }
   
 	/// <summary>

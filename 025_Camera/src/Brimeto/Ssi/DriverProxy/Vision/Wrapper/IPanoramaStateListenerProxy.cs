@@ -86,7 +86,7 @@ public class IPanoramaStateListenerProxy : global::System.IDisposable {
 	    swigDelegateDictionary.Add(swigCPtr.Handle,gcHandle);
 	  }
 	}
-    VisionNative.IPanoramaStateListenerProxyDirectorConnect(swigCPtr, swigDelegate0);
+    VisionNative.IPanoramaStateListenerProxyDirectorConnect(swigCPtr, SwigDerivedClassHasMethod("onPanoramaStateChange", onPanoramaStateChangeSwigDelegateTypes) ? swigDelegate0 : null);
   }
   
   private void SwigDeregisterWeakGCHandle() {
@@ -126,9 +126,9 @@ public class IPanoramaStateListenerProxy : global::System.IDisposable {
 			}
 		}
 
-    // Any match declared on this class or a subclass counts, so the handle is registered whether
-    // or not the method is overridden.
-    return methodInfo == null ? false : typeof(IPanoramaStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a match declared on a subclass counts, so the handle is registered only when the method
+    // is overridden.
+    return methodInfo == null ? false : methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStateListenerProxy));
   }
   
 	/// <summary>

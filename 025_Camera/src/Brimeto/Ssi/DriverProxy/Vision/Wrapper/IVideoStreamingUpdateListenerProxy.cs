@@ -85,14 +85,13 @@ public class IVideoStreamingUpdateListenerProxy : global::System.IDisposable {
   private void SetupCallbacks() {
     // A weak handle lets the proxy still be collected; the registry alone does not keep it alive.
     gch = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Only subclasses that declare an override are registered; the native side is connected either
-    // way.
+    // Only subclasses that declare an override are registered and connected.
     if(ReflectionHelper("videoStreamigUpdate", VideoStreamigUpdateMethodTypes)) {      
       lock(registry) {
       	registry.Add(swigCPtr.Handle, gch);
       }
     }    
-    VisionNative.IVideoStreamingUpdateListenerProxyDirectorConnect(swigCPtr, SwigDerivedPtrVideoStreamigUpdateDelegate);
+    VisionNative.IVideoStreamingUpdateListenerProxyDirectorConnect(swigCPtr, ReflectionHelper("videoStreamigUpdate", VideoStreamigUpdateMethodTypes) ? SwigDerivedPtrVideoStreamigUpdateDelegate : null);
   }
 
   private void ResetCallbacks() {
@@ -119,8 +118,8 @@ public class IVideoStreamingUpdateListenerProxy : global::System.IDisposable {
         }
       } 
     }
-    // The method must be declared by this type or a subclass to count as a match.
-    return ((upCast != null)  && typeof(IVideoStreamingUpdateListenerProxy).IsAssignableFrom(upCast.DeclaringType));
+    // The method must be declared by a subclass to count as a match.
+    return ((upCast != null)  && upCast.DeclaringType.IsSubclassOf(typeof(IVideoStreamingUpdateListenerProxy)));
   }
 
   private static void SwigDerivedPtrVideoStreamigUpdate(System.IntPtr intPtr, System.IntPtr arg0) {
