@@ -59,6 +59,23 @@ namespace Brimeto.Tests.Controls
         }
 
         [Fact]
+        public void RadioPanelReturnsTheStoredChannelBeforeAnyScan()
+        {
+            var stored = new Fake(typeof(ILinkParameterInternalRadioSettings))
+                .With("Type", LinkParameterType.InternalRadio).With("ChannelId", 7).As<ILinkParameterInternalRadioSettings>();
+            var rtk = new Fake(typeof(ISsiRtkSurvey))
+                .With("SurveySettings", new SurveySettings { LinkParameter = stored })
+                .With("CreateLinkParameter", (Func<LinkParameterType, ILinkParameter>)(type =>
+                    new Fake(typeof(ILinkParameterInternalRadioSettings)).With("Type", type).As<ILinkParameterInternalRadioSettings>()))
+                .As<ISsiRtkSurvey>();
+
+            using (var panel = RtkControlFactory.CreateLinkParameterControl(LinkParameterType.InternalRadio, rtk))
+            {
+                Assert.Equal(7, ((ILinkParameterInternalRadioSettings)panel.LinkParameter).ChannelId);
+            }
+        }
+
+        [Fact]
         public void FrameControlCarriesTheCornersOverWhenTheUserPicksAnotherFrameType()
         {
             var upperLeft = new HaVaAngles(1, 2);
@@ -103,6 +120,27 @@ namespace Brimeto.Tests.Controls
                 var frame = (IFrameRectangular)control.Frame;
                 Assert.Equal(new HaVaAngles(0, 0.5), frame.UpperLeftCorner);
                 Assert.Equal(new HaVaAngles(2 * Math.PI, Math.PI), frame.LowerRightCorner);
+            }
+        }
+
+        [Fact]
+        public void FrameControlEditsABitmapFrameWhenRectangularIsNotOffered()
+        {
+            var upperLeft = new HaVaAngles(1, 2);
+            var lowerRight = new HaVaAngles(3, 4);
+            Func<FrameType, IFrame> createFrame = type =>
+            {
+                var frame = new Fake(typeof(IFrameRectangular)).With("FrameType", type)
+                    .With("UpperLeftCorner", upperLeft).With("LowerRightCorner", lowerRight);
+                frame.With("SetOppositeCorners", (Action<HaVaAngles, HaVaAngles>)((ul, lr) => frame.With("UpperLeftCorner", ul).With("LowerRightCorner", lr)));
+                return frame.As<IFrameRectangular>();
+            };
+
+            using (var control = new FrameControl(new[] { FrameType.Bitmap }, createFrame))
+            {
+                var bitmap = (IFrameRectangular)control.Frame;
+                Assert.Equal(FrameType.Bitmap, bitmap.FrameType);
+                Assert.Equal(new[] { upperLeft, lowerRight }, new[] { bitmap.UpperLeftCorner, bitmap.LowerRightCorner });
             }
         }
 

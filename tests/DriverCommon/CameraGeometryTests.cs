@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Brimeto.Vce.Geometry;
 using Xunit;
 
@@ -39,6 +40,16 @@ namespace Brimeto.Tests.DriverCommon
 
             Assert.Equal(objectAngle.X, back.X, 9);
             Assert.Equal(objectAngle.Y, back.Y, 9);
+        }
+
+        [Fact]
+        public void LensesBuiltFromTheSameValuesAreOneKey()
+        {
+            var a = new OpticLens(OpticLens.LensType.FTheta, new[] { 0d, 0d, 0d, 0.02, 0d }, new BiVector3D(0.0004, -0.0002, 0.0), 1.01);
+            var b = new OpticLens(OpticLens.LensType.FTheta, new[] { 0d, 0d, 0d, 0.02, 0d }, new BiVector3D(0.0004, -0.0002, 0.0), 1.01);
+
+            Assert.Equal(a, b);
+            Assert.Single(new HashSet<OpticLens> { a, b });
         }
     }
 }

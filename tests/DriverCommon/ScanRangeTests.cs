@@ -80,5 +80,23 @@ namespace Brimeto.Tests.DriverCommon
             Assert.Equal(0.5 + 2 * Math.PI - 6.0, frame.HorizontalSpan, 9);
             Assert.True(frame.IsValid);
         }
+
+        [Fact]
+        public void FullFrameSpanIsTheRangeBetweenItsLimits()
+        {
+            var full = new FrameFull(0.5, 2.0);
+
+            Assert.Equal(1.5, full.VerticalSpan, 9);
+            Assert.Equal(full.BoundingFrame.VerticalSpan, full.VerticalSpan, 9);
+        }
+
+        [Fact]
+        public void PolygonWithoutVerticesHasNoBoundingFrame()
+        {
+            var frame = new FramePolygonal(0.5, 2.5);
+
+            Assert.Empty(frame.VertexList);
+            Assert.Null(frame.BoundingFrame);
+        }
     }
 }

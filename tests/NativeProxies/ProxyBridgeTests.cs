@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
@@ -141,6 +142,54 @@ namespace Brimeto.Tests.NativeProxies
 
             Assert.Throws<ArgumentException>(() => scanParameter.Resolution = new Fake(typeof(IScanResolution)).As<IScanResolution>());
             Assert.Throws<ArgumentException>(() => scanParameter.Frame = new Fake(typeof(IFrame)).As<IFrame>());
+        }
+
+        class SerialOverride : ISerialCommunicatorProxy
+        {
+            SerialOverride() : base(IntPtr.Zero, false) { }
+
+            public override bool connect() { return true; }
+
+            public override void setPort(int port) { }
+        }
+
+        [Fact]
+        public void NativeCallbacksReachOnlyMethodsThatASubclassOverrides()
+        {
+            var faults = new List<string>();
+            foreach (var type in ProxyAssemblies.SelectMany(name => Assembly.Load(name).GetTypes()).Where(type => type.IsClass && !type.IsAbstract))
+            {
+                // The director's override check: a private (string, Type[]) -> bool method.
+                var hasOverride = type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(method => method.ReturnType == typeof(bool) && method.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { typeof(string), typeof(Type[]) }));
+                if (hasOverride == null)
+                {
+                    continue;
+                }
+                // Made without a constructor, which would create the native object.
+                var plain = FormatterServices.GetUninitializedObject(type);
+                GC.SuppressFinalize(plain);
+                foreach (var method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .Where(method => method.IsVirtual && method.GetBaseDefinition().DeclaringType == type && method.Name != "Dispose"))
+                {
+                    if ((bool)hasOverride.Invoke(plain, new object[] { method.Name, method.GetParameters().Select(p => p.ParameterType).ToArray() }))
+                    {
+                        faults.Add(type + "." + method.Name);
+                    }
+                }
+            }
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
+        }
+
+        [Fact]
+        public void SubclassOverrideOfACommunicatorMethodStillCounts()
+        {
+            var serial = FormatterServices.GetUninitializedObject(typeof(SerialOverride));
+            GC.SuppressFinalize(serial);
+            var hasOverride = typeof(ISerialCommunicatorProxy).GetMethod("SwigDerivedClassHasMethod", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True((bool)hasOverride.Invoke(serial, new object[] { "connect", Type.EmptyTypes }));
+            Assert.True((bool)hasOverride.Invoke(serial, new object[] { "setPort", new[] { typeof(int) } }));
+            Assert.False((bool)hasOverride.Invoke(serial, new object[] { "setDTR", new[] { typeof(bool) } }));
         }
     }
 }

@@ -310,6 +310,29 @@ namespace Brimeto.Tests.SxSeries
             }
         }
 
+        [Fact]
+        public void ATargetTheInstrumentCannotTakeFailsWithTheInstrumentsOwnError()
+        {
+            using (var sensor = NewSensor())
+            {
+                // Past Connect (which needs the transport): the sensor counts as connected, but the
+                // instrument has no device handler, so sending the target request fails.
+                var state = typeof(Brimeto.Ssi.DriverCommon.SensorBase).GetField("_connectionState", Private);
+                state.SetValue(sensor, ConnectionState.Connected);
+                try
+                {
+                    var targets = new Sx.TargetsAdapter(sensor);
+                    var error = Assert.ThrowsAny<Exception>(() => targets.SetTarget(targets.CreateTarget(TargetType.Prism)));
+                    Assert.IsType<ArgumentNullException>(error);
+                    Assert.Null(targets.GetTarget());
+                }
+                finally
+                {
+                    state.SetValue(sensor, ConnectionState.Disconnected);
+                }
+            }
+        }
+
         #endregion
 
         #region Scanner

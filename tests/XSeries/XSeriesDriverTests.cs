@@ -353,6 +353,23 @@ namespace Brimeto.Tests.XSeries
             }
         }
 
+        [Fact]
+        public void DeletingAScanDeletesThatScanNotOneWhoseNameStartsTheSame()
+        {
+            using (var xs = new XSeriesSensor())
+            {
+                xs.Instrument.Answer("GET scans", 200,
+                    "[{\"id\":1,\"tzf\":{\"id\":11,\"file\":\"ScanData/Scan_1.tzf\",\"fileSize\":1},\"tzfId\":11}," +
+                    "{\"id\":2,\"tzf\":{\"id\":12,\"file\":\"ScanData/Scan_10.tzf\",\"fileSize\":1},\"tzfId\":12}]");
+                xs.Instrument.Answer("DELETE scans/1", 200);
+                xs.Instrument.Answer("DELETE scans/2", 200);
+                var files = xs.Get<ISsiInstrumentFiles>();
+                files.DeleteFile(files.ReadFileList().First(f => f.FileName == "Scan_1.tzf"));
+                Assert.Contains(xs.Instrument.Requests, r => r.StartsWith("DELETE scans/1 "));
+                Assert.DoesNotContain(xs.Instrument.Requests, r => r.StartsWith("DELETE scans/2 "));
+            }
+        }
+
         [Theory]
         [InlineData(80, BatteryState.Ok)]
         [InlineData(5, BatteryState.Low)]
@@ -378,6 +395,19 @@ namespace Brimeto.Tests.XSeries
                 {
                     Assert.IsAssignableFrom<IExternalPower>(power.CurrentPowerSource);
                 }
+            }
+        }
+
+        [Fact]
+        public void ExternalPowerIsNoLongerOkOnceTheBatteryLevelDrops()
+        {
+            using (var xs = new XSeriesSensor(i => i.BatteryLevel = 100))
+            {
+                var power = xs.Get<ISsiPower>();
+                Assert.Equal(ExternalPowerState.Ok, power.GetPowerSources<IExternalPower>().Single().State);
+                xs.Instrument.BatteryLevel = 80;
+                Assert.True(XSeriesSensor.WaitFor(() => power.CurrentPowerSource is IBattery));
+                Assert.Equal(ExternalPowerState.Unknown, power.GetPowerSources<IExternalPower>().Single().State);
             }
         }
 

@@ -137,6 +137,18 @@ namespace Brimeto.Tests.Xnp
         }
 
         [Fact]
+        public void APrefixedPackedHexStringParsesIntoABlobThatEqualsAndHashesByItsBytes()
+        {
+            var blob = new TBlob();
+            blob.ParseString("0x0A0B");
+            Assert.Equal(new byte[] { 0x0A, 0x0B }, blob.Data);
+
+            var keys = new System.Collections.Generic.HashSet<TBlob> { new TBlob(new byte[] { 0x0A, 0x0B }) };
+            Assert.True(keys.Contains(blob));
+            Assert.True(new TBlob().Equals(new TBlob()));
+        }
+
+        [Fact]
         public void BrokenOrFailedIncomingMessagesBecomeErrorEvents()
         {
             XnpClientHandler client;
@@ -161,6 +173,23 @@ namespace Brimeto.Tests.Xnp
             Assert.Equal(RequestStatus.Failed, failed.EventFiHeader.RequestStatus);
             Assert.Equal(9, (byte)failed.ErrorInfo.ErrorCode);
             Assert.Equal("busy", (string)failed.ErrorInfo.ErrorString);
+        }
+
+        [Fact]
+        public void AWaitWhoseCallbackThrowsLeavesTheHandleFreeForTheNextWait()
+        {
+            XnpClientHandler client;
+            var onDevice = NewClient(out client);
+            var handler = new GenericDeviceHandler();
+            handler.Initialize(client, 7, (ushort)DeviceAddress, 0u, "device");
+            var prepared = Message(Header(252, FiMessageType.DeviceEvent, PrepareComplete_Event.Id, RequestStatus.Ok), new PrepareComplete_Event().ToBinaryStream);
+            onDevice(DeviceAddress, prepared.Length, prepared);
+
+            IEventData data;
+            Assert.Throws<InvalidOperationException>(() => handler.WaitForEvent(7, 2, 100, out data,
+                (int count, IEventData received, out bool continueWaiting) => { throw new InvalidOperationException(); }));
+
+            Assert.True(handler.WaitForEvent(7, 1, 100, out data).IsOk);
         }
 
         [Fact]
