@@ -181,6 +181,9 @@ namespace Brimeto.Tests.MockGnss
                 };
 
                 var start = rtk.BeginStartSurvey(settings, null);
+                // The start runs on a pool thread and waits about a second for the reference
+                // station; the cancel is made once it is under way.
+                Assert.True(SpinWait.SpinUntil(() => rtk.SurveyState == SurveyState.Running, Timeout), "start not running");
                 Thread.Sleep(300);
                 rtk.CancelStartSurvey();
 
