@@ -309,7 +309,7 @@ namespace DeviceMessages
                 5000, out completeEvent);
         }
 
-        public bool IsInverted()
+        public bool IsOnFace1()
         {
             ReadAngleData();
             // Face is taken from how many half-turns fit in the vertical angle: the quotient

@@ -448,8 +448,8 @@ namespace DeviceMessages
 
         private void GetPanoramaPixelCoordinates(out double pixelXF1, out double pixelYF1, out double pixelXF2, out double pixelYF2)
         {
-            // Waits for the instrument to be ready unless IsInverted returns true.
-            if (!this.IsInverted())
+            // On face 2 the instrument is first turned to face 1.
+            if (!this.IsOnFace1())
             {
                 this.WaitForReady();
             }
@@ -471,7 +471,7 @@ namespace DeviceMessages
         /// </summary>
         private void GetCameraPixelCoordinates(CameraInformation cameraId, out double haF1, out double vaF1, out double haF2, out double vaF2)
         {
-            if (!this.IsInverted())
+            if (!this.IsOnFace1())
             {
                 this.WaitForReady();
             }

@@ -60,7 +60,7 @@ namespace DeviceMessages
                 double rightTurn, upTurn;
                 // The vertical angle sense is passed so the up component follows the instrument's
                 // angle convention.
-                MapJoystickTurnToDirection(turn, _sensor.Instrument.IsInverted(), out rightTurn, out upTurn);
+                MapJoystickTurnToDirection(turn, _sensor.Instrument.IsOnFace1(), out rightTurn, out upTurn);
 
                 // set joystick topturning state:
                 // "Joystick topturning in progress." in case when enters "+Joy/" TPS_Turn() 

@@ -239,8 +239,7 @@ namespace DeviceMessages
             this._sensor.CheckConnected();
             try
             {
-                // An inverted instrument reports Face1 and a non-inverted one reports Face2.
-                return this._sensor.Instrument.IsInverted() ? InstrumentFace.Face1 : InstrumentFace.Face2;
+                return this._sensor.Instrument.IsOnFace1() ? InstrumentFace.Face1 : InstrumentFace.Face2;
             }
             catch (Exception e)
             {
