@@ -178,7 +178,7 @@ namespace DeviceMessages
 			{
 				throw new ArgumentNullException("scanParameter");
 			}
-			if (!(scanParameter is ajc))
+			if (!(scanParameter is ScanParameter))
 			{
 				throw new ArgumentException("Unsupported scan parameter.");
 			}
@@ -361,7 +361,7 @@ namespace DeviceMessages
 		}
 		public override IScanParameter CreateScanParameter()
 		{
-			return new ajc(this, sensor.Instrument.HorizontalOffset, sensor.Instrument.RollAngle);
+			return new ScanParameter(this, sensor.Instrument.HorizontalOffset, sensor.Instrument.RollAngle);
 		}
 		internal IScanEstimate EstimateScan(IFrame frame, IScanResolution resolution)
 		{

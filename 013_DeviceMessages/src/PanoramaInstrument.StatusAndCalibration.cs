@@ -337,14 +337,14 @@ namespace DeviceMessages
 
         public double GetRotationAngle()
         {
-            pq request = new pq();
-            this.SendRequestWithResponse<pr>(request, out var response);
-            return response.c;
+            GetHorizontalAngleOffsetRequest request = new GetHorizontalAngleOffsetRequest();
+            this.SendRequestWithResponse<GetHorizontalAngleOffsetResponse>(request, out var response);
+            return response.HaOffset;
         }
 
         public void SetHaOffset(double haOffset)
         {
-            po request = new po(haOffset);
+            SetHorizontalAngleOffsetRequest request = new SetHorizontalAngleOffsetRequest(haOffset);
             this.SendRequest(request);
         }
 

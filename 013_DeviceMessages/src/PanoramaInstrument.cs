@@ -179,8 +179,8 @@ namespace DeviceMessages
             this.currentMeasurement.d = (double)limits.JoystickHaSpeedLimit;
             this.currentMeasurement.e = (double)limits.JoystickVaSpeedLimit;
 
-            pn status;
-            this.SendRequestWithResponse<pn>(new SurveyInstrumentDataRequest(), out status);
+            SurveyInstrumentDataResponse status;
+            this.SendRequestWithResponse<SurveyInstrumentDataResponse>(new SurveyInstrumentDataRequest(), out status);
             // The f and g fields are both derived from status.q with fixed factors, so these two
             // readings stay proportional to one value. Example: q = 100 gives f ≈ 26.96 and g ≈
             // 93.18. Before this call, ApplyDefaults leaves both at -1.0.
@@ -189,24 +189,25 @@ namespace DeviceMessages
             // h and i replace the defaults 2.0 and 5000.0 with the instrument status values.
             this.currentMeasurement.h = (double)status.n;
             this.currentMeasurement.i = (double)status.o;
-            // Each of the groups j, l, k and m supplies four values in the order EdmMeterPrecision,
+            // Each of the groups DirectReflexPrecision, DirectReflexTrackingPrecision, PrismPrecision
+            // and PrismTrackingPrecision supplies four values in the order EdmMeterPrecision,
             // EdmPpmPrecision, HaPrecision, VaPrecision, filling consecutive fields from j through y.
-            this.currentMeasurement.j = (double)status.j.EdmMeterPrecision;
-            this.currentMeasurement.k = (double)status.j.EdmPpmPrecision;
-            this.currentMeasurement.l = (double)status.j.HaPrecision;
-            this.currentMeasurement.m = (double)status.j.VaPrecision;
-            this.currentMeasurement.n = (double)status.l.EdmMeterPrecision;
-            this.currentMeasurement.o = (double)status.l.EdmPpmPrecision;
-            this.currentMeasurement.p = (double)status.l.HaPrecision;
-            this.currentMeasurement.q = (double)status.l.VaPrecision;
-            this.currentMeasurement.r = (double)status.k.EdmMeterPrecision;
-            this.currentMeasurement.s = (double)status.k.EdmPpmPrecision;
-            this.currentMeasurement.t = (double)status.k.HaPrecision;
-            this.currentMeasurement.u = (double)status.k.VaPrecision;
-            this.currentMeasurement.v = (double)status.m.EdmMeterPrecision;
-            this.currentMeasurement.w = (double)status.m.EdmPpmPrecision;
-            this.currentMeasurement.x = (double)status.m.HaPrecision;
-            this.currentMeasurement.y = (double)status.m.VaPrecision;
+            this.currentMeasurement.j = (double)status.DirectReflexPrecision.EdmMeterPrecision;
+            this.currentMeasurement.k = (double)status.DirectReflexPrecision.EdmPpmPrecision;
+            this.currentMeasurement.l = (double)status.DirectReflexPrecision.HaPrecision;
+            this.currentMeasurement.m = (double)status.DirectReflexPrecision.VaPrecision;
+            this.currentMeasurement.n = (double)status.DirectReflexTrackingPrecision.EdmMeterPrecision;
+            this.currentMeasurement.o = (double)status.DirectReflexTrackingPrecision.EdmPpmPrecision;
+            this.currentMeasurement.p = (double)status.DirectReflexTrackingPrecision.HaPrecision;
+            this.currentMeasurement.q = (double)status.DirectReflexTrackingPrecision.VaPrecision;
+            this.currentMeasurement.r = (double)status.PrismPrecision.EdmMeterPrecision;
+            this.currentMeasurement.s = (double)status.PrismPrecision.EdmPpmPrecision;
+            this.currentMeasurement.t = (double)status.PrismPrecision.HaPrecision;
+            this.currentMeasurement.u = (double)status.PrismPrecision.VaPrecision;
+            this.currentMeasurement.v = (double)status.PrismTrackingPrecision.EdmMeterPrecision;
+            this.currentMeasurement.w = (double)status.PrismTrackingPrecision.EdmPpmPrecision;
+            this.currentMeasurement.x = (double)status.PrismTrackingPrecision.HaPrecision;
+            this.currentMeasurement.y = (double)status.PrismTrackingPrecision.VaPrecision;
 
             CapabilityV2[] capabilities = this.Connection.ActualCapabilities;
             // If a feature appears more than once, the last entry wins because each match
@@ -405,16 +406,16 @@ namespace DeviceMessages
             // FlagSix keeps the FlagSet default and this round trip is skipped.
             if (!result.FlagFive && !result.FlagTwelve)
             {
-                sb settingResponse;
-                this.SendRequestWithResponse<sb>(new sa(), out settingResponse);
-                result.FlagSix = (settingResponse.c == ln.b);
+                GetScanStateResponse scanStateResponse;
+                this.SendRequestWithResponse<GetScanStateResponse>(new GetScanStateRequest(), out scanStateResponse);
+                result.FlagSix = (scanStateResponse.State == ln.b);
             }
             // Tracking state is requested only when a kind-A command is supported. Without one,
             // both tracking flags are forced to false and the request is never sent.
             if (commands.Any(PredicateCache.KindAPredicate ?? (PredicateCache.KindAPredicate = PredicateCache.Instance.IsKindA)))
             {
                 ActiveTrackingResponse tracking;
-                this.SendRequestWithResponse<ActiveTrackingResponse>(new qa(), out tracking);
+                this.SendRequestWithResponse<ActiveTrackingResponse>(new ActiveTrackingRequest(), out tracking);
                 // FlagTwo and FlagOne can only be true while tracking is inactive, and at most one
                 // of them is set because they test different modes.
                 result.FlagTwo = (!(bool)tracking.IsActive && tracking.Mode == TrackingMode2.Normal);

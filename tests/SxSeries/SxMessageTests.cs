@@ -71,7 +71,7 @@ namespace Brimeto.Tests.SxSeries
         {
             { "SetDelay", Sent1(() => new Sx.SetDelayRequest((TU32)1500u), w => w.Write(1500u)) },
             { "SetFaceOffsets", Sent1(() => new Sx.SetFaceOffsetsRequest((TD64)0.001, (TD64)(-0.002)), w => Doubles(w, 0.001, -0.002)) },
-            { "SetHaOffset", Sent1(() => new Sx.po((TD64)0.75), w => w.Write(0.75)) },
+            { "SetHaOffset", Sent1(() => new Sx.SetHorizontalAngleOffsetRequest((TD64)0.75), w => w.Write(0.75)) },
             { "SetOperatingMode", Sent1(() => new Sx.SetOperatingModeRequest(Sx.FocusMoveKind.Value2), w => w.Write(2u)) },
             { "TurnToVa2", Sent1(() => new Sx.TurnToVaRequest2((TD64)1.25, (TD64)0.0001), w => Doubles(w, 1.25, 0.0001)) },
             { "TurnTo2", Sent1(() => new Sx.TurnToRequest2((TD64)0.0001, (TD64)3.0, (TD64)1.5), w => Doubles(w, 0.0001, 3.0, 1.5)) },
@@ -131,25 +131,25 @@ namespace Brimeto.Tests.SxSeries
                     Assert.Equal(-0.004, (double)m.OffsetFace2);
                 }) },
             { "GetOffset", Received1<Sx.GetOffsetResponse>(w => w.Write(0.02), m => Assert.Equal(0.02, (double)m.Offset)) },
-            { "GetHaOffset", Received1<Sx.pr>(w => w.Write(-0.25), m => Assert.Equal(-0.25, (double)m.c)) },
+            { "GetHaOffset", Received1<Sx.GetHorizontalAngleOffsetResponse>(w => w.Write(-0.25), m => Assert.Equal(-0.25, (double)m.HaOffset)) },
             { "GetMotorPosition", Received1<Sx.GetMotorPositionResponse>(w => w.Write((ushort)1234), m => Assert.Equal(1234, (ushort)m.Position)) },
             { "GetMotorPositionLimits", Received1<Sx.GetMotorPositionLimitsResponse>(w => { w.Write((ushort)10); w.Write((ushort)4000); }, m =>
                 {
                     Assert.Equal(10, (ushort)m.MinPosition);
                     Assert.Equal(4000, (ushort)m.MaxPosition);
                 }) },
-            { "GetScanState", Received1<Sx.sb>(w => w.Write(1u), m => Assert.Equal(Sx.ln.b, m.c)) },
-            { "GetSurveyInstrumentData", Received1<Sx.pn>(w =>
+            { "GetScanState", Received1<Sx.GetScanStateResponse>(w => w.Write(1u), m => Assert.Equal(Sx.ln.b, m.State)) },
+            { "GetSurveyInstrumentData", Received1<Sx.SurveyInstrumentDataResponse>(w =>
                 {
                     // Four accuracy groups (ha, va, edm m, edm ppm), then n, o and q.
                     Doubles(w, 1e-5, 2e-5, 0.001, 1.5, 3e-5, 4e-5, 0.002, 2.0, 5e-5, 6e-5, 0.003, 2.5, 7e-5, 8e-5, 0.004, 3.0);
                     Doubles(w, 1.5, 4000.0, 100.0);
                 }, m =>
                 {
-                    Assert.Equal(1e-5, (double)m.j.HaPrecision);
-                    Assert.Equal(0.002, (double)m.k.EdmMeterPrecision);
-                    Assert.Equal(6e-5, (double)m.l.VaPrecision);
-                    Assert.Equal(3.0, (double)m.m.EdmPpmPrecision);
+                    Assert.Equal(1e-5, (double)m.DirectReflexPrecision.HaPrecision);
+                    Assert.Equal(0.002, (double)m.PrismPrecision.EdmMeterPrecision);
+                    Assert.Equal(6e-5, (double)m.DirectReflexTrackingPrecision.VaPrecision);
+                    Assert.Equal(3.0, (double)m.PrismTrackingPrecision.EdmPpmPrecision);
                     Assert.Equal(new[] { 1.5, 4000.0, 100.0 }, new[] { (double)m.n, (double)m.o, (double)m.q });
                 }) },
             { "GetInstrumentLimitsV2", Received1<Sx.InstrumentLimitsResponse2>(w => Doubles(w, 1.0, 5.0, 0.8, 5.2, 0.5, 0.4), m =>

@@ -7,24 +7,25 @@ using Brimeto.Types.Devices;
 namespace DeviceMessages
 {
     /// <summary>
-    /// Asks for the scanner's state; the reply is sb. PanoramaInstrument.BuildStatusFlags sends it
-    /// only while no scan or panorama task runs. No file of the tree gives this function's id, so
-    /// it takes a free id of the scan interface, 14.
+    /// Asks for the horizontal angle offset of the instrument (PanoramaInstrument.GetRotationAngle);
+    /// the reply is GetHorizontalAngleOffsetResponse. No file of the tree gives this function's id,
+    /// so it takes the first free id of the instrument interface, 14, after
+    /// SetHorizontalAngleOffsetRequest's.
     /// </summary>
     [Request]
-    internal class sa : DeviceRequest<sa>
+    internal class GetHorizontalAngleOffsetRequest : DeviceRequest<GetHorizontalAngleOffsetRequest>
     {
         /// <summary>
-        /// Keep this equal to Func_Id and to sb.GetScanStateId.
+        /// Keep this equal to Func_Id and to GetHorizontalAngleOffsetResponse.GetHaOffsetId.
         /// </summary>
-        public const byte GetScanStateId = 33;
+        public const byte GetHaOffsetId = 56;
 
         [DefaultValue(false)]
         public override bool IsInternal => false;
 
-        public override byte Func_Id => GetScanStateId;
+        public override byte Func_Id => GetHaOffsetId;
 
-        public override string Func_Name => "GetScanState";
+        public override string Func_Name => "GetHorizontalAngleOffset";
 
         public override byte Func_InterfaceId => 14;
 
@@ -52,35 +53,35 @@ namespace DeviceMessages
     }
 
     /// <summary>
-    /// Reply to sa: the scanner's state as one ln value.
+    /// Reply to GetHorizontalAngleOffsetRequest: the horizontal angle offset as one value.
     /// </summary>
     [Response]
-    internal class sb : DeviceResponse<sb>
+    internal class GetHorizontalAngleOffsetResponse : DeviceResponse<GetHorizontalAngleOffsetResponse>
     {
-        private ln _c;
+        private TD64 _haOffset;
 
-        public const byte GetScanStateId = 33;
+        public const byte GetHaOffsetId = 56;
 
-        public sb()
+        public GetHorizontalAngleOffsetResponse()
         {
-            this._c = default(ln);
+            this._haOffset = new TD64();
         }
 
         /// <summary>
-        /// The scanner's state; ln.b is a stopped scan.
+        /// The horizontal angle offset in radians.
         /// </summary>
-        public ln c
+        public TD64 HaOffset
         {
-            get => this._c;
-            set => this._c = value;
+            get => this._haOffset;
+            set => this._haOffset = value;
         }
 
         [DefaultValue(false)]
         public override bool IsInternal => false;
 
-        public override byte Func_Id => GetScanStateId;
+        public override byte Func_Id => GetHaOffsetId;
 
-        public override string Func_Name => "GetScanState";
+        public override string Func_Name => "GetHorizontalAngleOffset";
 
         public override byte Func_InterfaceId => 14;
 
@@ -90,7 +91,7 @@ namespace DeviceMessages
         {
             try
             {
-                CalrivoSerializeRoot.WriteEnum<ln>(this._c, writer);
+                ((DeviceValueType)this._haOffset).ToBinaryStream(writer);
             }
             catch (Exception)
             {
@@ -102,7 +103,7 @@ namespace DeviceMessages
         {
             try
             {
-                this._c = (ln)CalrivoSerializeRoot.ReadEnum<ln>(reader);
+                Globals.UnPack<TD64>(reader, out this._haOffset);
                 base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
@@ -111,14 +112,5 @@ namespace DeviceMessages
                 throw;
             }
         }
-    }
-
-    /// <summary>
-    /// Scanner state carried by sb. No file of the tree gives its wire values; b is the second
-    /// value, so zero is not a stopped scan.
-    /// </summary>
-    internal enum ln : uint
-    {
-        b = 1,
     }
 }

@@ -10,14 +10,14 @@ namespace DeviceMessages
     /// (0x22 on interface 0x0E). The request writes no parameters.
     /// </summary>
     [Request]
-    internal class qa : DeviceRequest<qa>
+    internal class ActiveTrackingRequest : DeviceRequest<ActiveTrackingRequest>
     {
         /// <summary>
         /// Keep this equal to ActiveTrackingResponse.CommandId.
         /// </summary>
         public const byte CommandId = 0x22;
 
-        public qa()
+        public ActiveTrackingRequest()
         {
         }
 

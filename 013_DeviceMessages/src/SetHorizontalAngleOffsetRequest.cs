@@ -8,25 +8,25 @@ namespace DeviceMessages
 {
     /// <summary>
     /// Sets the horizontal angle offset of the instrument (PanoramaInstrument.SetHaOffset); the
-    /// reply is pp. No file of the tree gives this function's id, so it takes the first free id of
-    /// the instrument interface, 14.
+    /// reply is SetHorizontalAngleOffsetResponse. No file of the tree gives this function's id, so
+    /// it takes the first free id of the instrument interface, 14.
     /// </summary>
     [Request]
-    internal class po : DeviceRequest<po>
+    internal class SetHorizontalAngleOffsetRequest : DeviceRequest<SetHorizontalAngleOffsetRequest>
     {
         private TD64 _haOffset;
 
         /// <summary>
-        /// Keep this equal to Func_Id and to pp.SetHaOffsetId.
+        /// Keep this equal to Func_Id and to SetHorizontalAngleOffsetResponse.SetHaOffsetId.
         /// </summary>
         public const byte SetHaOffsetId = 55;
 
-        public po()
+        public SetHorizontalAngleOffsetRequest()
         {
             this._haOffset = new TD64();
         }
 
-        public po(TD64 haOffset)
+        public SetHorizontalAngleOffsetRequest(TD64 haOffset)
         {
             this._haOffset = haOffset;
         }
@@ -79,10 +79,10 @@ namespace DeviceMessages
     }
 
     /// <summary>
-    /// Reply to po; it carries no values.
+    /// Reply to SetHorizontalAngleOffsetRequest; it carries no values.
     /// </summary>
     [Response]
-    internal class pp : DeviceResponse<pp>
+    internal class SetHorizontalAngleOffsetResponse : DeviceResponse<SetHorizontalAngleOffsetResponse>
     {
         public const byte SetHaOffsetId = 55;
 

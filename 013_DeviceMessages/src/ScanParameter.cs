@@ -17,7 +17,7 @@ namespace DeviceMessages
 	/// resolutions are the four device levels PanoramaInstrument.GetResolutionLevel maps, as
 	/// presets or as an angular interval between the finest and the coarsest level.
 	/// </summary>
-	internal class ajc : IScanParameter
+	internal class ScanParameter : IScanParameter
 	{
 		/// <summary>
 		/// A manager of the instrument's storage that also names a local folder: CloudScanner
@@ -47,7 +47,7 @@ namespace DeviceMessages
 		private IFrame frame;
 		private PointFormatType pointFormatType;
 
-		public ajc(CloudScanner scanner, double verticalLimitMin, double verticalLimitMax)
+		public ScanParameter(CloudScanner scanner, double verticalLimitMin, double verticalLimitMax)
 		{
 			this.scanner = scanner;
 			this.verticalLimitMin = verticalLimitMin;

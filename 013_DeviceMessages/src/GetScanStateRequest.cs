@@ -7,24 +7,24 @@ using Brimeto.Types.Devices;
 namespace DeviceMessages
 {
     /// <summary>
-    /// Asks for the horizontal angle offset of the instrument (PanoramaInstrument.GetRotationAngle);
-    /// the reply is pr. No file of the tree gives this function's id, so it takes the first free id
-    /// of the instrument interface, 14, after po's.
+    /// Asks for the scanner's state; the reply is GetScanStateResponse.
+    /// PanoramaInstrument.BuildStatusFlags sends it only while no scan or panorama task runs. No
+    /// file of the tree gives this function's id, so it takes a free id of the scan interface, 14.
     /// </summary>
     [Request]
-    internal class pq : DeviceRequest<pq>
+    internal class GetScanStateRequest : DeviceRequest<GetScanStateRequest>
     {
         /// <summary>
-        /// Keep this equal to Func_Id and to pr.GetHaOffsetId.
+        /// Keep this equal to Func_Id and to GetScanStateResponse.GetScanStateId.
         /// </summary>
-        public const byte GetHaOffsetId = 56;
+        public const byte GetScanStateId = 33;
 
         [DefaultValue(false)]
         public override bool IsInternal => false;
 
-        public override byte Func_Id => GetHaOffsetId;
+        public override byte Func_Id => GetScanStateId;
 
-        public override string Func_Name => "GetHorizontalAngleOffset";
+        public override string Func_Name => "GetScanState";
 
         public override byte Func_InterfaceId => 14;
 
@@ -52,35 +52,35 @@ namespace DeviceMessages
     }
 
     /// <summary>
-    /// Reply to pq: the horizontal angle offset as one value.
+    /// Reply to GetScanStateRequest: the scanner's state as one ln value.
     /// </summary>
     [Response]
-    internal class pr : DeviceResponse<pr>
+    internal class GetScanStateResponse : DeviceResponse<GetScanStateResponse>
     {
-        private TD64 _c;
+        private ln _state;
 
-        public const byte GetHaOffsetId = 56;
+        public const byte GetScanStateId = 33;
 
-        public pr()
+        public GetScanStateResponse()
         {
-            this._c = new TD64();
+            this._state = default(ln);
         }
 
         /// <summary>
-        /// The horizontal angle offset in radians.
+        /// The scanner's state; ln.b is a stopped scan.
         /// </summary>
-        public TD64 c
+        public ln State
         {
-            get => this._c;
-            set => this._c = value;
+            get => this._state;
+            set => this._state = value;
         }
 
         [DefaultValue(false)]
         public override bool IsInternal => false;
 
-        public override byte Func_Id => GetHaOffsetId;
+        public override byte Func_Id => GetScanStateId;
 
-        public override string Func_Name => "GetHorizontalAngleOffset";
+        public override string Func_Name => "GetScanState";
 
         public override byte Func_InterfaceId => 14;
 
@@ -90,7 +90,7 @@ namespace DeviceMessages
         {
             try
             {
-                ((DeviceValueType)this._c).ToBinaryStream(writer);
+                CalrivoSerializeRoot.WriteEnum<ln>(this._state, writer);
             }
             catch (Exception)
             {
@@ -102,7 +102,7 @@ namespace DeviceMessages
         {
             try
             {
-                Globals.UnPack<TD64>(reader, out this._c);
+                this._state = (ln)CalrivoSerializeRoot.ReadEnum<ln>(reader);
                 base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
@@ -111,5 +111,14 @@ namespace DeviceMessages
                 throw;
             }
         }
+    }
+
+    /// <summary>
+    /// Scanner state carried by GetScanStateResponse. No file of the tree gives its wire values; b
+    /// is the second value, so zero is not a stopped scan.
+    /// </summary>
+    internal enum ln : uint
+    {
+        b = 1,
     }
 }

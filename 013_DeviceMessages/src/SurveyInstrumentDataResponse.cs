@@ -8,20 +8,21 @@ namespace DeviceMessages
 {
     /// <summary>
     /// Reply to SurveyInstrumentDataRequest (function 27 on interface 48): the instrument's
-    /// accuracy figures, as PanoramaInstrument.LoadCapabilities reads them. j and k are the direct
-    /// reflex and prism accuracies of a single measurement, l and m the same for tracking; n and o
+    /// accuracy figures, as PanoramaInstrument.LoadCapabilities reads them. DirectReflexPrecision
+    /// and PrismPrecision are the direct reflex and prism accuracies of a single measurement,
+    /// DirectReflexTrackingPrecision and PrismTrackingPrecision the same for tracking; n and o
     /// replace the distance defaults 2.0 and 5000.0; q scales the two elevation limits.
     /// </summary>
     [Response]
-    internal class pn : DeviceResponse<pn>
+    internal class SurveyInstrumentDataResponse : DeviceResponse<SurveyInstrumentDataResponse>
     {
         /// <summary>
         /// Written and read in declaration order: the four accuracy groups, then _n, _o and _q.
         /// </summary>
-        private PrecisionSettings _j;
-        private PrecisionSettings _k;
-        private PrecisionSettings _l;
-        private PrecisionSettings _m;
+        private PrecisionSettings _directReflexPrecision;
+        private PrecisionSettings _prismPrecision;
+        private PrecisionSettings _directReflexTrackingPrecision;
+        private PrecisionSettings _prismTrackingPrecision;
         private TD64 _n;
         private TD64 _o;
         private TD64 _q;
@@ -31,12 +32,12 @@ namespace DeviceMessages
         /// </summary>
         public const byte SurveyInstrumentDataId = 27;
 
-        public pn()
+        public SurveyInstrumentDataResponse()
         {
-            this._j = new PrecisionSettings();
-            this._k = new PrecisionSettings();
-            this._l = new PrecisionSettings();
-            this._m = new PrecisionSettings();
+            this._directReflexPrecision = new PrecisionSettings();
+            this._prismPrecision = new PrecisionSettings();
+            this._directReflexTrackingPrecision = new PrecisionSettings();
+            this._prismTrackingPrecision = new PrecisionSettings();
             this._n = new TD64();
             this._o = new TD64();
             this._q = new TD64();
@@ -45,37 +46,37 @@ namespace DeviceMessages
         /// <summary>
         /// Direct reflex accuracy of a single measurement.
         /// </summary>
-        public PrecisionSettings j
+        public PrecisionSettings DirectReflexPrecision
         {
-            get => this._j;
-            set => this._j = value;
+            get => this._directReflexPrecision;
+            set => this._directReflexPrecision = value;
         }
 
         /// <summary>
         /// Prism accuracy of a single measurement.
         /// </summary>
-        public PrecisionSettings k
+        public PrecisionSettings PrismPrecision
         {
-            get => this._k;
-            set => this._k = value;
+            get => this._prismPrecision;
+            set => this._prismPrecision = value;
         }
 
         /// <summary>
         /// Direct reflex accuracy while tracking.
         /// </summary>
-        public PrecisionSettings l
+        public PrecisionSettings DirectReflexTrackingPrecision
         {
-            get => this._l;
-            set => this._l = value;
+            get => this._directReflexTrackingPrecision;
+            set => this._directReflexTrackingPrecision = value;
         }
 
         /// <summary>
         /// Prism accuracy while tracking.
         /// </summary>
-        public PrecisionSettings m
+        public PrecisionSettings PrismTrackingPrecision
         {
-            get => this._m;
-            set => this._m = value;
+            get => this._prismTrackingPrecision;
+            set => this._prismTrackingPrecision = value;
         }
 
         /// <summary>
@@ -120,10 +121,10 @@ namespace DeviceMessages
         {
             try
             {
-                this._j.ToBinaryStream(writer);
-                this._k.ToBinaryStream(writer);
-                this._l.ToBinaryStream(writer);
-                this._m.ToBinaryStream(writer);
+                this._directReflexPrecision.ToBinaryStream(writer);
+                this._prismPrecision.ToBinaryStream(writer);
+                this._directReflexTrackingPrecision.ToBinaryStream(writer);
+                this._prismTrackingPrecision.ToBinaryStream(writer);
                 this._n.ToBinaryStream(writer);
                 this._o.ToBinaryStream(writer);
                 this._q.ToBinaryStream(writer);
@@ -138,10 +139,10 @@ namespace DeviceMessages
         {
             try
             {
-                Globals.UnPack(reader, out this._j);
-                Globals.UnPack(reader, out this._k);
-                Globals.UnPack(reader, out this._l);
-                Globals.UnPack(reader, out this._m);
+                Globals.UnPack(reader, out this._directReflexPrecision);
+                Globals.UnPack(reader, out this._prismPrecision);
+                Globals.UnPack(reader, out this._directReflexTrackingPrecision);
+                Globals.UnPack(reader, out this._prismTrackingPrecision);
                 Globals.UnPack(reader, out this._n);
                 Globals.UnPack(reader, out this._o);
                 Globals.UnPack(reader, out this._q);
