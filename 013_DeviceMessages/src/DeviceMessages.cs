@@ -20,31 +20,31 @@ namespace DeviceMessages
 		/// <summary>
 		/// Twenty-five doubles come first, so the text fields start at byte offset 200 (25 x 8).
 		/// </summary>
-		public double a;
-		public double b;
-		public double c;
-		public double d;
-		public double e;
+		public double F1ScanLimit;
+		public double F1PositionLimit;
+		public double F2PositionLimit;
+		public double JoystickHaSpeedLimit;
+		public double JoystickVaSpeedLimit;
 		public double f;
 		public double g;
 		public double h;
 		public double i;
-		public double j;
-		public double k;
-		public double l;
-		public double m;
-		public double n;
-		public double o;
-		public double p;
-		public double q;
-		public double r;
-		public double s;
-		public double t;
-		public double u;
-		public double v;
-		public double w;
-		public double x;
-		public double y;
+		public double DrDistanceConstant;
+		public double DrDistancePpm;
+		public double DrHaAccuracy;
+		public double DrVaAccuracy;
+		public double DrTrackingDistanceConstant;
+		public double DrTrackingDistancePpm;
+		public double DrTrackingHaAccuracy;
+		public double DrTrackingVaAccuracy;
+		public double PrismDistanceConstant;
+		public double PrismDistancePpm;
+		public double PrismHaAccuracy;
+		public double PrismVaAccuracy;
+		public double PrismTrackingDistanceConstant;
+		public double PrismTrackingDistancePpm;
+		public double PrismTrackingHaAccuracy;
+		public double PrismTrackingVaAccuracy;
 		/// <summary>
 		/// With LPStr each string crosses as a pointer to a null-terminated ANSI buffer; SizeConst
 		/// does not make it an inline fixed-size array.
@@ -69,7 +69,7 @@ namespace DeviceMessages
 		/// </summary>
 		[MarshalAs(UnmanagedType.Bool)]
 		[SuppressMessage("Microsoft.Performance", "CA1823:AvoidUnusedPrivateFields", Justification = "Not all fields are used")]
-		public bool ae;
+		public bool ServiceRequired;
 	}
 	/// <summary>
 	/// The direct-reflex flag leads the layout and is a 4-byte Bool, so on the native side the
@@ -84,12 +84,12 @@ namespace DeviceMessages
 		/// </summary>
 		[MarshalAs(UnmanagedType.Bool)]
 		public bool IsDirectReflex;
-		public double b;
-		public double c;
-		public double d;
+		public double Pressure;
+		public double Temperature;
+		public double HorizontalAngle;
 		public double VerticalAngle;
-		public double f;
-		public double g;
+		public double StdDevDistance;
+		public double StdDevDirection;
 	}
 	/// <summary>
 	/// The underlying type sets the wire width of each enum, so changing it alters how messages are

@@ -282,7 +282,7 @@ namespace DeviceMessages
 
         public bool IsDeviceReady()
         {
-            return currentMeasurement.ae;
+            return currentMeasurement.ServiceRequired;
         }
 
         /// <summary>
@@ -316,12 +316,12 @@ namespace DeviceMessages
 
         public double GetInclinationX()
         {
-            return environment.b;
+            return environment.Pressure;
         }
 
         public double GetInclinationY()
         {
-            return environment.c;
+            return environment.Temperature;
         }
 
         /// <summary>
@@ -331,8 +331,8 @@ namespace DeviceMessages
         private void ApplyStatusEvent(InstrumentStatusEvent2 instrumentStatusEvent)
         {
             // These fields are also what GetInclinationX and GetInclinationY return.
-            environment.b = (ushort)instrumentStatusEvent.AirPressure / 10.0;
-            environment.c = (short)instrumentStatusEvent.Temperature / 10.0;
+            environment.Pressure = (ushort)instrumentStatusEvent.AirPressure / 10.0;
+            environment.Temperature = (short)instrumentStatusEvent.Temperature / 10.0;
         }
 
         public double GetRotationAngle()

@@ -126,10 +126,10 @@ namespace DeviceMessages
         }
 
         public double GetStdDevDistance() => 
-            this.environment.f;
+            this.environment.StdDevDistance;
 
         public double GetStdDevDirection() => 
-            this.environment.g;
+            this.environment.StdDevDirection;
 
         private void RunConfigRequest()
         {
@@ -160,8 +160,8 @@ namespace DeviceMessages
             IEnumerable<IObservation> observations = this.BuildObservations(measureComplete.MeasureData, mode == MeasureMode.b, this.environment.IsDirectReflex);
             // The deviations are stored only after BuildObservations returns. A measurement that
             // throws leaves the previous values in place for the next zero-deviation fallback.
-            this.environment.f = stdDevDist;
-            this.environment.g = stdDevDir;
+            this.environment.StdDevDistance = stdDevDist;
+            this.environment.StdDevDirection = stdDevDir;
             return new ObservationContainer(observations);
         }
 
@@ -254,24 +254,24 @@ namespace DeviceMessages
             {
                 if (isTracking)
                 {
-                    constant = this.currentMeasurement.n;
-                    ppm = this.currentMeasurement.o;
+                    constant = this.currentMeasurement.DrTrackingDistanceConstant;
+                    ppm = this.currentMeasurement.DrTrackingDistancePpm;
                 }
                 else
                 {
-                    constant = this.currentMeasurement.j;
-                    ppm = this.currentMeasurement.k;
+                    constant = this.currentMeasurement.DrDistanceConstant;
+                    ppm = this.currentMeasurement.DrDistancePpm;
                 }
             }
             else if (isTracking)
             {
-                constant = this.currentMeasurement.v;
-                ppm = this.currentMeasurement.w;
+                constant = this.currentMeasurement.PrismTrackingDistanceConstant;
+                ppm = this.currentMeasurement.PrismTrackingDistancePpm;
             }
             else
             {
-                constant = this.currentMeasurement.r;
-                ppm = this.currentMeasurement.s;
+                constant = this.currentMeasurement.PrismDistanceConstant;
+                ppm = this.currentMeasurement.PrismDistancePpm;
             }
             // The constant plus the distance-proportional error. For example, 2.0 ppm at 1000.0
             // adds about 0.002 to the constant, assuming PpmToScale returns 1 + ppm / 1e6.
@@ -288,24 +288,24 @@ namespace DeviceMessages
             {
                 if (isTracking)
                 {
-                    haAccuracy = this.currentMeasurement.p;
-                    vaAccuracy = this.currentMeasurement.q;
+                    haAccuracy = this.currentMeasurement.DrTrackingHaAccuracy;
+                    vaAccuracy = this.currentMeasurement.DrTrackingVaAccuracy;
                 }
                 else
                 {
-                    haAccuracy = this.currentMeasurement.l;
-                    vaAccuracy = this.currentMeasurement.m;
+                    haAccuracy = this.currentMeasurement.DrHaAccuracy;
+                    vaAccuracy = this.currentMeasurement.DrVaAccuracy;
                 }
             }
             else if (isTracking)
             {
-                haAccuracy = this.currentMeasurement.x;
-                vaAccuracy = this.currentMeasurement.y;
+                haAccuracy = this.currentMeasurement.PrismTrackingHaAccuracy;
+                vaAccuracy = this.currentMeasurement.PrismTrackingVaAccuracy;
             }
             else
             {
-                haAccuracy = this.currentMeasurement.t;
-                vaAccuracy = this.currentMeasurement.u;
+                haAccuracy = this.currentMeasurement.PrismHaAccuracy;
+                vaAccuracy = this.currentMeasurement.PrismVaAccuracy;
             }
         }
 
@@ -379,13 +379,13 @@ namespace DeviceMessages
                 IdleAnglesStreaming interfaceInternal = this.sensor.GetInterfaceInternal<IdleAnglesStreaming>();
                 // The raw angles are stored unnormalized; only the notification receives
                 // normalized values.
-                this.environment.d = (double)angleData.HorizontalAngle;
+                this.environment.HorizontalAngle = (double)angleData.HorizontalAngle;
                 this.environment.VerticalAngle = (double)angleData.VerticalAngle;
                 interfaceInternal.NotifyIdleAngles(AngleAndTimeConversions.NormalizeAngle((double)angleData.HorizontalAngle), AngleAndTimeConversions.NormalizeAngle((double)angleData.VerticalAngle));
             }
         }
 
         public SphericalAngles GetSphericalAngles() => 
-            new SphericalAngles(this.environment.d, this.environment.VerticalAngle);
+            new SphericalAngles(this.environment.HorizontalAngle, this.environment.VerticalAngle);
     }
 }

@@ -130,54 +130,55 @@ namespace DeviceMessages
 
         /// <summary>
         /// These defaults stand until LoadCapabilities overwrites them with instrument values.
-        /// Environment b and c hold the standard pressure and reference temperature that also
-        /// appear in the constants above, 1013.25 and 293.15 K − 273.15 = 20.0.
+        /// Environment Pressure and Temperature hold the standard pressure and reference
+        /// temperature that also appear in the constants above, 1013.25 and 293.15 K − 273.15 =
+        /// 20.0.
         /// </summary>
         internal void ApplyDefaults()
         {
-            this.environment.b = 1013.25;
-            this.environment.c = 20.0;
-            this.environment.f = 1E-3;
-            this.environment.g = 1E-3;
+            this.environment.Pressure = 1013.25;
+            this.environment.Temperature = 20.0;
+            this.environment.StdDevDistance = 1E-3;
+            this.environment.StdDevDirection = 1E-3;
             this.currentMeasurement.f = -1.0;
             this.currentMeasurement.g = -1.0;
             this.currentMeasurement.h = 2.0;
             this.currentMeasurement.i = 5000.0;
-            this.currentMeasurement.j = 0.0;
-            this.currentMeasurement.k = 0.0;
-            this.currentMeasurement.l = 0.0;
-            this.currentMeasurement.m = 0.0;
-            this.currentMeasurement.n = 0.0;
-            this.currentMeasurement.o = 0.0;
-            this.currentMeasurement.p = 0.0;
-            this.currentMeasurement.q = 0.0;
-            this.currentMeasurement.r = 0.0;
-            this.currentMeasurement.s = 0.0;
-            this.currentMeasurement.t = 0.0;
-            this.currentMeasurement.u = 0.0;
-            this.currentMeasurement.v = 0.0;
-            this.currentMeasurement.w = 0.0;
-            this.currentMeasurement.x = 0.0;
-            this.currentMeasurement.y = 0.0;
+            this.currentMeasurement.DrDistanceConstant = 0.0;
+            this.currentMeasurement.DrDistancePpm = 0.0;
+            this.currentMeasurement.DrHaAccuracy = 0.0;
+            this.currentMeasurement.DrVaAccuracy = 0.0;
+            this.currentMeasurement.DrTrackingDistanceConstant = 0.0;
+            this.currentMeasurement.DrTrackingDistancePpm = 0.0;
+            this.currentMeasurement.DrTrackingHaAccuracy = 0.0;
+            this.currentMeasurement.DrTrackingVaAccuracy = 0.0;
+            this.currentMeasurement.PrismDistanceConstant = 0.0;
+            this.currentMeasurement.PrismDistancePpm = 0.0;
+            this.currentMeasurement.PrismHaAccuracy = 0.0;
+            this.currentMeasurement.PrismVaAccuracy = 0.0;
+            this.currentMeasurement.PrismTrackingDistanceConstant = 0.0;
+            this.currentMeasurement.PrismTrackingDistancePpm = 0.0;
+            this.currentMeasurement.PrismTrackingHaAccuracy = 0.0;
+            this.currentMeasurement.PrismTrackingVaAccuracy = 0.0;
             this.currentMeasurement.z = string.Empty;
             this.currentMeasurement.aa = string.Empty;
             this.currentMeasurement.ab = string.Empty;
             this.currentMeasurement.ac = string.Empty;
             this.currentMeasurement.ad = string.Empty;
-            this.currentMeasurement.ae = false;
+            this.currentMeasurement.ServiceRequired = false;
         }
 
         internal void LoadCapabilities()
         {
             InstrumentLimitsResponse2 limits;
-            // The limits request is sent first, and its five values fill fields a through e, which
-            // back RollAngle, HorizontalSpeed, HeadingAngle and the two distances.
+            // The limits request is sent first, and its five values fill the fields of the same
+            // names, which back RollAngle, HorizontalSpeed, HeadingAngle and the two distances.
             this.SendRequestWithResponse<InstrumentLimitsResponse2>(new GetInstrumentLimitsRequest2(), out limits);
-            this.currentMeasurement.a = (double)limits.F1ScanLimit;
-            this.currentMeasurement.b = (double)limits.F1PositionLimit;
-            this.currentMeasurement.c = (double)limits.F2PositionLimit;
-            this.currentMeasurement.d = (double)limits.JoystickHaSpeedLimit;
-            this.currentMeasurement.e = (double)limits.JoystickVaSpeedLimit;
+            this.currentMeasurement.F1ScanLimit = (double)limits.F1ScanLimit;
+            this.currentMeasurement.F1PositionLimit = (double)limits.F1PositionLimit;
+            this.currentMeasurement.F2PositionLimit = (double)limits.F2PositionLimit;
+            this.currentMeasurement.JoystickHaSpeedLimit = (double)limits.JoystickHaSpeedLimit;
+            this.currentMeasurement.JoystickVaSpeedLimit = (double)limits.JoystickVaSpeedLimit;
 
             SurveyInstrumentDataResponse status;
             this.SendRequestWithResponse<SurveyInstrumentDataResponse>(new SurveyInstrumentDataRequest(), out status);
@@ -191,23 +192,25 @@ namespace DeviceMessages
             this.currentMeasurement.i = (double)status.o;
             // Each of the groups DirectReflexPrecision, DirectReflexTrackingPrecision, PrismPrecision
             // and PrismTrackingPrecision supplies four values in the order EdmMeterPrecision,
-            // EdmPpmPrecision, HaPrecision, VaPrecision, filling consecutive fields from j through y.
-            this.currentMeasurement.j = (double)status.DirectReflexPrecision.EdmMeterPrecision;
-            this.currentMeasurement.k = (double)status.DirectReflexPrecision.EdmPpmPrecision;
-            this.currentMeasurement.l = (double)status.DirectReflexPrecision.HaPrecision;
-            this.currentMeasurement.m = (double)status.DirectReflexPrecision.VaPrecision;
-            this.currentMeasurement.n = (double)status.DirectReflexTrackingPrecision.EdmMeterPrecision;
-            this.currentMeasurement.o = (double)status.DirectReflexTrackingPrecision.EdmPpmPrecision;
-            this.currentMeasurement.p = (double)status.DirectReflexTrackingPrecision.HaPrecision;
-            this.currentMeasurement.q = (double)status.DirectReflexTrackingPrecision.VaPrecision;
-            this.currentMeasurement.r = (double)status.PrismPrecision.EdmMeterPrecision;
-            this.currentMeasurement.s = (double)status.PrismPrecision.EdmPpmPrecision;
-            this.currentMeasurement.t = (double)status.PrismPrecision.HaPrecision;
-            this.currentMeasurement.u = (double)status.PrismPrecision.VaPrecision;
-            this.currentMeasurement.v = (double)status.PrismTrackingPrecision.EdmMeterPrecision;
-            this.currentMeasurement.w = (double)status.PrismTrackingPrecision.EdmPpmPrecision;
-            this.currentMeasurement.x = (double)status.PrismTrackingPrecision.HaPrecision;
-            this.currentMeasurement.y = (double)status.PrismTrackingPrecision.VaPrecision;
+            // EdmPpmPrecision, HaPrecision, VaPrecision, filling the distance constant, distance ppm,
+            // HA accuracy and VA accuracy fields of the Dr, DrTracking, Prism and PrismTracking
+            // groups.
+            this.currentMeasurement.DrDistanceConstant = (double)status.DirectReflexPrecision.EdmMeterPrecision;
+            this.currentMeasurement.DrDistancePpm = (double)status.DirectReflexPrecision.EdmPpmPrecision;
+            this.currentMeasurement.DrHaAccuracy = (double)status.DirectReflexPrecision.HaPrecision;
+            this.currentMeasurement.DrVaAccuracy = (double)status.DirectReflexPrecision.VaPrecision;
+            this.currentMeasurement.DrTrackingDistanceConstant = (double)status.DirectReflexTrackingPrecision.EdmMeterPrecision;
+            this.currentMeasurement.DrTrackingDistancePpm = (double)status.DirectReflexTrackingPrecision.EdmPpmPrecision;
+            this.currentMeasurement.DrTrackingHaAccuracy = (double)status.DirectReflexTrackingPrecision.HaPrecision;
+            this.currentMeasurement.DrTrackingVaAccuracy = (double)status.DirectReflexTrackingPrecision.VaPrecision;
+            this.currentMeasurement.PrismDistanceConstant = (double)status.PrismPrecision.EdmMeterPrecision;
+            this.currentMeasurement.PrismDistancePpm = (double)status.PrismPrecision.EdmPpmPrecision;
+            this.currentMeasurement.PrismHaAccuracy = (double)status.PrismPrecision.HaPrecision;
+            this.currentMeasurement.PrismVaAccuracy = (double)status.PrismPrecision.VaPrecision;
+            this.currentMeasurement.PrismTrackingDistanceConstant = (double)status.PrismTrackingPrecision.EdmMeterPrecision;
+            this.currentMeasurement.PrismTrackingDistancePpm = (double)status.PrismTrackingPrecision.EdmPpmPrecision;
+            this.currentMeasurement.PrismTrackingHaAccuracy = (double)status.PrismTrackingPrecision.HaPrecision;
+            this.currentMeasurement.PrismTrackingVaAccuracy = (double)status.PrismTrackingPrecision.VaPrecision;
 
             CapabilityV2[] capabilities = this.Connection.ActualCapabilities;
             // If a feature appears more than once, the last entry wins because each match
@@ -238,9 +241,9 @@ namespace DeviceMessages
                         break;
                     case InstrumentFeature.bw:
                         // The feature counts as granted when either Valid or UserCalibrated holds
-                        // status 2. If the feature is absent from the capability list, ae keeps
-                        // its ApplyDefaults value of false.
-                        this.currentMeasurement.ae = capability.Valid == CapabilityStatusGranted || capability.UserCalibrated == CapabilityStatusGranted;
+                        // status 2. If the feature is absent from the capability list,
+                        // ServiceRequired keeps its ApplyDefaults value of false.
+                        this.currentMeasurement.ServiceRequired = capability.Valid == CapabilityStatusGranted || capability.UserCalibrated == CapabilityStatusGranted;
                         break;
                 }
             }
@@ -291,7 +294,7 @@ namespace DeviceMessages
         {
             get
             {
-                return this.currentMeasurement.a;
+                return this.currentMeasurement.F1ScanLimit;
             }
         }
 
@@ -299,7 +302,7 @@ namespace DeviceMessages
         {
             get
             {
-                return this.currentMeasurement.b;
+                return this.currentMeasurement.F1PositionLimit;
             }
         }
 
@@ -324,7 +327,7 @@ namespace DeviceMessages
         {
             get
             {
-                return this.currentMeasurement.c;
+                return this.currentMeasurement.F2PositionLimit;
             }
         }
 
@@ -332,7 +335,7 @@ namespace DeviceMessages
         {
             get
             {
-                return this.currentMeasurement.d;
+                return this.currentMeasurement.JoystickHaSpeedLimit;
             }
         }
 
@@ -340,7 +343,7 @@ namespace DeviceMessages
         {
             get
             {
-                return this.currentMeasurement.e;
+                return this.currentMeasurement.JoystickVaSpeedLimit;
             }
         }
 

@@ -247,14 +247,19 @@ namespace Brimeto.Tests.SxSeries
         {
             using (var sensor = NewSensor())
             {
-                // The figures LoadCapabilities reads from the instrument: direct reflex (j..m) and
-                // prism (r..u) for a single measurement, and the tracking ones (n..q, v..y) beside them.
+                // The figures LoadCapabilities reads from the instrument: direct reflex (Dr…) and
+                // prism (Prism…) for a single measurement, and the tracking ones (DrTracking…,
+                // PrismTracking…) beside them.
                 var field = typeof(Sx.PanoramaInstrument).GetField("currentMeasurement", Private);
                 var figures = (Sx.DeviceState)field.GetValue(sensor.Instrument);
-                figures.j = 0.002; figures.k = 2.0; figures.l = 0.0003; figures.m = 0.0004;
-                figures.n = 0.02; figures.o = 20.0; figures.p = 0.003; figures.q = 0.004;
-                figures.r = 0.001; figures.s = 1.5; figures.t = 0.0005; figures.u = 0.0006;
-                figures.v = 0.01; figures.w = 15.0; figures.x = 0.005; figures.y = 0.006;
+                figures.DrDistanceConstant = 0.002; figures.DrDistancePpm = 2.0;
+                figures.DrHaAccuracy = 0.0003; figures.DrVaAccuracy = 0.0004;
+                figures.DrTrackingDistanceConstant = 0.02; figures.DrTrackingDistancePpm = 20.0;
+                figures.DrTrackingHaAccuracy = 0.003; figures.DrTrackingVaAccuracy = 0.004;
+                figures.PrismDistanceConstant = 0.001; figures.PrismDistancePpm = 1.5;
+                figures.PrismHaAccuracy = 0.0005; figures.PrismVaAccuracy = 0.0006;
+                figures.PrismTrackingDistanceConstant = 0.01; figures.PrismTrackingDistancePpm = 15.0;
+                figures.PrismTrackingHaAccuracy = 0.005; figures.PrismTrackingVaAccuracy = 0.006;
                 field.SetValue(sensor.Instrument, figures);
 
                 var measured = Build(sensor, Reading(global::SurveyStatus.NoError, 100000000u, 0.0), true, directReflex);
