@@ -431,9 +431,9 @@ namespace DeviceMessages
 	{
 		// Grade 0 of the estimate requests' resolution list.
 		Default = 0u,
-		Value1 = 1u,
-		Value2,
-		Value3,
+		LoRes = 1u,
+		MidRes,
+		HiRes,
 	}
 	internal enum ExposureMode : uint
 	{

@@ -52,24 +52,24 @@ namespace DeviceMessages
     }
 
     /// <summary>
-    /// Reply to GetScanStateRequest: the scanner's state as one ln value.
+    /// Reply to GetScanStateRequest: the scanner's state as one ScannerState value.
     /// </summary>
     [Response]
     internal class GetScanStateResponse : DeviceResponse<GetScanStateResponse>
     {
-        private ln _state;
+        private ScannerState _state;
 
         public const byte GetScanStateId = 33;
 
         public GetScanStateResponse()
         {
-            this._state = default(ln);
+            this._state = default(ScannerState);
         }
 
         /// <summary>
-        /// The scanner's state; ln.b is a stopped scan.
+        /// The scanner's state; ScannerState.Stopped is a stopped scan.
         /// </summary>
-        public ln State
+        public ScannerState State
         {
             get => this._state;
             set => this._state = value;
@@ -90,7 +90,7 @@ namespace DeviceMessages
         {
             try
             {
-                CalrivoSerializeRoot.WriteEnum<ln>(this._state, writer);
+                CalrivoSerializeRoot.WriteEnum<ScannerState>(this._state, writer);
             }
             catch (Exception)
             {
@@ -102,7 +102,7 @@ namespace DeviceMessages
         {
             try
             {
-                this._state = (ln)CalrivoSerializeRoot.ReadEnum<ln>(reader);
+                this._state = (ScannerState)CalrivoSerializeRoot.ReadEnum<ScannerState>(reader);
                 base.Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
@@ -114,11 +114,11 @@ namespace DeviceMessages
     }
 
     /// <summary>
-    /// Scanner state carried by GetScanStateResponse. No file of the tree gives its wire values; b
-    /// is the second value, so zero is not a stopped scan.
+    /// Scanner state carried by GetScanStateResponse. No file of the tree gives its wire values;
+    /// Stopped is the second value, so zero is not a stopped scan.
     /// </summary>
-    internal enum ln : uint
+    internal enum ScannerState : uint
     {
-        b = 1,
+        Stopped = 1,
     }
 }

@@ -235,7 +235,7 @@ namespace DeviceMessages
         internal void RequestStatusUpdate()
         {
             StartInstrumentStatusRequest2 startRequest = new StartInstrumentStatusRequest2();
-            startRequest.Mode = ky.d;
+            startRequest.Mode = InstrumentStatusMode2.d;
             IRequestInfo requestInfo;
             InstrumentStatusEvent2 statusEvent;
             StartInstrumentStatusResponse2 startResponse;

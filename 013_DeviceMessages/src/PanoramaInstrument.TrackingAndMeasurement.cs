@@ -19,13 +19,13 @@ namespace DeviceMessages
             StartSearchRelativeRequest request = new StartSearchRelativeRequest((TD64)width, (TD64)height);
             // The search may take long, so this waits up to 120000 ms for the completion event.
             this.SendRequestAndWaitForEvent<SearchCompleteEvent>(request, 120000, out searchComplete);
-            // Result c is reported as a working-mode failure and result b as no target; any other
-            // result returns normally.
-            if (searchComplete.Result == SearchResult.c)
+            // Result calrivoSearchWorkingModeError is reported as a working-mode failure and result
+            // calrivoSearchTargetNotFound as no target; any other result returns normally.
+            if (searchComplete.Result == SearchResult.calrivoSearchWorkingModeError)
             {
                 throw new WorkingModeException();
             }
-            if (searchComplete.Result == SearchResult.b)
+            if (searchComplete.Result == SearchResult.calrivoSearchTargetNotFound)
             {
                 throw new NoTargetException("Target not found.");
             }
@@ -49,7 +49,7 @@ namespace DeviceMessages
 
         internal void StopTracking()
         {
-            this.SendTrackingRequest(OutputRate.b, TrackingMode2.Normal);
+            this.SendTrackingRequest(OutputRate.trackingNormal, TrackingMode2.Normal);
         }
 
         internal void SetTrackingRate(OutputRate rate)
@@ -140,7 +140,7 @@ namespace DeviceMessages
         internal IObservationContainer MeasureObservations(bool anglesAndDistances, double stdDevDist, double stdDevDir)
         {
             MeasureCompleteEvent measureComplete;
-            MeasureMode mode = anglesAndDistances ? MeasureMode.b : MeasureMode.a;
+            MeasureMode mode = anglesAndDistances ? MeasureMode.tacAnglesAndDistance : MeasureMode.tacAnglesOnly;
             // A zero distance deviation falls back to the last one used. The direction deviation
             // has no such fallback, so zero is sent as given.
             if (Math.Abs(stdDevDist) < double.Epsilon)
@@ -157,7 +157,7 @@ namespace DeviceMessages
             };
             // This waits at most 12000 ms for the measurement event.
             this.SendRequestAndWaitForEvent<MeasureCompleteEvent>(request, 12000, out measureComplete);
-            IEnumerable<IObservation> observations = this.BuildObservations(measureComplete.MeasureData, mode == MeasureMode.b, this.environment.IsDirectReflex);
+            IEnumerable<IObservation> observations = this.BuildObservations(measureComplete.MeasureData, mode == MeasureMode.tacAnglesAndDistance, this.environment.IsDirectReflex);
             // The deviations are stored only after BuildObservations returns. A measurement that
             // throws leaves the previous values in place for the next zero-deviation fallback.
             this.environment.StdDevDistance = stdDevDist;

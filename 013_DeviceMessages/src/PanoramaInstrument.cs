@@ -411,7 +411,7 @@ namespace DeviceMessages
             {
                 GetScanStateResponse scanStateResponse;
                 this.SendRequestWithResponse<GetScanStateResponse>(new GetScanStateRequest(), out scanStateResponse);
-                result.FlagSix = (scanStateResponse.State == ln.b);
+                result.FlagSix = (scanStateResponse.State == ScannerState.Stopped);
             }
             // Tracking state is requested only when a kind-A command is supported. Without one,
             // both tracking flags are forced to false and the request is never sent.

@@ -512,21 +512,21 @@ namespace DeviceMessages
         /// The mode goes over the wire as an enum through CalrivoSerializeRoot rather than through a
         /// ToBinaryStream of its own.
         /// </summary>
-        private ky _mode;
+        private InstrumentStatusMode2 _mode;
 
         public const byte StartInstrumentStatusFuncId = 20;
 
         public /*default*/ StartInstrumentStatusRequest2()
         {
             // This assigns the type's default value, so a default-built request sends that mode.
-            this._mode = new ky();
+            this._mode = new InstrumentStatusMode2();
         }
-        public /*complete*/ StartInstrumentStatusRequest2(ky mode)
+        public /*complete*/ StartInstrumentStatusRequest2(InstrumentStatusMode2 mode)
         {
             this._mode = mode;
         }
 
-        public ky Mode // _mode
+        public InstrumentStatusMode2 Mode // _mode
         {
             get
             {
@@ -585,7 +585,7 @@ namespace DeviceMessages
             {
                 // WriteEnum and ReadEnum must be used as a pair with the same type argument, so
                 // the encoded width matches on both sides.
-                CalrivoSerializeRoot.WriteEnum<ky>(this._mode, writer);
+                CalrivoSerializeRoot.WriteEnum<InstrumentStatusMode2>(this._mode, writer);
             }
             catch (Exception)
             {
@@ -598,7 +598,7 @@ namespace DeviceMessages
             {
                 // The cast narrows the result of ReadEnum back to the field type, and a value
                 // outside the defined members can still be stored here.
-                this._mode = (ky)CalrivoSerializeRoot.ReadEnum<ky>(reader);
+                this._mode = (InstrumentStatusMode2)CalrivoSerializeRoot.ReadEnum<InstrumentStatusMode2>(reader);
 
                 this.Parsed = Brimeto.Types.ParsedStatus.Complete;
             }

@@ -13,9 +13,9 @@ namespace DeviceMessages
 	internal enum OutputRate : uint
 	{
 		tracking20Hz,
-		b,
-		c,
-		d,
+		trackingNormal,
+		trackingFast,
+		trackingAccurate,
 	}
 	internal enum ScanResolution : uint
 	{
@@ -37,8 +37,8 @@ namespace DeviceMessages
 	internal enum MeasureMode : uint
 	{
 		tacDoublePrecisionDistance,
-		a,
-		b,
+		tacAnglesOnly,
+		tacAnglesAndDistance,
 	}
 	internal enum MovementStatus : uint
 	{
@@ -80,7 +80,7 @@ namespace DeviceMessages
 		DirectReflex,
 		Prism,
 	}
-	internal enum ky : uint
+	internal enum InstrumentStatusMode2 : uint
 	{
 		// The mode PanoramaInstrument.RequestStatusUpdate starts the instrument status with; no
 		// file of the tree gives its value, so it takes the first free one.
@@ -136,8 +136,8 @@ namespace DeviceMessages
 	internal enum SearchResult : uint
 	{
 		calrivoSearchPositionSuccess,
-		b,
-		c,
+		calrivoSearchTargetNotFound,
+		calrivoSearchWorkingModeError,
 	}
 	internal enum SlopeDistanceStatus : uint
 	{

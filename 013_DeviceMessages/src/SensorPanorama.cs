@@ -373,7 +373,7 @@ namespace DeviceMessages
             // The default resolution is LoRes when any supported resolution maps to it, otherwise
             // the first supported one. With an empty list, FirstOrDefault gives the enum default,
             // and the mapping throws unless that value is LoRes, MidRes or HiRes.
-            resolution = _supportedPanoramaResolutions.Any(r => PanoramaResolutionToXnpResolution(r) == PanoramaResolution2.Value1) ? PanoramaResolution2.Value1 : PanoramaResolutionToXnpResolution(_supportedPanoramaResolutions.FirstOrDefault());
+            resolution = _supportedPanoramaResolutions.Any(r => PanoramaResolutionToXnpResolution(r) == PanoramaResolution2.LoRes) ? PanoramaResolution2.LoRes : PanoramaResolutionToXnpResolution(_supportedPanoramaResolutions.FirstOrDefault());
             frame = new FrameFull(0, _sensor.Instrument.HorizontalSpeed);
             exposureMode = PanoramaExposureModeToXnpExposureMode(PanoramaExposureMode.Image);
 
@@ -407,11 +407,11 @@ namespace DeviceMessages
             switch (resolution)
             {
                 case PanoramaResolution.LoRes:
-                    return PanoramaResolution2.Value1;
+                    return PanoramaResolution2.LoRes;
                 case PanoramaResolution.MidRes:
-                    return PanoramaResolution2.Value2;
+                    return PanoramaResolution2.MidRes;
                 case PanoramaResolution.HiRes:
-                    return PanoramaResolution2.Value3;
+                    return PanoramaResolution2.HiRes;
                 default:
                     throw new ArgumentOutOfRangeException("resolution");
             }

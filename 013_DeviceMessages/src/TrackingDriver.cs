@@ -87,18 +87,18 @@ internal class TrackingDriver : SsiTrackingBase
 	}
 
 	/// <summary>
-	/// Standard and any unlisted mode map to rate b.
+	/// Standard and any unlisted mode map to rate trackingNormal.
 	/// </summary>
 	private OutputRate ToOutputRate(TrackingMode mode)
 	{
 		switch (mode)
 		{
 		case TrackingMode.Fast:
-			return OutputRate.c;
+			return OutputRate.trackingFast;
 		case TrackingMode.Accurate:
-			return OutputRate.d;
+			return OutputRate.trackingAccurate;
 		default:
-			return OutputRate.b;
+			return OutputRate.trackingNormal;
 		}
 	}
 

@@ -84,7 +84,7 @@ namespace Brimeto.Tests.SxSeries
             { "StartScanRectangular", Sent1(() => new Sx.StartScanRectangularRequest { Resolution = Sx.ScanResolution.ScanResolution_HIGH, PointFormat = Sx.PointFormat.Default,
                     UpperLeftCorner = Pair(6.0, 1.0), LowerRightCorner = Pair(6.5, 2.0) },
                 w => { w.Write(1u); w.Write(0u); Doubles(w, 6.0, 1.0, 6.5, 2.0); }) },
-            { "EstimatePanoramaPolygonalFrame", Sent1(() => new Sx.EstimatePanoramaPolygonalFrameRequest(Sx.PanoramaResolution2.Value2, Vertices(), (TU8)16),
+            { "EstimatePanoramaPolygonalFrame", Sent1(() => new Sx.EstimatePanoramaPolygonalFrameRequest(Sx.PanoramaResolution2.MidRes, Vertices(), (TU8)16),
                 w => { w.Write(2u); VertexBytes(w); w.Write((byte)16); }) },
             { "SetVgaCenter", Sent1(() => new Sx.SetVgaCenterRequest(Brimeto.Sally.CameraS.CameraId.TeleCamera, (TU16)320, (TU16)240, (TU32)4u),
                 w => { w.Write((byte)5); w.Write((ushort)320); w.Write((ushort)240); w.Write(4u); }) },
@@ -138,7 +138,7 @@ namespace Brimeto.Tests.SxSeries
                     Assert.Equal(10, (ushort)m.MinPosition);
                     Assert.Equal(4000, (ushort)m.MaxPosition);
                 }) },
-            { "GetScanState", Received1<Sx.GetScanStateResponse>(w => w.Write(1u), m => Assert.Equal(Sx.ln.b, m.State)) },
+            { "GetScanState", Received1<Sx.GetScanStateResponse>(w => w.Write(1u), m => Assert.Equal(Sx.ScannerState.Stopped, m.State)) },
             { "GetSurveyInstrumentData", Received1<Sx.SurveyInstrumentDataResponse>(w =>
                 {
                     // Four accuracy groups (ha, va, edm m, edm ppm), then n, o and q.
