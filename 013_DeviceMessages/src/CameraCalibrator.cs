@@ -85,13 +85,13 @@ namespace DeviceMessages
 
 		private void MeasureFace1(System.Collections.Generic.IEnumerable<ICalibrationParameter> p)
 		{
-			this.a(out this.face1Angles, out this.face1Distance);
+			this.MeasureAnglesAndDistance(out this.face1Angles, out this.face1Distance);
 		}
 
 		/// <summary>
 		/// Measures angles and distance to the target the camera is aimed at.
 		/// </summary>
-		private void a(out SphericalAngles angles, out double distance)
+		private void MeasureAnglesAndDistance(out SphericalAngles angles, out double distance)
 		{
 			IObservationContainer observations = this.sensor.Instrument.MeasureObservations(true, this.sensor.Instrument.GetStdDevDistance(), this.sensor.Instrument.GetStdDevDirection());
 			angles = observations.GetObservation<IAngleObservation>().Angles;
@@ -105,7 +105,7 @@ namespace DeviceMessages
 
 		private void MeasureFace2(System.Collections.Generic.IEnumerable<ICalibrationParameter> p)
 		{
-			this.a(out this.face2Angles, out this.face2Distance);
+			this.MeasureAnglesAndDistance(out this.face2Angles, out this.face2Distance);
 		}
 
 		public override System.Collections.Generic.IEnumerable<CalibrationParameterType> ListSupportedParameterTypes()

@@ -96,7 +96,7 @@ namespace DeviceMessages
 			{
 				throw new ArgumentNullException("captureParameters");
 			}
-			instrumentSensor.Instrument.dj();
+			instrumentSensor.Instrument.StopActiveVideo();
 			try
 			{
 				instrumentSensor.CommandBegin("StartVideo");
@@ -125,8 +125,8 @@ namespace DeviceMessages
 				// The decoder is sized from the chosen resolution before the instrument is told to
 				// stream, so the first frames find it ready.
 				decoder.InitDecoder(resolution.Width, resolution.Height);
-				instrumentSensor.Instrument.dg(array, instrumentCamera.CameraInfo);
-				currentZoom = instrumentSensor.Instrument.dd(instrumentCamera.CameraInfo);
+				instrumentSensor.Instrument.StartVideo(array, instrumentCamera.CameraInfo);
+				currentZoom = instrumentSensor.Instrument.GetVideoZoom(instrumentCamera.CameraInfo);
 				// ActiveCamera is set only once the start has gone through, and StopVideo relies
 				// on it to know which camera owns the stream.
 				instrumentSensor.ActiveCamera = instrumentCamera.CameraInfo;
@@ -150,7 +150,7 @@ namespace DeviceMessages
 			{
 				instrumentSensor.CommandBegin("StopVideo");
 				base.VideoStreamingState = StreamingState.Stopping;
-				instrumentSensor.Instrument.dk(cameraId);
+				instrumentSensor.Instrument.StopVideo(cameraId);
 				decoder.CloseDecoder();
 				base.VideoStreamingState = StreamingState.Stopped;
 			}
@@ -212,10 +212,10 @@ namespace DeviceMessages
 				{
 					whiteBalance = WhiteBalanceType.Auto;
 				}
-				requestInfo = instrumentSensor.Instrument.db(array.ToArray(), instrumentCamera.CameraInfo);
+				requestInfo = instrumentSensor.Instrument.ChangeVideoParameters(array.ToArray(), instrumentCamera.CameraInfo);
 				// The zoom is read back before the result is checked, so currentZoom follows the
 				// instrument even when the request failed.
-				currentZoom = instrumentSensor.Instrument.dd(instrumentCamera.CameraInfo);
+				currentZoom = instrumentSensor.Instrument.GetVideoZoom(instrumentCamera.CameraInfo);
 				if (!requestInfo.IsOk)
 				{
 					throw instrumentSensor.MapToException(requestInfo.Status, requestInfo.ErrorInfo, null);
@@ -264,10 +264,10 @@ namespace DeviceMessages
 				}, VisionDefaults.LowResolution);
 			case CaptureParameterType.VideoDigitalZoom:
 			{
-				instrumentSensor.Instrument.dc(instrumentCamera.CameraInfo, out int minZoom, out int maxZoom);
+				instrumentSensor.Instrument.GetZoomLimits(instrumentCamera.CameraInfo, out int minZoom, out int maxZoom);
 				// When not streaming, 1 is reported as the current zoom instead of asking the
 				// instrument.
-				int num = ((base.VideoStreamingState == StreamingState.Started) ? instrumentSensor.Instrument.dd(instrumentCamera.CameraInfo) : 1);
+				int num = ((base.VideoStreamingState == StreamingState.Started) ? instrumentSensor.Instrument.GetVideoZoom(instrumentCamera.CameraInfo) : 1);
 				if (instrumentCamera.CameraInfo == CameraInformation.OverviewCamera)
 				{
 					return new CaptureParameterVideoDigitalZoom(new double[1]

@@ -93,7 +93,7 @@ namespace DeviceMessages
 			{
 				moveKind = 1;
 			}
-			sensor.Instrument.dl((FocusMoveKind)moveKind, this.camera.CameraInfo);
+			sensor.Instrument.SetFocusMoveKind((FocusMoveKind)moveKind, this.camera.CameraInfo);
 		}
 
 		/// <summary>See <see cref="ICameraFeatureFocus.FocusToDistance"/> for details.</summary>
@@ -113,7 +113,7 @@ namespace DeviceMessages
 			CurrentFocusState = FocusState.Focus;
 			try
 			{
-				sensor.Instrument.dm(distance, this.camera.CameraInfo);
+				sensor.Instrument.FocusAbsolute(distance, this.camera.CameraInfo);
 			}
 			catch (Exception e)
 			{

@@ -82,13 +82,13 @@ namespace DeviceMessages
 				// Materialised once because the sequence is enumerated twice below.
 				var parameters = captureParameters.ToArray();
 				CaptureSettings captureSettings;
-				Stream imageStream = sensor.Instrument.da(parameters.OfType<ICaptureParameter>().ToArray(), this.camera.CameraInfo, out captureSettings);
+				Stream imageStream = sensor.Instrument.CaptureImage(parameters.OfType<ICaptureParameter>().ToArray(), this.camera.CameraInfo, out captureSettings);
 				// SingleOrDefault throws if more than one white balance parameter is passed; that
 				// error is logged and rethrown like any other capture failure.
 				var whiteBalanceParameter = parameters.OfType<ICaptureParameterWhiteBalance>().SingleOrDefault();
 				// Without a white balance parameter the capture is tagged as Auto.
 				WhiteBalanceType whiteBalanceType = whiteBalanceParameter != null ? whiteBalanceParameter.WhiteBalanceType : WhiteBalanceType.Auto;
-				int cameraSetting = sensor.Instrument.dd(this.camera.CameraInfo);
+				int cameraSetting = sensor.Instrument.GetVideoZoom(this.camera.CameraInfo);
 				return new ImageCapture(ImageFormatType.Jpeg, imageStream, whiteBalanceType, captureSettings, this.camera.Properties, sensor.Instrument.GetSphericalAngles(), cameraSetting, 0);
 			}
 			catch (Exception e)

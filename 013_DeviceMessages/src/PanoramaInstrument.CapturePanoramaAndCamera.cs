@@ -451,7 +451,7 @@ namespace DeviceMessages
 		/// parameters are not sent with the capture itself: the capture uses the camera's settings,
 		/// with the brightness given, if any.
 		/// </summary>
-		internal Stream da(ICaptureParameter[] captureParameters, CameraInformation cameraInformation, out CaptureSettings captureSettings)
+		internal Stream CaptureImage(ICaptureParameter[] captureParameters, CameraInformation cameraInformation, out CaptureSettings captureSettings)
 		{
 			CameraSettings cameraSettings = new CameraSettings(this.GetCameraId(cameraInformation));
 			ICaptureParameterBrightness brightness = captureParameters.OfType<ICaptureParameterBrightness>().SingleOrDefault();
@@ -474,7 +474,7 @@ namespace DeviceMessages
 		/// Changes the running video: the zoom step and the picture quality given. The result of
 		/// the zoom request is returned; without a zoom parameter the result is Ok.
 		/// </summary>
-		internal IRequestInfo db(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
+		internal IRequestInfo ChangeVideoParameters(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
 		{
 			IRequestInfo requestInfo = new RequestInfo(RequestStatus.Ok);
 			ICaptureParameterVideoDigitalZoom zoom = captureParameters.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
@@ -491,7 +491,7 @@ namespace DeviceMessages
 			return requestInfo;
 		}
 
-		internal void dc(CameraInformation cameraInformation, out int minZoom, out int maxZoom)
+		internal void GetZoomLimits(CameraInformation cameraInformation, out int minZoom, out int maxZoom)
 		{
 			this.PrimaryReader.GetZoomLimits(this.GetCameraId(cameraInformation), out minZoom, out maxZoom);
 		}
@@ -499,7 +499,7 @@ namespace DeviceMessages
 		/// <summary>
 		/// The zoom step the camera streams with, as last accepted by the instrument.
 		/// </summary>
-		internal int dd(CameraInformation cameraInformation)
+		internal int GetVideoZoom(CameraInformation cameraInformation)
 		{
 			return this.PrimaryReader.cameraSettings[this.GetCameraId(cameraInformation)].Zoom;
 		}
@@ -508,7 +508,7 @@ namespace DeviceMessages
 		/// Starts the video of the camera at the zoom step given, 1 without a zoom parameter, and
 		/// sets the picture quality given once the stream runs.
 		/// </summary>
-		internal void dg(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
+		internal void StartVideo(IVideoCaptureParameter[] captureParameters, CameraInformation cameraInformation)
 		{
 			ICaptureParameterVideoDigitalZoom zoom = captureParameters.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
 			IRequestInfo requestInfo = this.PrimaryReader.StartStreaming(this.GetCameraId(cameraInformation), (int)GetZoomStep(zoom));
@@ -527,15 +527,15 @@ namespace DeviceMessages
 		/// The instrument streams one camera at a time, so a running stream is stopped before
 		/// another one starts.
 		/// </summary>
-		internal void dj()
+		internal void StopActiveVideo()
 		{
 			if (this.PrimaryReader.IsConnected)
 			{
-				this.dk(this.sensor.ActiveCamera);
+				this.StopVideo(this.sensor.ActiveCamera);
 			}
 		}
 
-		internal void dk(CameraInformation cameraInformation)
+		internal void StopVideo(CameraInformation cameraInformation)
 		{
 			IRequestInfo requestInfo = this.PrimaryReader.StopStreaming(this.GetCameraId(cameraInformation));
 			if (!requestInfo.IsOk)
@@ -547,7 +547,7 @@ namespace DeviceMessages
 		/// <summary>
 		/// Sets how the focus moves. The focus belongs to the telescope, so the camera is not sent.
 		/// </summary>
-		internal void dl(FocusMoveKind moveKind, CameraInformation cameraInformation)
+		internal void SetFocusMoveKind(FocusMoveKind moveKind, CameraInformation cameraInformation)
 		{
 			IRequestInfo requestInfo = this.PrimaryReader.SetOperatingMode(moveKind);
 			if (!requestInfo.IsOk)
@@ -556,7 +556,7 @@ namespace DeviceMessages
 			}
 		}
 
-		internal void dm(double distance, CameraInformation cameraInformation)
+		internal void FocusAbsolute(double distance, CameraInformation cameraInformation)
 		{
 			IRequestInfo requestInfo = this.PrimaryReader.FocusAbsolute((TD64)distance);
 			if (!requestInfo.IsOk)

@@ -556,7 +556,7 @@ namespace DeviceMessages
         /// Reads the delay back from the instrument, where it is kept in milliseconds, and returns
         /// it in seconds.
         /// </summary>
-        public double bw()
+        public double GetDelaySeconds()
         {
             var request = new GetDelayRequest();
             GetDelayResponse response;

@@ -117,7 +117,7 @@ namespace DeviceMessages
             this.sensor.CommandBegin("GetTargetLostScanTime");
             try
             {
-                return this.sensor.Instrument.bw();
+                return this.sensor.Instrument.GetDelaySeconds();
             }
             finally
             {
