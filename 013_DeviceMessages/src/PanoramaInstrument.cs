@@ -395,16 +395,16 @@ namespace DeviceMessages
             TaskCommand[] commands = commandList.RunningTasks;
             // Each predicate is created once on first use and cached in PredicateCache, so later
             // calls reuse the same delegate instead of allocating new ones.
-            result.FlagFour = commands.Any(PredicateCache.KindEPredicate ?? (PredicateCache.KindEPredicate = PredicateCache.Instance.IsKindE));
-            result.FlagNine = commands.Any(PredicateCache.KindDPredicate ?? (PredicateCache.KindDPredicate = PredicateCache.Instance.IsKindD));
-            result.FlagEight = commands.Any(PredicateCache.KindGPredicate ?? (PredicateCache.KindGPredicate = PredicateCache.Instance.IsKindG));
-            result.FlagSeven = commands.Any(PredicateCache.KindFPredicate ?? (PredicateCache.KindFPredicate = PredicateCache.Instance.IsKindF));
-            result.FlagFive = commands.Any(PredicateCache.KindCPredicate ?? (PredicateCache.KindCPredicate = PredicateCache.Instance.IsKindC));
-            result.FlagThree = commands.Any(PredicateCache.KindBPredicate ?? (PredicateCache.KindBPredicate = PredicateCache.Instance.IsKindB));
-            result.FlagTen = commands.Any(PredicateCache.KindHPredicate ?? (PredicateCache.KindHPredicate = PredicateCache.Instance.IsKindH));
-            result.FlagEleven = commands.Any(PredicateCache.KindIPredicate ?? (PredicateCache.KindIPredicate = PredicateCache.Instance.IsKindI));
-            result.FlagThirteen = commands.Any(PredicateCache.KindKPredicate ?? (PredicateCache.KindKPredicate = PredicateCache.Instance.IsKindK));
-            result.FlagTwelve = commands.Any(PredicateCache.KindJPredicate ?? (PredicateCache.KindJPredicate = PredicateCache.Instance.IsKindJ));
+            result.FlagFour = commands.Any(PredicateCache.InstrumentStatusPredicate ?? (PredicateCache.InstrumentStatusPredicate = PredicateCache.Instance.IsInstrumentStatus));
+            result.FlagNine = commands.Any(PredicateCache.JoystickTurnPredicate ?? (PredicateCache.JoystickTurnPredicate = PredicateCache.Instance.IsJoystickTurn));
+            result.FlagEight = commands.Any(PredicateCache.PositioningPredicate ?? (PredicateCache.PositioningPredicate = PredicateCache.Instance.IsPositioning));
+            result.FlagSeven = commands.Any(PredicateCache.MeasurementPredicate ?? (PredicateCache.MeasurementPredicate = PredicateCache.Instance.IsMeasurement));
+            result.FlagFive = commands.Any(PredicateCache.ScanPredicate ?? (PredicateCache.ScanPredicate = PredicateCache.Instance.IsScan));
+            result.FlagThree = commands.Any(PredicateCache.TiltStreamingPredicate ?? (PredicateCache.TiltStreamingPredicate = PredicateCache.Instance.IsTiltStreaming));
+            result.FlagTen = commands.Any(PredicateCache.CompensatorCalibrationPredicate ?? (PredicateCache.CompensatorCalibrationPredicate = PredicateCache.Instance.IsCompensatorCalibration));
+            result.FlagEleven = commands.Any(PredicateCache.PrismAutolockCalibrationPredicate ?? (PredicateCache.PrismAutolockCalibrationPredicate = PredicateCache.Instance.IsPrismAutolockCalibration));
+            result.FlagThirteen = commands.Any(PredicateCache.SearchPredicate ?? (PredicateCache.SearchPredicate = PredicateCache.Instance.IsSearch));
+            result.FlagTwelve = commands.Any(PredicateCache.PanoramaPredicate ?? (PredicateCache.PanoramaPredicate = PredicateCache.Instance.IsPanorama));
             // The setting query runs only when neither FlagFive nor FlagTwelve is set. Otherwise
             // FlagSix keeps the FlagSet default and this round trip is skipped.
             if (!result.FlagFive && !result.FlagTwelve)
@@ -413,9 +413,9 @@ namespace DeviceMessages
                 this.SendRequestWithResponse<GetScanStateResponse>(new GetScanStateRequest(), out scanStateResponse);
                 result.FlagSix = (scanStateResponse.State == ScannerState.Stopped);
             }
-            // Tracking state is requested only when a kind-A command is supported. Without one,
-            // both tracking flags are forced to false and the request is never sent.
-            if (commands.Any(PredicateCache.KindAPredicate ?? (PredicateCache.KindAPredicate = PredicateCache.Instance.IsKindA)))
+            // Tracking state is requested only when a tracking task is running. Without one, both
+            // tracking flags are forced to false and the request is never sent.
+            if (commands.Any(PredicateCache.TrackingPredicate ?? (PredicateCache.TrackingPredicate = PredicateCache.Instance.IsTracking)))
             {
                 ActiveTrackingResponse tracking;
                 this.SendRequestWithResponse<ActiveTrackingResponse>(new ActiveTrackingRequest(), out tracking);

@@ -17,104 +17,104 @@ namespace DeviceMessages
         /// <summary>
         /// One cached delegate per task kind; null until first use.
         /// </summary>
-        public static Func<TaskCommand, bool> KindAPredicate;
-        public static Func<TaskCommand, bool> KindBPredicate;
-        public static Func<TaskCommand, bool> KindCPredicate;
-        public static Func<TaskCommand, bool> KindDPredicate;
-        public static Func<TaskCommand, bool> KindEPredicate;
-        public static Func<TaskCommand, bool> KindFPredicate;
-        public static Func<TaskCommand, bool> KindGPredicate;
-        public static Func<TaskCommand, bool> KindHPredicate;
-        public static Func<TaskCommand, bool> KindIPredicate;
-        public static Func<TaskCommand, bool> KindJPredicate;
-        public static Func<TaskCommand, bool> KindKPredicate;
+        public static Func<TaskCommand, bool> TrackingPredicate;
+        public static Func<TaskCommand, bool> TiltStreamingPredicate;
+        public static Func<TaskCommand, bool> ScanPredicate;
+        public static Func<TaskCommand, bool> JoystickTurnPredicate;
+        public static Func<TaskCommand, bool> InstrumentStatusPredicate;
+        public static Func<TaskCommand, bool> MeasurementPredicate;
+        public static Func<TaskCommand, bool> PositioningPredicate;
+        public static Func<TaskCommand, bool> CompensatorCalibrationPredicate;
+        public static Func<TaskCommand, bool> PrismAutolockCalibrationPredicate;
+        public static Func<TaskCommand, bool> PanoramaPredicate;
+        public static Func<TaskCommand, bool> SearchPredicate;
 
         /// <summary>
-        /// True for a running task of kind A.
+        /// True for a running tracking task.
         /// </summary>
-        public bool IsKindA(TaskCommand command)
+        public bool IsTracking(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindA;
+            return command.TaskId == MeasurementTaskId.Tracking;
         }
 
         /// <summary>
-        /// True for a running task of kind B.
+        /// True for a running tilt streaming task.
         /// </summary>
-        public bool IsKindB(TaskCommand command)
+        public bool IsTiltStreaming(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindB;
+            return command.TaskId == MeasurementTaskId.TiltStreaming;
         }
 
         /// <summary>
-        /// True for a running task of kind C.
+        /// True for a running scan task.
         /// </summary>
-        public bool IsKindC(TaskCommand command)
+        public bool IsScan(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindC;
+            return command.TaskId == MeasurementTaskId.Scan;
         }
 
         /// <summary>
-        /// True for a running task of kind D.
+        /// True for a running joystick turn task.
         /// </summary>
-        public bool IsKindD(TaskCommand command)
+        public bool IsJoystickTurn(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindD;
+            return command.TaskId == MeasurementTaskId.JoystickTurn;
         }
 
         /// <summary>
-        /// True for a running task of kind E.
+        /// True for a running instrument status task.
         /// </summary>
-        public bool IsKindE(TaskCommand command)
+        public bool IsInstrumentStatus(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindE;
+            return command.TaskId == MeasurementTaskId.InstrumentStatus;
         }
 
         /// <summary>
-        /// True for a running task of kind F.
+        /// True for a running measurement task.
         /// </summary>
-        public bool IsKindF(TaskCommand command)
+        public bool IsMeasurement(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindF;
+            return command.TaskId == MeasurementTaskId.Measurement;
         }
 
         /// <summary>
-        /// True for a running task of kind G.
+        /// True for a running positioning (turn-to) task.
         /// </summary>
-        public bool IsKindG(TaskCommand command)
+        public bool IsPositioning(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindG;
+            return command.TaskId == MeasurementTaskId.Positioning;
         }
 
         /// <summary>
-        /// True for a running task of kind H.
+        /// True for a running compensator calibration task.
         /// </summary>
-        public bool IsKindH(TaskCommand command)
+        public bool IsCompensatorCalibration(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindH;
+            return command.TaskId == MeasurementTaskId.CompensatorCalibration;
         }
 
         /// <summary>
-        /// True for a running task of kind I.
+        /// True for a running prism autolock calibration task.
         /// </summary>
-        public bool IsKindI(TaskCommand command)
+        public bool IsPrismAutolockCalibration(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindI;
+            return command.TaskId == MeasurementTaskId.PrismAutolockCalibration;
         }
 
         /// <summary>
-        /// True for a running task of kind J.
+        /// True for a running panorama task.
         /// </summary>
-        public bool IsKindJ(TaskCommand command)
+        public bool IsPanorama(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindJ;
+            return command.TaskId == MeasurementTaskId.Panorama;
         }
 
         /// <summary>
-        /// True for a running task of kind K.
+        /// True for a running search task.
         /// </summary>
-        public bool IsKindK(TaskCommand command)
+        public bool IsSearch(TaskCommand command)
         {
-            return command.TaskId == MeasurementTaskId.KindK;
+            return command.TaskId == MeasurementTaskId.Search;
         }
     }
 }

@@ -99,22 +99,23 @@ namespace DeviceMessages
 	{
 	}
 	/// <summary>
-	/// The task kinds PanoramaInstrument tests the running-task list for (PredicateCache). No file
-	/// of the tree gives their wire values, so they are numbered in letter order from zero.
+	/// The task kinds PanoramaInstrument tests the running-task list for (PredicateCache), each
+	/// named by the subsystem its flag drives. No file of the tree gives their wire values, so they
+	/// are numbered in the order written from zero.
 	/// </summary>
 	internal enum MeasurementTaskId : uint
 	{
-		KindA,
-		KindB,
-		KindC,
-		KindD,
-		KindE,
-		KindF,
-		KindG,
-		KindH,
-		KindI,
-		KindJ,
-		KindK,
+		Tracking,
+		TiltStreaming,
+		Scan,
+		JoystickTurn,
+		InstrumentStatus,
+		Measurement,
+		Positioning,
+		CompensatorCalibration,
+		PrismAutolockCalibration,
+		Panorama,
+		Search,
 	}
 	internal enum TargetMode : uint
 	{
