@@ -74,7 +74,7 @@ namespace DeviceMessages
             calibrationStepAutomatic = new CalibrationStepAutomatic(AutomaticAction.Measure, Step2MeasureRun);
 
             // Cancelling the measure step cancels the instrument's running operation.
-            calibrationStepAutomatic.SetCancelAction(instrumentSensor.Instrument.SendYlCommand);
+            calibrationStepAutomatic.SetCancelAction(instrumentSensor.Instrument.StopCameraCollimationPoints);
 
             Step2Measure = (ICalibrationStepAutomatic)calibrationStepAutomatic;
 

@@ -212,8 +212,8 @@ namespace DeviceMessages
 			base.Step7ApplyResults = new CalibrationStepAutomatic(AutomaticAction.ApplyResults, new Action<IEnumerable<ICalibrationParameter>>(this.ApplyResults));
 			// Only the two measuring steps get a cancel action. The aim and face change steps have
 			// none set here.
-			measureFace1Step.SetCancelAction(new Action(sensor.Instrument.SendRoCommand));
-			measureFace2Step.SetCancelAction(new Action(sensor.Instrument.SendRoCommand));
+			measureFace1Step.SetCancelAction(new Action(sensor.Instrument.StopMeasurement));
+			measureFace2Step.SetCancelAction(new Action(sensor.Instrument.StopMeasurement));
 			this.runner = new CalibrationRunner(new CalibrationRunner.OnCalibrationChangedDelegate(base.OnCalibrationStepChanged), new ICalibrationStep[]
 			{
 				base.Step1AimToTarget,

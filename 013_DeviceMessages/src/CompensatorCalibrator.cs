@@ -25,7 +25,7 @@ namespace DeviceMessages
 			// The step's cancel action stops the routine on the instrument itself, so cancelling
 			// does more than abandon the wait.
 			CalibrationStepAutomatic calibrateStep = new CalibrationStepAutomatic(AutomaticAction.CalibrateTilt, RunCompensatorCalibration);
-			calibrateStep.SetCancelAction(this.sensor.Instrument.SendQeCommand);
+			calibrateStep.SetCancelAction(this.sensor.Instrument.StopTiltCalibration);
 			Step1Calibrate = calibrateStep;
 			// The runner reports step changes through OnCalibrationStepChanged and owns the
 			// one-step list that Steps exposes.
@@ -116,7 +116,7 @@ namespace DeviceMessages
 
 		private void RunCompensatorCalibration(IEnumerable<ICalibrationParameter> parameters)
 		{
-			sensor.Instrument.WaitForResetResult();
+			sensor.Instrument.CalibrateTiltOffset();
 		}
 	}
 }

@@ -74,7 +74,7 @@ namespace DeviceMessages
 		{
 			instrumentSensor.CheckConnected();
 			MeasurementState = MeasurementState.Canceled;
-			instrumentSensor.Instrument.SendRoCommand();
+			instrumentSensor.Instrument.StopMeasurement();
 		}
 
 		public override IObservationContainer Measure(MeasurementSettings measurementSettings)

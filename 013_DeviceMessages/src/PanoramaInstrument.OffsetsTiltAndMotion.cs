@@ -418,15 +418,15 @@ namespace DeviceMessages
             SendRequest(request);
         }
 
-        internal void QueryStatus()
+        internal void StopJoystickTurnAndWait()
         {
             JoystickTurnCompleteEvent2 joystickTurnCompleteEvent;
             // Sends a joystick stop and blocks until the joystick-turn-complete event arrives, for
-            // up to 5000 ms. CancelRequest sends the same stop without waiting.
+            // up to 5000 ms. StopJoystickTurn sends the same stop without waiting.
             SendRequestAndWaitForEvent(new StopJoystickTurnRequest(), 5000, out joystickTurnCompleteEvent);
         }
 
-        internal void CancelRequest()
+        internal void StopJoystickTurn()
         {
             var request = new StopJoystickTurnRequest();
             SendRequest(request);

@@ -96,7 +96,7 @@ namespace DeviceMessages
                 // result sent again, which completes it.
                 if (observationMeasurement != null && !flagSet.FlagSeven && observationMeasurement.MeasurementState == MeasurementState.Measuring)
                 {
-                    this.RunConfigRequest();
+                    this.FireLastMeasurement();
                 }
                 SensorJoystick sensorJoystick = this.sensor.GetInterfaceInternal<SensorJoystick>();
                 // The two joystick checks are mutually exclusive on FlagNine, so at most one
@@ -135,15 +135,15 @@ namespace DeviceMessages
             {
                 if (flagSet.FlagNine)
                 {
-                    this.QueryStatus();
+                    this.StopJoystickTurnAndWait();
                 }
                 if (flagSet.FlagEight)
                 {
-                    this.SendRqCommand();
+                    this.StopPositioning();
                 }
                 if (flagSet.FlagFour)
                 {
-                    this.SendOmCommand();
+                    this.StopInstrumentStatus();
                 }
             }
             // Tilt streaming, tracking and scanning are reconciled on both paths, because their
@@ -254,19 +254,19 @@ namespace DeviceMessages
             }
         }
 
-        internal void SendOmCommand()
+        internal void StopInstrumentStatus()
         {
             StopInstrumentStatusRequest2 stopRequest = new StopInstrumentStatusRequest2();
             this.SendRequest(stopRequest);
         }
 
-        internal void SendRqCommand()
+        internal void StopPositioning()
         {
             StopPositioningRequest request = new StopPositioningRequest();
             this.SendRequest(request);
         }
 
-        internal void SendRoCommand()
+        internal void StopMeasurement()
         {
             StopMeasurementRequest2 request = new StopMeasurementRequest2();
             this.SendRequest(request);
@@ -357,7 +357,7 @@ namespace DeviceMessages
             sighting = response.Offset.Sighting;
         }
 
-        internal void WaitForResetResult()
+        internal void CalibrateTiltOffset()
         {
             CalibrateTiltOffsetRequest request = new CalibrateTiltOffsetRequest(PointCount.c);
             // Tilt calibration can take up to 120000 ms, two minutes, before the completion event
@@ -365,7 +365,7 @@ namespace DeviceMessages
             this.SendRequestAndWaitForEvent<TiltCalibrationCompleteEvent2>(request, 120000, out var _);
         }
 
-        internal void SendQeCommand()
+        internal void StopTiltCalibration()
         {
             StopTiltCalibrationRequest2 request = new StopTiltCalibrationRequest2();
             this.SendRequest(request);
@@ -379,7 +379,7 @@ namespace DeviceMessages
             verticalAngle = response.Error.VerticalAngle;
         }
 
-        internal TrackerCollimationErrorCalcCompleteEvent GetNeResult()
+        internal TrackerCollimationErrorCalcCompleteEvent CalculateTrackerCollimationError()
         {
             CalculateTrackerCollimationErrorRequest request = new CalculateTrackerCollimationErrorRequest();
             // Waits up to 30000 ms for the collimation calculation to complete.
@@ -387,7 +387,7 @@ namespace DeviceMessages
             return rsp;
         }
 
-        internal void SendQqCommand()
+        internal void StopTrackerCollimationErrorCalc()
         {
             StopTrackerCollimationErrorCalcRequest request = new StopTrackerCollimationErrorCalcRequest();
             this.SendRequest(request);
@@ -477,8 +477,8 @@ namespace DeviceMessages
             }
             GetCameraCollimationPointsRequest request = new GetCameraCollimationPointsRequest();
             request.CameraId = this.GetCameraId(cameraId);
-            // SendYlCommand stops this measurement; it waits up to 90000 ms, as the rotation
-            // centre points do.
+            // StopCameraCollimationPoints stops this measurement; it waits up to 90000 ms, as the
+            // rotation centre points do.
             this.SendRequestAndWaitForEvent<CollimationCalibrationComplete>(request, 90000, out var rsp);
             haF1 = rsp.FirstMeasurement.Horizontal;
             vaF1 = rsp.FirstMeasurement.Vertical;
@@ -486,7 +486,7 @@ namespace DeviceMessages
             vaF2 = rsp.SecondMeasurement.Vertical;
         }
 
-        internal void SendYlCommand()
+        internal void StopCameraCollimationPoints()
         {
             StopGetCameraCollimationPointsRequest request = new StopGetCameraCollimationPointsRequest();
             this.SendRequestWithResponse<StopGetCameraCollimationPointsResponse>(request, out var response);

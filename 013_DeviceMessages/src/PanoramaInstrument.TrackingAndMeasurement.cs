@@ -31,7 +31,7 @@ namespace DeviceMessages
             }
         }
 
-        internal void RunInitialRequest()
+        internal void StopSearch()
         {
             StopSearchRequest request = new StopSearchRequest();
             this.SendRequest(request);
@@ -80,7 +80,7 @@ namespace DeviceMessages
             }
         }
 
-        internal void RunStopRequest()
+        internal void SendStopTracking()
         {
             StopTrackingRequest2 request = new StopTrackingRequest2();
             this.SendRequest(request);
@@ -131,7 +131,7 @@ namespace DeviceMessages
         public double GetStdDevDirection() => 
             this.environment.StdDevDirection;
 
-        private void RunConfigRequest()
+        private void FireLastMeasurement()
         {
             FireLastMeasurementRequest request = new FireLastMeasurementRequest();
             this.SendRequest(request);

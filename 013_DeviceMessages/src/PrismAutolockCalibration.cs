@@ -36,7 +36,7 @@ namespace DeviceMessages
             // The autolock work happens in this silent step, so its cancel action is the
             // instrument's autolock cancel.
             var step2 = new CalibrationStepAutomatic(AutomaticAction.Silent, OnChangeYieldErrorIgnoreWarning);
-            step2.SetCancelAction(_sensor.Instrument.SendQqCommand);
+            step2.SetCancelAction(_sensor.Instrument.StopTrackerCollimationErrorCalc);
 
             // The first step does nothing with its parameters; it only holds the sequence until
             // the caller moves on from aiming at the target.
@@ -65,7 +65,7 @@ namespace DeviceMessages
                 ignore = calibrationParameterIgnoreWarning.Ignore;
             }
 
-            var autlockStatus = _sensor.Instrument.GetNeResult();
+            var autlockStatus = _sensor.Instrument.CalculateTrackerCollimationError();
             // Kept for GetResults and for the angles saved after the runner finishes, so both read
             // the status fetched in this step. It is only set when this step runs; if the runner
             // never reaches it, those readers would see null.

@@ -88,7 +88,7 @@ namespace DeviceMessages
 	}
 	internal enum PointCount : uint
 	{
-		// The point count PanoramaInstrument.WaitForResetResult calibrates the tilt offset with;
+		// The point count PanoramaInstrument.CalibrateTiltOffset calibrates the tilt offset with;
 		// no file of the tree gives its value, so it takes the first free one.
 		c,
 	}

@@ -86,7 +86,7 @@ namespace DeviceMessages
     public override void CancelSearch()
     {
       this.sensor.CheckConnected();
-      this.sensor.Instrument.RunInitialRequest();
+      this.sensor.Instrument.StopSearch();
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ namespace DeviceMessages
       if (sallyStates.FlagThirteen)
       {
         if (this.SearchState == SearchState.SearchFinished)
-          this.sensor.Instrument.RunInitialRequest();
+          this.sensor.Instrument.StopSearch();
       }
       else if (this.SearchState == SearchState.Searching)
         this.sensor.Instrument.ResumeWaiters();

@@ -117,11 +117,11 @@ namespace DeviceMessages
                 // joystick stop; only Ready sends the stop without waiting for it to complete.
                 if (wasNotReadyState)
                 {
-                    _sensor.Instrument.QueryStatus();
+                    _sensor.Instrument.StopJoystickTurnAndWait();
                 }
                 else
                 {
-                    _sensor.Instrument.CancelRequest();
+                    _sensor.Instrument.StopJoystickTurn();
                 }
 
                 TurningState = TurningState.NotTurning;

@@ -92,7 +92,7 @@ namespace DeviceMessages
             this.sensor.CheckConnected();
             // Sent without CommandBegin, so a cancel does not wait behind the turn it is meant to
             // stop.
-            this.sensor.Instrument.SendRqCommand();
+            this.sensor.Instrument.StopPositioning();
         }
 
         public override IEnumerable<TurnToFeatureType> ListSupportedTurnToFeatureTypes(TurnToParameterType turnToParameterType)

@@ -65,7 +65,7 @@ internal class TrackingDriver : SsiTrackingBase
 			throw new TargetNotSupportedException();
 		}
 		// Any running request is stopped before the new tracking rate is set.
-		sensor.Instrument.RunStopRequest();
+		sensor.Instrument.SendStopTracking();
 		sensor.CommandBegin("StartTracking");
 		try
 		{
@@ -109,7 +109,7 @@ internal class TrackingDriver : SsiTrackingBase
 		try
 		{
 			TrackingState = TrackingState.Stopping;
-			sensor.Instrument.RunStopRequest();
+			sensor.Instrument.SendStopTracking();
 			TrackingState = TrackingState.Stopped;
 		}
 		catch (Exception ex)
