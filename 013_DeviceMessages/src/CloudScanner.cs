@@ -361,7 +361,7 @@ namespace DeviceMessages
 		}
 		public override IScanParameter CreateScanParameter()
 		{
-			return new ScanParameter(this, sensor.Instrument.HorizontalOffset, sensor.Instrument.RollAngle);
+			return new ScanParameter(this, sensor.Instrument.HorizontalOffset, sensor.Instrument.F1ScanLimit);
 		}
 		internal IScanEstimate EstimateScan(IFrame frame, IScanResolution resolution)
 		{

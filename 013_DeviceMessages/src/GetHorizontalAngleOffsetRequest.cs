@@ -7,7 +7,7 @@ using Brimeto.Types.Devices;
 namespace DeviceMessages
 {
     /// <summary>
-    /// Asks for the horizontal angle offset of the instrument (PanoramaInstrument.GetRotationAngle);
+    /// Asks for the horizontal angle offset of the instrument (PanoramaInstrument.GetHaOffset);
     /// the reply is GetHorizontalAngleOffsetResponse. No file of the tree gives this function's id,
     /// so it takes the first free id of the instrument interface, 14, after
     /// SetHorizontalAngleOffsetRequest's.

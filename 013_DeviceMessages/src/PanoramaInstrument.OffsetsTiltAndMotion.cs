@@ -564,7 +564,7 @@ namespace DeviceMessages
             return (uint) response.Delay / 1000.0;
         }
 
-        public void SetDelayMilliseconds(double time)
+        public void SetDelaySeconds(double time)
         {
             // Seconds are converted to milliseconds and rounded to the nearest integer, with ties
             // to even. For example, 0.0025 s gives 2.5 ms, which is sent as 2. A negative time

@@ -24,12 +24,12 @@ namespace DeviceMessages
             get;
         }
 
-        public double RollAngle
+        public double F1ScanLimit
         {
             get;
         }
 
-        public double HorizontalSpeed
+        public double F1PositionLimit
         {
             get;
         }
@@ -44,17 +44,17 @@ namespace DeviceMessages
             get;
         }
 
-        public double HeadingAngle
+        public double F2PositionLimit
         {
             get;
         }
 
-        public double PrimaryDistance
+        public double JoystickHaSpeedLimit
         {
             get;
         }
 
-        public double SecondaryDistance
+        public double JoystickVaSpeedLimit
         {
             get;
         }
@@ -280,7 +280,7 @@ namespace DeviceMessages
             return result;
         }
 
-        public bool IsDeviceReady()
+        public bool IsServiceRequired()
         {
             return currentMeasurement.ServiceRequired;
         }
@@ -314,12 +314,12 @@ namespace DeviceMessages
             return sensor.XnpConnection.GetPinPukStatus();
         }
 
-        public double GetInclinationX()
+        public double GetPressure()
         {
             return environment.Pressure;
         }
 
-        public double GetInclinationY()
+        public double GetTemperature()
         {
             return environment.Temperature;
         }
@@ -330,12 +330,12 @@ namespace DeviceMessages
         /// </summary>
         private void ApplyStatusEvent(InstrumentStatusEvent2 instrumentStatusEvent)
         {
-            // These fields are also what GetInclinationX and GetInclinationY return.
+            // These fields are also what GetPressure and GetTemperature return.
             environment.Pressure = (ushort)instrumentStatusEvent.AirPressure / 10.0;
             environment.Temperature = (short)instrumentStatusEvent.Temperature / 10.0;
         }
 
-        public double GetRotationAngle()
+        public double GetHaOffset()
         {
             GetHorizontalAngleOffsetRequest request = new GetHorizontalAngleOffsetRequest();
             this.SendRequestWithResponse<GetHorizontalAngleOffsetResponse>(request, out var response);

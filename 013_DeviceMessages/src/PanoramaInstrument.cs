@@ -172,7 +172,7 @@ namespace DeviceMessages
         {
             InstrumentLimitsResponse2 limits;
             // The limits request is sent first, and its five values fill the fields of the same
-            // names, which back RollAngle, HorizontalSpeed, HeadingAngle and the two distances.
+            // names, which back the getters of the same names.
             this.SendRequestWithResponse<InstrumentLimitsResponse2>(new GetInstrumentLimitsRequest2(), out limits);
             this.currentMeasurement.F1ScanLimit = (double)limits.F1ScanLimit;
             this.currentMeasurement.F1PositionLimit = (double)limits.F1PositionLimit;
@@ -290,7 +290,7 @@ namespace DeviceMessages
             }
         }
 
-        public double RollAngle
+        public double F1ScanLimit
         {
             get
             {
@@ -298,7 +298,7 @@ namespace DeviceMessages
             }
         }
 
-        public double HorizontalSpeed
+        public double F1PositionLimit
         {
             get
             {
@@ -323,7 +323,7 @@ namespace DeviceMessages
             }
         }
 
-        public double HeadingAngle
+        public double F2PositionLimit
         {
             get
             {
@@ -331,7 +331,7 @@ namespace DeviceMessages
             }
         }
 
-        public double PrimaryDistance
+        public double JoystickHaSpeedLimit
         {
             get
             {
@@ -339,7 +339,7 @@ namespace DeviceMessages
             }
         }
 
-        public double SecondaryDistance
+        public double JoystickVaSpeedLimit
         {
             get
             {

@@ -17,7 +17,7 @@ namespace DeviceMessages
 		public override double GetPressure()
 		{
 			instrumentSensor.CheckConnected();
-			return instrumentSensor.Instrument.GetInclinationX();
+			return instrumentSensor.Instrument.GetPressure();
 		}
 	}
 }

@@ -34,9 +34,9 @@ namespace DeviceMessages
             switch (turnType)
             {
                 case JoystickTurnType.VariableDirection:
-                    return new JoystickTurnVariableDirection(_sensor.Instrument.PrimaryDistance);
+                    return new JoystickTurnVariableDirection(_sensor.Instrument.JoystickHaSpeedLimit);
                 case JoystickTurnType.PresetDirection:
-                    return new JoystickTurnPresetDirection(_sensor.Instrument.PrimaryDistance);
+                    return new JoystickTurnPresetDirection(_sensor.Instrument.JoystickHaSpeedLimit);
             }
 
             // Reached only if IsSupported accepts a type that the switch does not handle.

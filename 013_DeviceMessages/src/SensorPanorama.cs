@@ -142,10 +142,10 @@ namespace DeviceMessages
                     return new CaptureParameterPanoramaResolution(_supportedPanoramaResolutions.First(), _supportedPanoramaResolutions);
                 case CaptureParameterType.Frame:
                     CaptureParameterFrame frameParameter =
-                        new CaptureParameterFrame(new List<FrameType> { FrameType.Full, FrameType.Rectangular, FrameType.RectangularComplementary, FrameType.Dome, FrameType.Ring, FrameType.Polygonal }, 0, _sensor.Instrument.HorizontalSpeed);
+                        new CaptureParameterFrame(new List<FrameType> { FrameType.Full, FrameType.Rectangular, FrameType.RectangularComplementary, FrameType.Dome, FrameType.Ring, FrameType.Polygonal }, 0, _sensor.Instrument.F1PositionLimit);
                     // A full frame is preset so that a frame parameter created and passed
                     // unchanged captures the whole panorama.
-                    frameParameter.Frame = new FrameFull(0, _sensor.Instrument.HorizontalSpeed);
+                    frameParameter.Frame = new FrameFull(0, _sensor.Instrument.F1PositionLimit);
                     return frameParameter;
                 case CaptureParameterType.PanoramaOverlap:
                     // Overlap starts at 10 with range 10 to 50, matching the default overlap of 10
@@ -374,7 +374,7 @@ namespace DeviceMessages
             // the first supported one. With an empty list, FirstOrDefault gives the enum default,
             // and the mapping throws unless that value is LoRes, MidRes or HiRes.
             resolution = _supportedPanoramaResolutions.Any(r => PanoramaResolutionToXnpResolution(r) == PanoramaResolution2.LoRes) ? PanoramaResolution2.LoRes : PanoramaResolutionToXnpResolution(_supportedPanoramaResolutions.FirstOrDefault());
-            frame = new FrameFull(0, _sensor.Instrument.HorizontalSpeed);
+            frame = new FrameFull(0, _sensor.Instrument.F1PositionLimit);
             exposureMode = PanoramaExposureModeToXnpExposureMode(PanoramaExposureMode.Image);
 
             // A null parameter list keeps all defaults: overlap 10, default resolution, a full

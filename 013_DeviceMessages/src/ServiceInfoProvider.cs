@@ -28,7 +28,7 @@ namespace DeviceMessages
         }
         yield return new ServiceRequiredInfo()
         {
-          Value = sensor.Instrument.IsDeviceReady()
+          Value = sensor.Instrument.IsServiceRequired()
         };
       }
     }

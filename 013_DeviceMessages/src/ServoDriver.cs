@@ -33,13 +33,13 @@ namespace DeviceMessages
                 case TurnToParameterType.Angle:
                     // Angle and vertical-angle parameters take the same four instrument values;
                     // the horizontal-angle parameter takes none.
-                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.HorizontalSpeed, this.sensor.Instrument.HeadingAngle, this.sensor.Instrument.FullCircle);
+                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.F1PositionLimit, this.sensor.Instrument.F2PositionLimit, this.sensor.Instrument.FullCircle);
 
                 case TurnToParameterType.HorizontalAngle:
                     return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterHorizontalAngle();
 
                 case TurnToParameterType.VerticalAngle:
-                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterVerticalAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.HorizontalSpeed, this.sensor.Instrument.HeadingAngle, this.sensor.Instrument.FullCircle);
+                    return new Brimeto.Ssi.DriverCommon.Interfaces.Servo.TurnToParameterVerticalAngle(this.sensor.Instrument.VerticalSpeed, this.sensor.Instrument.F1PositionLimit, this.sensor.Instrument.F2PositionLimit, this.sensor.Instrument.FullCircle);
             }
             // Reached for any type outside the three returned by
             // ListSupportedTurnToParameterTypes.

@@ -299,9 +299,9 @@ namespace DeviceMessages
         public override double GetHorizontalAngleOffset()
         {
             this._sensor.CheckConnected();
-            // The offset is read back from the rotation angle, not from a stored copy of the last
-            // value that was set.
-            return this._sensor.Instrument.GetRotationAngle();
+            // The offset is read back from the instrument, not from a stored copy of the last value
+            // that was set.
+            return this._sensor.Instrument.GetHaOffset();
         }
     }
     internal class IdleAnglesStreaming : SynchronizedSsiIdleAnglesBase

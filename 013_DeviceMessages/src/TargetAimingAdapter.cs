@@ -94,7 +94,7 @@ namespace DeviceMessages
             this.sensor.CommandBegin("SetTargetLostScanTime");
             try
             {
-                this.sensor.Instrument.SetDelayMilliseconds(lostTargetScanTime);
+                this.sensor.Instrument.SetDelaySeconds(lostTargetScanTime);
                 return;
             }
             catch (Exception ex)

@@ -16,7 +16,7 @@ namespace DeviceMessages
 			// Checks the connection before reading, so a disconnected instrument is reported
 			// before any read is tried.
 			sensor.CheckConnected();
-			return sensor.Instrument.GetInclinationY();
+			return sensor.Instrument.GetTemperature();
 		}
 	}
 }
