@@ -296,7 +296,7 @@ namespace App.Scanner
         private void ScanFinished()
         {
             ScanningState = ScanState.Stopping;
-            h();
+            ClearSuspendRequest();
             FireScanComplete();
         }
 

@@ -123,7 +123,7 @@ namespace Adapters
                     // also happens on cancel or not found.
                     if (target is DefaultPrismAdvancedTarget)
                     {
-                        ssiTargets.a(target);
+                        ssiTargets.LockTarget(target);
                     }
                     if (str == "Search canceled")
                     {
@@ -156,8 +156,8 @@ namespace Adapters
                         throw new ArgumentException("Unsupported search parameter found.", "parameter");
                     }
                     angles = (SearchParameterRelativeAngles) parameter;
-                    SimulatedTargetProvider mode2 = (SimulatedTargetProvider) this.sensor.GetInterface<ISsiTargets>(InterfaceTypeTotalStation.Target);
-                    ITarget target2 = mode2.GetTarget();
+                    SimulatedTargetProvider targetProvider = (SimulatedTargetProvider) this.sensor.GetInterface<ISsiTargets>(InterfaceTypeTotalStation.Target);
+                    ITarget target2 = targetProvider.GetTarget();
                     if (target2 == null)
                     {
                         throw new NoTargetConfiguredException();
@@ -174,7 +174,7 @@ namespace Adapters
                     string str2 = this.sensor.Simulator.Search(angles);
                     if (target2 is DefaultPrismAdvancedTarget)
                     {
-                        mode2.a(target2);
+                        targetProvider.LockTarget(target2);
                     }
                     if (str2 == "Search canceled")
                     {

@@ -9,7 +9,7 @@ namespace Adapters
         /// Locks an advanced prism target and reports it as changed.
         /// </summary>
         /// <param name="target">The advanced prism target that has been found.</param>
-        internal void a(ITarget target)
+        internal void LockTarget(ITarget target)
         {
             ((DefaultPrismAdvancedTarget)target).SetState(TargetState.Locked);
             this.OnTargetChanged(target);

@@ -167,7 +167,7 @@ namespace Adapters
                             // Auto mode and Stage1. Later ticks keep raising the count past 3, so
                             // it does not fire again until a target change resets the count to
                             // zero.
-                            this.a(this.currentTarget);
+                            this.LockTarget(this.currentTarget);
                         }
                     }
                 }

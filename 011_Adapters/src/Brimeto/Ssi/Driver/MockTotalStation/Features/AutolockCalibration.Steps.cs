@@ -15,17 +15,17 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         /// <param name="calibrationBase">The calibration feature that hosts this calibration.</param>
         public AutolockCalibration(MockSensor sensor, SsiCalibrationBase calibrationBase)
         {
-            z = sensor;
-            aa = calibrationBase;
+            this.sensor = sensor;
+            this.calibrationBase = calibrationBase;
 
             Step1AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
             Step2MeasureOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, _ => { });
-            Step3ChangeFace = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, b);
+            Step3ChangeFace = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, ChangeFace);
             Step4AimToTarget = new CalibrationStepManual(ManualAction.AimToTarget);
             Step5MeasureOnFace2 = new CalibrationStepAutomatic(AutomaticAction.Measure, _ => { });
-            Step6Results = new CalibrationStepResult(a);
+            Step6Results = new CalibrationStepResult(CalculateResults);
 
-            ab = new CalibrationRunner(OnCalibrationStepChanged,
+            calibrationRunner = new CalibrationRunner(OnCalibrationStepChanged,
                 Step1AimToTarget,
                 Step2MeasureOnFace1,
                 Step3ChangeFace,
@@ -40,18 +40,18 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         /// <param name="parameters">The calibration parameters.</param>
         public override void RunCalibrationBlocking(IEnumerable<ICalibrationParameter> parameters)
         {
-            z.ThrowSensorErrors();
-            aa.ActiveCalibrationType = Type;
+            sensor.ThrowSensorErrors();
+            calibrationBase.ActiveCalibrationType = Type;
             try
             {
-                if (ab.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
+                if (calibrationRunner.RunSteps(parameters.ToArray()) == CalibrationState.CalibrationCanceled)
                 {
                     throw new Brimeto.Ssi.OperationCanceledException("Operation has been canceled.");
                 }
             }
             finally
             {
-                aa.ActiveCalibrationType = CalibrationType.None;
+                calibrationBase.ActiveCalibrationType = CalibrationType.None;
             }
         }
     }

@@ -18,15 +18,15 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         /// <summary>
         /// Sensor instance for calibration.
         /// </summary>
-        private readonly MockSensor z;
+        private readonly MockSensor sensor;
         /// <summary>
         /// Calibration base instance for calibration.
         /// </summary>
-        private readonly SsiCalibrationBase aa;
+        private readonly SsiCalibrationBase calibrationBase;
         /// <summary>
         /// Calibration runner instance for calibration.
         /// </summary>
-        private readonly CalibrationRunner ab;
+        private readonly CalibrationRunner calibrationRunner;
 
         #region ICalibrationContainer Members
 
@@ -108,7 +108,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         /// Result step: always returns a single collimation error of zero on both axes, whatever
         /// parameters were collected.
         /// </summary>
-        private IEnumerable<ICalibrationResult> a(IEnumerable<ICalibrationParameter> parameters)
+        private IEnumerable<ICalibrationResult> CalculateResults(IEnumerable<ICalibrationParameter> parameters)
         {
             // Zeros make the simulated instrument look perfectly collimated, so any correction
             // applied from it leaves angles unchanged.
@@ -124,18 +124,18 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         {
             // The steps belong to the runner, so their order and pauses are decided there, not
             // here.
-            get { return this.ab.Steps; }
+            get { return this.calibrationRunner.Steps; }
         }
 
         /// <summary>
         /// Step that turns the instrument to the other face; the parameters are ignored, and errors
         /// from the simulator are not checked first.
         /// </summary>
-        private void b(IEnumerable<ICalibrationParameter> p)
+        private void ChangeFace(IEnumerable<ICalibrationParameter> p)
         {
             // Changes face each time it runs, so an even number of runs returns the instrument to
             // where it started.
-            z.Simulator.ChangeFace();
+            sensor.Simulator.ChangeFace();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         /// <summary>
         /// Sensor connection object.
         /// </summary>
-        private readonly MockSensor am;
+        private readonly MockSensor sensor;
 
         /// <summary>
         /// Constructor
@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         public SsiHorizontalAngleAdjustment(MockSensor sensor)
         {
             // The sensor gives both the error checks and the simulator that holds the offset.
-            this.am = sensor;
+            this.sensor = sensor;
         }
 
         #region ISsiAngleAdjustment Members
@@ -35,9 +35,9 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         public override void SetHorizontalAngleOffset(double horizontalAngleOffset)
         {
             // Checked first so an injected sensor error leaves the previous offset in place.
-            this.am.ThrowSensorErrors();
+            this.sensor.ThrowSensorErrors();
             // Any double is passed through, with no range limit or angle wrap in this method.
-            this.am.Simulator.SetHorizontalAngleAdjustment(horizontalAngleOffset);
+            this.sensor.Simulator.SetHorizontalAngleAdjustment(horizontalAngleOffset);
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace Brimeto.Ssi.Driver.MockTotalStation.Features
         public override double GetHorizontalAngleOffset()
         {
             // Reads can fail the same way as writes, so callers must handle sensor errors on both.
-            this.am.ThrowSensorErrors();
-            return this.am.Simulator.GetHorizontalAngleAdjustment();
+            this.sensor.ThrowSensorErrors();
+            return this.sensor.Simulator.GetHorizontalAngleAdjustment();
         }
 
         #endregion

@@ -6,7 +6,7 @@ namespace App.Scanner
         /// Ends a suspended scan that is being stopped: its suspend request is cleared, as no scan
         /// loop is left to answer it.
         /// </summary>
-        private void h()
+        private void ClearSuspendRequest()
         {
             _suspend = false;
         }
