@@ -74,40 +74,40 @@ internal partial class SwigBootstrap {
 	public static extern void delete_ITrackerCollimationErrorProxy(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_TSObservationContainerProxy")]
-	public static extern void ix(HandleRef jarg1);
+	public static extern void delete_TSObservationContainerProxy(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_TSObservationContainerProxy__SWIG_0")]
-	public static extern IntPtr iv(HandleRef jarg1);
+	public static extern IntPtr new_TSObservationContainerProxy__SWIG_0(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_TSObservationContainerProxy__SWIG_1")]
-	public static extern IntPtr iw();
+	public static extern IntPtr new_TSObservationContainerProxy__SWIG_1();
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_TSObservationContainerProxy_getObservations")]
-	public static extern IntPtr iy(HandleRef jarg1);
+	public static extern IntPtr TSObservationContainerProxy_getObservations(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_TSObservationContainerProxy__SWIG_2")]
-	public static extern IntPtr iz(HandleRef jarg1);
+	public static extern IntPtr new_TSObservationContainerProxy__SWIG_2(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_TurningStateChangedEventProxy")]
-	public static extern void ma(HandleRef jarg1);
+	public static extern void delete_TurningStateChangedEventProxy(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_TurningStateChangedEventProxy__SWIG_0")]
-	public static extern IntPtr mb(int jarg1);
+	public static extern IntPtr new_TurningStateChangedEventProxy__SWIG_0(int jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_TurningStateChangedEventProxy_getTurningState")]
-	public static extern int mc(HandleRef jarg1);
+	public static extern int TurningStateChangedEventProxy_getTurningState(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_TurnToFeatureTypeVector")]
-	public static extern void abo(HandleRef jarg1);
+	public static extern void delete_TurnToFeatureTypeVector(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_TurnToFeatureTypeVector_size")]
-	public static extern uint abl(HandleRef jarg1);
+	public static extern uint TurnToFeatureTypeVector_size(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_TurnToFeatureTypeVector_getitem")]
-	public static extern int abm(HandleRef jarg1, int jarg2);
+	public static extern int TurnToFeatureTypeVector_getitem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_TurnToFeatureTypeVector__SWIG_0")]
-	public static extern IntPtr abn();
+	public static extern IntPtr new_TurnToFeatureTypeVector__SWIG_0();
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_MeasurementStateChangedEventProxy")]
 	public static extern void DeleteMeasurementStateChangedEventProxy(HandleRef jarg1);
@@ -230,96 +230,96 @@ internal partial class SwigBootstrap {
 	public static extern IntPtr ICalibrationRequirementVerticalAngleProxy_getCalibrationRequirementVerticalAngle(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_InstrumentErrorVector")]
-	public static extern void agg(HandleRef jarg1);
+	public static extern void delete_InstrumentErrorVector(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Clear")]
-	public static extern void afh(HandleRef jarg1);
+	public static extern void InstrumentErrorVector_Clear(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Add")]
-	public static extern void afi(HandleRef jarg1, HandleRef jarg2);
+	public static extern void InstrumentErrorVector_Add(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_size")]
-	public static extern uint afj(HandleRef jarg1);
+	public static extern uint InstrumentErrorVector_size(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_capacity")]
-	public static extern uint afk(HandleRef jarg1);
+	public static extern uint InstrumentErrorVector_capacity(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_reserve")]
-	public static extern void afl(HandleRef jarg1, uint jarg2);
+	public static extern void InstrumentErrorVector_reserve(HandleRef jarg1, uint jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_InstrumentErrorVector__SWIG_0")]
-	public static extern IntPtr afm();
+	public static extern IntPtr new_InstrumentErrorVector__SWIG_0();
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_InstrumentErrorVector__SWIG_1")]
-	public static extern IntPtr afn(HandleRef jarg1);
+	public static extern IntPtr new_InstrumentErrorVector__SWIG_1(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_InstrumentErrorVector__SWIG_2")]
-	public static extern IntPtr afo(int jarg1);
+	public static extern IntPtr new_InstrumentErrorVector__SWIG_2(int jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_getitemcopy")]
-	public static extern IntPtr afp(HandleRef jarg1, int jarg2);
+	public static extern IntPtr InstrumentErrorVector_getitemcopy(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_getitem")]
-	public static extern IntPtr afq(HandleRef jarg1, int jarg2);
+	public static extern IntPtr InstrumentErrorVector_getitem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_setitem")]
-	public static extern void afr(HandleRef jarg1, int jarg2, HandleRef jarg3);
+	public static extern void InstrumentErrorVector_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_AddRange")]
-	public static extern void afs(HandleRef jarg1, HandleRef jarg2);
+	public static extern void InstrumentErrorVector_AddRange(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_GetRange")]
-	public static extern IntPtr aft(HandleRef jarg1, int jarg2, int jarg3);
+	public static extern IntPtr InstrumentErrorVector_GetRange(HandleRef jarg1, int jarg2, int jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Insert")]
-	public static extern void afu(HandleRef jarg1, int jarg2, HandleRef jarg3);
+	public static extern void InstrumentErrorVector_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_InsertRange")]
-	public static extern void afv(HandleRef jarg1, int jarg2, HandleRef jarg3);
+	public static extern void InstrumentErrorVector_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_RemoveAt")]
-	public static extern void afw(HandleRef jarg1, int jarg2);
+	public static extern void InstrumentErrorVector_RemoveAt(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_RemoveRange")]
-	public static extern void afx(HandleRef jarg1, int jarg2, int jarg3);
+	public static extern void InstrumentErrorVector_RemoveRange(HandleRef jarg1, int jarg2, int jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Repeat")]
-	public static extern IntPtr afy(HandleRef jarg1, int jarg2);
+	public static extern IntPtr InstrumentErrorVector_Repeat(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Reverse")]
-	public static extern void afz(HandleRef jarg1);
+	public static extern void InstrumentErrorVector_Reverse(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Reverse__SWIG_1")]
-	public static extern void aga(HandleRef jarg1, int jarg2, int jarg3);
+	public static extern void InstrumentErrorVector_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_SetRange")]
-	public static extern void agb(HandleRef jarg1, int jarg2, HandleRef jarg3);
+	public static extern void InstrumentErrorVector_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Contains")]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern bool agc(HandleRef jarg1, HandleRef jarg2);
+	public static extern bool InstrumentErrorVector_Contains(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_IndexOf")]
-	public static extern int agd(HandleRef jarg1, HandleRef jarg2);
+	public static extern int InstrumentErrorVector_IndexOf(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_LastIndexOf")]
-	public static extern int age(HandleRef jarg1, HandleRef jarg2);
+	public static extern int InstrumentErrorVector_LastIndexOf(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentErrorVector_Remove")]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern bool agf(HandleRef jarg1, HandleRef jarg2);
+	public static extern bool InstrumentErrorVector_Remove(HandleRef jarg1, HandleRef jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_InstrumentFaceVector")]
-	public static extern void abs(HandleRef jarg1);
+	public static extern void delete_InstrumentFaceVector(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentFaceVector_size")]
-	public static extern uint abp(HandleRef jarg1);
+	public static extern uint InstrumentFaceVector_size(HandleRef jarg1);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_InstrumentFaceVector_getitem")]
-	public static extern int abq(HandleRef jarg1, int jarg2);
+	public static extern int InstrumentFaceVector_getitem(HandleRef jarg1, int jarg2);
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_new_InstrumentFaceVector__SWIG_0")]
-	public static extern IntPtr abr();
+	public static extern IntPtr new_InstrumentFaceVector__SWIG_0();
 
 	[DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint="CSharp_delete_IntVectorTS")]
 	public static extern void delete_IntVectorTS(HandleRef jarg1);

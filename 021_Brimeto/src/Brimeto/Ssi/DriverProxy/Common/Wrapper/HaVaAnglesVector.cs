@@ -6,7 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>, ICollection<HaVaAnglesProxy> {
-  private HandleRef cj;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   /// <summary>
@@ -15,13 +15,13 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   /// </summary>
   public HaVaAnglesVector(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    cj = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(HaVaAnglesVector obj) {
     // A null wrapper maps to a zero handle, so methods taking another vector pass a null pointer
     // to the native call instead of throwing here.
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.cj;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~HaVaAnglesVector() {
@@ -30,16 +30,16 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
 
   public virtual void Dispose() {
     lock(this) {
-      if(cj.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwn) {
           // The flag is cleared before the delete call, so a second Dispose, or the finalizer
           // running after an explicit Dispose, never deletes the same native vector twice.
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_HaVaAnglesVector(cj);
+          BrimetoSsiCommonPINVOKE.delete_HaVaAnglesVector(swigCPtr);
         }
         // Zeroing the handle makes later Dispose calls do nothing and gives getCPtr a zero pointer
         // for this instance.
-        cj = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       // This runs even when the handle was already zero, so a disposed instance is not finalized
       // again.
@@ -224,31 +224,31 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
     }
 
     public void Clear() {
-      BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Clear(cj);
+      BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Clear(swigCPtr);
       // Each native call can only report failure by recording a pending exception, so this check
       // must follow every call to rethrow it as a managed exception.
       if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     }
 
     public void Add(HaVaAnglesProxy x) {
-      BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Add(cj, HaVaAnglesProxy.getCPtr(x));
+      BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Add(swigCPtr, HaVaAnglesProxy.getCPtr(x));
       if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     }
 
   private uint size() {
-    uint ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_size(cj);
+    uint ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_size(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint capacity() {
-    uint ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_capacity(cj);
+    uint ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_capacity(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void reserve(uint n) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_reserve(cj, n);
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_reserve(swigCPtr, n);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -269,7 +269,7 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   }
 
   private HaVaAnglesProxy getitemcopy(int index) {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_getitemcopy(cj, index);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_getitemcopy(swigCPtr, index);
     // The proxy is built with cMemoryOwn false, so disposing or finalizing it never frees native
     // memory; that memory stays with the native side.
     HaVaAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, false);
@@ -278,7 +278,7 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   }
 
   private HaVaAnglesProxy getitem(int index) {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_getitem(cj, index);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_getitem(swigCPtr, index);
     // The wrapper returned by the indexer does not own its native data, so it must not be used
     // after this vector is disposed or after a call that removes or moves its element.
     HaVaAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, false);
@@ -287,17 +287,17 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   }
 
   private void setitem(int index, HaVaAnglesProxy val) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_setitem(cj, index, HaVaAnglesProxy.getCPtr(val));
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_setitem(swigCPtr, index, HaVaAnglesProxy.getCPtr(val));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void AddRange(HaVaAnglesVector values) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_AddRange(cj, HaVaAnglesVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_AddRange(swigCPtr, HaVaAnglesVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public HaVaAnglesVector GetRange(int index, int count) {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_GetRange(cj, index, count);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_GetRange(swigCPtr, index, count);
     // The vector returned by GetRange is created with cMemoryOwn true, so disposing or finalizing
     // it frees its native storage.
     HaVaAnglesVector ret = (cPtr == IntPtr.Zero) ? null : new HaVaAnglesVector(cPtr, true);
@@ -306,22 +306,22 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   }
 
   public void Insert(int index, HaVaAnglesProxy x) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Insert(cj, index, HaVaAnglesProxy.getCPtr(x));
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Insert(swigCPtr, index, HaVaAnglesProxy.getCPtr(x));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void InsertRange(int index, HaVaAnglesVector values) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_InsertRange(cj, index, HaVaAnglesVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_InsertRange(swigCPtr, index, HaVaAnglesVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveAt(int index) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_RemoveAt(cj, index);
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_RemoveAt(swigCPtr, index);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveRange(int index, int count) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_RemoveRange(cj, index, count);
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_RemoveRange(swigCPtr, index, count);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -335,40 +335,40 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
   }
 
   public void Reverse() {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Reverse__SWIG_0(cj);
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Reverse__SWIG_0(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Reverse(int index, int count) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Reverse__SWIG_1(cj, index, count);
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Reverse__SWIG_1(swigCPtr, index, count);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetRange(int index, HaVaAnglesVector values) {
-    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_SetRange(cj, index, HaVaAnglesVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.HaVaAnglesVector_SetRange(swigCPtr, index, HaVaAnglesVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool Contains(HaVaAnglesProxy value) {
-    bool ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Contains(cj, HaVaAnglesProxy.getCPtr(value));
+    bool ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Contains(swigCPtr, HaVaAnglesProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int IndexOf(HaVaAnglesProxy value) {
-    int ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_IndexOf(cj, HaVaAnglesProxy.getCPtr(value));
+    int ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_IndexOf(swigCPtr, HaVaAnglesProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int LastIndexOf(HaVaAnglesProxy value) {
-    int ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_LastIndexOf(cj, HaVaAnglesProxy.getCPtr(value));
+    int ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_LastIndexOf(swigCPtr, HaVaAnglesProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Remove(HaVaAnglesProxy value) {
-    bool ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Remove(cj, HaVaAnglesProxy.getCPtr(value));
+    bool ret = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_Remove(swigCPtr, HaVaAnglesProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -27,8 +27,8 @@ public partial class ICorrectionDataReceivedListenerProxy : IDisposable {
         if (swigCMemOwn) {
           swigCMemOwn = false;
           NativeGnss.CSharp_delete_ICorrectionDataReceivedListenerProxy(swigCPtr);
-          // Only an owning wrapper removes its entry from des; a non-owning wrapper never added
-          // one through the constructor path.
+          // Only an owning wrapper removes its entry from swigGCHandleMap; a non-owning wrapper
+          // never added one through the constructor path.
           SwigUnDirectorConnect();
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -72,29 +72,29 @@ public partial class ICorrectionDataReceivedListenerProxy : IDisposable {
     // The object is registered, and the callback connected, only when a derived class overrides
     // the callback.
     if(SwigDerivedClassHasMethod("onCorrectionDataReceivedUpdate", swigMethodTypes0))
-      lock(des) {
-        des.Add(swigCPtr.Handle, swigGCHandle);
+      lock(swigGCHandleMap) {
+        swigGCHandleMap.Add(swigCPtr.Handle, swigGCHandle);
       }
     NativeGnss.CSharp_ICorrectionDataReceivedListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("onCorrectionDataReceivedUpdate", swigMethodTypes0) ? swigDelegateICorrectionDataReceivedListenerProxy_0 : null);
   }
 
   void SwigUnDirectorConnect() {
-    lock(des) {
-      des.Remove(swigCPtr.Handle);
+    lock(swigGCHandleMap) {
+      swigGCHandleMap.Remove(swigCPtr.Handle);
     }
   }
 
   /// <summary>
   /// Native code calls this static trampoline with its own pointer, which is mapped back to the
-  /// managed listener through des.
+  /// managed listener through swigGCHandleMap.
   /// </summary>
   private static void SwigDirectorICorrectionDataReceivedListenerProxy_onCorrectionDataReceivedUpdate(IntPtr intPtr, IntPtr ntripDataReceivedUpdate) {
       GCHandle gch;
 
-      lock (des) {
+      lock (swigGCHandleMap) {
         // The lookup and the call both run under the lock, so disposal cannot remove the entry
-        // mid-call; the handler must not block on another thread that takes des.
-        gch = (GCHandle)des[intPtr];
+        // mid-call; the handler must not block on another thread that takes swigGCHandleMap.
+        gch = (GCHandle)swigGCHandleMap[intPtr];
         ((ICorrectionDataReceivedListenerProxy)gch.Target).onCorrectionDataReceivedUpdate(new CorrectionDataReceivedUpdateProxy(ntripDataReceivedUpdate, false));
       }
 
@@ -115,7 +115,7 @@ public partial class ICorrectionDataReceivedListenerProxy : IDisposable {
   /// This maps each native listener pointer to its managed object and is shared by all instances;
   /// access is guarded by locking it.
   /// </summary>
-  private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> des = new System.Collections.Generic.Dictionary<IntPtr, GCHandle> ();
+  private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigGCHandleMap = new System.Collections.Generic.Dictionary<IntPtr, GCHandle> ();
 }
 
 }

@@ -40,7 +40,7 @@ public class TSObservationContainerProxy : IDisposable {
           // Ownership is cleared before the native delete, so a second Dispose will not free the
           // object again.
           swigCMemOwn = false;
-          global::AutolockCalibration.SwigBootstrap.ix(swigCPtr);
+          global::AutolockCalibration.SwigBootstrap.delete_TSObservationContainerProxy(swigCPtr);
         }
         // The handle is zeroed even when the native object is not owned, so later calls pass a
         // null pointer.
@@ -75,22 +75,22 @@ public class TSObservationContainerProxy : IDisposable {
   /// Each constructor checks for a pending native exception right after the native call, so a
   /// failed native constructor throws here instead of leaving a half-built proxy.
   /// </summary>
-  public TSObservationContainerProxy(IObservationVector observations) : this(global::AutolockCalibration.SwigBootstrap.iv(IObservationVector.GetCPtr(observations)), true) {
+  public TSObservationContainerProxy(IObservationVector observations) : this(global::AutolockCalibration.SwigBootstrap.new_TSObservationContainerProxy__SWIG_0(IObservationVector.GetCPtr(observations)), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
-  public TSObservationContainerProxy() : this(global::AutolockCalibration.SwigBootstrap.iw(), true) {
+  public TSObservationContainerProxy() : this(global::AutolockCalibration.SwigBootstrap.new_TSObservationContainerProxy__SWIG_1(), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public IObservationVector getObservations() {
     // The returned vector is marked as owned, so it frees its native copy when disposed.
-    IObservationVector ret = new IObservationVector(global::AutolockCalibration.SwigBootstrap.iy(swigCPtr), true);
+    IObservationVector ret = new IObservationVector(global::AutolockCalibration.SwigBootstrap.TSObservationContainerProxy_getObservations(swigCPtr), true);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
-  public TSObservationContainerProxy(TSObservationContainerProxy copyMe) : this(global::AutolockCalibration.SwigBootstrap.iz(TSObservationContainerProxy.GetHandle(copyMe)), true) {
+  public TSObservationContainerProxy(TSObservationContainerProxy copyMe) : this(global::AutolockCalibration.SwigBootstrap.new_TSObservationContainerProxy__SWIG_2(TSObservationContainerProxy.GetHandle(copyMe)), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 }
@@ -120,7 +120,7 @@ public class TurningStateChangedEventProxy : IDisposable {
 	    System.Threading.Monitor.Enter(lockvar, ref isDone);
         if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
           swigCMemOwn = false;
-          global::AutolockCalibration.SwigBootstrap.ma(swigCPtr);
+          global::AutolockCalibration.SwigBootstrap.delete_TurningStateChangedEventProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
 	    GC.SuppressFinalize ( this );
@@ -146,12 +146,12 @@ public class TurningStateChangedEventProxy : IDisposable {
   /// <summary>
   /// The enum is passed to native code as its underlying int value.
   /// </summary>
-  public TurningStateChangedEventProxy(TurningStateProxy turningState) : this(global::AutolockCalibration.SwigBootstrap.mb((int)turningState), true) {
+  public TurningStateChangedEventProxy(TurningStateProxy turningState) : this(global::AutolockCalibration.SwigBootstrap.new_TurningStateChangedEventProxy__SWIG_0((int)turningState), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public TurningStateProxy getTurningState() {
-    int ret = (int)global::AutolockCalibration.SwigBootstrap.mc(swigCPtr);
+    int ret = (int)global::AutolockCalibration.SwigBootstrap.TurningStateChangedEventProxy_getTurningState(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return (TurningStateProxy)ret;
   }
@@ -186,7 +186,7 @@ public class TurnToFeatureTypeVector : System.Collections.Generic.IEnumerable<Tu
 	    System.Threading.Monitor.Enter(lockvar, ref isDone);
         if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
           swigCMemOwn = false;
-          global::AutolockCalibration.SwigBootstrap.abo(swigCPtr);
+          global::AutolockCalibration.SwigBootstrap.delete_TurnToFeatureTypeVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
 	    GC.SuppressFinalize ( this );
@@ -275,7 +275,7 @@ public class TurnToFeatureTypeVector : System.Collections.Generic.IEnumerable<Tu
   }
 
   public uint size() {
-    uint ret = global::AutolockCalibration.SwigBootstrap.abl(swigCPtr);
+    uint ret = global::AutolockCalibration.SwigBootstrap.TurnToFeatureTypeVector_size(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
@@ -283,12 +283,12 @@ public class TurnToFeatureTypeVector : System.Collections.Generic.IEnumerable<Tu
   public TurnToFeatureTypeProxy getitem(int index) {
     // No range check is done on this side; an index outside the vector is reported by native code
     // as a pending exception and thrown on the next line.
-    int ret = (int)global::AutolockCalibration.SwigBootstrap.abm(swigCPtr, index);
+    int ret = (int)global::AutolockCalibration.SwigBootstrap.TurnToFeatureTypeVector_getitem(swigCPtr, index);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return (TurnToFeatureTypeProxy)ret;
   }
 
-  public TurnToFeatureTypeVector() : this(global::AutolockCalibration.SwigBootstrap.abn(), true) {
+  public TurnToFeatureTypeVector() : this(global::AutolockCalibration.SwigBootstrap.new_TurnToFeatureTypeVector__SWIG_0(), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 

@@ -48,7 +48,7 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
         // Ownership is cleared before the native release, so a reentrant or repeated Dispose skips
         // it.
         swigCMemOwn = false;
-        global::AutolockCalibration.SwigBootstrap.agg(swigCPtr);
+        global::AutolockCalibration.SwigBootstrap.delete_InstrumentErrorVector(swigCPtr);
       }
       // The handle is reset even when this wrapper did not own the memory, so later calls see a
       // zero handle.
@@ -248,7 +248,7 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   }
 
   public void Clear() {
-    global::AutolockCalibration.SwigBootstrap.afh(swigCPtr);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Clear(swigCPtr);
     // Every native call is followed by this check, so an error raised on the native side surfaces
     // as a managed exception right after the call.
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
@@ -257,27 +257,27 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
 
   public void Add(IInstrumentErrorProxy x) {
     // Stores the pointer held by the proxy; a null proxy passes a zero pointer to the native side.
-    global::AutolockCalibration.SwigBootstrap.afi(swigCPtr, IInstrumentErrorProxy.getCPtr(x));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Add(swigCPtr, IInstrumentErrorProxy.getCPtr(x));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   private uint size() {
-    uint ret = global::AutolockCalibration.SwigBootstrap.afj(swigCPtr);
+    uint ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_size(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
   private uint capacity() {
-    uint ret = global::AutolockCalibration.SwigBootstrap.afk(swigCPtr);
+    uint ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_capacity(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
   private void reserve(uint n) {
-    global::AutolockCalibration.SwigBootstrap.afl(swigCPtr, n);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_reserve(swigCPtr, n);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
@@ -285,23 +285,23 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   /// <summary>
   /// The new native list is owned by this wrapper and is released by Dispose.
   /// </summary>
-  public InstrumentErrorVector() : this(global::AutolockCalibration.SwigBootstrap.afm(), true) {
+  public InstrumentErrorVector() : this(global::AutolockCalibration.SwigBootstrap.new_InstrumentErrorVector__SWIG_0(), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   /// <summary>
   /// The other list is passed by handle; a null other becomes a zero handle.
   /// </summary>
-  public InstrumentErrorVector(InstrumentErrorVector other) : this(global::AutolockCalibration.SwigBootstrap.afn(InstrumentErrorVector.GetHandle(other)), true) {
+  public InstrumentErrorVector(InstrumentErrorVector other) : this(global::AutolockCalibration.SwigBootstrap.new_InstrumentErrorVector__SWIG_1(InstrumentErrorVector.GetHandle(other)), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
-  public InstrumentErrorVector(int capacity) : this(global::AutolockCalibration.SwigBootstrap.afo(capacity), true) {
+  public InstrumentErrorVector(int capacity) : this(global::AutolockCalibration.SwigBootstrap.new_InstrumentErrorVector__SWIG_2(capacity), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   private IInstrumentErrorProxy getitemcopy(int index) {
-    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.afp(swigCPtr, index);
+    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_getitemcopy(swigCPtr, index);
     // Element wrappers do not own their memory, so they are only valid while this list and that
     // slot are alive.
     IInstrumentErrorProxy ret = (cPtr == IntPtr.Zero) ? null : new IInstrumentErrorProxy(cPtr, false);
@@ -311,7 +311,7 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   }
 
   private IInstrumentErrorProxy getitem(int index) {
-    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.afq(swigCPtr, index);
+    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_getitem(swigCPtr, index);
     // The wrapper points into the list, so a later Insert, Remove or Clear can invalidate it.
     IInstrumentErrorProxy ret = (cPtr == IntPtr.Zero) ? null : new IInstrumentErrorProxy(cPtr, false);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
@@ -320,19 +320,19 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   }
 
   private void setitem(int index, IInstrumentErrorProxy val) {
-    global::AutolockCalibration.SwigBootstrap.afr(swigCPtr, index, IInstrumentErrorProxy.getCPtr(val));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_setitem(swigCPtr, index, IInstrumentErrorProxy.getCPtr(val));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void AddRange(InstrumentErrorVector values) {
-    global::AutolockCalibration.SwigBootstrap.afs(swigCPtr, InstrumentErrorVector.GetHandle(values));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_AddRange(swigCPtr, InstrumentErrorVector.GetHandle(values));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public InstrumentErrorVector GetRange(int index, int count) {
-    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.aft(swigCPtr, index, count);
+    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_GetRange(swigCPtr, index, count);
     // The returned sub-list owns its own native memory and should be disposed separately.
     InstrumentErrorVector ret = (cPtr == IntPtr.Zero) ? null : new InstrumentErrorVector(cPtr, true);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
@@ -341,31 +341,31 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   }
 
   public void Insert(int index, IInstrumentErrorProxy x) {
-    global::AutolockCalibration.SwigBootstrap.afu(swigCPtr, index, IInstrumentErrorProxy.getCPtr(x));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Insert(swigCPtr, index, IInstrumentErrorProxy.getCPtr(x));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void InsertRange(int index, InstrumentErrorVector values) {
-    global::AutolockCalibration.SwigBootstrap.afv(swigCPtr, index, InstrumentErrorVector.GetHandle(values));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_InsertRange(swigCPtr, index, InstrumentErrorVector.GetHandle(values));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void RemoveAt(int index) {
-    global::AutolockCalibration.SwigBootstrap.afw(swigCPtr, index);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_RemoveAt(swigCPtr, index);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void RemoveRange(int index, int count) {
-    global::AutolockCalibration.SwigBootstrap.afx(swigCPtr, index, count);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_RemoveRange(swigCPtr, index, count);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public static InstrumentErrorVector Repeat(IInstrumentErrorProxy value, int count) {
-    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.afy(IInstrumentErrorProxy.getCPtr(value), count);
+    IntPtr cPtr = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Repeat(IInstrumentErrorProxy.getCPtr(value), count);
     // The new list is owned by the returned wrapper; a zero pointer from the native side gives
     // null.
     InstrumentErrorVector ret = (cPtr == IntPtr.Zero) ? null : new InstrumentErrorVector(cPtr, true);
@@ -375,25 +375,25 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   }
 
   public void Reverse() {
-    global::AutolockCalibration.SwigBootstrap.afz(swigCPtr);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Reverse(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void Reverse(int index, int count) {
-    global::AutolockCalibration.SwigBootstrap.aga(swigCPtr, index, count);
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Reverse__SWIG_1(swigCPtr, index, count);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public void SetRange(int index, InstrumentErrorVector values) {
-    global::AutolockCalibration.SwigBootstrap.agb(swigCPtr, index, InstrumentErrorVector.GetHandle(values));
+    global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_SetRange(swigCPtr, index, InstrumentErrorVector.GetHandle(values));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
   public bool Contains(IInstrumentErrorProxy value) {
-    bool ret = global::AutolockCalibration.SwigBootstrap.agc(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
+    bool ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Contains(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
@@ -403,21 +403,21 @@ public partial class InstrumentErrorVector : IDisposable, System.Collections.IEn
   /// Search is done on the native side using the pointer held by the proxy.
   /// </summary>
   public int IndexOf(IInstrumentErrorProxy value) {
-    int ret = global::AutolockCalibration.SwigBootstrap.agd(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
+    int ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_IndexOf(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
   public int LastIndexOf(IInstrumentErrorProxy value) {
-    int ret = global::AutolockCalibration.SwigBootstrap.age(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
+    int ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_LastIndexOf(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
   public bool Remove(IInstrumentErrorProxy value) {
-    bool ret = global::AutolockCalibration.SwigBootstrap.agf(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
+    bool ret = global::AutolockCalibration.SwigBootstrap.InstrumentErrorVector_Remove(swigCPtr, IInstrumentErrorProxy.getCPtr(value));
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe)
       throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;

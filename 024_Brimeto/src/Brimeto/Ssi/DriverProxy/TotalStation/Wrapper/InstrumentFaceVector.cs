@@ -34,7 +34,7 @@ public class InstrumentFaceVector : System.Collections.Generic.IEnumerable<Instr
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
-        global::AutolockCalibration.SwigBootstrap.abs(swigCPtr);
+        global::AutolockCalibration.SwigBootstrap.delete_InstrumentFaceVector(swigCPtr);
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
@@ -128,19 +128,19 @@ public class InstrumentFaceVector : System.Collections.Generic.IEnumerable<Instr
   }
 
   public uint size() {
-    uint ret = global::AutolockCalibration.SwigBootstrap.abp(swigCPtr);
+    uint ret = global::AutolockCalibration.SwigBootstrap.InstrumentFaceVector_size(swigCPtr);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
   public InstrumentFaceProxy getitem(int index) {
     // The native result is cast directly, so any other type throws InvalidCastException here.
-    InstrumentFaceProxy ret = (InstrumentFaceProxy)global::AutolockCalibration.SwigBootstrap.abq(swigCPtr, index);
+    InstrumentFaceProxy ret = (InstrumentFaceProxy)global::AutolockCalibration.SwigBootstrap.InstrumentFaceVector_getitem(swigCPtr, index);
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
     return ret;
   }
 
-  public InstrumentFaceVector() : this(global::AutolockCalibration.SwigBootstrap.abr(), true) {
+  public InstrumentFaceVector() : this(global::AutolockCalibration.SwigBootstrap.new_InstrumentFaceVector__SWIG_0(), true) {
     if (global::AutolockCalibration.SwigBootstrap.PendingException.IsSafe) throw global::AutolockCalibration.SwigBootstrap.PendingException.TakePendingException();
   }
 
