@@ -8,6 +8,7 @@ using Brimeto.Ssi;
 using Brimeto.Ssi.Components.Controls.Frame;
 using Brimeto.Ssi.Components.Controls.Rtk;
 using Brimeto.Ssi.Components.Controls.Vision;
+using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Rtk;
 using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Gnss.Rtk;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
@@ -72,6 +73,54 @@ namespace Brimeto.Tests.Controls
             using (var panel = RtkControlFactory.CreateLinkParameterControl(LinkParameterType.InternalRadio, rtk))
             {
                 Assert.Equal(7, ((ILinkParameterInternalRadioSettings)panel.LinkParameter).ChannelId);
+            }
+        }
+
+        [Fact]
+        public void RtkPanelOfAnExistingSettingIsTheOneItsTypeGets()
+        {
+            var links = new Dictionary<LinkParameterType, Type>
+            {
+                { LinkParameterType.ControllerInternet, typeof(ILinkParameterControllerInternetSettings) },
+                { LinkParameterType.Satellite, typeof(ILinkParameterSatelliteSettings) }
+            };
+            var sources = new Dictionary<CorrectionDataSourceType, Type>
+            {
+                { CorrectionDataSourceType.DirectIP, typeof(ICorrectionDataSourceDirectIPSettings) },
+                { CorrectionDataSourceType.DirectIPBase, typeof(ICorrectionDataSourceDirectIPBaseSettings) }
+            };
+            var rtk = new Fake(typeof(ISsiRtkSurvey))
+                .With("CreateLinkParameter", (Func<LinkParameterType, ILinkParameter>)(type => new Fake(links[type]).With("Type", type).As<ILinkParameter>()))
+                .With("CreateCorrectionDataSource", (Func<CorrectionDataSourceType, ICorrectionDataSource>)(type => new Fake(sources[type]).With("Type", type).As<ICorrectionDataSource>()))
+                .As<ISsiRtkSurvey>();
+
+            foreach (var type in links.Keys)
+            {
+                using (var byType = RtkControlFactory.CreateLinkParameterControl(type, rtk))
+                using (var bySetting = RtkControlFactory.CreateLinkParameterControl(byType.LinkParameter, rtk))
+                {
+                    Assert.Equal(byType.GetType(), bySetting.GetType());
+                }
+            }
+            foreach (var type in sources.Keys)
+            {
+                using (var byType = RtkControlFactory.CreateCorrectionDataSourceControl(type, rtk))
+                using (var bySource = RtkControlFactory.CreateCorrectionDataSourceControl(byType.CorrectionDataSource, rtk))
+                {
+                    Assert.Equal(byType.GetType(), bySource.GetType());
+                }
+            }
+        }
+
+        [Fact]
+        public void RtxViaIpPanelKeepsAStoredStreamItDoesNotList()
+        {
+            var source = new CorrectionDataSourceRtxViaIpSettings { Stream = RTXDataStream.RtxAuto };
+
+            using (var panel = RtkControlFactory.CreateCorrectionDataSourceControl(source, new Fake(typeof(ISsiRtkSurvey)).As<ISsiRtkSurvey>()))
+            {
+                Assert.Same(source, panel.CorrectionDataSource);
+                Assert.Equal(RTXDataStream.RtxAuto, source.Stream);
             }
         }
 

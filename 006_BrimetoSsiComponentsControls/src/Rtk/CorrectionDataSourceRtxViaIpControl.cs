@@ -18,9 +18,10 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
         {
             get
             {
-                // The selected stream is written back on every read. The settings must already be
-                // assigned, because the constructor creates none.
-                CorrectionDataSourceRtxViaIp.Stream = (RTXDataStream)comboBoxDataStream.SelectedItem;
+                // The selected stream is written back on every read. The list is filled only once
+                // settings are assigned; without a selection the stored stream is kept.
+                if (comboBoxDataStream.SelectedItem is RTXDataStream)
+                    CorrectionDataSourceRtxViaIp.Stream = (RTXDataStream)comboBoxDataStream.SelectedItem;
 
                 return CorrectionDataSourceRtxViaIp;
             }

@@ -370,10 +370,10 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                 case LinkParameterType.InternalInternet:
                     return new LinkParameterInternalInternetControl(rtk) { LinkParameter = linkParameter };
                 case LinkParameterType.ControllerInternet:
-                    // In this overload ControllerInternet gets the empty panel. The type-based
-                    // overload gives it LinkParameterControllerInternetControl.
-                    return new EmptyLinkParameterControl(rtk) { LinkParameter = linkParameter };
+                    return new LinkParameterControllerInternetControl(rtk) { LinkParameter = linkParameter };
                 case LinkParameterType.RTXSatellite:
+                    return new EmptyLinkParameterControl(rtk) { LinkParameter = linkParameter };
+                case LinkParameterType.Satellite:
                     return new EmptyLinkParameterControl(rtk) { LinkParameter = linkParameter };
                 case LinkParameterType.InternalModem:
                     return new LinkParameterInternalModemControl(rtk) { LinkParameter = linkParameter };
@@ -387,8 +387,7 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                     return new LinkParameterExternalRadioControl(rtk) { LinkParameter = linkParameter };
                 case LinkParameterType.InternalBluetooth:
                     return new EmptyLinkParameterControl(rtk) { LinkParameter = linkParameter };
-                // Types without a case here throw, even if the type-based overload has a panel for
-                // them.
+                // Types without a case here throw, as in the type-based overload.
                 default:
                     throw new InvalidOperationException(string.Format("No Control for LinkParameterType {0} defined",
                         linkParameter.Type));
@@ -424,6 +423,18 @@ namespace Brimeto.Ssi.Components.Controls.Rtk
                     break;
                 case CorrectionDataSourceType.NTRIPVRS:
                     correctionDataSourceControl = new CorrectionDataSourceNTRIPWithVRSPositionControl(rtk)
+                    {
+                        CorrectionDataSource = correctionDataSource
+                    };
+                    break;
+                case CorrectionDataSourceType.DirectIP:
+                    correctionDataSourceControl = new CorrectionDataSourceDirectIPControl(rtk)
+                    {
+                        CorrectionDataSource = correctionDataSource
+                    };
+                    break;
+                case CorrectionDataSourceType.DirectIPBase:
+                    correctionDataSourceControl = new CorrectionDataSourceDirectIPBaseControl(rtk)
                     {
                         CorrectionDataSource = correctionDataSource
                     };
