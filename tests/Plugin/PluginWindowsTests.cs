@@ -14,6 +14,7 @@ using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Interfaces.Servo;
 using Brimeto.Ssi.Interfaces.Tilt;
 using Brimeto.Ssi.Interfaces.TotalStation;
+using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Stubs.SsdpInstrument;
 using Brimeto.Tests.MockTotalStation;
 using TelreVia;
@@ -293,6 +294,42 @@ namespace Brimeto.Tests.Plugin
                     Assert.Equal(new Rectangle(vision.ClientSize.Width - servo.Width, top.Bottom, servo.Width, status.Top - top.Bottom), servo.Bounds);
                     vision.Close();
                 });
+            }
+        }
+
+        /// <summary>An invalid tracking observation raised on the instrument's thread is shown by the window's own thread.</summary>
+        [Fact]
+        public void CameraWindowShowsAnInvalidTrackingObservationOnItsOwnThread()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                IBrimetoConnect connect = PluginWith(ts.Sensor);
+                string message, idleAngles, shown = null;
+                bool shownOnUiThread = false;
+
+                OnUiThread(() =>
+                {
+                    var vision = OpenCameraWindow(connect, ts.Sensor, out message, out idleAngles);
+                    var status = vision.Controls.OfType<StatusStrip>().Single().Items["ErrorMessages"];
+                    var uiThread = Thread.CurrentThread;
+                    status.TextChanged += (s, e) => shownOnUiThread = Thread.CurrentThread == uiThread;
+                    var measurement = new Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations.ObservationContainer(new IObservation[0]);
+                    var observations = new TrackingObservationsEventArgs(measurement, new InvalidTrackingObservationsException(measurement, true, false, false));
+                    var handler = typeof(VisionForm).GetMethod("TrackingOnNewTrackingObservations", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var instrument = new Thread(() =>
+                    {
+                        try { handler.Invoke(vision, new object[] { ts.Get<ISsiTracking>(), observations }); }
+                        catch (TargetInvocationException) { }
+                    });
+                    instrument.Start();
+                    instrument.Join();
+                    Pump(() => status.Text.Contains("Tilt is out of range"));
+                    shown = status.Text;
+                    vision.Close();
+                });
+
+                Assert.Contains("Tilt is out of range", shown);
+                Assert.True(shownOnUiThread, "the observation was shown from the instrument's thread");
             }
         }
 

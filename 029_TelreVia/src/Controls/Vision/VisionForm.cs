@@ -232,6 +232,12 @@ namespace TelreVia.Controls.Vision
         /// </summary>
         private void TrackingOnNewTrackingObservations(object sender, TrackingObservationsEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<object, TrackingObservationsEventArgs>(TrackingOnNewTrackingObservations), sender, e);
+                return;
+            }
+
             try
             {
                 IObservationContainer measurement = e.GetMeasurement();
