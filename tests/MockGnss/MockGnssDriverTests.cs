@@ -112,6 +112,32 @@ namespace Brimeto.Tests.MockGnss
         }
 
         [Fact]
+        public void OptionCodePositionIsReadTheSameInEveryCulture()
+        {
+            using (var sensor = ConnectedSensor())
+            {
+                var optionCode = sensor.GetInterface<ISsiOptionCode>();
+                var positioning = sensor.GetInterface<ISsiPositioning>();
+                var culture = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    optionCode.InstallOptionCode("initpos:0.8,0.15,420;");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                positioning.StartPositioning(Settings(positioning));
+
+                var position = NextPosition(positioning, SolutionType.Autonomous).Coordinates;
+                Assert.Equal(0.8, position.Latitude, 3);
+                Assert.Equal(0.15, position.Longitude, 3);
+                positioning.StopPositioning();
+            }
+        }
+
+        [Fact]
         public void RtkSurveyCorrectsPositionsUntilEnded()
         {
             using (var sensor = ConnectedSensor())
@@ -227,6 +253,29 @@ namespace Brimeto.Tests.MockGnss
 
                 satellites.StopSatelliteStreaming();
                 Assert.Equal(StreamingState.Stopped, satellites.CurrentStreamingState);
+            }
+        }
+
+        // Draws that always fall above the removal threshold of the satellite reposition step.
+        private sealed class HighDraws : Random
+        {
+            protected override double Sample() { return 0.9; }
+        }
+
+        [Fact]
+        public void RepositioningKeepsTheMinimumOfSatellitesInView()
+        {
+            using (var simulator = new MockSimulator())
+            {
+                typeof(MockSimulator).BaseType.GetField("_random", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(simulator, new HighDraws());
+                var reposition = typeof(MockSimulator).GetMethod("RepositionlSattelites", BindingFlags.Instance | BindingFlags.NonPublic);
+                // One reposition step every 20 ticks; 20 steps remove a satellite each time they can.
+                for (int step = 0; step < 20; step++)
+                {
+                    reposition.Invoke(simulator, null);
+                }
+                var satellites = (System.Collections.ICollection)typeof(MockSimulator).GetField("_satellites", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(simulator);
+                Assert.Equal(10, satellites.Count);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Text.RegularExpressions;
@@ -573,11 +574,11 @@ namespace Brimeto.Ssi.Driver.MockGnss
             if (matches.Count > 0)
             {
 
-                // double.Parse uses the current culture, so the decimal point parses as expected
-                // only where the culture uses '.'.
-                var lat = double.Parse(matches[0].Groups[1].Value);
-                var lon = double.Parse(matches[0].Groups[2].Value);
-                var height = double.Parse(matches[0].Groups[3].Value);
+                // The pattern only admits '.' as the decimal point, so the numbers are parsed with
+                // the invariant culture whatever the current culture is.
+                var lat = double.Parse(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                var lon = double.Parse(matches[0].Groups[2].Value, CultureInfo.InvariantCulture);
+                var height = double.Parse(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
                 // _initialPosition holds latitude first, as the simulator's constructor sets it;
                 // GetRandomizedCoordinates swaps it back when it builds each reported position.
                 this._initialPosition = new Coordinates(lat, lon, height);
@@ -986,7 +987,8 @@ namespace Brimeto.Ssi.Driver.MockGnss
         private void RepositionlSattelites()
         {
             // One draw decides both outcomes: below 0.2 a satellite is added, above 0.8 one is
-            // removed, so each is about 20% likely per call.
+            // removed while more than the minimum are in view, so each is about 20% likely per
+            // call.
             double Val = Rnd.NextDouble();
             const double maxChance = 0.2;
             if (Val < maxChance)
@@ -1025,10 +1027,10 @@ namespace Brimeto.Ssi.Driver.MockGnss
                 });
             }
 
-            if (Val > 0.8)
+            if (Val > 0.8 && _satellites.Count > NumberOfSatellitesInView)
             {
-                // Always removes the second entry; this throws if fewer than two satellites
-                // remain.
+                // Always removes the second entry, and only while more than the minimum number of
+                // satellites are in view.
                 _satellites.RemoveRange(1, 1);
             }
         }
