@@ -72,9 +72,9 @@ namespace DeviceMessages
 			// Listeners are notified before the file is closed, so during the scan-complete event
 			// the file event has not yet fired and the file is still open.
 			base.FireScanComplete();
-			// The file is closed and reported only when the scan ended in ScanIdle; after an abort
-			// or exception the writer stays open.
-			if (cloudWriter != null && ScanningState == ScanState.None)
+			// The file is closed and reported however the scan ended, completed, aborted or with
+			// an exception.
+			if (cloudWriter != null)
 			{
 				CloseCloudWriter();
 			}
@@ -98,7 +98,7 @@ namespace DeviceMessages
 					Created = DateTime.Now,
 					FileName = scanFileName,
 					FilePath = scanFolderPath,
-					Size = (uint)((uint)LatestScanEstimate.PointsNumberScanned * 8u)
+					Size = ((LatestScanEstimate != null) ? (uint)((uint)LatestScanEstimate.PointsNumberScanned * 8u) : 0u)
 				});
 			}
 		}
@@ -255,9 +255,10 @@ namespace DeviceMessages
 			}
 			catch
 			{
-				// On any failure the state returns to ScanIdle, and the writer opened above stays
-				// open.
+				// On any failure the state returns to ScanIdle, and the writer opened above is
+				// closed.
 				ScanningState = ScanState.None;
+				CloseCloudWriter();
 				throw;
 			}
 			finally

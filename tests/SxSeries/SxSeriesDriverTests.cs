@@ -409,6 +409,40 @@ namespace Brimeto.Tests.SxSeries
             }
         }
 
+        [Fact]
+        public void AStoppedScanStillClosesAndReportsItsFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sx-scan-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                using (var sensor = NewSensor())
+                {
+                    var scanner = new Sx.CloudScanner(sensor);
+                    IFileInfo written = null;
+                    scanner.ScanFile += (s, e) => written = e.ScanFileInfo;
+                    Call(scanner, "PrepareScanFile", folder);
+                    scanner.SetScanState(ScanState.Scanning);
+                    var points = (IEnumerable<I3DPoint>)typeof(Sx.PanoramaInstrument).GetMethod("ReadScanPoints", BindingFlags.Static | BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { ScanData(new[] { 1.5f, -2.25f, 0.125f, 200f }), PointFormatType.CartesianCoordinates });
+                    scanner.FireScanDataEvent(points, PointFormatType.CartesianCoordinates);
+                    // StopScan, before any progress was reported; the instrument reports the scan
+                    // complete with its "scan ok" status.
+                    scanner.SetScanState(ScanState.Stopping);
+                    scanner.HandleScanCompletion(null, Sx.ScanCompletionStatus.calrivoScanOk);
+
+                    Assert.Equal(ScanState.Stopped, scanner.ScanningState);
+                    Assert.NotNull(written);
+                    Assert.Equal(new[] { "# x y z red green blue", "1500 -2250 125 0 255 0" },
+                        File.ReadAllLines(Path.Combine(written.FilePath, written.FileName)));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         #endregion
     }
 }
