@@ -261,10 +261,10 @@ namespace DeviceMessages
 					{
 						throw new SsiException("Invalid data file", 0);
 					}
-					// Skips the 4-byte field after the tag; the length passed on still subtracts
-					// only the 10 tag bytes, so it counts these 4 as well.
+					// Skips the 4-byte field after the tag; the length passed on is what follows
+					// the tag and this field.
 					binaryReader.ReadInt32();
-					file.ParseBinaryStream(binaryReader, (int)(memoryStream.Length - 10L));
+					file.ParseBinaryStream(binaryReader, (int)(memoryStream.Length - 14L));
 				}
 			}
 		}
