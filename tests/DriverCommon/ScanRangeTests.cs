@@ -37,6 +37,19 @@ namespace Brimeto.Tests.DriverCommon
         }
 
         [Fact]
+        public void SpeedPresetSetsItsFrequencyAndVerticalSpeed()
+        {
+            var speed = new ResolutionPresetSpeed(PresetType.Standard, new[] { PresetType.Standard, PresetType.Fine },
+                p => p == PresetType.Standard ? Tuple.Create(2.0, 0.5) : Tuple.Create(4.0, 1.0));
+            Assert.Equal(2.0, speed.Frequency);
+            Assert.Equal(0.5, speed.VerticalSpeed);
+
+            speed.PresetType = PresetType.Fine;
+            Assert.Equal(4.0, speed.Frequency);
+            Assert.Equal(1.0, speed.VerticalSpeed);
+        }
+
+        [Fact]
         public void FrameLimitsMustLieBetweenZeroAndPiInOrder()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => new FramePolygonal(-0.1, 1.0));

@@ -60,10 +60,11 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 
             set
             {
-				// The looked-up speed range is fetched but not applied; the frequency and vertical
-				// speed limits stay at the base class defaults. An unsupported preset can still
-				// throw here if the function throws.
+				// Item1 is the preset's frequency and Item2 its vertical speed. An unsupported preset
+				// can still throw here if the function throws.
 				var ranges = _getPresetSpeed(value);
+				_frequency = ranges.Item1;
+				_verticalSpeed = ranges.Item2;
 
 				_presetType = value;
 

@@ -146,7 +146,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 		/// <summary>
 		/// Frequency value
 		/// </summary>
-		private double _frequency = 1.0;
+		protected double _frequency = 1.0;
 
 		/// <summary>
 		/// min vertical speed value
@@ -155,7 +155,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
 		/// <summary>
 		/// vertical speed value
 		/// </summary>
-		private double _verticalSpeed = 0.1;
+		protected double _verticalSpeed = 0.1;
 
 		/// <summary>
 		/// max value of Frequency
