@@ -753,8 +753,11 @@ namespace Brimeto.Ssi.Driver.CSharpDrivers.XSeries
 
         public void WaitForTask(int taskInfoId)
         {
-            // Wait initially for the started task to become the current task
-            while (taskInfoId != Instrument.GetTaskID() && ConnectionState == ConnectionState.Connected)
+            // Wait initially for the started task to become the current task. The status is read
+            // afresh, as the instrument runs the task from its start: no current task then means
+            // it has already ended.
+            Instrument.UpdateStatusInfo();
+            while (taskInfoId != Instrument.GetTaskID() && Instrument.GetTaskID() != -1 && ConnectionState == ConnectionState.Connected)
             {
                 Task.Delay(500).Wait();
             }

@@ -233,6 +233,20 @@ namespace Brimeto.Tests.XSeries
         }
 
         [Fact]
+        public void ACalibrationTaskShorterThanAPollStillEnds()
+        {
+            using (var xs = new XSeriesSensor(i => i.TaskSeconds = 0.01))
+            {
+                var compensator = xs.Get<ISsiCalibration>().GetCalibration(CalibrationTypeTotalStation.Compensator);
+                compensator.CalibrationStepChanged += (s, e) =>
+                {
+                    if (e.Step.State == CalibrationState.WaitingForConfirmation) e.Step.Confirm();
+                };
+                Assert.True(Task.Run(() => compensator.RunCalibrationBlocking(new ICalibrationParameter[0])).Wait(15000));
+            }
+        }
+
+        [Fact]
         public void AnInstrumentErrorAfterLevelingStopsTheCalibration()
         {
             using (var xs = new XSeriesSensor())
