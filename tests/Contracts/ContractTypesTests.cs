@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Brimeto.Ssi;
+using Brimeto.Ssi.Interfaces.Calibration;
 using Brimeto.Ssi.Interfaces.TotalStation;
+using Brimeto.Ssi.Interfaces.TotalStation.Calibration;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Xunit;
 
@@ -15,6 +17,16 @@ namespace Brimeto.Tests.Contracts
 
             Assert.True(features.ContainsKey(new InterfaceType<ISsiTargets>("Target")));
             Assert.NotEqual<InterfaceType>(InterfaceType.Tilt, InterfaceType.TiltCompensator);
+        }
+
+        [Fact]
+        public void TotalStationCalibrationIdsTellTheirKindsApart()
+        {
+            var calibrations = new Dictionary<CalibrationType, string> { { CalibrationTypeTotalStation.Compensator, "compensator" } };
+            var results = new Dictionary<CalibrationResultType, string> { { CalibrationResultTypeTotalStation.CollimationError, "collimation" } };
+
+            Assert.False(calibrations.ContainsKey(CalibrationTypeTotalStation.Autolock));
+            Assert.False(results.ContainsKey(CalibrationResultTypeTotalStation.TrunnionAxisError));
         }
 
         [Fact]

@@ -11,25 +11,25 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Calibration
         /// Collimation error result type
         /// </summary>
         public static readonly CalibrationResultType<ICalibrationResultCollimationError>
-            CollimationError;
+            CollimationError = new CalibrationResultType<ICalibrationResultCollimationError>("CollimationError");
         
         /// <summary>
         /// Trunnion axis error result type
         /// </summary>
 	    public static readonly CalibrationResultType<ICalibrationResultTrunnionAxisError>
-            TrunnionAxisError;
+            TrunnionAxisError = new CalibrationResultType<ICalibrationResultTrunnionAxisError>("TrunnionAxisError");
 
         /// <summary>
         /// Green high power laser collimation error result type
         /// </summary>
         public static readonly CalibrationResultType<ICalibrationResultGreenHighPowerLaserCollimationError>
-            GreenHighPowerLaserCollimationError;
+            GreenHighPowerLaserCollimationError = new CalibrationResultType<ICalibrationResultGreenHighPowerLaserCollimationError>("GreenHighPowerLaserCollimationError");
 
         /// <summary>
         /// Autofocus offset result type
         /// </summary>
         public static readonly CalibrationResultType<ICalibrationResultAutoFocusOffset>
-            AutoFocusOffset;
+            AutoFocusOffset = new CalibrationResultType<ICalibrationResultAutoFocusOffset>("AutoFocusOffset");
 
 	    /// <summary>
 	    /// The private constructor means the class cannot be created or derived from outside. Its

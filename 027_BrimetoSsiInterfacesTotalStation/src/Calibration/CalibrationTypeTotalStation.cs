@@ -18,48 +18,48 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Calibration
 	    /// Compensator calibration type
 	    /// </summary>
 	    public static readonly CalibrationType<CompensatorCalibration> 
-            Compensator;
+            Compensator = new CalibrationType<CompensatorCalibration>("Compensator");
 
         /// <summary>
         /// Autolock calibration type
         /// </summary>
         public static readonly CalibrationType<AutolockCalibration> 
-            Autolock;
+            Autolock = new CalibrationType<AutolockCalibration>("Autolock");
 
         /// <summary>
         /// Autolock calibration type (automatic)
         /// </summary>
 	    public static readonly CalibrationType<AutolockCalibrationAutomatic>
-	        AutolockAutomatic;
+	        AutolockAutomatic = new CalibrationType<AutolockCalibrationAutomatic>("AutolockAutomatic");
         
         /// <summary>
         /// Collimation error calibration type
         /// </summary>
         public static readonly CalibrationType<CollimationErrorCalibration> 
-            CollimationError;
+            CollimationError = new CalibrationType<CollimationErrorCalibration>("CollimationError");
 
         /// <summary>
         /// Troonion axis error calibration type
         /// </summary>
         public static readonly CalibrationType<TrunnionAxisErrorCalibration> 
-            TrunnionAxisError;
+            TrunnionAxisError = new CalibrationType<TrunnionAxisErrorCalibration>("TrunnionAxisError");
 
         /// <summary>
         /// Green high power laser calibration type
         /// </summary>
         public static readonly CalibrationType<GreenHighPowerLaserCalibration>
-            GreenHighPowerLaser;
+            GreenHighPowerLaser = new CalibrationType<GreenHighPowerLaserCalibration>("GreenHighPowerLaser");
 
         /// <summary>
         /// Autofocus calibration type
         /// </summary>
         public static readonly CalibrationType<AutoFocusCalibration>
-            AutoFocus;
+            AutoFocus = new CalibrationType<AutoFocusCalibration>("AutoFocus");
 
         /// <summary>
         /// Autolock reset calibration type
         /// </summary>
         public static readonly CalibrationType<AutolockCalibrationReset>
-            AutolockReset;
+            AutolockReset = new CalibrationType<AutolockCalibrationReset>("AutolockReset");
 	}
 }
