@@ -268,6 +268,11 @@ namespace AntennaBridge {
       PendingExceptionState.SetPendingException(new Brimeto.Ssi.Interfaces.Gnss.Rtk.NTRIPSetupException(hasSetupFailed, isAuthorizationFaulty, isMountpointWrong, false));
     }
 
+    static NtripCallbacks() {
+      ntripSetupCallback = new NtripSetupCallback(OnNtripSetupException);
+      SsiNTRIPSetupExceptionRegisterCallback(ntripSetupCallback);
+    }
+
     [DllImport("Brimeto.Ssi.CSWrapped.GNSS.dll", EntryPoint="SetModuleTypeIdentifier_BrimetoSsiGnss")]
     public static extern void SetModuleTypeIdentifier_BrimetoSsiGnss(int Identifier);
 
