@@ -210,6 +210,12 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
                 {
                     switch (pointFormatType)
                     {
+                        case PointFormatTypeProxy.PointFormat_CartesianCoordinates:
+                        {
+                            Cartesian3DPointProxy pointCart = I3DPointProxy.getCartesian3DPoint(pointProxy);
+                            yield return new Cartesian3DPoint(pointCart.getX(), pointCart.getY(), pointCart.getZ());
+                            break;
+                        }
                         case PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance:
                         {
                             Cartesian3DPointProxy pointCart = I3DPointProxy.getCartesian3DPoint(pointProxy);
@@ -226,8 +232,8 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
                             yield return new Cartesian3DPointLuminanceRgb(pointCart.getX(), pointCart.getY(), pointCart.getZ(), ILuminanceProxy.getOneByteLuminance(luminanceProxy).getLuminance(), rgb.getRed(), rgb.getGreen(), rgb.getBlue());
                             break;
                         }
-                        // Plain Cartesian points and unknown formats yield nothing, so such an
-                        // update produces an empty point sequence.
+                        // Unknown formats yield nothing, so such an update produces an empty
+                        // point sequence.
                         default:
                             break;
                     }
