@@ -4,12 +4,16 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
+using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
+using System.Threading;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces.Scanner;
+using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Tests.Controls;
 using Xunit;
@@ -142,6 +146,72 @@ namespace Brimeto.Tests.NativeProxies
 
             Assert.Throws<ArgumentException>(() => scanParameter.Resolution = new Fake(typeof(IScanResolution)).As<IScanResolution>());
             Assert.Throws<ArgumentException>(() => scanParameter.Frame = new Fake(typeof(IFrame)).As<IFrame>());
+        }
+
+        [Fact]
+        public void AdvancedPrismWorkingModesMapToTheDriversModes()
+        {
+            var map = Assembly.Load("Brimeto.Ssi.DriverProxy.TotalStation.Windows").GetType("AutolockCalibration.PrismAdvancedTarget+WorkingModeMap", true);
+            var table = map.BaseType.GetField("Map").GetValue(null);
+            Func<WorkingMode, string> toDriver = mode => map.BaseType.GetMethod("MapKeyToValue").Invoke(table, new object[] { mode }).ToString();
+
+            Assert.Equal(new[] { "WM_Manual", "WM_Autolock", "WM_Searchlock" },
+                new[] { WorkingMode.Prism, WorkingMode.Auto, WorkingMode.SearchAndLock }.Select(toDriver));
+        }
+
+        [Fact]
+        public void ButtonAndSatelliteMaskTablesMapEveryMember()
+        {
+            foreach (var name in new[] { "Brimeto.Ssi.DriverProxy.TotalStation.Windows/AutolockCalibration.ButtonTypeMap", "Brimeto.Ssi.DriverProxy.Gnss.Windows/AntennaBridge.SatelliteService+SatelliteMaskParameterTypeMap" })
+            {
+                var map = Assembly.Load(name.Split('/')[0]).GetType(name.Split('/')[1], true);
+                var table = map.BaseType.GetField("Map").GetValue(null);
+                var keys = map.BaseType.GetGenericArguments()[1];
+                Assert.All(Enum.GetValues(keys).Cast<object>(), key => Assert.True((bool)map.BaseType.GetMethod("HasValueForKey").Invoke(table, new[] { key }), name + ": " + key));
+            }
+        }
+
+        static Type panoramaStateListener;
+        static bool otherListenerReleased;
+
+        /// <summary>The override of a user's panorama state listener: it waits for another thread dropping a listener.</summary>
+        public static void WaitForAnotherListener()
+        {
+            var other = FormatterServices.GetUninitializedObject(panoramaStateListener);
+            GC.SuppressFinalize(other);
+            var release = new Thread(() => panoramaStateListener.GetMethod("SwigDeregisterWeakGCHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(other, null));
+            release.Start();
+            otherListenerReleased = release.Join(5000);
+        }
+
+        [Fact]
+        public void PanoramaStateHandlerDoesNotBlockOtherListeners()
+        {
+            panoramaStateListener = Assembly.Load("Brimeto.Ssi.DriverProxy.Vision.Windows").GetType("Brimeto.Ssi.DriverProxy.Vision.Wrapper.IPanoramaStateListenerProxy", true);
+            var user = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PanoramaUser"), AssemblyBuilderAccess.Run).DefineDynamicModule("PanoramaUser")
+                .DefineType("UserListener", TypeAttributes.Public, panoramaStateListener);
+            var handler = user.DefineMethod("onPanoramaStateChange", MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig,
+                typeof(void), new[] { panoramaStateListener.Assembly.GetType("Brimeto.Ssi.DriverProxy.Vision.Wrapper.PanoramaStateUpdateEventProxy", true) }).GetILGenerator();
+            handler.Emit(OpCodes.Call, typeof(ProxyBridgeTests).GetMethod("WaitForAnotherListener"));
+            handler.Emit(OpCodes.Ret);
+            var listener = FormatterServices.GetUninitializedObject(user.CreateType());
+            GC.SuppressFinalize(listener);
+
+            var listeners = (Dictionary<IntPtr, GCHandle>)panoramaStateListener.GetField("swigDelegateDictionary", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var handle = GCHandle.Alloc(listener);
+            lock (listeners)
+            {
+                listeners[new IntPtr(1)] = handle;
+            }
+            // As the native side does when the panorama state changes.
+            panoramaStateListener.GetMethod("SwigDirectorMethodonPanoramaStateChange", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new IntPtr(1), IntPtr.Zero });
+            lock (listeners)
+            {
+                listeners.Remove(new IntPtr(1));
+            }
+            handle.Free();
+
+            Assert.True(otherListenerReleased, "another listener could not be released while the handler ran");
         }
 
         class SerialOverride : ISerialCommunicatorProxy

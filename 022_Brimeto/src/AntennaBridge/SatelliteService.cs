@@ -227,7 +227,22 @@ namespace AntennaBridge
       remove => _satellitesUpdateListenerBridgeContainer.Remove(value);
     }
 
-    private class SatelliteMaskParameterTypeMap : MappingTable<SatelliteMaskParameterTypeMap, SatelliteMaskParameterType, SatelliteMaskParameterTypeProxy> { }
+    private class SatelliteMaskParameterTypeMap : MappingTable<SatelliteMaskParameterTypeMap, SatelliteMaskParameterType, SatelliteMaskParameterTypeProxy>
+    {
+      protected override void Fill()
+      {
+        Add(SatelliteMaskParameterType.SatelliteMinimumElevation, SatelliteMaskParameterTypeProxy.MinElevation);
+        Add(SatelliteMaskParameterType.TrackGPS, SatelliteMaskParameterTypeProxy.TrackGPS);
+        Add(SatelliteMaskParameterType.TrackGLONASS, SatelliteMaskParameterTypeProxy.TrackGLONASS);
+        Add(SatelliteMaskParameterType.TrackGalileo, SatelliteMaskParameterTypeProxy.TrackGalileo);
+        Add(SatelliteMaskParameterType.TrackBeiDou, SatelliteMaskParameterTypeProxy.TrackBeiDou);
+        Add(SatelliteMaskParameterType.TrackQZSS, SatelliteMaskParameterTypeProxy.TrackQZSS);
+        Add(SatelliteMaskParameterType.TrackSbas, SatelliteMaskParameterTypeProxy.TrackSBAS);
+        Add(SatelliteMaskParameterType.TrackL2C, SatelliteMaskParameterTypeProxy.TrackL2C);
+        Add(SatelliteMaskParameterType.TrackL5, SatelliteMaskParameterTypeProxy.TrackL5);
+        Add(SatelliteMaskParameterType.TrackIRNSS, SatelliteMaskParameterTypeProxy.TrackIRNSS);
+      }
+    }
 
     /// <summary>
     /// This receives driver callbacks and converts each update into public satellite adapters

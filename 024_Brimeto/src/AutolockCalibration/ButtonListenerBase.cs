@@ -5,11 +5,18 @@ using Brimeto.Ssi.Interfaces.Display;
 namespace AutolockCalibration
 {
   /// <summary>
-  /// Maps managed button types to native ones, shared by both listener directions; no pairs are
-  /// filled here.
+  /// Maps managed button types to native ones, shared by both listener directions.
   /// </summary>
   internal class ButtonTypeMap : MappingTable<ButtonTypeMap, ButtonType, ButtonTypeProxy>
   {
+    protected override void Fill()
+    {
+      Add(ButtonType.Twist, ButtonTypeProxy.BT_Twist);
+      Add(ButtonType.Up, ButtonTypeProxy.BT_Up);
+      Add(ButtonType.Down, ButtonTypeProxy.BT_Down);
+      Add(ButtonType.Enter, ButtonTypeProxy.BT_Enter);
+      Add(ButtonType.Side, ButtonTypeProxy.BT_Side);
+    }
   }
 
   /// <summary>

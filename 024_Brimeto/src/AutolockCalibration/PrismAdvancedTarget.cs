@@ -61,12 +61,15 @@ namespace AutolockCalibration
             return ListSupportedWorkingModes().Contains(workingMode);
         }
 
-        /// <summary>
-        /// No Fill override; the pairs come from the MappingTable base.
-        /// </summary>
         private class WorkingModeMap : MappingTable<WorkingModeMap,
             WorkingMode, WorkingModeProxy>
         {
+            protected override void Fill()
+            {
+                Add(WorkingMode.Prism, WorkingModeProxy.WM_Manual);
+                Add(WorkingMode.Auto, WorkingModeProxy.WM_Autolock);
+                Add(WorkingMode.SearchAndLock, WorkingModeProxy.WM_Searchlock);
+            }
         }
 
         private class TargetStateMap : MappingTable<TargetStateMap,

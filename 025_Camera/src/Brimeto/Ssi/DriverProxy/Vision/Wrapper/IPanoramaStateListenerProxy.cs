@@ -145,9 +145,9 @@ public class IPanoramaStateListenerProxy : global::System.IDisposable {
 			// The pointer must have been added in SwigDirectorConnect. An unregistered pointer
 			// throws KeyNotFoundException.
 			instance = swigDelegateDictionary[intPtr];
-
-			((IPanoramaStateListenerProxy)instance.Target).onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate, false));
 		}
+		// The call runs after the dictionary lock is released.
+		((IPanoramaStateListenerProxy)instance.Target).onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate, false));
 	}
 
 }
