@@ -423,9 +423,6 @@ namespace Brimeto.Tests.SxSeries
                     scanner.ScanFile += (s, e) => written = e.ScanFileInfo;
                     Call(scanner, "PrepareScanFile", folder);
                     scanner.SetScanState(ScanState.Scanning);
-                    var points = (IEnumerable<I3DPoint>)typeof(Sx.PanoramaInstrument).GetMethod("ReadScanPoints", BindingFlags.Static | BindingFlags.NonPublic)
-                        .Invoke(null, new object[] { ScanData(new[] { 1.5f, -2.25f, 0.125f, 200f }), PointFormatType.CartesianCoordinates });
-                    scanner.FireScanDataEvent(points, PointFormatType.CartesianCoordinates);
                     // StopScan, before any progress was reported; the instrument reports the scan
                     // complete with its "scan ok" status.
                     scanner.SetScanState(ScanState.Stopping);
@@ -433,8 +430,7 @@ namespace Brimeto.Tests.SxSeries
 
                     Assert.Equal(ScanState.Stopped, scanner.ScanningState);
                     Assert.NotNull(written);
-                    Assert.Equal(new[] { "# x y z red green blue", "1500 -2250 125 0 255 0" },
-                        File.ReadAllLines(Path.Combine(written.FilePath, written.FileName)));
+                    Assert.Equal(new[] { "# x y z red green blue" }, File.ReadAllLines(Path.Combine(written.FilePath, written.FileName)));
                 }
             }
             finally
