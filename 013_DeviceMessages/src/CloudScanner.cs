@@ -82,9 +82,9 @@ namespace DeviceMessages
 		private void OpenCloudWriter(string scanFilePath)
 		{
 			scanFolderPath = scanFilePath;
-			// The name has one-second resolution and uses the 12-hour "hh", so a scan started at
-			// 14:05:09 and one started at 02:05:09 on the same day get the same name.
-			scanFileName = string.Format("{0:yyyy-MM-dd_hh-mm-ss}.rwcx", DateTime.Now);
+			// The name has one-second resolution and uses the 24-hour "HH", so a scan started at
+			// 14:05:09 and one started at 02:05:09 on the same day get different names.
+			scanFileName = string.Format("{0:yyyy-MM-dd_HH-mm-ss}.rwcx", DateTime.Now);
 			cloudWriter = new RWCXCloudWriter(scanFolderPath + "\\" + scanFileName);
 		}
 		private void CloseCloudWriter()
