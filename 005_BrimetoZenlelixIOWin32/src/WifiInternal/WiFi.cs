@@ -196,6 +196,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
 
             List<Wlan.WlanAvailableNetwork> networks = new List<Wlan.WlanAvailableNetwork>();
             List<AccessPoint> newAccessPoints = new List<AccessPoint>();
+            List<AccessPoint> matchedAccessPoints = new List<AccessPoint>();
 
             foreach (WlanClient.WlanInterface wlanIface in Interfaces)
             {
@@ -205,14 +206,15 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
                 AccessPoint[] currentArray = _accessPoints.ToArray();
                 foreach (AccessPoint accessPoint in currentArray)
                 {
-                    // A known SSID missing from the list is marked OutOfRange. It stays in the
-                    // cache.
+                    // A known SSID missing from the list is marked OutOfRange, unless an earlier
+                    // adapter's networks held it. It stays in the cache.
                     if (networks.All(network =>
                         Encoding.ASCII.GetString(network.dot11Ssid.SSID, 0,
                             (int) network.dot11Ssid.SSIDLength) !=
                         accessPoint.ConnectionName))
                     {
-                        accessPoint.WifiState = WifiStatus.OutOfRange;
+                        if (!matchedAccessPoints.Contains(accessPoint))
+                            accessPoint.WifiState = WifiStatus.OutOfRange;
                         continue;
                     }
                     Wlan.WlanAvailableNetwork network1 = networks.Find(network =>
@@ -222,6 +224,7 @@ namespace Brimeto.Zenlelix.IO.Win32.WifiInternal
                     // Matched networks are removed, so that afterwards the list holds only SSIDs
                     // not yet known.
                     networks.Remove(network1);
+                    matchedAccessPoints.Add(accessPoint);
                     // Connected only when the network carries the Connected flag; any other match
                     // counts as Disconnected.
                     WifiStatus newState = ((network1.flags & Wlan.WlanAvailableNetworkFlags.Connected) ==
