@@ -8,6 +8,7 @@ using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Driver.MockGnss;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Antenna;
+using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.Satellites;
 using Brimeto.Ssi.Interfaces.Gnss;
 using Brimeto.Ssi.Interfaces.Gnss.Antenna;
 using Brimeto.Ssi.Interfaces.Gnss.ElectronicBubble;
@@ -256,6 +257,25 @@ namespace Brimeto.Tests.MockGnss
             }
         }
 
+        [Fact]
+        public void SatellitesLeaveOutGpsWhenGpsIsNotTracked()
+        {
+            using (var sensor = ConnectedSensor())
+            {
+                var satellites = sensor.GetInterface<ISsiSatellites>();
+                // A GPS satellite far above the elevation mask, so one is in view whatever the draws.
+                var inSky = (List<Satellite>)typeof(MockSimulator).GetField("_satellites", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(((MockSensor)sensor).Simulator);
+                inSky.Add(new Satellite { Elevation = 1.2, Number = 7, Enabled = true, SatelliteType = SatelliteType.GPS, SatelliteTypeChar = 'G' });
+                var gps = (ISatelliteMaskParameterTrackGPS)satellites.CreateSatelliteMaskParameter(SatelliteMaskParameterType.TrackGPS);
+                gps.TrackGPS = false;
+                satellites.SetSatelliteMask(new SatelliteMask(new ISatelliteMaskParameter[] { gps }));
+
+                satellites.StartSatelliteStreaming();
+                Assert.DoesNotContain(NextSatellites(satellites), s => s.SatelliteType == SatelliteType.GPS);
+                satellites.StopSatelliteStreaming();
+            }
+        }
+
         // Draws that always fall above the removal threshold of the satellite reposition step.
         private sealed class HighDraws : Random
         {
@@ -331,6 +351,28 @@ namespace Brimeto.Tests.MockGnss
                 bubble.TiltValuesChanged += (s, e) => values++;
                 Thread.Sleep(1200);
                 Assert.Equal(0, values);
+            }
+        }
+
+        [Fact]
+        public void TiltCalibrationAfterACanceledOneCompletes()
+        {
+            using (var sensor = ConnectedSensor())
+            {
+                var bubble = sensor.GetInterface<ISsiElectronicBubbleBeta>();
+                var simulator = ((MockSensor)sensor).Simulator;
+                var cancel = typeof(MockSimulator).GetMethod("CancelTiltCalibration", BindingFlags.Instance | BindingFlags.NonPublic);
+                var complete = typeof(MockSimulator).GetMethod("CompleteTiltCalibration", BindingFlags.Instance | BindingFlags.NonPublic);
+                bubble.StartStreamingTiltValues();
+                cancel.Invoke(simulator, null);
+                var canceled = Assert.Throws<TargetInvocationException>(() => complete.Invoke(simulator, new object[] { 12 }));
+                Assert.IsType<Brimeto.Ssi.OperationCanceledException>(canceled.InnerException);
+                bubble.StopStreamingTiltValues();
+
+                bubble.StartStreamingTiltValues();
+                complete.Invoke(simulator, new object[] { 12 });
+                Assert.Equal(ElectronicBubbleState.Ok, bubble.ElectronicBubbleState);
+                bubble.StopStreamingTiltValues();
             }
         }
 

@@ -276,15 +276,13 @@ namespace Brimeto.Ssi.Driver.MockGnss
                                 continue;
                             }
 
-                            // GPS, OmniSTAR and SBAS pass whether or not their constellation is
-                            // tracked; only Galileo, GLONASS, QZSS and BeiDou are filtered by
-                            // their flags.
+                            // OmniSTAR and SBAS pass whether or not they are tracked; GPS,
+                            // Galileo, GLONASS, QZSS and BeiDou are filtered by their flags.
                             if ((satellite.SatelliteType == SatelliteType.Galileo && _trackGalieo) ||
                                 (satellite.SatelliteType == SatelliteType.GLONASS && _trackGlonass) ||
                                 (satellite.SatelliteType == SatelliteType.GPS && _trackGPS) ||
                                 (satellite.SatelliteType == SatelliteType.QZSS && _trackQZSS) ||
                                 (satellite.SatelliteType == SatelliteType.BeiDou && _trackBeiDou) ||
-                                satellite.SatelliteType == SatelliteType.GPS ||
                                 satellite.SatelliteType == SatelliteType.OmniSTAR ||
                                 satellite.SatelliteType == SatelliteType.SBAS)
                             {
@@ -474,14 +472,15 @@ namespace Brimeto.Ssi.Driver.MockGnss
         }
         internal void BeginTiltCalibration()
         {
+            _tiltCalibrationShouldFail = false;
             WaitTimeOut(TimeDelay);
             _electricBubbleEnabled = true;
         }
         internal void CompleteTiltCalibration(int hoursLimit)
         {
             WaitTimeOut(TimeDelay);
-            // The cancel flag is never cleared in this class, so once calibration has been
-            // canceled every later completion throws.
+            // The cancel flag is cleared when a calibration begins, so only a cancel of the
+            // running calibration makes its completion throw.
             if (_tiltCalibrationShouldFail)
             {
                 throw new OperationCanceledException("Tilt calibration has been canceled.");
