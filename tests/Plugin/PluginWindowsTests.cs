@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -11,11 +14,14 @@ using System.Windows.Forms;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Components.Controls.Connection;
 using Brimeto.Ssi.Connection;
+using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.Servo;
 using Brimeto.Ssi.Interfaces.Tilt;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
+using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Brimeto.Stubs.SsdpInstrument;
+using Brimeto.Tests.Controls;
 using Brimeto.Tests.MockTotalStation;
 using TelreVia;
 using TelreVia.Controls.DeviceControls;
@@ -112,6 +118,24 @@ namespace Brimeto.Tests.Plugin
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return parent.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        /// <summary>The sensor with the stand-in (null: none) in place of its interface T; every other call goes to the sensor.</summary>
+        private sealed class Swapped<T> : RealProxy where T : class
+        {
+            private readonly ISensor _sensor;
+            private readonly T _standIn;
+
+            private Swapped(ISensor sensor, T standIn) : base(typeof(ISensor)) { _sensor = sensor; _standIn = standIn; }
+
+            public static ISensor Sensor(ISensor sensor, T standIn) { return (ISensor)new Swapped<T>(sensor, standIn).GetTransparentProxy(); }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                var method = (MethodInfo)call.MethodBase;
+                return new ReturnMessage(method.ReturnType == typeof(T) ? _standIn : method.Invoke(_sensor, call.Args), null, 0, call.LogicalCallContext, call);
+            }
         }
 
         /// <summary>
@@ -330,6 +354,79 @@ namespace Brimeto.Tests.Plugin
 
                 Assert.Contains("Tilt is out of range", shown);
                 Assert.True(shownOnUiThread, "the observation was shown from the instrument's thread");
+            }
+        }
+
+        /// <summary>
+        /// Closing the window while the sensor stays connected stops the idle-angle stream and leaves
+        /// the tracking it followed (a stand-in offers a 360° prism).
+        /// </summary>
+        [Fact]
+        public void ClosingTheCameraWindowStopsItsIdleAnglesAndLeavesTracking()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                var prism360 = new Fake(typeof(ISsiTargets))
+                    .With("ListSupportedTargetTypes", new Func<IEnumerable<TargetType>>(() => new[] { TargetType.Prism360Degree }));
+                ISensor sensor = Swapped<ISsiTargets>.Sensor(ts.Sensor, prism360.As<ISsiTargets>());
+                // the window's interfaces, taken before its disconnect renews the sensor's
+                var angles = ts.Get<ISsiIdleAngles>();
+                var tracking = ts.Get<ISsiTracking>();
+                var observers = typeof(SsiTrackingBase).GetField("NewTrackingObservations", BindingFlags.Instance | BindingFlags.NonPublic);
+                string message, idleAngles;
+                bool followed = false;
+
+                OnUiThread(() =>
+                {
+                    var vision = OpenCameraWindow(PluginWith(sensor), sensor, out message, out idleAngles);
+                    followed = observers.GetValue(tracking) != null;
+                    vision.Close();
+                });
+
+                Assert.True(followed, "the window did not follow tracking");
+                Assert.Equal(StreamingState.Stopped, angles.CurrentStreamingState);
+                Assert.Null(observers.GetValue(tracking));
+            }
+        }
+
+        /// <summary>A point picked in turn-to mode on a sensor without servo turns nothing.</summary>
+        [Fact]
+        public void CameraWindowOfASensorWithoutServoIgnoresAPickedPoint()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                ISensor sensor = Swapped<ISsiServo>.Sensor(ts.Sensor, null);
+                string message, idleAngles;
+
+                OnUiThread(() =>
+                {
+                    var vision = OpenCameraWindow(PluginWith(sensor), sensor, out message, out idleAngles);
+                    typeof(VisionForm).GetMethod("OnTurnToRequested", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(vision, new object[] { 0.5, 1.5 });
+                    vision.Close();
+                });
+            }
+        }
+
+        /// <summary>Without a target interface tracking is not offered, and the load goes on to the camera.</summary>
+        [Fact]
+        public void CameraWindowOfASensorWithoutTargetsOffersNoTrackingAndGoesOnToTheCamera()
+        {
+            using (var ts = new MockTotalStationSensor())
+            {
+                ISensor sensor = Swapped<ISsiTargets>.Sensor(ts.Sensor, null);
+                string message = null, idleAngles;
+                bool trackingOffered = true;
+
+                OnUiThread(() =>
+                {
+                    var vision = OpenCameraWindow(PluginWith(sensor), sensor, out message, out idleAngles);
+                    trackingOffered = Find<Button>(vision, "buttonTracking").Enabled;
+                    vision.Close();
+                });
+
+                Assert.Equal(typeof(ApplicationException).ToString(), message);
+                Assert.False(trackingOffered);
             }
         }
 

@@ -132,7 +132,7 @@ namespace TelreVia.Controls.Vision
 
                 // Tracking is offered only when a 360 prism target can be set. The target is set
                 // before observations are subscribed to.
-                if (_tracking != null && targetInterface.ListSupportedTargetTypes().Contains(TargetType.Prism360Degree))
+                if (_tracking != null && targetInterface != null && targetInterface.ListSupportedTargetTypes().Contains(TargetType.Prism360Degree))
                 {   // We don't need this for this testapp, however the compact does
                     //  require a target
                     buttonTracking.Enabled = true;
@@ -439,7 +439,8 @@ namespace TelreVia.Controls.Vision
 
         /// <summary>
         /// A picked point is turned to fully when its vertical angle lies within either the face 1
-        /// or the face 2 limits. Otherwise only the horizontal angle is turned.
+        /// or the face 2 limits. Otherwise only the horizontal angle is turned. Nothing happens
+        /// without a servo interface.
         /// </summary>
         private void OnTurnToRequested(double horizontalAngle, double verticalAngle)
         {
@@ -448,6 +449,9 @@ namespace TelreVia.Controls.Vision
                 BeginInvoke(new Action<double, double>(OnTurnToRequested), horizontalAngle, verticalAngle);
                 return;
             }
+
+            if (_servo == null)
+                return;
 
             ITurnToParameterAngle angleTurnToParameter =
                 (ITurnToParameterAngle)_servo.CreateTurnToParameter(TurnToParameterType.Angle);
@@ -582,6 +586,9 @@ namespace TelreVia.Controls.Vision
                 components.Dispose();
             }
             if (disposing && _angles != null) _angles.IdleAnglesChanged -= AnglesOnIdleAnglesChanged;
+            // Like the teardown in OnClosing, only while connected: a disconnected sensor throws.
+            if (disposing && _angles != null && _sensor.ConnectionState == ConnectionState.Connected) _angles.StopStreamingIdleAngles();
+            if (disposing && _tracking != null) _tracking.NewTrackingObservations -= TrackingOnNewTrackingObservations;
             base.Dispose(disposing);
         }
 
